@@ -1,0 +1,15 @@
+using System;
+
+namespace PuntoVentas.Facturacion.Models
+{
+    internal class Pais
+    {
+        public Guid Id { get; set; }
+        public string Nombre { get; set; }
+
+        public override string ToString()
+        {
+            return Nombre;
+        }
+    }
+}

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Entity.Infrastructure;
+using System.Linq;
+using System.Windows.Forms;
+
+using PuntoVentas.Common.Core;
+using PuntoVentas.Common.Properties;
+using PuntoVentas.Common.UI;
+using PuntoVentas.Common.Util;
+using PuntoVentas.Common.Reports;
+using PuntoVentas.Configuracion;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Impresion;
+using MoreLinq;
+
+namespace PuntoVentas.CajaDiaria.UI
+{
+    public partial class FrmCajaDiariaPrincipal : FormularioUsuarioAutenticado
+    {
+        /// <summary>
+        /// Builds the detailed cash report for register _NumeroCaja over the chosen dates.
+        /// Combined-payment movements are split into their payment parts, converted to the main
+        /// currency and added to the per-method and per-document totals handed to the report.
+        /// </summary>
+        private void ImprimeListadoCajaDetalladoMemoria()
+        {
+            ControladorGenerico<caj_caja_diaria> BRTipo = new ControladorGenerico<caj_caja_diaria>(true, true);
+            short nn_Caja = _NumeroCaja;
+            DateTime ldtm_FechaConv = DateUtil.HoraMinima(dtpDesde.DateTime);
+            // The upper bound is midnight of the day after dtpHasta, so the whole last day is
+            // included. With dtpDesde 3 May and dtpHasta 5 May the range runs from 3 May 00:00 up
+            // to and including 6 May 00:00.
+            DateTime ldtm_FechaConv2 = DateUtil.HoraMinima(dtpHasta.DateTime.AddDays(1));
+            // The user and document filters apply only when their text is not empty, and both
+            // match case-insensitively by substring. The included payment type, document type and
+            // user are read later without null checks, so every movement must have all three.
+            List<caj_caja_diaria> listaCajaDiaria = ((DbQuery<caj_caja_diaria>)BRTipo.GetFuenteDatos())
+                .Include("fac_tipo_pago")
+                .Include("fac_tipo_comprobante")
+                .Include("seg_usuario")
+                .Where(x => x.cad_fecha_hora_tmp <= ldtm_FechaConv2 && x.cad_fecha_hora_tmp >= ldtm_FechaConv && x.caj_id_cte == nn_Caja && (srhUsuario.Text!=string.Empty?x.seg_usuario.usr_nombre_nbr.ToUpper().Contains(srhUsuario.Text.ToUpper()):true) && (srhComprobante.Text!=string.Empty?x.cad_comprobante_cpb.ToUpper().Contains(srhComprobante.Text.ToUpper()):true)).ToList();
+            // Payment code "8" marks a combined payment. Its document numbers are used to find the
+            // matching invoices and receipts so their individual payment parts can be added to the
+            // totals. The combined movement itself is not placed in any per-method total, since no
+            // total below filters on code "8".
+            List<string> listaCombinados = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "8")
+                                        .Select(x => x.cad_comprobante_cpb)
+                                        .ToList();
+            //Se obtiene los Ids de facturas y recibos mediante las listaCombinados
+            List<Guid> listaFacturas = BRTipo.ConexionDB.fac_factura.Where(x => listaCombinados.Contains(x.fac_comprobante_cpb)).Select(x => x.fac_id_idt).ToList();
+            // Invoices and receipts are matched on document number alone. A number that appears in
+            // both tables brings in the payment parts of both documents.
+            List<Guid> listaRecibos = BRTipo.ConexionDB.cli_recibo.Where(x => listaCombinados.Contains(x.crc_comprobante_cpb)).Select(x => x.crc_id_idt).ToList();
+
+            //Se trae las formas de pago de la lista de facturas
+            List<fac_forma_pago> listaFormaPago = BRTipo.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaFacturas.Contains(x.fpg_comprobante_idt)).ToList();
+            //Se trae las formas de pago de la lista de recibos
+            List<fac_forma_pago> listaFormaPago1 = BRTipo.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaRecibos.Contains(x.fpg_comprobante_idt)).ToList();
+            // Takes the main currency from the first localization row. An empty localization table
+            // throws here.
+            var monedaPrincipal = BRTipo.ConexionDB.con_localizacion.FirstOrDefault().lcl_moneda_principal_idt;
+            //Convertir lo importes de las formas de pago a la moneda principal
+            foreach(var item in listaFormaPago1)
+            {
+                // Each foreign-currency amount is multiplied by the current rate of its currency,
+                // so the entity in memory now holds the converted value. With a rate of 500, an
+                // amount of 20 becomes 10000. A currency with no rate in view_tipo_cambio throws.
+                if(item.mon_id_idt!=monedaPrincipal)
+                {
+                    decimal tasa = BRTipo.ConexionDB.view_tipo_cambio.Where(x => x.tca_moneda_cambiaria_idt == item.mon_id_idt).FirstOrDefault().tca_monto_cambiario_imp;
+                    item.fpg_importe_imp = item.fpg_importe_imp * tasa;
+                }
+            }
+            // Applies the same conversion to the invoice payment parts, with the same rule for
+            // missing rates.
+            foreach (var item in listaFormaPago)
+            {
+                if (item.mon_id_idt != monedaPrincipal)
+                {
+                    decimal tasa = BRTipo.ConexionDB.view_tipo_cambio.Where(x => x.tca_moneda_cambiaria_idt == item.mon_id_idt).FirstOrDefault().tca_monto_cambiario_imp;
+                    item.fpg_importe_imp = item.fpg_importe_imp * tasa;
+                }
+            }
+
+            // Se calculan los montos por forma de pago de las facturas con pago combinado
+            decimal linSumFacturasCredito = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
+                                                            .Select(x => x.fpg_importe_imp).Sum();
+            // In these sums "1" is cash, "2" card, "3" cheque and "7" transfer, matching the
+            // report parameters they feed. Summing an empty sequence gives 0.
+            decimal linSumFacturasCredito1 = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
+                                                            .Select(x => x.fpg_importe_imp).Sum();
+            decimal linSumFacturasCredito2 = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
+                                                            .Select(x => x.fpg_importe_imp).Sum();
+            // Credit is not taken from the combined payment parts. It comes from
+            // MontoTotalFacturasCreditoMemoria over the same date range and register.
+            decimal linSumFacturasCredito3 = MontoTotalFacturasCreditoMemoria(ldtm_FechaConv, ldtm_FechaConv2, nn_Caja);
+            decimal linSumFacturasCredito4 = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
+                                                            .Select(x => x.fpg_importe_imp).Sum();
+
+            //FormasDePagoCobranzas
+            //Se calcula el monto efectivo cobranza
+            decimal nls_EfectivoCobro = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
+                                                            .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
+            // Receipt payment parts are kept apart from invoice payment parts so they can be added
+            // to the collections totals (document type "17") instead of the sales totals (document
+            // type "1").
+            decimal nls_EfectivoCobro1 = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
+                                                            .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
+            decimal nls_EfectivoCobro5 = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
+                                                            .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
+            decimal nls_EfectivoCobro2 = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
+                                                            .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
+
+            //TipoComprobante
+
+            decimal Variable58 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
+                                                            .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito;
+            // Cash collections are the cash receipt movements plus the cash parts of combined
+            // receipts.
+            decimal Variable59 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
+                                                            .Select(x => x.cad_importe_imp).Sum()+ nls_EfectivoCobro;
+            // Opening, refund, withdrawal and purchase cash are taken only from direct movements
+            // and have no combined part added.
+            decimal Variable72 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "16")
+                                                            .Select(x => x.cad_importe_imp).Sum();
+
+            // These three totals use document types "15", "14" and "11" in turn.
+            decimal Variable73 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "15")
+                                                            .Select(x => x.cad_importe_imp).Sum();
+            decimal Variable74 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "14")
+                                                            .Select(x => x.cad_importe_imp).Sum();
+            decimal Variable78 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "11")
+                                                            .Select(x => x.cad_importe_imp).Sum();
+
+            // Document types "18" and "19" are reported together as one total.
+            decimal Variable83 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && (x.fac_tipo_comprobante.tco_codigo_cod == "19" || x.fac_tipo_comprobante.tco_codigo_cod == "18"))
+                                                            .Select(x => x.cad_importe_imp).Sum();
+
+            // The card, cheque and transfer totals follow the same sales and collections split as
+            // cash.
+            decimal Variable92 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
+                                                            .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito1;
+            decimal Variable93 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
+                                                            .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro1;
+            decimal Variable95 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
+                                                            .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito2;
+            decimal Variable96 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
+                                                            .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro2;
+            decimal Variable102 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
+                                                            .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro5;
+
+
+            //VariablesCruzadas
+
+            decimal Variable47 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_tipo_operacion_cte == 1 && x.caj_anulado_boo == 0)
+                                .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito + nls_EfectivoCobro
+                                - listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_tipo_operacion_cte == 2 && x.caj_anulado_boo == 0)
+                                                            .Select(x => x.cad_importe_imp).DefaultIfEmpty(0).Sum();
+
+            // The total for each payment method covers every document type. Only the cash total
+            // below subtracts outflows or leaves out voided movements.
+            decimal Variable48 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" )
+                                .Select(x => x.cad_importe_imp).Sum() 
+               + linSumFacturasCredito1 + nls_EfectivoCobro1;
+            // Cheque parts of combined receipts are added to the cheque collections but not to
+            // this total.
+            decimal Variable49 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
+                                .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito2;
+            // Code "4" is credit, completed with the amount from MontoTotalFacturasCreditoMemoria.
+            decimal Variable50 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "4")
+                                .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito3;
+            // Transfer total: direct transfers plus transfer parts of combined invoices and
+            // receipts.
+            decimal Variable51 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
+                                .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito4 + nls_EfectivoCobro5;
+
+            // Grand total of all five payment methods.
+            decimal Variable116 = Variable47 + Variable48 + Variable49 + Variable50 + Variable51;
+            // Sum of cash, card and cheque sales. Transfer sales are not included.
+            decimal Variable117 = Variable58 + Variable92 + Variable95;
+            decimal Variable118 = Variable59 + Variable93 + Variable96 + Variable102;
+
+            // The next closing number is the stored daily-closing sequence plus one. It is shown
+            // only and never saved. A missing sequence row throws.
+            string ls_Comprobante = (BRTipo.ConexionDB.con_consecutivo
+                .Where(x => x.csc_codigo_cte == (int)Consecutivos.CierreDiario).FirstOrDefault().csc_consecutivo_ctg + 1).ToString();
+
+            // Pads the closing number to the number of document digits set for the country.
+            ls_Comprobante = StringUtil.FormatearConsecutivo(Convert.ToInt32(ls_Comprobante), PaisSistema.CantidadDigitosComprobante, Consecutivos.CierreDiario);
+            string ls_Simbolo_Moneda = BRTipo.ConexionDB.par_moneda.Where(x => x.mon_id_idt == monedaPrincipal).FirstOrDefault().mon_simbolo_chr;
+            
+            // The report reads its detail rows from this binding source, so it must be set before
+            // the report is shown.
+            cajcajadiariaBindingSource.DataSource = listaCajaDiaria;
+
+            // The layout must be loaded before the header and parameters are set, or the loaded
+            // layout would replace them.
+            repImprimirCajaDiaria.Load(REPORTEMemoriaDetallada);
+            repImprimirCajaDiaria.CargarEncabezado("", "");
+            repImprimirCajaDiaria.SetParameterValue("Simbolo", ls_Simbolo_Moneda);
+            repImprimirCajaDiaria.SetParameterValue("Decimales", MascarasUtil.DecimalesMontoReporte());
+            repImprimirCajaDiaria.SetParameterValue("DecCant", MascarasUtil.DecimalesCantidadReporte());
+            repImprimirCajaDiaria.SetParameterValue("NCaja", _NumeroCaja);
+            repImprimirCajaDiaria.SetParameterValue("Num_Cierre", ls_Comprobante);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivo", Variable47);
+            repImprimirCajaDiaria.SetParameterValue("TotalTarjeta", Variable48);
+            repImprimirCajaDiaria.SetParameterValue("TotalCheque", Variable49);
+            repImprimirCajaDiaria.SetParameterValue("TotalCredito", Variable50);
+            repImprimirCajaDiaria.SetParameterValue("TotalTransferencia", Variable51);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoVentas", Variable58);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoCobranzas", Variable59);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoApertura", Variable72);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoReintegro", Variable73);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoRetiro", Variable74);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoCompras", Variable78);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoRedAlo", Variable83);
+            repImprimirCajaDiaria.SetParameterValue("TotalTarjetaVentas", Variable92);
+            repImprimirCajaDiaria.SetParameterValue("TotalTarjetaCobranzas", Variable93);
+            repImprimirCajaDiaria.SetParameterValue("TotalChequeVentas", Variable95);
+            repImprimirCajaDiaria.SetParameterValue("TotalChequeCobranzas", Variable96);
+            repImprimirCajaDiaria.SetParameterValue("TotalTransferenciasCobranzas", Variable102);
+            repImprimirCajaDiaria.SetParameterValue("TotalidadImportes", Variable116);
+            repImprimirCajaDiaria.SetParameterValue("TotalidadVentas", Variable117);
+            repImprimirCajaDiaria.SetParameterValue("TotalidadCheque", Variable118);
+            // Any error raised while showing the report is swallowed and the form stays open.
+            try { repImprimirCajaDiaria.Show(); }
+            catch { }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PuntoVentas.Common.Modelos
+{
+    public enum TipoVistaRecibo
+    {
+        Todos = -1,
+        Anulados = 1,
+        NoAnulados = 0,
+        Cancelado = 2,
+        NoCancelado = 3
+    }
+}

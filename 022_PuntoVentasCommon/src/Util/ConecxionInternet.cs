@@ -1,0 +1,24 @@
+using System;
+using System.Net;
+namespace PuntoVentas.Common.Util
+{
+    public class ConecxionInternet
+    {
+
+        public static bool AccesoInternet()
+        {
+            try
+            {
+                // This is only a DNS lookup. Success means name resolution works, not that the
+                // host answers.
+                Dns.GetHostEntry("www.google.com");
+                return true;
+            }
+            catch (Exception ex)
+            {
+                return false;
+            }
+        }
+
+    }
+}

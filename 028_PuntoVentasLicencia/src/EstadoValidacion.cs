@@ -1,0 +1,17 @@
+namespace PuntoVentas.Licencia
+{
+    public enum EstadoValidacion
+    {
+        Valido, 
+        ConexionLicServerFallida, 
+        licenciaDistintaAPV7, 
+        VencimientoAlcanzado, 
+        BloqueoAlcanzado,
+        /// <summary>
+        /// The explicit values break the running sequence, so 5 is not used.
+        /// </summary>
+        BloqueoEnDias = 6, 
+        VenceEnDias = 7, 
+        BloqueoYVence = 7
+    }
+}

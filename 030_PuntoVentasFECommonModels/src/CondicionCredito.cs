@@ -1,0 +1,18 @@
+using System;
+
+namespace PuntoVentas.FE.Common.Models
+{
+    /// <summary>
+    /// Terms of a credit sale, with instalment count, interest and next payment.
+    /// </summary>
+    public class CondicionCredito
+    {
+        public string condiciones { get; set; }
+        public int CantidadCuotas { get; set; }
+        public float PorcentajeInteresCorriente { get; set; }
+        public decimal InteresCorriente { get; set; }
+        public string FrecuenciaPago { get; set; }
+        public DateTime ProximoPago { get; set; }
+        public decimal MontoCuota { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+namespace PuntoVentas.FE.AdministradorDb.Db
+{
+    using System;
+    
+    /// <summary>
+    /// Credit terms for a document; a document may hold several, linked through doc_id_idt.
+    /// </summary>
+    public class fae_condicion_credito
+    {
+        public System.Guid ccr_id_idt { get; set; }
+        public string crr_condiciones_dsl { get; set; }
+        public int ccr_cantidad_cuotas_idt { get; set; }
+        /// <summary>
+        /// Holds the interest percentage, while ccr_interes_corriente holds the interest amount.
+        /// </summary>
+        public decimal crr_porc_interes_corriente { get; set; }
+        public decimal ccr_interes_corriente { get; set; }
+        public string crr_frecuencia_pago_dsc { get; set; }
+        public System.DateTime crr_proximo_pago_tms { get; set; }
+        public decimal crr_monto_cuota { get; set; }
+        public System.Guid doc_id_idt { get; set; }
+    
+        public virtual fae_documento fae_documento { get; set; }
+    }
+}

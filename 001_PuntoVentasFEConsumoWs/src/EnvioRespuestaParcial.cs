@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using PuntoVentas.FE.Common.Models;
 using PuntoVentas.FE.ConsumoWs.Functions;
 using PuntoVentas.FE.ConsumoWs.Models;
 using PuntoVentas.FE.ConsumoWs.Properties;

@@ -32,6 +32,14 @@ namespace PuntoVentas.FE.ConsumoWs
         }
 
         /// <summary>
+        /// Same as the overload below, for callers that do not need the schema version.
+        /// </summary>
+        public static T DescodificarDocumento<T>(string base64EncodedData) where T : class
+        {
+            return DescodificarDocumento<T>(base64EncodedData, out _);
+        }
+
+        /// <summary>
         /// Descodifica un documento de commprobante electronico en base64 
         /// para el toma el TIPO y crea la instancia enviada por el parametro 
         /// T seria el tipo de documento y el método busca la propiedad en xml 

@@ -2,7 +2,7 @@ using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.AdministradorDb.Functions;
 using PuntoVentas.FE.ConsumoWs.Functions;
 using PuntoVentas.FE.ConsumoWs.Models;
-using PuntoVentas.FE.ConsumoWs.Models.TipoDocumento;
+using static PuntoVentas.FE.ConsumoWs.Models.TipoDocumento;
 using PuntoVentas.FE.ConsumoWs.Properties;
 using System;
 using System.Collections.Generic;
@@ -232,11 +232,11 @@ namespace PuntoVentas.FE.ConsumoWs
         /// Increments the download counter that DescagarDocumentos checks against its limit.
         /// Failures are only logged, so a caller cannot tell if the count was stored.
         /// </summary>
-        public void AumentaConteoDescarga(string clave, bool EsRecepcion = false)
+        public void AumentaConteoDescarga(string clave, bool esCompra = false)
         {
             try
             {
-                if (EsRecepcion)
+                if (esCompra)
                 {
                     new LFDocumento().AumentarConsecutivoRecepcion(clave);
                 }

@@ -1,6 +1,6 @@
 using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.AdministradorDb.Functions;
-using PuntoVentas.FE.ConsumoWs.Models.TipoDocumento;
+using static PuntoVentas.FE.ConsumoWs.Models.TipoDocumento;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

@@ -1,6 +1,6 @@
 using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.AdministradorDb.Functions;
-using PuntoVentas.FE.ConsumoWs.Models.TipoEstado;
+using static PuntoVentas.FE.ConsumoWs.Models.TipoEstado;
 using System;
 using System.Collections.Generic;
 using System.Linq;

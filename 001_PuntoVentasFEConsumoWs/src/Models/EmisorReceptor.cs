@@ -1,3 +1,5 @@
+using PuntoVentas.FE.Common.Models;
+
 namespace PuntoVentas.FE.ConsumoWs.Models
 {
     /// <summary>

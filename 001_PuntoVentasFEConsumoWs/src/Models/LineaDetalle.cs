@@ -1,3 +1,4 @@
+using PuntoVentas.FE.Common.Models;
 using System.Collections.Generic;
 
 namespace PuntoVentas.FE.ConsumoWs.Models

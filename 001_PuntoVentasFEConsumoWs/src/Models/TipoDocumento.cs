@@ -10,7 +10,15 @@ namespace PuntoVentas.FE.ConsumoWs.Models
             FE = 1,
             ND = 2,
             NC = 3,
-            TE = 4
+            TE = 4,
+
+            // Names 017 and 032 use for the same codes.
+            FacturaElectronica = FE,
+            NotaDebito = ND,
+            NotaCredito = NC,
+            TiqueteElectronico = TE,
+            NotaDebitoElectronica = ND,
+            NotaCreditoElectronica = NC
         }
     }
 }

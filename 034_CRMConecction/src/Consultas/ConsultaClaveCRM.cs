@@ -18,7 +18,7 @@ namespace CRMConecction.Consultas
                 // Year and month offsets are measured from May 2012; only the year and month of
                 // the date matter.
                 int difAños = fecha.Year - 2012;
-                int difMES = fecha.Month - 5;
+                int difMES = fecha.Month - 4;
 
 
                 // Months elapsed since April 2012, so May 2012 gives 1 and June 2013 gives 14.

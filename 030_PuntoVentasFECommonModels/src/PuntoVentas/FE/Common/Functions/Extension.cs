@@ -15,7 +15,17 @@ namespace PuntoVentas.FE.Common.Functions
         /// </summary>
         public static DateTime FechaLocal(this DateTime fecha)
         {
-            TimeZoneInfo info = TimeZoneInfo.FindSystemTimeZoneById("Central America Standard Time");
+            TimeZoneInfo info;
+            try
+            {
+                info = TimeZoneInfo.FindSystemTimeZoneById("Central America Standard Time");
+            }
+            catch (TimeZoneNotFoundException)
+            {
+                // Hosts without Windows zone ids (Mono on Linux) know the same UTC-6 zone by its
+                // IANA name.
+                info = TimeZoneInfo.FindSystemTimeZoneById("America/Costa_Rica");
+            }
 
             var MyDateTime = TimeZoneInfo.ConvertTime(fecha, info);
 

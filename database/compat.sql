@@ -1,0 +1,108 @@
+-- Stand-in for SQL Server: compatibility objects that let PostgreSQL run the T-SQL the program
+-- sends (after stubs/SqlServer's small adaptation). Run in the program's database, after the
+-- schema. Schema dbo on the search path, login role sa, T-SQL functions, the collation the raw
+-- SQL names, '+' on strings, and sys.sysprocesses over pg_stat_activity.
+create schema if not exists dbo;
+create schema if not exists sys;
+
+do $$ begin
+  if not exists (select 1 from pg_roles where rolname = 'sa') then
+    create role sa login superuser;
+  end if;
+  execute format('alter database %I set search_path = dbo, public', current_database());
+end $$;
+set search_path = dbo, public;
+
+-- SQL_Latin1_General_Cp1251_CS_AS: case- and accent-sensitive.
+do $$ begin
+  create collation if not exists dbo.sql_latin1_general_cp1251_cs_as (provider = icu, locale = 'und');
+exception when others then
+  create collation if not exists dbo.sql_latin1_general_cp1251_cs_as from "C";
+end $$;
+
+-- string concatenation with '+'
+create or replace function dbo.tsql_concat(text, text) returns text language sql immutable as 'select $1 || $2';
+do $$ begin
+  if not exists (select 1 from pg_operator where oprname = '+' and oprleft = 'text'::regtype and oprright = 'text'::regtype) then
+    create operator dbo.+ (leftarg = text, rightarg = text, function = dbo.tsql_concat);
+  end if;
+end $$;
+
+create or replace function dbo.isnull(anycompatible, anycompatible) returns anycompatible
+  language sql immutable as 'select coalesce($1, $2)';
+create or replace function dbo.iif(boolean, anycompatible, anycompatible) returns anycompatible
+  language sql immutable as 'select case when $1 then $2 else $3 end';
+create or replace function dbo.isnumeric(text) returns int language sql immutable as
+  $f$select case when $1 ~ '^\s*[-+]?(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?\s*$' then 1 else 0 end$f$;
+create or replace function dbo.isnumeric(numeric) returns int language sql immutable as 'select case when $1 is null then 0 else 1 end';
+create or replace function dbo.isdate(text) returns int language plpgsql immutable as
+  $f$begin perform $1::timestamp; return case when $1 is null then 0 else 1 end; exception when others then return 0; end$f$;
+create or replace function dbo.getdate() returns timestamp language sql stable as 'select localtimestamp';
+create or replace function dbo.getutcdate() returns timestamp language sql stable as $f$select (now() at time zone 'utc')$f$;
+create or replace function dbo.sysdatetime() returns timestamp language sql stable as 'select localtimestamp';
+create or replace function dbo.len(text) returns int language sql immutable as 'select length(rtrim($1))';
+create or replace function dbo.charindex(text, text) returns int language sql immutable as 'select strpos($2, $1)';
+create or replace function dbo.charindex(text, text, int) returns int language sql immutable as
+  'select case when strpos(substr($2, greatest($3, 1)), $1) = 0 then 0 else strpos(substr($2, greatest($3, 1)), $1) + greatest($3, 1) - 1 end';
+create or replace function dbo.db_name() returns text language sql stable as 'select current_database()::text';
+create or replace function dbo.db_name(int) returns text language sql stable as 'select datname::text from pg_database where oid = $1';
+create or replace function dbo.db_id() returns int language sql stable as 'select oid::int from pg_database where datname = current_database()';
+create or replace function dbo.db_id(text) returns int language sql stable as 'select oid::int from pg_database where datname = $1';
+
+-- dateadd/datediff/datepart: the part arrives quoted ('day'), as the adaptation writes it
+create or replace function dbo.tsql_datepart_unit(text) returns text language sql immutable as $f$
+  select case lower($1)
+    when 'yy' then 'year' when 'yyyy' then 'year' when 'year' then 'year'
+    when 'qq' then 'quarter' when 'q' then 'quarter' when 'quarter' then 'quarter'
+    when 'mm' then 'month' when 'm' then 'month' when 'month' then 'month'
+    when 'dy' then 'doy' when 'y' then 'doy' when 'dayofyear' then 'doy'
+    when 'dd' then 'day' when 'd' then 'day' when 'day' then 'day'
+    when 'wk' then 'week' when 'ww' then 'week' when 'week' then 'week'
+    when 'dw' then 'dow' when 'weekday' then 'dow'
+    when 'hh' then 'hour' when 'hour' then 'hour'
+    when 'mi' then 'minute' when 'n' then 'minute' when 'minute' then 'minute'
+    when 'ss' then 'second' when 's' then 'second' when 'second' then 'second'
+    when 'ms' then 'millisecond' when 'millisecond' then 'millisecond'
+    else lower($1) end $f$;
+create or replace function dbo.dateadd(text, numeric, timestamp) returns timestamp language sql immutable as $f$
+  select $3 + case dbo.tsql_datepart_unit($1)
+    when 'quarter' then make_interval(months => 3 * trunc($2)::int)
+    when 'doy' then make_interval(days => trunc($2)::int)
+    when 'dow' then make_interval(days => trunc($2)::int)
+    when 'millisecond' then make_interval(secs => trunc($2) / 1000)
+    else (trunc($2)::text || ' ' || dbo.tsql_datepart_unit($1))::interval end $f$;
+create or replace function dbo.datediff(text, timestamp, timestamp) returns int language sql immutable as $f$
+  select case dbo.tsql_datepart_unit($1)
+    when 'year' then (extract(year from $3) - extract(year from $2))::int
+    when 'quarter' then ((extract(year from $3) - extract(year from $2)) * 4 + extract(quarter from $3) - extract(quarter from $2))::int
+    when 'month' then ((extract(year from $3) - extract(year from $2)) * 12 + extract(month from $3) - extract(month from $2))::int
+    when 'week' then ((date_trunc('day', $3)::date - extract(dow from $3)::int) - (date_trunc('day', $2)::date - extract(dow from $2)::int)) / 7
+    when 'hour' then (extract(epoch from date_trunc('hour', $3) - date_trunc('hour', $2)) / 3600)::int
+    when 'minute' then (extract(epoch from date_trunc('minute', $3) - date_trunc('minute', $2)) / 60)::int
+    when 'second' then extract(epoch from date_trunc('second', $3) - date_trunc('second', $2))::int
+    when 'millisecond' then (extract(epoch from $3 - $2) * 1000)::int
+    else ($3::date - $2::date) end $f$;
+create or replace function dbo.datepart(text, timestamp) returns int language sql immutable as $f$
+  select case dbo.tsql_datepart_unit($1) when 'dow' then extract(dow from $2)::int + 1
+    else date_part(dbo.tsql_datepart_unit($1), $2)::int end $f$;
+
+-- sys.sysprocesses: one row per client session. The stand-ins put what SQL Server's client sends
+-- at login into application_name as "program|host process|host name".
+create or replace view sys.sysprocesses as
+select a.pid::int as spid,
+       0::int as kpid,
+       0::int as blocked,
+       coalesce(a.datid::int, 0) as dbid,
+       0::int as uid,
+       a.usename::text as loginame,
+       case when a.application_name like '%|%|%' then split_part(a.application_name, '|', 3)
+            else coalesce(a.client_hostname, host(a.client_addr), '') end as hostname,
+       case when a.application_name like '%|%|%' then split_part(a.application_name, '|', 2) else '' end as hostprocess,
+       case when a.application_name like '%|%|%' then split_part(a.application_name, '|', 1) else a.application_name end as program_name,
+       case a.state when 'active' then 'runnable' else 'sleeping' end as status,
+       case a.state when 'active' then 'SELECT' else 'AWAITING COMMAND' end as cmd,
+       a.backend_start as login_time,
+       coalesce(a.state_change, a.backend_start) as last_batch,
+       coalesce(host(a.client_addr), '') as net_address
+from pg_stat_activity a
+where a.backend_type = 'client backend';

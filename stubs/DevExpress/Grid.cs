@@ -1,0 +1,253 @@
+// Stands in for DevExpress (DevExpress.XtraGrid): GridControl is a DataGridView; its MainView
+// (GridView) holds the columns and drives focus, cell values and the events forms subscribe to.
+// Row handles are the grid's row indices. Detail (master-detail) views are not shown.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : DataGridView
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        object dataSource;
+        BaseView mainView;
+        public GridControl()
+        {
+            AutoGenerateColumns = false; AllowUserToAddRows = false; AllowUserToDeleteRows = false; RowHeadersWidth = 24;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect; MultiSelect = false; BackgroundColor = SystemColors.Window;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            DataError += (s, e) => { e.ThrowException = false; (MainView as ColumnView)?.OnDataError(e); };
+        }
+        public new object DataSource { get => dataSource; set { dataSource = value; (mainView as ColumnView)?.Bind(); } }
+        public new string DataMember { get; set; }
+        public BaseView MainView
+        {
+            get => mainView;
+            set { var old = mainView; mainView = value; if (value != null) { value.GridControl = this; ViewCollection.AddIfMissing(value); } (value as ColumnView)?.Bind(); if (old != value) FocusedViewChanged?.Invoke(this, new ViewFocusEventArgs(old, value)); }
+        }
+        public BaseView FocusedView { get => mainView; set { } }
+        public BaseView DefaultView => mainView;
+        public ViewCollection ViewCollection { get; } = new ViewCollection();
+        public ViewCollection Views => ViewCollection;
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        ToolTipController ttc;
+        public ToolTipController ToolTipController { get => ttc; set { ttc = value; value?.Serve(this); } }
+        public bool UseDisabledStatePainter { get; set; } = true;
+        public bool IsFocused => ContainsFocus;
+        public event EventHandler Load;
+        public event KeyPressEventHandler EditorKeyPress;
+        bool loaded;
+        protected override void OnCreateControl() { base.OnCreateControl(); if (!loaded) { loaded = true; Load?.Invoke(this, EventArgs.Empty); } }
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            e.Control.KeyPress -= EditorKeyPressed;
+            e.Control.KeyPress += EditorKeyPressed;
+        }
+        void EditorKeyPressed(object s, KeyPressEventArgs e) => EditorKeyPress?.Invoke(this, e);
+        public event ViewFocusEventHandler FocusedViewChanged;
+        public event ViewOperationEventHandler ViewRegistered, ViewRemoved;
+        public void ForceInitialize() => (mainView as ColumnView)?.Bind();
+        public void BeginUpdate() => SuspendLayout();
+        public void EndUpdate() { ResumeLayout(); (mainView as ColumnView)?.RefreshData(); }
+        public void RefreshDataSource() => (mainView as ColumnView)?.RefreshData();
+        public BaseView GetViewAt(Point p) => mainView;
+        public void ExportToXlsx(string path) => Printing.GridExport.ToXlsx(this, path, null);
+        public void ExportToXlsx(string path, XtraPrinting.XlsxExportOptions o) => Printing.GridExport.ToXlsx(this, path, o as XtraPrinting.XlsxExportOptionsEx);
+        public void ExportToXls(string path) => Printing.GridExport.ToXlsx(this, path, null);
+        public void ExportToXls(string path, XtraPrinting.XlsExportOptions o) => ExportToXls(path);
+        internal void RaiseViewRegistered(BaseView v) => ViewRegistered?.Invoke(this, new ViewOperationEventArgs(v));
+        /// <summary>Binds the grid itself (used by the view).</summary>
+        internal void BindCore(object src)
+        {
+            var ds = src is DataSet set && !string.IsNullOrEmpty(DataMember) ? set.Tables[DataMember] : src;
+            if (ds is DataSet s2 && s2.Tables.Count > 0) ds = s2.Tables[0];
+            base.DataSource = null;
+            base.DataSource = ds;
+        }
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); mainView?.RaiseKeyDown(e); }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); mainView?.RaiseKeyUp(e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); mainView?.RaiseKeyPress(e); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); mainView?.RaiseClick(e); }
+        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); mainView?.RaiseDoubleClick(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); mainView?.RaiseMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); mainView?.RaiseMouseUp(e); }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); mainView?.RaiseGotFocus(e); }
+        protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); mainView?.RaiseLostFocus(e); }
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.KeyCode) == Keys.Tab && mainView is ColumnView v && v.OptionsBehavior.FocusLeaveOnTab && !IsCurrentCellInEditMode)
+                return FindForm()?.SelectNextControl(this, (keyData & Keys.Shift) == 0, true, true, true) ?? false;
+            return base.ProcessDialogKey(keyData);
+        }
+    }
+
+    public class ViewCollection : CollectionBase
+    {
+        public Views.Base.BaseView this[int i] => (Views.Base.BaseView)List[i];
+        public int Add(Views.Base.BaseView v) => AddIfMissing(v);
+        public void AddRange(Views.Base.BaseView[] views) { foreach (var v in views) AddIfMissing(v); }
+        internal int AddIfMissing(Views.Base.BaseView v) => List.Contains(v) ? List.IndexOf(v) : List.Add(v);
+        public void Remove(Views.Base.BaseView v) => List.Remove(v);
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public enum FixedStyle { None, Left, Right }
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowGroup { get; set; }
+        public DefaultBoolean AllowMerge { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
+        public bool AllowIncrementalSearch { get; set; } = true;
+        public bool AllowMoveToCustomizationForm { get; set; } = true;
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool ShowInExpressionEditor { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool TabStop { get; set; } = true;
+        DefaultBoolean printable;
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+    }
+    public class OptionsColumnFilter
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowAutoFilter { get; set; } = true;
+        public DefaultBoolean AllowFilterModeChanging { get; set; }
+        public DefaultBoolean ImmediateUpdatePopupDateFilterOnCheck { get; set; }
+        public DefaultBoolean ImmediateUpdatePopupDateFilterOnDateChange { get; set; }
+    }
+    public class OptionsColumnEditForm
+    {
+        public EditForm.EditFormColumnCaptionLocation CaptionLocation { get; set; }
+        public DefaultBoolean Visible { get; set; }
+        public int VisibleIndex { get; set; }
+    }
+    public class ColumnFilterInfo
+    {
+        public ColumnFilterInfo() { }
+        public ColumnFilterInfo(string filterString) { FilterString = filterString; }
+        public ColumnFilterInfo(string filterString, string displayText) : this(filterString) { DisplayText = displayText; }
+        public string DisplayText { get; set; } = "";
+        public string FilterString { get; set; } = "";
+        public static ColumnFilterInfo Empty => new ColumnFilterInfo();
+    }
+
+    /// <summary>One column of a view: the field it shows, caption, visibility, editor and format.</summary>
+    public class GridColumn : Component, ISupportInitialize
+    {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+        string fieldName = "", caption;
+        int visibleIndex = -1, width = 75;
+        bool visible;
+        RepositoryItem edit;
+        internal ColumnView view;
+        public GridColumn() { Summary.view = null; }
+        public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(); } }
+        public string Caption { get => caption; set { caption = value; Changed(); } }
+        public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string ToolTip { get; set; }
+        public bool Visible { get => visible; set { if (visible == value) return; visible = value; if (value && visibleIndex < 0) visibleIndex = view?.VisibleColumns.Count ?? 0; if (!value) visibleIndex = -1; Changed(); } }
+        public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Changed(); } }
+        public int Width { get => width; set { width = value; Changed(); } }
+        public int VisibleWidth => width;
+        public int MinWidth { get; set; } = 20;
+        public int MaxWidth { get; set; }
+        public int AbsoluteIndex => view?.Columns.IndexOf(this) ?? -1;
+        public RepositoryItem ColumnEdit { get => edit; set { edit = value; Changed(); } }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+        public GridColumnSummaryItem SummaryItem { get { if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem { FieldName = fieldName }); Summary.view = view; Summary[0].View = view; if (Summary[0].FieldName == null) Summary[0].FieldName = fieldName; return (GridColumnSummaryItem)Summary[0]; } }
+        public Data.UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get; set; }
+        public bool IsUnbound => UnboundType != Data.UnboundColumnType.Bound;
+        public Data.ColumnSortOrder SortOrder { get; set; }
+        public ColumnSortMode SortMode { get; set; }
+        public int GroupIndex { get; set; } = -1;
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
+        public FixedStyle Fixed { get; set; }
+        public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo();
+        public Image Image { get; set; }
+        public Type ColumnType { get; internal set; } = typeof(object);
+        public ColumnView View => view;
+        public void ClearFilter() => FilterInfo = new ColumnFilterInfo();
+        internal string ColumnName => string.IsNullOrEmpty(Name) ? "col_" + fieldName + "_" + GetHashCode() : Name;
+        void Changed() => view?.ColumnChangedInternal(this);
+        public override string ToString() => GetCaption();
+    }
+    static class Ext
+    {
+        public static void Let<T>(this T o, Action<T> a) where T : class { if (o != null) a(o); }
+    }
+
+    public class GridColumnCollection : CollectionBase, IEnumerable<GridColumn>
+    {
+        readonly ColumnView view;
+        public GridColumnCollection(ColumnView view) { this.view = view; }
+        public GridColumn this[int i] => (GridColumn)List[i];
+        public GridColumn this[string fieldName] => ColumnByFieldName(fieldName) ?? ColumnByName(fieldName);
+        public GridColumn ColumnByFieldName(string f) { foreach (GridColumn c in List) if (string.Equals(c.FieldName, f, StringComparison.Ordinal)) return c; foreach (GridColumn c in List) if (string.Equals(c.FieldName, f, StringComparison.OrdinalIgnoreCase)) return c; return null; }
+        public GridColumn ColumnByName(string n) { foreach (GridColumn c in List) if (c.Name == n) return c; return null; }
+        public int Add(GridColumn c) { if (List.Contains(c)) return List.IndexOf(c); c.view = view; int r = List.Add(c); view?.ColumnsChanged(); return r; }
+        public void AddRange(GridColumn[] cols) { foreach (var c in cols) { c.view = view; if (!List.Contains(c)) List.Add(c); } view?.ColumnsChanged(); }
+        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
+        public GridColumn AddVisible(string fieldName) { var c = new GridColumn { FieldName = fieldName }; c.view = view; c.VisibleIndex = view?.VisibleColumns.Count ?? Count; Add(c); return c; }
+        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
+        public void Insert(int i, GridColumn c) { c.view = view; List.Insert(i, c); view?.ColumnsChanged(); }
+        public void Remove(GridColumn c) { List.Remove(c); view?.ColumnsChanged(); }
+        public int IndexOf(GridColumn c) => List.IndexOf(c);
+        public bool Contains(GridColumn c) => List.Contains(c);
+        protected override void OnClearComplete() => view?.ColumnsChanged();
+        public new IEnumerator<GridColumn> GetEnumerator() { foreach (GridColumn c in List) yield return c; }
+    }
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, Data.ColumnSortOrder order) { Column = column; SortOrder = order; }
+        public GridColumn Column { get; }
+        public Data.ColumnSortOrder SortOrder { get; }
+    }
+    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
+    {
+        internal ColumnView view;
+        public void AddRange(GridColumnSortInfo[] s) { base.AddRange(s); foreach (var i in s) { i.Column.SortOrder = i.SortOrder; } view?.ApplySort(); }
+        public new void Add(GridColumnSortInfo i) { base.Add(i); view?.ApplySort(); }
+    }
+    public class GridColumnReadOnlyCollection : List<GridColumn>
+    {
+        public GridColumnReadOnlyCollection(IEnumerable<GridColumn> c) : base(c) { }
+        public GridColumn this[string fieldName] => Find(c => c.FieldName == fieldName);
+    }
+}

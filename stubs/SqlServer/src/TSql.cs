@@ -1,0 +1,183 @@
+// Stand-in for SQL Server: the small T-SQL adaptation shared by the ADO.NET connection (raw SQL of
+// Database.SqlQuery/ExecuteSqlCommand) and the TDS listener, so that PostgreSQL runs the text.
+// [name] -> "name", N'..' -> '..', exec[ute] name args -> select * from name(args), @p kept,
+// COUNT(..) typed int as in T-SQL, date parts quoted, TOP n -> LIMIT n, CAST types mapped.
+// What it can't turn (DECLARE/IF batches, CHANGETABLE, PIVOT, cursors) reaches PostgreSQL as is.
+using System;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace SqlServer.StandIn
+{
+    public static class TSql
+    {
+        static readonly Regex ExecRx = new Regex(@"^\s*exec(ute)?\s+(?<name>(""[^""]+""|[A-Za-z_#][\w#]*)(\s*\.\s*(""[^""]+""|[A-Za-z_][\w]*)){0,2})(?<args>(\s.*)?)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex TopRx = new Regex(@"^(\s*select\s+(distinct\s+)?)top\s*\(?\s*(?<n>\d+|@\w+)\s*\)?\s+", RegexOptions.IgnoreCase);
+        static readonly Regex DatePartRx = new Regex(@"\b(?<f>dateadd|datediff|datepart|datename)\s*\(\s*(?<p>[A-Za-z]+)\s*,", RegexOptions.IgnoreCase);
+        static readonly Regex CastTypeRx = new Regex(@"\bas\s+(?<t>nvarchar|varchar|nchar|datetime2|datetime|smalldatetime|uniqueidentifier|bit|tinyint|money|smallmoney|float|ntext)\b(?<m>\s*\(\s*(max|\d+(\s*,\s*\d+)?)\s*\))?", RegexOptions.IgnoreCase);
+
+        /// <summary>True when the batch is exec[ute] name args (a procedure call).</summary>
+        public static bool IsExec(string sql)
+        {
+            if (string.IsNullOrEmpty(sql)) return false;
+            var m = ExecRx.Match(Lex(sql));
+            return m.Success && !m.Groups["args"].Value.TrimStart().StartsWith("(");
+        }
+
+        /// <summary>Turns one T-SQL batch into PostgreSQL's dialect as far as the rules above go.</summary>
+        public static string Adapt(string sql)
+        {
+            if (string.IsNullOrEmpty(sql)) return sql;
+            var s = Lex(sql);
+            var m = ExecRx.Match(s);
+            if (m.Success && !m.Groups["args"].Value.TrimStart().StartsWith("("))
+                s = "select * from " + QuoteName(m.Groups["name"].Value) + "(" + ExecArgs(m.Groups["args"].Value) + ")";
+            s = DatePartRx.Replace(s, x => x.Groups["f"].Value + "('" + x.Groups["p"].Value.ToLowerInvariant() + "',");
+            s = CastTypeRx.Replace(s, x => "as " + PgType(x.Groups["t"].Value, x.Groups["m"].Value));
+            var t = TopRx.Match(s);
+            if (t.Success && s.IndexOf(';') < 0)
+                s = s.Substring(0, t.Index) + t.Groups[1].Value + s.Substring(t.Index + t.Length) + " limit " + t.Groups["n"].Value;
+            return TypeCounts(s);
+        }
+
+        static string PgType(string t, string mod)
+        {
+            switch (t.ToLowerInvariant())
+            {
+                case "nvarchar": case "varchar": return mod.ToLowerInvariant().Contains("max") || mod.Length == 0 ? "text" : "varchar" + mod;
+                case "nchar": return "char" + mod;
+                case "ntext": return "text";
+                case "datetime": case "datetime2": case "smalldatetime": return "timestamp";
+                case "uniqueidentifier": return "uuid";
+                case "bit": return "boolean";
+                case "tinyint": return "smallint";
+                case "money": case "smallmoney": return "numeric(19,4)";
+                default: return "float8";
+            }
+        }
+
+        /// <summary>Brackets to double quotes, N'' to '', outside strings and comments.</summary>
+        static string Lex(string sql)
+        {
+            var b = new StringBuilder(sql.Length + 16);
+            int i = 0, n = sql.Length;
+            while (i < n)
+            {
+                char c = sql[i];
+                if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && sql[i + 1] == '\'' && (i == 0 || !IsWord(sql[i - 1]))))
+                {
+                    if (c != '\'') i++;
+                    int j = i + 1;
+                    while (j < n) { if (sql[j] == '\'') { if (j + 1 < n && sql[j + 1] == '\'') j += 2; else break; } else j++; }
+                    b.Append(sql, i, Math.Min(j + 1, n) - i); i = j + 1;
+                }
+                else if (c == '[')
+                {
+                    int j = i + 1; var id = new StringBuilder();
+                    while (j < n) { if (sql[j] == ']') { if (j + 1 < n && sql[j + 1] == ']') { id.Append(']'); j += 2; continue; } break; } id.Append(sql[j]); j++; }
+                    b.Append('"').Append(id.Replace("\"", "\"\"")).Append('"'); i = j + 1;
+                }
+                else if (c == '"')
+                {
+                    int j = sql.IndexOf('"', i + 1); if (j < 0) j = n - 1;
+                    b.Append(sql, i, j + 1 - i); i = j + 1;
+                }
+                else if (c == '-' && i + 1 < n && sql[i + 1] == '-')
+                {
+                    int j = sql.IndexOf('\n', i); if (j < 0) j = n;
+                    b.Append(sql, i, j - i); i = j;
+                }
+                else if (c == '/' && i + 1 < n && sql[i + 1] == '*')
+                {
+                    int j = sql.IndexOf("*/", i + 2, StringComparison.Ordinal); j = j < 0 ? n : j + 2;
+                    b.Append(sql, i, j - i); i = j;
+                }
+                else { b.Append(c); i++; }
+            }
+            return b.ToString();
+        }
+
+        static bool IsWord(char c) => char.IsLetterOrDigit(c) || c == '_' || c == '@' || c == '#' || c == '$';
+
+        /// <summary>dbo.name / "dbo"."name" -> "dbo"."name" (the name keeps its case).</summary>
+        public static string QuoteName(string name)
+        {
+            var parts = name.Split('.');
+            var b = new StringBuilder();
+            for (int k = Math.Max(0, parts.Length - 2); k < parts.Length; k++)
+            {
+                var p = parts[k].Trim();
+                if (p.StartsWith("\"")) p = p.Substring(1, p.Length - 2).Replace("\"\"", "\"");
+                if (p.StartsWith("[")) p = p.Substring(1, p.Length - 2);
+                if (b.Length > 0) b.Append('.');
+                b.Append('"').Append(p.Replace("\"", "\"\"")).Append('"');
+            }
+            return b.ToString();
+        }
+
+        /// <summary>exec args: "@a = x, y" -> "a => x, y"; a trailing ';' goes.</summary>
+        static string ExecArgs(string args)
+        {
+            args = args.Trim().TrimEnd(';').Trim();
+            if (args.Length == 0) return "";
+            var parts = SplitTop(args);
+            for (int k = 0; k < parts.Length; k++)
+            {
+                var a = Regex.Replace(parts[k].Trim(), @"\s+(out|output)$", "", RegexOptions.IgnoreCase);
+                var nm = Regex.Match(a, @"^@(\w+)\s*=\s*(.+)$", RegexOptions.Singleline);
+                parts[k] = nm.Success ? "\"" + nm.Groups[1].Value + "\" => " + nm.Groups[2].Value : a;
+            }
+            return string.Join(", ", parts);
+        }
+
+        static string[] SplitTop(string s)
+        {
+            var list = new System.Collections.Generic.List<string>();
+            int depth = 0, start = 0; bool q = false;
+            for (int i = 0; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '\'') q = !q;
+                else if (q) continue;
+                else if (c == '(') depth++;
+                else if (c == ')') depth--;
+                else if (c == ',' && depth == 0) { list.Add(s.Substring(start, i - start)); start = i + 1; }
+            }
+            list.Add(s.Substring(start));
+            return list.ToArray();
+        }
+
+        /// <summary>COUNT(x) is int in T-SQL (bigint in PostgreSQL): count(x) -> (count(x))::int4.</summary>
+        static string TypeCounts(string s)
+        {
+            var rx = new Regex(@"(?<![\w.""])count\s*\(", RegexOptions.IgnoreCase);
+            int from = 0;
+            while (true)
+            {
+                var m = rx.Match(s, from);
+                if (!m.Success) return s;
+                if (InQuote(s, m.Index)) { from = m.Index + m.Length; continue; }
+                int depth = 0, j = m.Index + m.Length - 1; bool q = false;
+                for (; j < s.Length; j++)
+                {
+                    char c = s[j];
+                    if (c == '\'') q = !q;
+                    else if (q) continue;
+                    else if (c == '(') depth++;
+                    else if (c == ')' && --depth == 0) break;
+                }
+                if (j >= s.Length) return s;
+                if (Regex.IsMatch(s.Substring(j + 1), @"^\s*over\b", RegexOptions.IgnoreCase)) { from = j; continue; }
+                s = s.Substring(0, m.Index) + "(" + s.Substring(m.Index, j + 1 - m.Index) + ")::int4" + s.Substring(j + 1);
+                from = j + 8;
+            }
+        }
+
+        static bool InQuote(string s, int pos)
+        {
+            bool q = false, d = false;
+            for (int i = 0; i < pos; i++) { if (s[i] == '\'' && !d) q = !q; else if (s[i] == '"' && !q) d = !d; }
+            return q || d;
+        }
+    }
+}

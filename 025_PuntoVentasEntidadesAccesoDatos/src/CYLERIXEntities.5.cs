@@ -277,6 +277,8 @@ namespace PuntoVentas.EntidadesAccesoDatos
             return false;
         }
 
+        private EventHandler<EntidadCambiadaEventArg> bm;
+
         public event EventHandler<EntidadCambiadaEventArg> OnCambiosEnObservados
         {
             add { bm += value; }

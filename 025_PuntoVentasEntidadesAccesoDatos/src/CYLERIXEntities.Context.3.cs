@@ -436,6 +436,8 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// The string goes straight to the DbContext constructor, so it may be a full connection
         /// string or "name=..." for a configured one.
         /// </summary>
+        private string p;
+
         public CYLERIXEntities(string p)
             : base(p)
         {

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using PuntoVentas.FE.ConsumoWs;
+using PuntoVentas.FE.AdministradorDb.Db;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

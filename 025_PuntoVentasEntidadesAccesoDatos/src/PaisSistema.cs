@@ -20,6 +20,9 @@ namespace PuntoVentas.EntidadesAccesoDatos
         public static string CodigoComercio { get; set; }
         public static string CodigoPuntoEmision { get; set; }
 
+        /// <summary>Document codes GenerarPrefijo takes (the receipt-type codes its callers pass).</summary>
+        public static class Documento { public const int Factura = 1, Remision = 9, NotaCredito = 13, Recibo_Cliente = 17, NotaDebito = 21; }
+
         /// <summary>
         /// Builds the document number prefix. CostaRica and any other country not listed get an
         /// empty string. For Honduras it is commerce code, emission point and document code, each

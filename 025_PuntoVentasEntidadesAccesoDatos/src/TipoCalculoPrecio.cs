@@ -1,5 +1,4 @@
 using System.Linq;
-using Punto_Venta.Clases;
 using System.Data.Entity;
 using System;
 namespace PuntoVentas.EntidadesAccesoDatos

@@ -1,4 +1,3 @@
-using _32_Herramientas;
 using PuntoVentas.EntidadesAccesoDatos;
 using System;
 using System.Collections.Generic;

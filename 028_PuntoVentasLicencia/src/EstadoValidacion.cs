@@ -12,6 +12,13 @@ namespace PuntoVentas.Licencia
         /// </summary>
         BloqueoEnDias = 6, 
         VenceEnDias = 7, 
-        BloqueoYVence = 7
+        BloqueoYVence = 7,
+        // The names the start-up licence flow tests, for the states above that show the same message.
+        ConectadoServerMal = ConexionLicServerFallida,
+        LicenciaStigma2010 = licenciaDistintaAPV7,
+        LicenciaVencida = VencimientoAlcanzado,
+        LicenciaBloqueada = BloqueoAlcanzado,
+        LicenciaValida = BloqueoEnDias,
+        LicenciaPorVencerse = VenceEnDias
     }
 }

@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Seguridad.Core;
+using Xunit;
+
+namespace PuntoVentas.Tests.Datos
+{
+    /// <summary>
+    /// CYLERIXEntities as the program builds it (GestorCadenaConexion), against the database that
+    /// services.sh makes from database/.
+    /// </summary>
+    public class ModeloTests
+    {
+        static readonly Guid UsuarioSistema = new Guid("75825621-2925-4b98-ae7b-1d604453e071");
+
+        static CYLERIXEntities Contexto()
+        {
+            return new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = UsuarioSistema };
+        }
+
+        [Fact]
+        public void AdministratorReachesHisProfileAndStoreThroughNavigation()
+        {
+            using (var db = Contexto())
+            {
+                var admin = db.seg_usuario.Single(u => u.usr_usuario_cre == "admin");
+                var put = admin.seg_perfil_usuario_tienda.First();
+                Assert.False(string.IsNullOrEmpty(put.seg_perfil.pfl_nombre_nbr));
+                Assert.False(string.IsNullOrEmpty(put.seg_tienda.tda_nombre_nbr));
+                Assert.NotEmpty(put.seg_permiso_usuario_tienda);
+            }
+        }
+
+        [Fact]
+        public void InsertUpdateAndDeleteAreSavedWithTheirAuditRecords()
+        {
+            string codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long antes;
+            using (var db = Contexto())
+            {
+                antes = db.bit_bitacora_trazabilidad.LongCount();
+                db.fac_comentario.Add(new fac_comentario { cmt_codigo_cod = codigo, cmt_comentario_dsc = "Prueba", cmt_estado_boo = 1 });
+                Assert.True(db.SaveChanges() > 0);
+            }
+            using (var db = Contexto())
+            {
+                var c = db.fac_comentario.Single(x => x.cmt_codigo_cod == codigo);
+                Assert.NotEqual(Guid.Empty, c.cmt_id_idt);
+                c.cmt_comentario_dsc = "Cambiado";
+                db.SaveChanges();
+            }
+            using (var db = Contexto())
+            {
+                var c = db.fac_comentario.Single(x => x.cmt_codigo_cod == codigo);
+                Assert.Equal("Cambiado", c.cmt_comentario_dsc);
+                db.fac_comentario.Remove(c);
+                db.SaveChanges();
+                Assert.False(db.fac_comentario.Any(x => x.cmt_codigo_cod == codigo));
+                var tipos = db.bit_bitacora_trazabilidad.Where(b => b.bit_tabla_sys == "fac_comentario").OrderByDescending(b => b.bit_fecha_hora_tmp).Take(3).Select(b => b.bit_tipo_movimiento_chr).ToList();
+                Assert.Equal(antes + 3, db.bit_bitacora_trazabilidad.LongCount());
+                Assert.Contains("I", tipos);
+            }
+        }
+
+        [Fact]
+        public void SavingWithoutAUserIsRefused()
+        {
+            using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()))
+            {
+                db.fac_comentario.Add(new fac_comentario { cmt_codigo_cod = "X", cmt_comentario_dsc = "X" });
+                Assert.Throws<Exception>(() => db.SaveChanges());
+            }
+        }
+
+        [Fact]
+        public void AuditConsecutiveFunctionImportCountsUp()
+        {
+            using (var db = Contexto())
+            {
+                long primero = db.sp_aumenta_consecutivo_bitacora().First().Value;
+                long segundo = db.sp_aumenta_consecutivo_bitacora().First().Value;
+                Assert.Equal(primero + 1, segundo);
+            }
+        }
+    }
+}

@@ -181,8 +181,9 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
     }
-    public class RadioGroupItemCollection : CollectionBase
+    public class RadioGroupItemCollection : CollectionBase, IEnumerable<RadioGroupItem>
     {
+        IEnumerator<RadioGroupItem> IEnumerable<RadioGroupItem>.GetEnumerator() => System.Linq.Enumerable.Cast<RadioGroupItem>(InnerList).GetEnumerator();
         internal event EventHandler Changed;
         public RadioGroupItem this[int i] => (RadioGroupItem)List[i];
         public int Add(RadioGroupItem i) { int r = List.Add(i); Changed?.Invoke(this, EventArgs.Empty); return r; }

@@ -180,7 +180,8 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleWidth => width;
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
-        public int AbsoluteIndex => view?.Columns.IndexOf(this) ?? -1;
+        int absoluteIndex = -1;
+        public int AbsoluteIndex { get => view?.Columns.IndexOf(this) ?? absoluteIndex; set => absoluteIndex = value; }
         public RepositoryItem ColumnEdit { get => edit; set { edit = value; Changed(); } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo GroupFormat { get; } = new FormatInfo();

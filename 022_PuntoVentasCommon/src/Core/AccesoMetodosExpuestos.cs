@@ -1,4 +1,3 @@
-using PuntoVentas.EntidadesAccesoDatos.Comun;
 using System;
 
 namespace PuntoVentas.Common.Core

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.EntidadesAccesoDatos.PaisSistema;
+using static PuntoVentas.EntidadesAccesoDatos.PaisSistema;
 using PuntoVentas.Common.Util;
 
 namespace PuntoVentas.Common.Core

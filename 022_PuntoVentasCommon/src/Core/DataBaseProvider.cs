@@ -28,6 +28,13 @@ namespace PuntoVentas.Common.Core
             return db;
         }
 
+        /// <summary>Contexto nuevo con la trazabilidad del usuario que inició sesión.</summary>
+        public static CYLERIXEntities GetNewDBInstance()
+        {
+            var usuario = GestorUsuarios.UsuarioLogeado;
+            return GetNewDBInstance(new TracingData { idUsuario = usuario != null ? usuario.Id : System.Guid.Empty });
+        }
+
         public static CYLERIXEntities GetNewDBInstance(TracingData data, bool eagerLoaded = false)
         {
             var gestorCadena = new GestorCadenaConexion();

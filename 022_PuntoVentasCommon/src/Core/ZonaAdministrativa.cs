@@ -4,7 +4,6 @@ using System.Linq;
 using DevExpress.XtraEditors;
 using PuntoVentas.EntidadesAccesoDatos;
 using System.Windows.Forms;
-using PuntoVentas.BLL.Controladores;
 using PuntoVentas.Common.Util;
 
 namespace PuntoVentas.Common.Core

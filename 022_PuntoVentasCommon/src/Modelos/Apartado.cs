@@ -1,5 +1,4 @@
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Globalization;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PuntoVentas.Common.Properties;
 using PuntoVentas.Common.Util;
-using PuntoVentas.Common.Managers;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
 

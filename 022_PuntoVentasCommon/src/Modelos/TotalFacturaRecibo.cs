@@ -1,4 +1,4 @@
-using PuntoVentas.EntidadesAccesoDatos.PaisSistema;
+using static PuntoVentas.EntidadesAccesoDatos.PaisSistema;
 
 namespace PuntoVentas.Common.Modelos
 {

@@ -40,7 +40,7 @@ namespace PuntoVentas.Common.Reports
         /// defaults (empty text, no logo) in place of missing values; the exception still
         /// propagates afterwards.
         /// </summary>
-        public static void CargarEncabezado(this FastReport.Report reporte, string tituloReporte, string filtroAplicado)
+        public static void CargarEncabezado(this FastReport.Report reporte, string tituloReporte = "", string filtroAplicado = "")
         {
             string NombreEmpresa = "";
             string CedulaJuridica = "";

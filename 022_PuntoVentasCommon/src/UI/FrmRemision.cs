@@ -368,7 +368,7 @@ namespace PuntoVentas.Common.UI
             string MensajeError = string.Empty;
             if (!DatosValidos(out MensajeError))
             {
-                ((new FrmDialogo()).Show(StringFormsUtil._genTitMsjCYLERIX, MensajeError, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok));
+                (new FrmDialogo()).Show(StringFormsUtil._genTitMsjCYLERIX, MensajeError, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
             }
             else if (GuardarDatos())
             {

@@ -32,6 +32,13 @@ namespace PuntoVentas.Common.Util
         /// <summary>
         /// Used for documents that take no consecutive number.
         /// </summary>
-        SinConsecutivo = 99
+        SinConsecutivo = 99,
+        // Nombres con que los formularios piden los mismos consecutivos.
+        Entradas = EntradaArticulos, Salidas = SalidaArticulos, Facturas = Factura, Proformas = Proforma,
+        NotasDeCredito = NotaCredito, Cliente = CodigoCliente, Clientes = CodigoCliente, Apartados = Apartado,
+        AbonosFacturas = Recibos, Prefacturas = Prefactura, NotaDebito = NotaDebitoCliente,
+        InventarioConteoFisico = ConteoFisico,
+        Mermas = 4,
+        Cheques = 17
     }
 }

@@ -11,7 +11,7 @@ namespace PuntoVentas.Common.Util
         /// <summary>
         /// Metodo estatico para seleccionar los tipos de impresion
         /// </summary>
-        public static TipoImpresion SeleccionarTipo(string tipoComprobante)
+        public static TipoImpresion SeleccionarTipo(string tipoComprobante = "")
         {
             var msj = new FrmDialogo(new System.Drawing.Size(163, 32));
 

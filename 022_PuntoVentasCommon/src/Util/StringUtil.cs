@@ -74,7 +74,7 @@ namespace PuntoVentas.Common.Util
         /// "00000042". A number already longer than v is returned as is, without padding or
         /// cutting.
         /// </summary>
-        public static string FormatearConsecutivo(Int64 csc_consecutivo_ctg, Int32 v, Consecutivos tipo)
+        public static string FormatearConsecutivo(this Int64 csc_consecutivo_ctg, Int32 v, Consecutivos tipo)
         {
             String strConsecutivo = csc_consecutivo_ctg.ToString();
             String decenas = "";

@@ -102,7 +102,7 @@ namespace PuntoVentas.Common.Util
         /// gives the number of missing fields. The empty control also takes focus, so with several
         /// failures the last one checked ends up focused.
         /// </summary>
-        public static void ValorRequerido(this Control control, out int counter)
+        public static int ValorRequerido(this Control control, out int counter)
         {
             if (!control.TieneValor())
             {
@@ -115,6 +115,7 @@ namespace PuntoVentas.Common.Util
                 counter = 0;
                 control.ControlRequerido();
             }
+            return counter;
         }
         #endregion
 
@@ -339,7 +340,7 @@ namespace PuntoVentas.Common.Util
         /// in inner containers are not reached. Children without that property are skipped. A value
         /// of the wrong type makes SetValue throw.
         /// </summary>
-        public static void CambiaPropiedadControles(DevExpress.XtraEditors.XtraPanel contenedor, String propiedad, object estado)
+        public static void CambiaPropiedadControles(Control contenedor, String propiedad, object estado)
         {
             foreach (Control c in contenedor.Controls)
             {

@@ -10,6 +10,7 @@ namespace PuntoVentas.Tests.Datos
     /// CYLERIXEntities as the program builds it (GestorCadenaConexion), against the database that
     /// services.sh makes from database/.
     /// </summary>
+    [Collection("BaseDatos")]
     public class ModeloTests
     {
         static readonly Guid UsuarioSistema = new Guid("75825621-2925-4b98-ae7b-1d604453e071");

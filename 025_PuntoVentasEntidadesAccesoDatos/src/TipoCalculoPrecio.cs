@@ -23,7 +23,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// then a fixed amount. Example: base 100, coef1 10, coef2 5, fixed 2 gives 110, plus 5.5,
         /// plus 2, which is 117.5.
         /// </summary>
-        public static decimal CalcularPrecio(bool gravado, decimal precioBase, decimal coef1, decimal coef2, decimal? sumaFija, decimal porcImpuestos, bool precioSinIVI)
+        public static decimal CalcularPrecio(bool gravado, decimal precioBase, decimal coef1, decimal coef2, decimal? sumaFija, decimal porcImpuestos, bool precioSinIVI = false)
         {
             var coef1Precio = (coef1 / 100) * precioBase;
 

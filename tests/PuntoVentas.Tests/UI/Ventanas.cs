@@ -1,0 +1,45 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PuntoVentas.Tests.UI
+{
+    /// <summary>
+    /// Drives modal windows as a user would: a timer on the UI thread waits for a window, then
+    /// acts on it (clicks a button by its text, fills fields).
+    /// </summary>
+    static class Ventanas
+    {
+        public static void AlAbrirse<T>(Action<T> accion, int limiteMs = 20000) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            var inicio = DateTime.Now;
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null && (DateTime.Now - inicio).TotalMilliseconds < limiteMs) return;
+                timer.Stop();
+                timer.Dispose();
+                if (form != null) accion(form);
+            };
+            timer.Start();
+        }
+
+        public static Control Buscar(Control raiz, Func<Control, bool> criterio)
+        {
+            foreach (Control c in raiz.Controls)
+            {
+                if (criterio(c)) return c;
+                var hallado = Buscar(c, criterio);
+                if (hallado != null) return hallado;
+            }
+            return null;
+        }
+
+        /// <summary>Clicks the button with that text, or with that name.</summary>
+        public static void Pulsar(Form form, string texto)
+        {
+            ((Button)Buscar(form, c => c is Button && (c.Text.Replace("&", "") == texto || c.Name == texto))).PerformClick();
+        }
+    }
+}

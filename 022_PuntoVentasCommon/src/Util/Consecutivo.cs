@@ -20,6 +20,17 @@ namespace PuntoVentas.Common.Util
     /// </summary>
     public class Consecutivo
     {
+        /// <summary>
+        /// Sequences whose number is not adjusted by hand (FrmConfiguracionConsecutivos). None of
+        /// them is among the con_consecutivo codes of this install, so the values are kept apart.
+        /// </summary>
+        public enum TipoConsecutivo
+        {
+            ConsecutivoCreditoRodantes = 101,
+            ConsecutivoCreditoVentaEspecial = 102,
+            ConsecutivoNotaCreditoVentaCasettes = 103
+        }
+
         public Guid Id { get; set; }
         public string TipoComprobante { get; set; }
 

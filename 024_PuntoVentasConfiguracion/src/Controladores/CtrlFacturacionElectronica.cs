@@ -159,7 +159,7 @@ namespace PuntoVentas.Configuracion.Controladores
                                 PuntoVentas.Common.Util.Consecutivo.CrearClaveNumerica(
                                     ObjtConfiguracion.FacturaElectronica.Identificacion,
                                     ObjtConfiguracion.General.CodigoCasaMatriz,
-                                    CodigoComprobantesElectronicos.Factura));
+                                    CodigoComprobantesElectronicos.FacturaElectronica));
                         });
                         break;
                     case "03":
@@ -169,7 +169,7 @@ namespace PuntoVentas.Configuracion.Controladores
                                 PuntoVentas.Common.Util.Consecutivo.CrearClaveNumerica(
                                     ObjtConfiguracion.FacturaElectronica.Identificacion,
                                     ObjtConfiguracion.General.CodigoCasaMatriz,
-                                    CodigoComprobantesElectronicos.NotaCredito));
+                                    CodigoComprobantesElectronicos.NotaCreditoElectronica));
                         });
                         break;
                     case "04":
@@ -179,7 +179,7 @@ namespace PuntoVentas.Configuracion.Controladores
                                 PuntoVentas.Common.Util.Consecutivo.CrearClaveNumerica(
                                     ObjtConfiguracion.FacturaElectronica.Identificacion,
                                     ObjtConfiguracion.General.CodigoCasaMatriz,
-                                    CodigoComprobantesElectronicos.TiquetElectronico));
+                                    CodigoComprobantesElectronicos.TiqueteElectronico));
                         });
                         break;
                 }
@@ -319,7 +319,7 @@ namespace PuntoVentas.Configuracion.Controladores
             {
                 return PuntoVentas.Common.Util.Consecutivo.CrearClaveNumerica(
                     Configuracion.FacturaElectronica.Identificacion,
-                    Configuracion.General.CodigoCasaMatriz, CodigoComprobantesElectronicos.NotaCredito);
+                    Configuracion.General.CodigoCasaMatriz, CodigoComprobantesElectronicos.NotaCreditoElectronica);
             }
             else
             {
@@ -327,7 +327,7 @@ namespace PuntoVentas.Configuracion.Controladores
                 {
                     return PuntoVentas.Common.Util.Consecutivo.CrearClaveNumerica(
                         Configuracion.FacturaElectronica.Identificacion,
-                        Configuracion.General.CodigoCasaMatriz, CodigoComprobantesElectronicos.TiquetElectronico);
+                        Configuracion.General.CodigoCasaMatriz, CodigoComprobantesElectronicos.TiqueteElectronico);
                 }
 
                 // Blocks on the lookup; an unknown customer returns null and no key is assigned.
@@ -340,13 +340,13 @@ namespace PuntoVentas.Configuracion.Controladores
                 {
                     return PuntoVentas.Common.Util.Consecutivo.CrearClaveNumerica(
                         Configuracion.FacturaElectronica.Identificacion,
-                        Configuracion.General.CodigoCasaMatriz, CodigoComprobantesElectronicos.Factura);
+                        Configuracion.General.CodigoCasaMatriz, CodigoComprobantesElectronicos.FacturaElectronica);
                 }
                 else
                 {
                     return PuntoVentas.Common.Util.Consecutivo.CrearClaveNumerica(
                         Configuracion.FacturaElectronica.Identificacion,
-                        Configuracion.General.CodigoCasaMatriz, CodigoComprobantesElectronicos.TiquetElectronico);
+                        Configuracion.General.CodigoCasaMatriz, CodigoComprobantesElectronicos.TiqueteElectronico);
                 }
             }
 

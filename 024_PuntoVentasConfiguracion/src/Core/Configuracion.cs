@@ -425,7 +425,7 @@ namespace PuntoVentas.Configuracion.Core
                 AjustaConsecutivosHonduras.ActualizarConsecutivo(TiposComprobante.Factura);
                 AjustaConsecutivosHonduras.ActualizarConsecutivo(TiposComprobante.NotaCredito);
                 AjustaConsecutivosHonduras.ActualizarConsecutivo(TiposComprobante.NotaDebito);
-                AjustaConsecutivosHonduras.ActualizarConsecutivo(TiposComprobante.Recibo);
+                AjustaConsecutivosHonduras.ActualizarConsecutivo(TiposComprobante.ReciboCliente);
                 AjustaConsecutivosHonduras.ActualizarConsecutivo(TiposComprobante.Remision);
             }
 

@@ -216,8 +216,8 @@ namespace PuntoVentas.Configuracion.UI
         /// </summary>
         private void ComprobarUsuario()
         {
-            FrmLogin FormularioLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, (int)Aplicaciones.Configuracion, (int)TiposMenuPuntoVenta.Configuracion_ConfiguracionCAI);
-            FormularioLogin._tipoLogueo = (int) TiposLogueo.Mixto;
+            FrmLogin FormularioLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 58, 1);
+            FormularioLogin._tipoLogueo = 3;
 
             if (FormularioLogin.ShowDialog() != DialogResult.OK)
                 return;
@@ -243,7 +243,7 @@ namespace PuntoVentas.Configuracion.UI
         /// </summary>
         private void CargarDatos()
         {
-            fac_tipo_comprobante ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.FAC);
+            fac_tipo_comprobante ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.Factura);
             RangosCAIFacturaBindingSource.DataSource = _Ctrl.ConexionDB.con_configuracion_cai
                                                     .Where(x => x.tco_id_idt == ObjTipComprobante.tco_id_idt)
                                                     .OrderBy(x => x.cca_fecha_final_fch)
@@ -251,28 +251,28 @@ namespace PuntoVentas.Configuracion.UI
                                                     .ToList();
             FechaMinimaCAI = CargarUltimaFecha(ObjTipComprobante.tco_id_idt, RangosCAIFacturaBindingSource);
 
-            ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.NCR);
+            ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.NotaCredito);
             RangosCAINCBindingSource.DataSource = _Ctrl.ConexionDB.con_configuracion_cai
                                                     .Where(x => x.tco_id_idt == ObjTipComprobante.tco_id_idt)
                                                     .OrderBy(x => x.cca_fecha_final_fch)
                                                     .ThenBy(x => x.cca_rango_final_ctg)
                                                     .ToList();
             
-            ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.NDB);
+            ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.NotaDebito);
             RangosCAINDBindingSource.DataSource = _Ctrl.ConexionDB.con_configuracion_cai
                                                     .Where(x => x.tco_id_idt == ObjTipComprobante.tco_id_idt)
                                                     .OrderBy(x => x.cca_fecha_final_fch)
                                                     .ThenBy(x => x.cca_rango_final_ctg)
                                                     .ToList();
 
-            ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.RMS);
+            ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.Remision);
             RangosCAIRemisionBindingSource.DataSource = _Ctrl.ConexionDB.con_configuracion_cai
                                                     .Where(x => x.tco_id_idt == ObjTipComprobante.tco_id_idt)
                                                     .OrderBy(x => x.cca_fecha_final_fch)
                                                     .ThenBy(x => x.cca_rango_final_ctg)
                                                     .ToList();
 
-            ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.RCB);
+            ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.ReciboCliente);
             RangosCAIReciboBindingSource.DataSource = _Ctrl.ConexionDB.con_configuracion_cai
                                                     .Where(x => x.tco_id_idt == ObjTipComprobante.tco_id_idt)
                                                     .OrderBy(x => x.cca_fecha_final_fch)
@@ -303,23 +303,23 @@ namespace PuntoVentas.Configuracion.UI
         {
             if(tpTabControl.SelectedTabPage == tpFactura)
             {
-                AgregarCai(TiposComprobante.FAC, ViewRangosCaiFactura, colfac_cca_cai_dsc, RangosCAIFacturaBindingSource);
+                AgregarCai(TiposComprobante.Factura, ViewRangosCaiFactura, colfac_cca_cai_dsc, RangosCAIFacturaBindingSource);
             }
             else if(tpTabControl.SelectedTabPage == tpNotaCredito)
             {
-                AgregarCai(TiposComprobante.NCR, ViewRangosCaiNC, colnc_cca_cai_dsc, RangosCAINCBindingSource);
+                AgregarCai(TiposComprobante.NotaCredito, ViewRangosCaiNC, colnc_cca_cai_dsc, RangosCAINCBindingSource);
             }
             else if(tpTabControl.SelectedTabPage == tpNotaDebito)
             {
-                AgregarCai(TiposComprobante.NDB, viewRangosCaiND, colnd_cca_cai_dsc, RangosCAINDBindingSource);
+                AgregarCai(TiposComprobante.NotaDebito, viewRangosCaiND, colnd_cca_cai_dsc, RangosCAINDBindingSource);
             }
             else if(tpTabControl.SelectedTabPage == tpRemision)
             {
-                AgregarCai(TiposComprobante.RMS, viewRangosCaiRemision, colrms_cca_cai_dsc, RangosCAIRemisionBindingSource);
+                AgregarCai(TiposComprobante.Remision, viewRangosCaiRemision, colrms_cca_cai_dsc, RangosCAIRemisionBindingSource);
             }
             else if(tpTabControl.SelectedTabPage == tpRecibo)
             {
-                AgregarCai(TiposComprobante.RCB, viewRangosCaiRecibo, colrcb_cca_cai_dsc, RangosCAIReciboBindingSource);
+                AgregarCai(TiposComprobante.ReciboCliente, viewRangosCaiRecibo, colrcb_cca_cai_dsc, RangosCAIReciboBindingSource);
             }
         }
         #endregion
@@ -838,27 +838,27 @@ namespace PuntoVentas.Configuracion.UI
             fac_tipo_comprobante ObjTipComprobante = new fac_tipo_comprobante();
             if(tpTabControl.SelectedTabPage == tpFactura)
             {
-                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.FAC);
+                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.Factura);
                 RangoMinimoCAI = CargarUltimoRango(ObjTipComprobante.tco_id_idt, RangosCAIFacturaBindingSource);
             }
             else if (tpTabControl.SelectedTabPage == tpNotaCredito)
             {
-                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.NCR);
+                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.NotaCredito);
                 RangoMinimoCAI = CargarUltimoRango(ObjTipComprobante.tco_id_idt, RangosCAINCBindingSource);
             }
             else if (tpTabControl.SelectedTabPage == tpNotaDebito)
             {
-                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.NDB);
+                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.NotaDebito);
                 RangoMinimoCAI = CargarUltimoRango(ObjTipComprobante.tco_id_idt, RangosCAINDBindingSource);
             }
             else if (tpTabControl.SelectedTabPage == tpRemision)
             {
-                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.RMS);
+                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.Remision);
                 RangoMinimoCAI = CargarUltimoRango(ObjTipComprobante.tco_id_idt, RangosCAIRemisionBindingSource);
             }
             else if (tpTabControl.SelectedTabPage == tpRecibo)
             {
-                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.RCB);
+                ObjTipComprobante = BuscarTipoComprobante(TiposComprobante.ReciboCliente);
                 RangoMinimoCAI = CargarUltimoRango(ObjTipComprobante.tco_id_idt, RangosCAIReciboBindingSource);
             }
         }

@@ -27,6 +27,15 @@ namespace PuntoVentas.Configuracion.UI
             CargarConsecutivos();
         }
 
+        /// <summary>
+        /// Carga en la cuadrícula todos los consecutivos de documentos (menos SinConsecutivo).
+        /// </summary>
+        private void CargarConsecutivos()
+        {
+            var tipos = Enum.GetValues(typeof(Consecutivos)).Cast<Consecutivos>().Where(c => c != Consecutivos.SinConsecutivo).ToArray();
+            consecutivoBindingSource.DataSource = Consecutivo.ObtieneListaConsecutivos(tipos);
+        }
+
         private void AsignaTextosControles()
         {
             btnGuardar.Text = StringFormsUtil._genTextoBotonGuardar;
@@ -143,7 +152,7 @@ namespace PuntoVentas.Configuracion.UI
         #region Eventos
         private void FrmConfiguracionConsecutivos_Resize(object sender, EventArgs e)
         {
-            pnlPrincipal.CentrarPanel();
+            Alineado.CentrarPanel(pnlPrincipal);
         }
 
 

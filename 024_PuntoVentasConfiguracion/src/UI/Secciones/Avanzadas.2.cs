@@ -12,7 +12,7 @@ using PuntoVentas.Common.Util;
 
 namespace PuntoVentas.Configuracion.UI.Secciones
 {
-    internal partial class  Avanzadas : Configuracion.ClasesGenericas.SeccionConfiguracion
+    internal partial class  Avanzadas : SeccionConfiguracion
     {
         /// <summary>
         /// Sets the caption and tooltip of every control in the section. Most texts come from

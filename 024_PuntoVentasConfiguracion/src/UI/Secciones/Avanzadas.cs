@@ -12,10 +12,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using PuntoVentas.Common;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Enums;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
-using PuntoVentas.Configuracion.BusinessLogic;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.Configuracion.Models;
 using PuntoVentas.EntidadesAccesoDatos;
@@ -317,7 +315,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones {
             viewTipos.PintarLineas();
             cmbTipodCosto.MejorTamanoColumna();
             cmbLibroPrecios.MejorTamanoColumna();
-            edtIngresarValor.AplicaMascaraImporte();
+            MascarasUtil.AplicaMascaraImporte(edtIngresarValor);
             // The rounding decimals cannot go above the number of amount decimals set under the
             // general customisation options.
             edtDecimales.Properties.MaxValue = (decimal)PuntoVentas.Configuracion.Core.Configuracion.Instancia(false).Personalizar.CantidadDecimalesMonto;
@@ -325,13 +323,13 @@ namespace PuntoVentas.Configuracion.UI.Secciones {
             cmbPeropdpInteresCorriente.MejorTamanoColumna();
             cmbPeriodoInteresMora.MejorTamanoColumna();
 
-            edtMontoCorriente.AplicaMascaraImporte();
-            edtMontoMora.AplicaMascaraImporte();
+            MascarasUtil.AplicaMascaraImporte(edtMontoCorriente);
+            MascarasUtil.AplicaMascaraImporte(edtMontoMora);
 
-            edtPorcentajeCorriente.AplicaMascaraPorcentaje();
-            edtPorcentajeMora.AplicaMascaraPorcentaje();
-            edtUsuario.AplicaMascaraCorreo();
-            edtCorreo.AplicaMascaraCorreo();
+            MascarasUtil.AplicaMascaraPorcentaje(edtPorcentajeCorriente);
+            MascarasUtil.AplicaMascaraPorcentaje(edtPorcentajeMora);
+            MascarasUtil.AplicaMascaraCorreo(edtUsuario);
+            MascarasUtil.AplicaMascaraCorreo(edtCorreo);
             
             // With OnValidation, the typed amount reaches MontoCorriente only when the editor
             // validates, usually when focus leaves it. Half-typed text is never written to the

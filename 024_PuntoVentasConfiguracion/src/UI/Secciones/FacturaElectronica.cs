@@ -26,7 +26,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
     {
         public static FacturaElectronica instancia;
         private CYLERIXEntities conexion;
-        private ValidacionTiposIdentificacion validaTipo = new ValidacionTiposIdentificacion(validarDatos: true);
+        private ValidacionTiposIdentificacion validaTipo = new ValidacionTiposIdentificacion(true);
         public bool ConfiguracioFEMalo;
         public bool HabilitaFE;
         public DateTime? FechaInicio = null;
@@ -176,56 +176,56 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             // regresar is never reset between fields, so once one field fails, each later check
             // with MostrarMensaje true stops at that point. With MostrarMensaje false, every field
             // is still marked and the method returns true.
-            ValidacionUtil.ValorRequerido(edtFirma, ref regresar);
+            ValidacionUtil.ValorRequerido(edtFirma, out regresar);
             if (regresar > 0 & MostrarMensaje)
             {
                 Alertar();
                 edtFirma.Focus();
                 return false;
             }
-            ValidacionUtil.ValorRequerido(edtIdentificacion, ref regresar);
+            ValidacionUtil.ValorRequerido(edtIdentificacion, out regresar);
             if (regresar > 0 & MostrarMensaje)
             {
                 Alertar();
                 edtIdentificacion.Focus();
                 return false;
             }
-            ValidacionUtil.ValorRequerido(edtNombre, ref regresar);
+            ValidacionUtil.ValorRequerido(edtNombre, out regresar);
             if (regresar > 0 & MostrarMensaje)
             {
                 Alertar();
                 edtNombre.Focus();
                 return false;
             }
-            ValidacionUtil.ValorRequerido(edtContrasena, ref regresar);
+            ValidacionUtil.ValorRequerido(edtContrasena, out regresar);
             if (regresar > 0 & MostrarMensaje)
             {
                 Alertar();
                 edtContrasena.Focus();
                 return false;
             }
-            ValidacionUtil.ValorRequerido(glkTipoIdentificacion, ref regresar);
+            ValidacionUtil.ValorRequerido(glkTipoIdentificacion, out regresar);
             if (regresar > 0 & MostrarMensaje)
             {
                 Alertar();
                 glkTipoIdentificacion.Focus();
                 return false;
             }
-            ValidacionUtil.ValorRequerido(txtPin, ref regresar);
+            ValidacionUtil.ValorRequerido(txtPin, out regresar);
             if (regresar > 0 & MostrarMensaje)
             {
                 Alertar();
                 this.txtPin.Focus();
                 return false;
             }
-            ValidacionUtil.ValorRequerido(edtCorreoRemitente, ref regresar);
+            ValidacionUtil.ValorRequerido(edtCorreoRemitente, out regresar);
             if (regresar > 0 & MostrarMensaje)
             {
                 Alertar();
                 this.edtCorreoRemitente.Focus();
                 return false;
             }
-            ValidacionUtil.ValorRequerido(dtpFechaInicio, ref regresar);
+            ValidacionUtil.ValorRequerido(dtpFechaInicio, out regresar);
             if (regresar > 0 & MostrarMensaje)
             {
                 Alertar();

@@ -401,6 +401,13 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         }
 
         #region Datos de impresion
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+        public class DOCINFOA
+        {
+            [MarshalAs(UnmanagedType.LPStr)] public string pDocName;
+            [MarshalAs(UnmanagedType.LPStr)] public string pOutputFile;
+            [MarshalAs(UnmanagedType.LPStr)] public string pDataType;
+        }
 
 
         #region MetodosDeImpresion

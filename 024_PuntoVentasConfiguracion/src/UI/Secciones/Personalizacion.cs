@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Seguridad.Controlador;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Common.UI;

@@ -1720,18 +1720,12 @@ namespace PuntoVentas.Common.Util
         _genTooltipEdtCedJuridica = "Cédula jurídica",
         _genTooltipFiltrar = "Filtrar",
         _genTooltipVerTodos = "Ver todos",
-        _genValDefaultCalculoCosto = "Valor default cálculo costo",
-        _genValDefaultEstados = "Valor default estados",
-        _genValDefaultPrecio = "Valor default precio",
-        _genValDefaultRegimen = "Valor default régimen",
-        _genValDefaultTipoRepVenta = "Valor default tipo venta",
-        _genValDefaultTopVentas = "Valor default top ventas",
-        _genValDefaultValoresCalculoCosto = "Valor default valores cálculo costo",
-        _genValDefaultValoresEstados = "Valor default valores estados",
-        _genValDefaultValoresPrecio = "Valor default valores precio",
-        _genValDefaultValoresRegimen = "Valor default valores régimen",
-        _genValDefaultValoresTipoRepVenta = "Valor default valores tipo venta",
-        _genValDefaultValoresTopVentas = "Valor default valores top ventas",
+        _genValDefaultCalculoCosto = "Promedio ponderado",
+        _genValDefaultEstados = "Todos",
+        _genValDefaultPrecio = "Todos",
+        _genValDefaultRegimen = "Tradicional",
+        _genValDefaultTipoRepVenta = "Detallado",
+        _genValDefaultTopVentas = "Todos",
         _genValNoMostrarCalculoCosto = "Valor no mostrar cálculo costo",
         _genbTTUserText = "Usuario",
         _gentextNotaCredito = "Nota crédito",
@@ -2772,13 +2766,11 @@ namespace PuntoVentas.Common.Util
         _invTooltipgrdcolUltimoCierre = "Último cierre",
         _invTooltipgrdcolVentas = "Ventas",
         _invTtColNumSerieComprobante = "Número serie comprobante",
-        _invValDefaultExistenciaArt = "Valor default existencia artículo",
-        _invValDefaultExistenciaArtOrdenInfo = "Valor default existencia artículo orden",
+        _invValDefaultExistenciaArt = "Todos",
+        _invValDefaultExistenciaArtOrdenInfo = "Nombre de artículo",
         _invValDefaultNuevaBodg = "Valor default nueva bodega",
         _invValDefaultNuevaUbic = "Valor default nueva ubicación",
         _invValDefaultNuevoDep = "Valor default nuevo departamento",
-        _invValDefaultValoresExistenciaArt = "Valor default valores existencia artículo",
-        _invValDefaultValoresExistenciaArtOrdenInfo = "Valor default valores existencia artículo orden",
         _invVerificarCodigosBtn = "Verificar códigos",
         _invVerificarCodigosTT = "Verificar códigos",
         _invbtnAnularTooltip = "Anular",
@@ -4007,6 +3999,15 @@ namespace PuntoVentas.Common.Util
         tknumeroCaja = "Tknumero caja",
         tknumeroCierre = "Tknumero cierre",
         tkusuario = "Tkusuario";
+        // Items of combo boxes; each default above is one of them.
+        public static readonly string[] _genValDefaultValoresEstados = { "Todos", "Pendientes", "Procesados", "Anulados" };
+        public static readonly string[] _invValDefaultValoresExistenciaArt = { "Todos", "Con existencia", "Sin existencia", "Existencia negativa" };
+        public static readonly string[] _invValDefaultValoresExistenciaArtOrdenInfo = { "Nombre de artículo", "Código de artículo", "Existencias" };
+        public static readonly string[] _genValDefaultValoresPrecio = { "Todos", "Menor que", "Mayor que" };
+        public static readonly string[] _genValDefaultValoresCalculoCosto = { "Promedio ponderado", "Último precio de compra" };
+        public static readonly string[] _genValDefaultValoresTipoRepVenta = { "Detallado", "Resumido" };
+        public static readonly string[] _genValDefaultValoresTopVentas = { "Todos", "Más vendidos", "Menos vendidos" };
+        public static readonly string[] _genValDefaultValoresRegimen = { "Tradicional", "Simplificado" };
         public static readonly string[] _tckMovEntradaSalida = { "Entrada", "Salida", "Comprobante", "Fecha", "Tipo de ", "Descripción", "Usuario", "", "Código", "Artículo", "Cantidad", "Ubicaciones", "", "Total", "Firma", "Recibido", "Ubicación", " de inventario" };
     }
 }

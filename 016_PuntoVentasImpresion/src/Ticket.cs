@@ -50,7 +50,7 @@ namespace PuntoVentas.Impresion
         /// Returns the given character repeated for the full width, for example 40 dashes to make a
         /// separator.
         /// </summary>
-        public string LineaCarateres(char caracter)
+        public string LineaCarateres(char caracter = '-')
         {
             string retorno = string.Empty; 
             for(int i = 0; i<LargoCaracteres;i++)
@@ -482,7 +482,7 @@ namespace PuntoVentas.Impresion
             AgregaLineaTicket(TextoCentro(StringFormsUtil._impOriginalComprobante));
 
             // Credit notes and sales returns print the copy label with " Emisor" removed.
-            if (TiposComprobante.NotaCredito == Comprobante || TiposComprobante.DevolucioVenta == Comprobante)
+            if (TiposComprobante.NotaCredito == Comprobante || TiposComprobante.Devolucion == Comprobante)
             {
                 AgregaLineaTicket(TextoCentro(StringFormsUtil._impCopiaComprobante.Replace(" Emisor", "")));    
             } else {

@@ -4,7 +4,6 @@ using PuntoVentas.EntidadesAccesoDatos;
 using System;
 using System.Linq;
 using System.Data.Entity;
-using PuntoVentas.EntidadesAccesoDatos.Enumeradores;
 using System.Data;
 
 namespace PuntoVentas.Impresion.Documentos
@@ -54,7 +53,7 @@ namespace PuntoVentas.Impresion.Documentos
         {
             cli_cliente_comunicacion comunicacion = new ControladorGenerico<cli_cliente_comunicacion>().GetFuenteDatos()
                 .Include(c => c.par_tipo_comunicacion)
-                .Where(c => c.cli_id_cliente_idt == IdCliente && (c.par_tipo_comunicacion.tmc_codigo_cte == (int)ClassEnums.TipoComunicacionCliente.Celular || c.par_tipo_comunicacion.tmc_codigo_cte == (int)ClassEnums.TipoComunicacionCliente.Telefono))
+                .Where(c => c.cli_id_cliente_idt == IdCliente && (c.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Celular || c.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Telefono))
                 .FirstOrDefault();
 
 

@@ -130,7 +130,7 @@ namespace PuntoVentas.Impresion.Documentos
                 else if (PaisSistema.Pais == PaisEjecutando.Honduras)
                 {
                  
-                    report.CargarEncabezadoHonduras("", "", TiposComprobante.Nota_Credito,NotaCredito.cca_id_idt);
+                    report.CargarEncabezadoHonduras("", "", TiposComprobante.NotaCredito,NotaCredito.cca_id_idt);
                 
                     string desgloseImpuestos = string.Empty;
 

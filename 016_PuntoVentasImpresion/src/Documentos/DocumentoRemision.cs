@@ -7,7 +7,6 @@ using PuntoVentas.Common;
 using PuntoVentas.Common.Reports;
 using System.Windows.Forms;
 using PuntoVentas.Common.Util;
-using PuntoVentas.Common.Commands;
 using System.Data.Entity;
 using FastReport;
 
@@ -92,7 +91,7 @@ namespace PuntoVentas.Impresion.Documentos
 
 
                     reporte.CargarEncabezadoHonduras("", "",
-                        TiposComprobante.Remisión, remision.cca_id_idt);
+                        TiposComprobante.Remision, remision.cca_id_idt);
 
                     reporte.SetParameterValue("desgloseVehiculos", desgloseVehiculos);
                     reporte.SetParameterValue("Dia", remision.rms_fecha_inicio_fch.Day.ToString());

@@ -7,7 +7,6 @@ using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion;
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.Configuracion.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 
 namespace PuntoVentas.Impresion.Modelos

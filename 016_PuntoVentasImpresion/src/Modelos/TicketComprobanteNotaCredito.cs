@@ -8,7 +8,6 @@ using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Impresion.Util;
 using PuntoVentas.Seguridad.Core;
 using MoreLinq;
 

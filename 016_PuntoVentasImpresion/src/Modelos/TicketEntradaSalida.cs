@@ -1,5 +1,6 @@
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
+using Core = PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
 using System;
@@ -18,7 +19,10 @@ namespace PuntoVentas.Impresion.Modelos
         public enum TipoTicket
         {
             Entrada = 0,
-            Salida = 1
+            Salida = 1,
+            // The names the stock movement screen uses.
+            TicketEntrada = Entrada,
+            TicketSalida = Salida
         };
 
         private List<ListadoMovimientos> _ListaMovimientos;

@@ -1,5 +1,6 @@
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
+using Core = PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using System;
 using System.Collections.Generic;

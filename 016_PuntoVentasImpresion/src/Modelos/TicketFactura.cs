@@ -9,6 +9,8 @@ using PuntoVentas.EntidadesAccesoDatos;
 
 namespace PuntoVentas.Impresion.Modelos
 {
+    using Configuracion = PuntoVentas.Configuracion.Core.Configuracion;
+
     public class TicketFactura
     {
         #region [ATRIBUTOS]

@@ -8,6 +8,8 @@ using PuntoVentas.EntidadesAccesoDatos;
 
 namespace PuntoVentas.Impresion.Modelos
 {
+    using Configuracion = PuntoVentas.Configuracion.Core.Configuracion;
+
     /// <summary>
     /// Builds and prints the detailed closing-history ticket: every movement of each closing, then
     /// that closing's totals per payment method.

@@ -8,6 +8,8 @@ using PuntoVentas.EntidadesAccesoDatos;
 
 namespace PuntoVentas.Impresion.Modelos
 {
+    using Configuracion = PuntoVentas.Configuracion.Core.Configuracion;
+
     /// <summary>
     /// Builds and prints the summary closing-history ticket: only the totals of each closing, with
     /// no movement lines.

@@ -3,6 +3,7 @@ using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Common.Core;
 using System.Linq;
+using PuntoVentas.Common;
 using PuntoVentas.Common.Util;
 using System.Threading.Tasks;
 
@@ -87,7 +88,7 @@ namespace PuntoVentas.Impresion.Modelos
             else
             {
                 //pie hondureño
-                ticket.AgregaPieHondurasTicket(TiposComprobante.NOTA_DEBITO);
+                ticket.AgregaPieHondurasTicket(TiposComprobante.NotaDebito);
             }
 			// Le agrega la cantidad de lineas en blanco al final del ticket
 			var cantLineasEnBlanco = Configuracion.Core.Configuracion.Instancia(false).Impresion.LinesEnBlancoTicket;

@@ -1,5 +1,4 @@
 using System;
-using PuntoVentas.Impresion.Core;
 using PuntoVentas.Impresion.Modelos;
 
 namespace PuntoVentas.Impresion.Modelos
@@ -17,6 +16,10 @@ namespace PuntoVentas.Impresion.Modelos
         {
             this.identificaTipo = identificaTipo;
         }
+
+        public TicketReintegroRetiro(Tipos tipo) : this((int)tipo) { }
+
+        public enum Tipos { Reintegro = 0, Retiro = 1 }
         #endregion
 
         #region Atributos

@@ -68,6 +68,8 @@ namespace PuntoVentas.Common.Util
         /// <summary>Monto redondeado a los decimales configurados.</summary>
         public static decimal ToMaskedDecimal(decimal valor) => Math.Round(valor, DecimalesMontoReporte());
 
+        public static decimal? ToMaskedDecimal(decimal? valor) => valor.HasValue ? ToMaskedDecimal(valor.Value) : (decimal?)null;
+
         public static string MascaraDecimal(decimal valor) => ToMaskedString(valor);
 
         /// <summary>

@@ -133,7 +133,7 @@ namespace PuntoVentas.FormaPago {
             // The invoice number comes from the next transaction consecutive, formatted to 12
             // characters.
             request.invoice = StringUtil.FormatearConsecutivo(
-                Consecutivo.ObtenerConsecutivo(Consecutivos.Transaccion), 12, Consecutivos.Autorizacion);
+                Consecutivo.ObtenerConsecutivo(Consecutivos.Transaccion), 12, Consecutivos.Transaccion);
 
             // The check comes after the invoice number is taken, so a rejected amount still uses
             // up a consecutive number.
@@ -226,7 +226,7 @@ namespace PuntoVentas.FormaPago {
             Entrada.trt_systemtracenumber_cod = response.systemTraceNumber;
             Entrada.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
             
-            bool result = controlador.AceptarCambios(ref errores);
+            bool result = controlador.AceptarCambios(out errores);
 
             if (result)
                 Transaccion = Entrada;

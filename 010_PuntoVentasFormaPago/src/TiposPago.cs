@@ -14,12 +14,18 @@ namespace PuntoVentas.FormaPago
         NotaCredito = 5,
         Puntos = 6,
         Transferencia = 7,
+        BilletesDolares = 8,
 
         /// <summary>
         /// Shares value 5 with NotaCredito, so the two compare equal and converting 5 back to a
         /// name cannot tell them apart.
         /// </summary>
-        NotaCreditoAplicada=5
+        NotaCreditoAplicada=5,
+
+        /// <summary>
+        /// Instalment credit under the name the sales detail uses; same code as Credito.
+        /// </summary>
+        CuotaCredito = 4
     }
     #endregion
 }

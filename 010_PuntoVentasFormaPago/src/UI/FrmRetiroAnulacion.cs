@@ -11,7 +11,6 @@ using PuntoVentas.Common;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
-using PuntoVentas.Common.Util.StringsUtil;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
@@ -100,7 +99,7 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         public FrmRetiroAnulacion(CYLERIXEntities cyleRixEntities, decimal ImporteTotal, decimal ImporteCheque, 
             decimal TipoCambioCheque, string comprobante, bool CajaAbierta, Int16 tipoReintegro,
-            TiposComprobante tipoComprobante = TiposComprobante.Venta, string concepto = "",
+            TiposComprobante tipoComprobante = TiposComprobante.Factura, string concepto = "",
             string documentoCheque = "", fac_factura Factura = null,
             decimal totalTransacciones = 0, fac_devolucion devolucion = null, bool porAnulacion = false)
         {
@@ -856,7 +855,7 @@ namespace PuntoVentas.FormaPago.UI
         private bool ComprobarUsuario()
         {
             FrmLogin frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, (int)PuntoVentas.Seguridad.ControlAcceso.Formulario.AnularDocumentos, (int)PuntoVentas.Seguridad.ControlAcceso.Opcion.Autorizar);
-            frmLogin._tipoLogueo = PuntoVentas.Seguridad.Core.Enumerados.TipoLogueo.AnularSinDevolucion;
+            frmLogin._tipoLogueo = FrmLogin.TipoDeLogueo.AutorizarOperacion;
             if (frmLogin.ShowDialog() == DialogResult.OK)
             {
                 return true;

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 namespace PuntoVentas.FormaPago.UI
 {
     partial class frmDetallePagoCheque

@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;

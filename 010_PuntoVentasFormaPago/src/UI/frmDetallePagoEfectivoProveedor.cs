@@ -10,7 +10,6 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.Impresion.Mensajes;
 
 
 
@@ -20,13 +19,13 @@ namespace PuntoVentas.FormaPago.UI
     {
         public Boolean HabilitaMonedas = true;
         private DetallePagoEfectivo Detalle;
-        private PuntoVentas.FormaPago.Core.Pago pago;
+        private Pago pago;
         private Decimal MontoACancelar;
         private Decimal MontoInicial;
         private Guid IdMonedaInicial;
         private const int CP_NOCLOSE_BUTTON = 0x200;
 
-        public frmDetallePagoEfectivoProveedor(bool _habilitaMonedas, PuntoVentas.FormaPago.Core.Pago pago, DetallePagoEfectivo detalle, decimal montoACancelar, List<par_moneda> listaMonedas, bool noProveedor = false, bool soloPagoOtrosFondos = false)
+        public frmDetallePagoEfectivoProveedor(bool _habilitaMonedas, Pago pago, DetallePagoEfectivo detalle, decimal montoACancelar, List<par_moneda> listaMonedas, bool noProveedor = false, bool soloPagoOtrosFondos = false)
         {
             // This must be set before InitializeComponent, because designer wiring can raise the
             // amount-changing event, and that event reads this value.

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 namespace PuntoVentas.FormaPago.UI
 {
     partial class frmDetallePagoNotaCreditoProveedor
@@ -88,7 +89,7 @@ namespace PuntoVentas.FormaPago.UI
             // 
             // notaCreditoBindingSource
             // 
-            this.notaCreditoBindingSource.DataSource = typeof(PuntoVentas.EntidadesAccesoDatos.NotaCredito);
+            this.notaCreditoBindingSource.DataSource = typeof(PuntoVentas.FormaPago.NotaCredito);
             // 
             // btnVolver
             // 

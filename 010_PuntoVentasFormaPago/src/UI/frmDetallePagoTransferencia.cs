@@ -6,8 +6,6 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.EntidadesAccesoDatos.Clases;
-using PuntoVentas.EntidadesAccesoDatos.Clases.Reportes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

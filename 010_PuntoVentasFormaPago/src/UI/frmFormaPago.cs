@@ -146,7 +146,7 @@ namespace PuntoVentas.FormaPago.UI
             // Carga asincrona para incrementar la velocidad de carga de la interfaz
             Task.Run((() =>
             {
-                if (TipoCompActual == TiposComprobante.CancelarCuentasPorPagar || TipoCompActual == TiposComprobante.ProcesarCompra)
+                if (TipoCompActual == TiposComprobante.PagoAbonoProveedor || TipoCompActual == TiposComprobante.PagoCompra)
                 {
                     // Only notes that are neither voided nor applied are offered.
                     listaNotasCreditoProveedor = ConvierteNotaCredito(new ControladorGenerico<com_nota_credito_proveedor>(true, true).GetFuenteDatos().Where(n => n.pro_id_idt == IdClienteOProveedor && n.ncp_anulada_boo == 0 && n.ncp_aplicada_boo == 0).ToList());
@@ -420,10 +420,10 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         private object ObtenerDetalleEfectivoDefecto(decimal monto)
         {
-            if (TipoCompActual == TiposComprobante.CancelarCuentasPorPagar 
-                || TipoCompActual == TiposComprobante.ProcesarCompra
+            if (TipoCompActual == TiposComprobante.PagoAbonoProveedor 
+                || TipoCompActual == TiposComprobante.PagoCompra
                 || TipoCompActual == TiposComprobante.Factura
-                || TipoCompActual == TiposComprobante.TransferenciaMercancia)
+                || TipoCompActual == TiposComprobante.AbonoApartado)
             {
                 DetallePagoEfectivo detalle = new DetallePagoEfectivo();
                 if (!PermitePagoCompraCajaDiaria())
@@ -626,11 +626,11 @@ namespace PuntoVentas.FormaPago.UI
             {
                 case TiposPago.Efectivo:
                     pago.Monto = importeBk;
-                    if (TipoCompActual == TiposComprobante.CancelarCuentasPorPagar || TipoCompActual == TiposComprobante.ProcesarCompra)
+                    if (TipoCompActual == TiposComprobante.PagoAbonoProveedor || TipoCompActual == TiposComprobante.PagoCompra)
                     {
                         formPago = new UI.frmDetallePagoEfectivoProveedor(habilitaMonedas, pago, pago.Detalles as DetallePagoEfectivo, factura.TotalPorCancelar, listaMonedas, false, !PermitePagoCompraCajaDiaria()) { };
                     }
-                    else if (TipoCompActual == TiposComprobante.Factura || TipoCompActual == TiposComprobante.TransferenciaMercancia || TipoCompActual == TiposComprobante.NotaCreditoCliente)
+                    else if (TipoCompActual == TiposComprobante.Factura || TipoCompActual == TiposComprobante.AbonoApartado || TipoCompActual == TiposComprobante.NotaCredito)
                     {
                         formPago = new UI.frmDetallePagoEfectivoProveedor(habilitaMonedas, pago, pago.Detalles as DetallePagoEfectivo, factura.TotalPorCancelar, listaMonedas, true, false) { };
                     }                   
@@ -795,22 +795,14 @@ namespace PuntoVentas.FormaPago.UI
             string nombre = string.Empty;
             switch (TipoCompActual)
             {
-                case TiposComprobante.CancelarCuentasPorPagar:
+                case TiposComprobante.PagoAbonoProveedor:
                     nombre = StringFormsUtil._fpaTextCancelarCuentas;
                     break;
-                case TiposComprobante.ProcesarCompra:
+                case TiposComprobante.PagoCompra:
                     nombre = StringFormsUtil._fpaTextProcesarCompras;
                     break;
                 case TiposComprobante.Factura:
                     nombre = StringFormsUtil._fpaTextFacturacion;
-                    break;
-                case TiposComprobante.Cotizacion:
-                    break;
-                case TiposComprobante.Documento:
-                    break;
-                case TiposComprobante.OrdenTrabajo:
-                    break;
-                case TiposComprobante.ProcesarGastos:
                     break;
             }
 
@@ -1361,12 +1353,12 @@ namespace PuntoVentas.FormaPago.UI
 
         private bool EsPagoFacturaCliente()
         {
-            return TipoCompActual == TiposComprobante.Factura ||TipoCompActual == TiposComprobante.TransferenciaMercancia || TipoCompActual == TiposComprobante.NotaCreditoCliente || TipoCompActual == TiposComprobante.FacturaDonacion;
+            return TipoCompActual == TiposComprobante.Factura ||TipoCompActual == TiposComprobante.AbonoApartado || TipoCompActual == TiposComprobante.NotaCredito || TipoCompActual == TiposComprobante.NotaDebito;
         }
 
         private bool EsFormaPagoCompra()
         {
-            return TipoCompActual == TiposComprobante.CancelarCuentasPorPagar || TipoCompActual == TiposComprobante.ProcesarCompra;
+            return TipoCompActual == TiposComprobante.PagoAbonoProveedor || TipoCompActual == TiposComprobante.PagoCompra;
         }
 
         /// <summary>
@@ -1703,7 +1695,7 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         private void btnPagar_Click(object sender, EventArgs e)
         {                      
-            if (_Compra != null || TipoCompActual == TiposComprobante.CancelarCuentasPorPagar)
+            if (_Compra != null || TipoCompActual == TiposComprobante.PagoAbonoProveedor)
             {
                 List<Pago> listaFP = factura.Pagos.Where(x => x.TipoPago.Tipo == TiposPago.Efectivo).ToList();
                 decimal totalRetiro = 0;

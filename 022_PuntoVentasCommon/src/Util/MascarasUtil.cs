@@ -70,7 +70,7 @@ namespace PuntoVentas.Common.Util
 
         public static decimal? ToMaskedDecimal(decimal? valor) => valor.HasValue ? ToMaskedDecimal(valor.Value) : (decimal?)null;
 
-        public static string MascaraDecimal(decimal valor) => ToMaskedString(valor);
+        public static decimal MascaraDecimal(decimal valor) => ToMaskedDecimal(valor);
 
         /// <summary>
         /// Texto de ancho fijo para tiquetes: se corta al ancho y se rellena con espacios a la

@@ -58,3 +58,20 @@ namespace PuntoVentas.Seguridad.Modelos
         CierreCentralInventario = Modulo.CIERRE_INVENTARIO
     }
 }
+
+namespace PuntoVentas.Seguridad.ControlAcceso
+{
+    /// <summary>
+    /// Module and permission of the supervisor authorisation asked when a document is voided
+    /// without a refund (010 FrmRetiroAnulacion): invoicing and its void permission.
+    /// </summary>
+    public enum Formulario
+    {
+        AnularDocumentos = PuntoVentas.Seguridad.Modelos.Modulo.FACTURACION
+    }
+
+    public enum Opcion
+    {
+        Autorizar = PuntoVentas.Seguridad.Modelos.TiposPermiso.ANULAR
+    }
+}

@@ -142,6 +142,7 @@ namespace DevExpress.XtraEditors.Controls
         public ImageListBoxItem() { }
         public ImageListBoxItem(object value, int imageIndex) : base(value) { ImageIndex = imageIndex; }
         public ImageListBoxItem(object value, string description, int imageIndex) : base(value) { Description = description; ImageIndex = imageIndex; }
+        public ImageListBoxItem(object value, string description) : this(value, description, -1) { }
         public int ImageIndex { get; set; } = -1;
     }
 

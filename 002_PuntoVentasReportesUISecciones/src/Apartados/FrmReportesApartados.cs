@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using PuntoVentas.Common;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Interfaces;
 using PuntoVentas.Common.Reports;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
@@ -16,6 +15,7 @@ using PuntoVentas.Seguridad.Modelos;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Apartados
 {
+    using Configuracion = PuntoVentas.Configuracion;
     /// <summary>
     /// Filter screen for the layaway report. Both constructors fill the start date, the labels and
     /// the currency list before the end date is set, so every filter has a value before the first
@@ -175,8 +175,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Apartados
                         // the _ctrl connection used on the UI thread.
                         List<sp_rep_ReporteApartados_Result> datos = DataBaseProvider.GetNewDBInstance(new TracingData()
                         {
-                            idFuncionabilidad = ((int)enumFunciones.Reportes),
-                            idPermiso = ((int)enumPermisos.genNombreOperacionImprimir)
+                            idFuncionabilidad = ((int)Funcionalidades.REPORTES),
+                            idPermiso = ((int)TiposPermiso.IMPRIMIR)
                         }).sp_rep_ReporteApartados(fechaInicio, fechaFin, idMoneda, tipo, orden).ToList();
                         foreach (sp_rep_ReporteApartados_Result item in datos)
                         {
@@ -249,8 +249,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Apartados
         {
             List<sp_info_MonedaTipoCambio_Result> monedas = DataBaseProvider.GetNewDBInstance(new TracingData()
             {
-                idFuncionabilidad = ((int)enumFunciones.Reportes),
-                idPermiso = ((int)enumPermisos.genNombreOperacionImprimir)
+                idFuncionabilidad = ((int)Funcionalidades.REPORTES),
+                idPermiso = ((int)TiposPermiso.IMPRIMIR)
             }).sp_info_MonedaTipoCambio().ToList();
 
             bsMoneda.DataSource = monedas;

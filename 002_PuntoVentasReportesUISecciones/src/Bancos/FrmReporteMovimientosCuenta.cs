@@ -14,6 +14,7 @@ using System.Windows.Forms;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Bancos
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class FrmReporteMovimientosCuenta : FormularioUsuarioAutenticado
     {
         /// <summary>

@@ -14,13 +14,17 @@ using System.Windows.Forms;
 
 namespace PuntoVentas.Reportes.UI.Secciones.CajaDiaria
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class frmReporteHistoricoDetallado : FormularioUsuarioAutenticado
     {
         public enum TipoReporte
         {
             Detallado,
             DetalladoDias,
-            Resumen
+            Resumen,
+            CONTADO = Detallado,
+            CREDITO = DetalladoDias,
+            RETIROS_CAJA = Resumen
         }
 
         List<string> _ListaComprobantes = new List<string>();

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 /// </summary>
 namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 {
+    using Configuracion = PuntoVentas.Configuracion;
     /// <summary>
     /// Clase que utiliza  <see cref="PuntoVentas.Common.UI.FormularioUsuarioAutenticado"/>
     /// <para> Responsable de emitir el formulario de reporte Antiguedad de Saldo <see cref="EntidadesAccesoDatos.view_antiguedad_saldos"/>. </para>
@@ -171,7 +172,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                 // clear handlers replace them with new arrays rather than editing them in place.
                 var listado = await Task.Run(() =>
                 {
-                    var db = DataBaseProvider.GetNewDBInstance(true);
+                    var db = DataBaseProvider.GetNewDBInstance(default(TracingData), true);
                     // The base query applies no filter, so an empty client selection reports every
                     // row of the view. Ordering by Fecha then Comprobante fixes the row order the
                     // report receives.

@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public class FrmReporteAntiguedadSaldoProv : FormularioUsuarioAutenticado
     {
         private BuscadorProveedor buscadorProveedor;

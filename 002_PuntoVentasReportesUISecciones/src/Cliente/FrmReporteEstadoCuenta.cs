@@ -14,6 +14,7 @@ using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class FrmReporteEstadoCuenta : FormularioUsuarioAutenticado
     {
         /// <summary>

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using PuntoVentas.Reportes.UI.Secciones.Ventas;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +10,6 @@ using PuntoVentas.Common.Util;
 using PuntoVentas.Common.Reports;
 using PuntoVentas.Common;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
-using PuntoVentas.Common.Extensions;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Cliente
@@ -273,9 +271,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 
             // An empty selection is sent as null rather than as an empty list. The stored
             // procedure then receives no filter for that dimension.
-            string idsClientes = clientes.Length > 0 ? clientes.FormatearIdsParaSP() : null;
-            string idsVendedores = vendedores.Length > 0 ? vendedores.FormatearIdsParaSP() : null;
-            string idsZonas = zonas.Length > 0 ? zonas.FormatearIdsParaSP() : null;
+            string idsClientes = clientes.Length > 0 ? StringUtil.FormatearIdsParaSP(clientes) : null;
+            string idsVendedores = vendedores.Length > 0 ? StringUtil.FormatearIdsParaSP(vendedores) : null;
+            string idsZonas = zonas.Length > 0 ? StringUtil.FormatearIdsParaSP(zonas) : null;
 
             // The currency is read from the focused row of the lookup grid, not from
             // cmbMoneda.EditValue. If no row is focused, the rate falls back to 1 and the symbol

@@ -14,13 +14,16 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class FrmReporteNotasCredito : FormularioUsuarioAutenticado
     {
         private bool emitiendoReporte = false;
         public enum TipoReporteNotaCredito
         {
             Normal,
-            Detallado
+            Detallado,
+            NEGOCIADO = Normal,
+            NOTA_DEBITO = Detallado
         }
         private const string REPORTE = @".\reportes\cli_ReporteNotasCredito.frx";
         private const string REPORTEDETALLADO = @".\reportes\cli_ReporteNotasCreditoDetallado.frx";

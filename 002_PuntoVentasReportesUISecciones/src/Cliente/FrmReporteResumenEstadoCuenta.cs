@@ -12,6 +12,7 @@ using PuntoVentas.Common.Core;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class FrmReporteResumenEstadoCuenta : PuntoVentas.Common.UI.FormularioUsuarioAutenticado
     {
         /// <summary>

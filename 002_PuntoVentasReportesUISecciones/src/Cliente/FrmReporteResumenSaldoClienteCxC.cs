@@ -13,12 +13,10 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.EntidadesNegocio;
-using PuntoVentas.EntidadesNegocio.Core;
-using PuntoVentas.Configuracion.Core.ReporteForm;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class FrmReporteResumenSaldoClienteCxC : FormularioUsuarioAutenticado
     {
 

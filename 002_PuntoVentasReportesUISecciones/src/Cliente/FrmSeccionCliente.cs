@@ -8,11 +8,11 @@ using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.Licencia;
 using PuntoVentas.Reportes.Util;
-using PuntoVentas.Reportes.UI.Seccion;
 
 #endregion
 
 namespace PuntoVentas.Reportes.UI.Secciones.Cliente {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class FrmSeccionCliente : DevExpress.XtraEditors.XtraForm {
         /// <summary>
         /// Form currently embedded in pnlReportes; it is closed when another report is chosen.

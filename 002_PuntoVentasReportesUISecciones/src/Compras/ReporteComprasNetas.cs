@@ -7,7 +7,6 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Inventario.UI.Secciones.Compras.Formularios;
 using PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores;
 using PuntoVentas.Seguridad.Core;
 using System;
@@ -21,6 +20,7 @@ using System.Windows.Forms;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Compras
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public class ReporteComprasNetas : FormularioUsuarioAutenticado
     {
         ControladorGenerico<com_proveedor> ctrlProveedor;
@@ -34,7 +34,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Compras
         {
             InitializeComponent();
             ctrlProveedor = new ControladorGenerico<com_proveedor>(
-                        muestraErrores: false, contextoSoloParaLectura: true);
+                        false, true);
             InicializarControles();
         }
 

@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Compras
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class ReporteDocumentosRecibidosFE : FormularioUsuarioAutenticado
     {
         #region Propiedades

@@ -1,6 +1,5 @@
 using PuntoVentas.Common;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Entidades;
 using PuntoVentas.Common.Reports;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
@@ -14,6 +13,7 @@ using PuntoVentas.Common.UI;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Compras
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class ReporteGeneralCompras : PuntoVentas.Common.UI.FormularioUsuarioAutenticado
     {
         private ControladorGenerico<com_proveedor> ctrlProveedor;

@@ -4,15 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using PuntoVentas.Common.Control;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Delegados;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Inventario.Core;
-using PuntoVentas.Inventario.UI.Secciones.Inventario.Buscadores;
-using PuntoVentas.Inventario.UI.Secciones.Productos.Buscadores;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
 using PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores;
 

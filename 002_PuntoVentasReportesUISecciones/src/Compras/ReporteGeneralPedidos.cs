@@ -4,16 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MoreLinq;
-using PuntoVentas.Common.Control;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Delegados;
 using PuntoVentas.Common.Reports;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Inventario.Core;
-using PuntoVentas.Inventario.UI.Productos;
-using PuntoVentas.Inventario.UI.Secciones.Inventario.Buscadores;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
 using PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores;
 

@@ -19,6 +19,7 @@ using System.Windows.Forms;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class ReporteCuentasProveedores : FormularioUsuarioAutenticado
     {
         #region Propiedades / Campos
@@ -104,7 +105,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
             buscadorComprobantes = new BuscadorComprobantes();
             // The callback replaces the whole id set each time it runs. The text keeps a trailing
             // " , " after every description.
-            buscadorComprobantes.EventoResultadoBusqueda = new ResultadoBusqueda((ids, descripciones) =>
+            buscadorComprobantes.EventoResultadoBusqueda = new Inventario.Buscadores.ResultadoBusqueda((ids, descripciones) =>
             {
                 comprobantes = ids;
                 string comprobantesTexto = "";
@@ -1022,7 +1023,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
         private void InicializarBuscadorProveedores()
         {
             buscadorProveedor = new BuscadorProveedor();
-            buscadorProveedor.EventoResultadoBusqueda = new ResultadoBusqueda((ids, descripciones) => 
+            buscadorProveedor.EventoResultadoBusqueda = new Inventario.Buscadores.ResultadoBusqueda((ids, descripciones) => 
             {
                 proveedores = ids;
                 string proveedoresTexto = "";

@@ -3,7 +3,7 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Inventario.Core;
+using PuntoVentas.Seguridad.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class ReporteVentas : FormularioUsuarioAutenticado
     {
         private const string REPORTE_VENT_DETALL = @".\reportes\vent_ReporteVentasFechaDetallado.frx";
@@ -226,7 +227,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                              // The date limits are sent as text already wrapped in single quotes.
                              // The start is forced to 00:00:00 and the end keeps its 23:59:59
                              // time.
-                             return DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = (int)EnumProyectos.FuncionabilidadModulos.rep_ReportesDeVenta, idPermiso = (int)EnumProyectos.FuncionabilidadPermisos.Mostrar })
+                             return DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = Modulo.REP_VENTAS, idPermiso = (int)TiposPermiso.LISTAR })
                                               .sp_rep_ReporteVentas(String.Format("'{0}'", fechaDesde.ToString("yyyy-MM-dd 00:00:00")), String.Format("'{0}'", fechaHasta.ToString("yyyy-MM-dd HH:mm:ss"))).
                                               ToList();
                          });
@@ -240,7 +241,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                     {
                         dtImpuestos = await Task.Run(() =>
                         {
-                            var resultadoMayor = DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = (int)EnumProyectos.FuncionabilidadModulos.rep_ReportesDeVenta, idPermiso = (int)EnumProyectos.FuncionabilidadPermisos.Mostrar })
+                            var resultadoMayor = DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = Modulo.REP_VENTAS, idPermiso = (int)TiposPermiso.LISTAR })
                                                             .sp_rep_ReporteSumatoriaImpuestos(String.Format("'{0}'", fechaDesde.ToString("yyyy-MM-dd 00:00:00")), String.Format("'{0}'", fechaHasta.ToString("yyyy-MM-dd HH:mm:ss")), IdMonedaImprime.ToString()).
                                                             ToList();
 
@@ -333,7 +334,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                     emitiendoReporte = true;
                     var lista = await Task.Run(() =>
                    {
-                       List<sp_rep_ReporteVentasTotales_Result> data = DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = (int)EnumProyectos.FuncionabilidadModulos.rep_ReportesDeVenta, idPermiso = (int)EnumProyectos.FuncionabilidadPermisos.Mostrar })
+                       List<sp_rep_ReporteVentasTotales_Result> data = DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = Modulo.REP_VENTAS, idPermiso = (int)TiposPermiso.LISTAR })
                                        .sp_rep_ReporteVentasTotales(String.Format("'{0}'", fechaDesde.ToString("yyyy-MM-dd 00:00:00")), String.Format("'{0}'", fechaHasta.ToString("yyyy-MM-dd HH:mm:ss")))
                                        .ToList();
 
@@ -452,7 +453,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
         /// </summary>
         private void CargarMonedas()
         {
-            List<sp_info_MonedaTipoCambio_Result> lista = DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = (int)EnumProyectos.FuncionabilidadModulos.rep_ReportesDeVenta, idPermiso = (int)EnumProyectos.FuncionabilidadPermisos.Mostrar })
+            List<sp_info_MonedaTipoCambio_Result> lista = DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = Modulo.REP_VENTAS, idPermiso = (int)TiposPermiso.LISTAR })
                                                         .sp_info_MonedaTipoCambio().ToList();
             bsMoneda.DataSource = lista;
             cmbMoneda.EditValue = Configuracion.Core.Configuracion.Instancia().Localizacion.MonedaPrincipal.Id;

@@ -6,6 +6,7 @@ using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Licencia;
+using PuntoVentas.Seguridad.Modelos;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
 using System;
 using System.Collections.Generic;
@@ -19,6 +20,7 @@ using System.Windows.Forms;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Vendedores 
 {
+    using Configuracion = PuntoVentas.Configuracion;
     /// <summary>
     /// Screen that prints one of five sales reports. Which one is set by moduloCargado, which must
     /// hold one of the ReportesVentas values before the form loads. Both Load and the print button

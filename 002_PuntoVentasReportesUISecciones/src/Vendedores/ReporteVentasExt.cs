@@ -24,6 +24,7 @@ using System.Windows.Forms;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class ReporteVentasExt : FormularioUsuarioAutenticado
     {
         #region Declaración de variables
@@ -319,7 +320,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 {
                     // Each run opens its own database instance inside Task.Run, so the query does
                     // not block the UI thread.
-                    datos = DataBaseProvider.GetNewDBInstance(dataTracer: new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteResumenVentaDepto(fechaDesde, fechaHasta).ToList();
+                    datos = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteResumenVentaDepto(fechaDesde, fechaHasta).ToList();
                 });
 
                 // The data source is replaced before the .frx is loaded and prepared, so Prepare
@@ -383,7 +384,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 {
                     // Both dates go to the stored procedure as text wrapped in single quotes. The
                     // start is written with a literal 00:00:00 time, whatever fechaDesde holds.
-                    datos = DataBaseProvider.GetNewDBInstance(dataTracer: new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteGananciaPorArticulo("'" + fechaDesde.ToString("yyyy-MM-dd 00:00:00") + "'", "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'", filtroCliente, filtroVendedor, filtroDepartamento, filtroArticulos, tipoCalculo).ToList();
+                    datos = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteGananciaPorArticulo("'" + fechaDesde.ToString("yyyy-MM-dd 00:00:00") + "'", "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'", filtroCliente, filtroVendedor, filtroDepartamento, filtroArticulos, tipoCalculo).ToList();
                 });
 
                 bsVentaGananciaArticulo.DataSource = datos;
@@ -446,7 +447,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 List<sp_rep_ReporteVentasPorProveedor_Result> datos = new List<sp_rep_ReporteVentasPorProveedor_Result>();
                 await Task.Run(() =>
                 {
-                    datos = DataBaseProvider.GetNewDBInstance(dataTracer: new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteVentasPorProveedor("'" + fechaDesde.ToString("yyyy-MM-dd 00:00:00") + "'", "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'", filtroProveedores).ToList();
+                    datos = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteVentasPorProveedor("'" + fechaDesde.ToString("yyyy-MM-dd 00:00:00") + "'", "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'", filtroProveedores).ToList();
                     // Amounts are converted on the worker thread, before the list is bound. Every
                     // row is multiplied exactly once per report run.
                     foreach (var item in datos)
@@ -505,7 +506,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
 
                 var datos = await Task.Run(() =>
                 {
-                    ObjectResult<sp_rep_ReporteVentasNetas_Result> DatosResult = DataBaseProvider.GetNewDBInstance(dataTracer: new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteVentasNetas(FechD, FechH, idMonedaImprime.ToString());
+                    ObjectResult<sp_rep_ReporteVentasNetas_Result> DatosResult = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteVentasNetas(FechD, FechH, idMonedaImprime.ToString());
                     // Rows are ordered by receipt type descending, then by receipt ascending,
                     // before binding. The report receives them in this order.
                     return DatosResult.OrderByDescending(f => f.TipoComprobante).ThenBy(f => f.Comprobante).ToList();
@@ -549,7 +550,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 List<sp_rep_ReporteDesgloseSeries_Result> datos = new List<sp_rep_ReporteDesgloseSeries_Result>();
                 await Task.Run(() =>
                 {
-                    datos = DataBaseProvider.GetNewDBInstance(dataTracer: new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteDesgloseSeries("'" + fechaDesde.ToString("yyyy-MM-dd 00:00:00") + "'", "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'", filtroComprobantes).ToList();
+                    datos = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteDesgloseSeries("'" + fechaDesde.ToString("yyyy-MM-dd 00:00:00") + "'", "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'", filtroComprobantes).ToList();
                 });
 
                 bsVentaDesgloseSerie.DataSource = datos;
@@ -592,7 +593,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 List<sp_rep_ReporteVentasEmisorTarjeta_Result> datos = new List<sp_rep_ReporteVentasEmisorTarjeta_Result>();
                 await Task.Run(() =>
                 {
-                    datos = DataBaseProvider.GetNewDBInstance(dataTracer: new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteVentasEmisorTarjeta("'" + fechaDesde.ToString("yyyy-MM-dd HH:mm:ss") + "'", "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'").ToList();
+                    datos = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteVentasEmisorTarjeta("'" + fechaDesde.ToString("yyyy-MM-dd HH:mm:ss") + "'", "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'").ToList();
                     // Both card amount and invoice total are scaled by the same factor, which
                     // keeps their ratio unchanged.
                     foreach (var item in datos)
@@ -1231,7 +1232,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
         {
             // Runs on the UI thread during load. The procedure's result is bound directly as the
             // lookup's data source.
-            var cont = DataBaseProvider.GetNewDBInstance(dataTracer: new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 });
+            var cont = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 });
             var sp = cont.sp_info_MonedaTipoCambio();
             bsMoneda.DataSource = sp;
             // Selects the main currency by id. Nothing is shown if that id is not among the loaded

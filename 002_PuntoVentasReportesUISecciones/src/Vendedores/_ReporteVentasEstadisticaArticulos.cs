@@ -3,7 +3,6 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Common.Reports;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Inventario.Servicio;
 using System;
 using System.Windows.Forms;
 using System.Linq;

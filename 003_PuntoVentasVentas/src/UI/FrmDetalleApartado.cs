@@ -87,7 +87,7 @@ namespace PuntoVentas.Ventas.UI
             // only show and reposition it.
             if (formDetalleImpuesto == null)
             {
-                var tipo = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.APARTADO);
+                var tipo = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.EmitirApartado);
                 formDetalleImpuesto = new FrmDetalleImpuestos(_apartado.apa_id_idt, tipo.ID, false);
             }
             // Show is called before the location is set, so the popup takes its final position

@@ -207,7 +207,7 @@ namespace PuntoVentas.Ventas.UI
         {
             if (formDetalleImpuesto == null)
             {
-                formDetalleImpuesto = new FrmDetalleImpuestos(this._Prefactura.pre_id_idt, TipoComprobante.ObtenerTipoComprbante(TiposComprobante.Prefactura).ID, false);
+                formDetalleImpuesto = new FrmDetalleImpuestos(this._Prefactura.pre_id_idt, TipoComprobante.ObtenerTipoComprbante(TiposComprobante.EmitirPrefactura).ID, false);
             }
             formDetalleImpuesto.Show();
             System.Drawing.Point cursorPosition = System.Windows.Forms.Cursor.Position;

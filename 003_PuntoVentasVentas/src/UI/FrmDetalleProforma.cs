@@ -47,7 +47,7 @@ namespace PuntoVentas.Ventas.UI
                 formDetalleImpuesto = new FrmDetalleImpuestos(proforma.prf_id_idt,
                                                               TipoComprobante
                                                                   .ObtenerTipoComprbante(
-                                                                      TiposComprobante.TICKET_FISCAL).ID, false);
+                                                                      TiposComprobante.Factura).ID, false);
             }
             formDetalleImpuesto.Show();
             // The location is set after Show so the size used is the shown form's. The form's

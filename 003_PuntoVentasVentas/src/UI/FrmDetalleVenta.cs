@@ -59,7 +59,7 @@ namespace PuntoVentas.Ventas.UI
         {
             if (formDetalleImpuesto == null)
             {
-                formDetalleImpuesto = new FrmDetalleImpuestos(venta.fac_id_idt, FormaPago.TipoComprobante.ObtenerTipoComprbante(TiposComprobante.FACTURASVENTA).ID, false);
+                formDetalleImpuesto = new FrmDetalleImpuestos(venta.fac_id_idt, FormaPago.TipoComprobante.ObtenerTipoComprbante(TiposComprobante.Factura).ID, false);
             }
 
             // Show comes before the move, so the window is placed from its real size. It is placed

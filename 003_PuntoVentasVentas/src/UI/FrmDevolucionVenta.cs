@@ -408,7 +408,7 @@ namespace PuntoVentas.Ventas.UI
             // The process type depends only on whether RevisaFPChequeCajaAbierta found that
             // payment form.
             short TipoProceso = Convert.ToInt16(FpCheque != null ? 1 : 2);
-            FrmRetiroAnulacion NuevaForma = new FrmRetiroAnulacion(ctrl, devucion.dev_importe_total_imp, (FpCheque != null) ? FpCheque.fpg_importe_imp : decimal.Zero, (FpCheque != null) ? FpCheque.fpg_tipo_cambio_imp : decimal.One, devucion.dev_comprobante_cpb, CadaDiariaAbiertaCheque, TipoProceso, TiposComprobante.DevolucionVenta, string.Empty, (FpCheque != null) ? FpCheque.fpg_documento_cod : string.Empty, factura, MontoTotalTarjetas, devucion, false);
+            FrmRetiroAnulacion NuevaForma = new FrmRetiroAnulacion(ctrl, devucion.dev_importe_total_imp, (FpCheque != null) ? FpCheque.fpg_importe_imp : decimal.Zero, (FpCheque != null) ? FpCheque.fpg_tipo_cambio_imp : decimal.One, devucion.dev_comprobante_cpb, CadaDiariaAbiertaCheque, TipoProceso, TiposComprobante.Devolucion, string.Empty, (FpCheque != null) ? FpCheque.fpg_documento_cod : string.Empty, factura, MontoTotalTarjetas, devucion, false);
             NuevaForma.Text = StringFormsUtil._venTxtFrmRetiroDevolucion;
             // Everything after this point runs only when the withdrawal/void dialog is confirmed.
             // Cancelling it discards the unsaved context.

@@ -207,8 +207,8 @@ namespace PuntoVentas.Ventas.UI
             tiposDocumentos.Add(new VistaRecibo(TipoVistaRecibo.Todos, StringFormsUtil._proOpcVistaTodos));
             tiposDocumentos.Add(new VistaRecibo(TipoVistaRecibo.Anulados, StringFormsUtil._proOpcVistaAnulados));
             tiposDocumentos.Add(new VistaRecibo(TipoVistaRecibo.NoAnulados, StringFormsUtil._proOpcVistaNoAnulados));
-            tiposDocumentos.Add(new VistaRecibo(TipoVistaRecibo.Cancelados, StringFormsUtil._proOpcVistaCancelados));
-            tiposDocumentos.Add(new VistaRecibo(TipoVistaRecibo.SinCancelar, StringFormsUtil._proOpcVistaSincancelar));
+            tiposDocumentos.Add(new VistaRecibo(TipoVistaRecibo.Cancelado, StringFormsUtil._proOpcVistaCancelados));
+            tiposDocumentos.Add(new VistaRecibo(TipoVistaRecibo.NoCancelado, StringFormsUtil._proOpcVistaSincancelar));
             vistaReciboBindingSource.DataSource = tiposDocumentos;
 
         }
@@ -254,12 +254,12 @@ namespace PuntoVentas.Ventas.UI
                     }
                 }
 
-                if (filtroEstado == (int)TipoVistaRecibo.Cancelados)
+                if (filtroEstado == (int)TipoVistaRecibo.Cancelado)
                 {
                     apartados = apartados.Where(a => a.apa_cancelado_boo == 1);
                 }
 
-                if (filtroEstado == (int)TipoVistaRecibo.SinCancelar)
+                if (filtroEstado == (int)TipoVistaRecibo.NoCancelado)
                 {
                     apartados = apartados.Where(a => a.apa_cancelado_boo == 0);
                 }
@@ -497,7 +497,7 @@ namespace PuntoVentas.Ventas.UI
             fac_factura _factura = new fac_factura();
             _factura.cli_id_idt = apartado.cli_id_idt;
             bool hayCajaAbierta = CajaDiariaAbierta(abono, out importeCheque, out cambioCheque, out documentoCheque);
-            FrmRetiroAnulacion retiro = new FrmRetiroAnulacion(controlador.ConexionDB, abono.aba_importe_abono_imp, importeCheque, cambioCheque, abono.aba_comprobante_cpb, hayCajaAbierta, (short)TipoDevolucionFactura.Anulacion,  TiposComprobante.Apartado, string.Format(StringFormsUtil._apaMsjConceptoAbonoAnulado, abono.aba_comprobante_cpb), documentoCheque, _factura, importePinPad,null,false);
+            FrmRetiroAnulacion retiro = new FrmRetiroAnulacion(controlador.ConexionDB, abono.aba_importe_abono_imp, importeCheque, cambioCheque, abono.aba_comprobante_cpb, hayCajaAbierta, (short)TipoDevolucionFactura.Anulacion,  TiposComprobante.AbonoApartado, string.Format(StringFormsUtil._apaMsjConceptoAbonoAnulado, abono.aba_comprobante_cpb), documentoCheque, _factura, importePinPad,null,false);
             // The payment is cancelled and the card transactions are reversed only after the
             // refund dialog confirms. If the dialog is cancelled, nothing changes.
             if (retiro.ShowDialog() == DialogResult.OK)
@@ -646,7 +646,7 @@ namespace PuntoVentas.Ventas.UI
             {
                 fac_factura _factura = new fac_factura();
                 _factura.cli_id_idt = apartado.cli_id_idt;
-                FrmRetiroAnulacion retiro = new FrmRetiroAnulacion(controlador.ConexionDB, totalAbonos, importeTotalCheques, cambioMayor, apartado.apa_comprobante_cpb, cajaDiariaAbiertaALG, (short)TipoDevolucionFactura.Anulacion, TiposComprobante.Apartado, string.Format(StringFormsUtil._apaMsjConceptoApartadoAnulado, apartado.apa_comprobante_cpb), documentoCheque,_factura);
+                FrmRetiroAnulacion retiro = new FrmRetiroAnulacion(controlador.ConexionDB, totalAbonos, importeTotalCheques, cambioMayor, apartado.apa_comprobante_cpb, cajaDiariaAbiertaALG, (short)TipoDevolucionFactura.Anulacion, TiposComprobante.EmitirApartado, string.Format(StringFormsUtil._apaMsjConceptoApartadoAnulado, apartado.apa_comprobante_cpb), documentoCheque,_factura);
                 // Closing the refund dialog without OK leaves the layaway untouched, because
                 // nothing has been cancelled or saved yet.
                 if (retiro.ShowDialog() != DialogResult.OK)

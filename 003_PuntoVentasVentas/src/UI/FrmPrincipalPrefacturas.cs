@@ -1,6 +1,5 @@
 namespace PuntoVentas.Ventas.UI
 {
-    using PuntoVentas.Common.Clases;
     using PuntoVentas.Common.Core;
     using PuntoVentas.Common.Modelos;
     using PuntoVentas.Common.UI;
@@ -26,7 +25,7 @@ namespace PuntoVentas.Ventas.UI
         /// This controller's context supplies the grid's entities. The Reload calls in this form
         /// refresh them in place.
         /// </summary>
-        ControladorGenerico<fac_prefactura> _ctrl = new ControladorGenerico<fac_prefactura>(enableGlobalFilters: true);
+        ControladorGenerico<fac_prefactura> _ctrl = new ControladorGenerico<fac_prefactura>(eagerLoaded: true);
         cli_cliente cliente;
         fac_vendedor vendedor;
         bool imprimiendo;
@@ -191,7 +190,7 @@ namespace PuntoVentas.Ventas.UI
         private List<Common.Modelos.BusquedaCliente> EventoBusquedaCliente(string criterioBusqueda)
         {
 
-            ControladorGenerico<cli_cliente> _ctrlCliente = new ControladorGenerico<cli_cliente>(enableGlobalFilters: true);
+            ControladorGenerico<cli_cliente> _ctrlCliente = new ControladorGenerico<cli_cliente>(eagerLoaded: true);
 
             // The criterion matches either the code or the name as a substring.
             return _ctrlCliente.GetFuenteDatos().Where(cliente => cliente.cli_codigo_cod.Contains(criterioBusqueda) || cliente.cli_nombre_dsc.Contains(criterioBusqueda)).Select(cliente => new Common.Modelos.BusquedaCliente
@@ -225,7 +224,7 @@ namespace PuntoVentas.Ventas.UI
 
         private List<Common.Modelos.BusquedaVendedor> EventoBusquedaVendedor(string criterioBusqueda)
         {
-            ControladorGenerico<fac_vendedor> _ctrlVendedor = new ControladorGenerico<fac_vendedor>(enableGlobalFilters: true);
+            ControladorGenerico<fac_vendedor> _ctrlVendedor = new ControladorGenerico<fac_vendedor>(eagerLoaded: true);
             return _ctrlVendedor.GetFuenteDatos().Where(vendedor => vendedor.vnd_codigo_cod.Contains(criterioBusqueda) || vendedor.vnd_nombre_nbr.Contains(criterioBusqueda)).Select(vendedor => new Common.Modelos.BusquedaVendedor
             {
                 Id = vendedor.vnd_id_idt,
@@ -536,7 +535,7 @@ namespace PuntoVentas.Ventas.UI
         private bool AnularPrefactura()
         {
             bool anulada = true;
-            ControladorGenerico<inv_articulo> _ctrlArticulo = new ControladorGenerico<inv_articulo>(enableGlobalFilters: true);
+            ControladorGenerico<inv_articulo> _ctrlArticulo = new ControladorGenerico<inv_articulo>(eagerLoaded: true);
             Prefactura modeloPre = new Prefactura(_ctrlArticulo.ConexionDB);
             var prefactura = viewPrefacturas.GetFocusedRow() as fac_prefactura;
             if (prefactura == null)

@@ -22,7 +22,6 @@ using PuntoVentas.Impresion;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.Impresion.Documentos;
-using PuntoVentas.Common.BD;
 using PuntoVentas.Ventas.Properties;
 using PuntoVentas.Seguridad.Core;
 

@@ -235,7 +235,7 @@ namespace PuntoVentas.Ventas.UI
                     // printed and the row is refreshed.
                     if (_ctrl.AceptarCambios(out Mensaje))
                     {
-                        new VoucherTarjeta(TipoVoucherTarjeta.Anulacion, transaccion.trt_id_idt);
+                        new VoucherTarjeta(1, transaccion.trt_id_idt);
                         viewTransacciones.RefreshRow(viewTransacciones.FocusedRowHandle);
                         new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._trtMsjTransaccionAnulada, FrmDialogo.ImagenDialogo.Exclamation, FrmDialogo.BotonDialogo.Aceptar);
                         return;
@@ -262,7 +262,7 @@ namespace PuntoVentas.Ventas.UI
             if (transaccion == null) return;
 
             if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._venMSjReimprimirTransaccion, FrmDialogo.ImagenDialogo.Warning, FrmDialogo.BotonDialogo.AceptarCancelar) == DialogResult.OK)
-                new VoucherTarjeta(TipoVoucherTarjeta.Reimpresion, transaccion.trt_id_idt);
+                new VoucherTarjeta(0, transaccion.trt_id_idt);
         }
 
         private void btnImprimir_Click(object sender, EventArgs e)
@@ -308,7 +308,7 @@ namespace PuntoVentas.Ventas.UI
                     //Intento procesar el cierre en garmevia
                     if (proc.CerrarTarjetas(t.Key.ctr_terminal_cod, out msgerr))
                         //Si se Cierra correctamente Actualizo Pendiente
-                        ConsultasRaw.ActualizaEstadoTransaccionTerminales(t.Key.ctr_id_idt, (short) TipoEstadoTransaccionTC.Cerado, _ctrl.ConexionDB, 0);
+                        ConsultasRaw.ActualizaEstadoTransaccionTerminales(t.Key.ctr_id_idt, (short) EstadoTransaccion.Cerrada, _ctrl.ConexionDB, 0);
                     perror = perror + msgerr;
                 }
 
@@ -339,7 +339,7 @@ namespace PuntoVentas.Ventas.UI
                 }
 
                 //Actualizo los registros de la transaciones a cerradas
-                ConsultasRaw.ActualizaEstadoTrasaccion((Int16)TiposEstadosTransacciones.Pendiente, (Int16)TipoEstadoTransaccionTC.Cerado, _ctrl.ConexionDB);
+                ConsultasRaw.ActualizaEstadoTrasaccion((Int16)EstadoTransaccion.Pendiente, (Int16)EstadoTransaccion.Cerrada, _ctrl.ConexionDB);
 
                 CargarDatos();
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._trtMsjCierreTarjeta + perror, FrmDialogo.ImagenDialogo.Exclamation, FrmDialogo.BotonDialogo.Aceptar);
@@ -358,7 +358,7 @@ namespace PuntoVentas.Ventas.UI
 
             // Voiding needs the permission, a row that is not already voided, and a status other
             // than Pendiente.
-            btnAnular.Enabled = _permisoAnular && (trs.trt_anulado_boo != 1 && !(trs.trt_estado_cte == (short)StatusTransaccion.Pendiente));
+            btnAnular.Enabled = _permisoAnular && (trs.trt_anulado_boo != 1 && !(trs.trt_estado_cte == (short)EstadoTransaccion.Pendiente));
         }
 
         private void ttEstado_GetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e) {

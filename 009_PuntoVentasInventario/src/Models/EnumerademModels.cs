@@ -16,4 +16,13 @@ namespace PuntoVentas.Inventario.Models
         Productos, // 2
         Articulos // 3
     }
+
+    /// <summary>
+    /// Scale type kept in con_avanzadas_balanzas.avb_tipo_balanza_cte: 0 means no scale (see 017's
+    /// BuscadorArticulos); the configuration's "uses scale" check stores 1.
+    /// </summary>
+    public enum TipoBalanza : byte
+    {
+        OhausValor = 1
+    }
 }

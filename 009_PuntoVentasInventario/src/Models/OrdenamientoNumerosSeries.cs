@@ -1,5 +1,4 @@
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Helper;
 using PuntoVentas.Common.Util;
 
 namespace PuntoVentas.Inventario.Models

@@ -254,7 +254,7 @@ namespace PuntoVentas.Inventario.UI
             String mensaje = "";
             // A negative result means the save failed; zero or more counts as success and reloads
             // from the database.
-            if (controlador.AceptarCambiosConResultado(ref mensaje) >= 0)
+            if (controlador.AceptarCambiosConResultado(out mensaje) >= 0)
             {
                 mensaje = StringFormsUtil._genMsjInfoGuardadaCorrectamente;
                 // Reloading brings back server-assigned ids, so saved rows stop counting as new.

@@ -12,21 +12,15 @@ using PuntoVentas.Configuracion.Core;
 using PuntoVentas.Seguridad.Modelos;
 using PuntoVentas.Common.UI;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Seguridad.Núcleo;
 using PuntoVentas.Inventario.Controladores;
 using PuntoVentas.Common.Util;
 using System.Threading.Tasks;
-using static PuntoVentas.Seguridad.Núcleo.Enumerador;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Printing;
 using FastReport;
 using FastReport.Data;
 using DevExpress.XtraEditors.Repository;
 using System.Data.Entity;
-using PuntoVentas.Common.Dtos.Movimiento;
-using PuntoVentas.Common.Dtos.Base;
-using PuntoVentas.Common.Enums;
-using PuntoVentas.Common.Consultas;
 
 namespace PuntoVentas.Inventario.UI
 {
@@ -260,7 +254,7 @@ namespace PuntoVentas.Inventario.UI
                             // The form stays disabled while the save runs on a background task, so
                             // the grid and list cannot be edited mid-process.
                             this.Enabled = false;
-                            var almacenando = new FrmAlmacenando();
+                            var almacenando = new FrmProcesando();
                             almacenando.Show();
                             await RealizaMovimientos(strXml);
                             try

@@ -211,7 +211,7 @@ namespace PuntoVentas.Inventario.UI
                             // The form is disabled during the save so the grid and buttons cannot
                             // change the list while the background task runs.
                             Enabled = false;
-                            FrmAlmacenando frmAlmacenando = new FrmAlmacenando();
+                            FrmProcesando frmAlmacenando = new FrmProcesando();
                             frmAlmacenando.Show();
                             await RealizaMovimientos(resultado);
 

@@ -111,7 +111,7 @@ namespace PuntoVentas.Inventario.UI
 
             ListaPrecioBindingSource.DataSource = _ctrl.ListaLibros();
             // Last cost is the default basis, and Limpiar restores it.
-            glkTipoPrecio.EditValue = (short)enumInvTipoPrecioCodigo.UltimoCosto;
+            glkTipoPrecio.EditValue = (short)TiposCalculoPrecio.UltimoPrecioCompra;
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace PuntoVentas.Inventario.UI
             // The handler is detached so resetting the cost basis does not run the reload logic
             // while the grid is being reset.
             glkTipoPrecio.EditValueChanging -= glkTipoPrecio_EditValueChanging;
-            glkTipoPrecio.EditValue = (short)enumInvTipoPrecioCodigo.UltimoCosto;
+            glkTipoPrecio.EditValue = (short)TiposCalculoPrecio.UltimoPrecioCompra;
             glkTipoPrecio.EditValueChanging += glkTipoPrecio_EditValueChanging;
             glkBodega.EditValue = _ctrl.BodegaPorDefecto().Id;
             glkBodega.Enabled = true;
@@ -467,7 +467,7 @@ namespace PuntoVentas.Inventario.UI
                 }
 
 
-                var frmAlmacenando = new FrmAlmacenando();
+                var frmAlmacenando = new FrmProcesando();
                 frmAlmacenando.Show();
                 Enabled = false;
                 // This is the same list CargarCampos assigned. Rows removed with the delete button

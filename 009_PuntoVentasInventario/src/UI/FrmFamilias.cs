@@ -202,7 +202,7 @@ namespace PuntoVentas.Inventario.UI
             invfamiliaBindingSourceGrid.DataSource = _listaFamilias;
             // The parent lookup lists only active families, sorted by name. It ignores the search
             // criterion, so a filtered grid still offers every active parent.
-            invfamiliaBindingSource.DataSource = this._controlFamilias.GetFuenteDatos().Where(f => f.fam_estado_boo == ((byte)EstadoEnum.Activov)).OrderBy(f => f.fam_nombre_nbr).ToList();
+            invfamiliaBindingSource.DataSource = this._controlFamilias.GetFuenteDatos().Where(f => f.fam_estado_boo == ((byte)Estado.Activo)).OrderBy(f => f.fam_nombre_nbr).ToList();
             // Appends a blank entry with an empty id so the parent lookup offers a "no parent"
             // choice. The parent editor turns this empty id back into null.
             invfamiliaBindingSource.Add(new inv_familia() { fam_id_idt = Guid.Empty });
@@ -242,7 +242,7 @@ namespace PuntoVentas.Inventario.UI
             nuevaFamilia.fam_id_idt = Guid.NewGuid();
             nuevaFamilia.fam_nombre_nbr = StringFormsUtil._invValDefaultNuevoDep;
             nuevaFamilia.fam_color_clr = ColorUtil.ColorAStringHex(Color.White);
-            nuevaFamilia.fam_estado_boo = ((byte)EstadoEnum.Activov);
+            nuevaFamilia.fam_estado_boo = ((byte)Estado.Activo);
 
             // A parent is offered only while the tree view is visible. It is taken from the row
             // focused before the new entry is added, because Add moves the current row to the new
@@ -878,7 +878,7 @@ namespace PuntoVentas.Inventario.UI
         {
             while (familiaPadre != null)
             {
-                familiaPadre.fam_estado_boo = (byte)EstadoEnum.Activov;
+                familiaPadre.fam_estado_boo = (byte)Estado.Activo;
                 familiaPadre = (this.invfamiliaBindingSource.DataSource as List<inv_familia>).Where(f => f.fam_id_idt == familiaPadre.fam_id_padre_idt).FirstOrDefault();
             }
         }
@@ -895,7 +895,7 @@ namespace PuntoVentas.Inventario.UI
                 PermiteDescativar = false;
                 ActivarElementos(familiaPadre);
                 
-                familiaPadre.fam_estado_boo = (byte)EstadoEnum.Activov;
+                familiaPadre.fam_estado_boo = (byte)Estado.Activo;
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjFamProductosAsociados,
                                  FrmDialogo.ImagenDialogo.Advertencia_13, FrmDialogo.BotonDialogo.Aceptar2);
 
@@ -934,14 +934,14 @@ namespace PuntoVentas.Inventario.UI
                     // if the parent is not in that list.
                     inv_familia familiaPadre = (invfamiliaBindingSource.DataSource as List<inv_familia>).Where(f => f.fam_id_idt == familiaHijo.fam_id_padre_idt).FirstOrDefault();
                     ActivarElementos(familiaPadre);
-                    familiaPadre.fam_estado_boo = (byte)EstadoEnum.Activov;
+                    familiaPadre.fam_estado_boo = (byte)Estado.Activo;
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjFamProductosAsociados,
                                  FrmDialogo.ImagenDialogo.Advertencia_13, FrmDialogo.BotonDialogo.Aceptar2);
                     break;
                 }
                 else
                 {
-                    familiaHijo.fam_estado_boo = (byte)EstadoEnum.Desactivado;
+                    familiaHijo.fam_estado_boo = (byte)Estado.Inactivo;
                     DesActivarhijos((invfamiliaBindingSource.DataSource as List<inv_familia>).Where(f => f.fam_id_padre_idt == familiaHijo.fam_id_idt).ToList());
                 }
             }

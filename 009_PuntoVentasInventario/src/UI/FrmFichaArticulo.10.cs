@@ -69,7 +69,7 @@ namespace PuntoVentas.Inventario.UI
         /// </summary>
         private List<BusquedaProveedorMultiSeleccion> obtieneListaMarcadaProveedores(List<inv_proveedor_articulo> marcados)
         {
-            ControladorGenerico<com_proveedor> controladorGenerico = new ControladorGenerico<com_proveedor>(consulta: true, conexionLigaDatos: true);
+            ControladorGenerico<com_proveedor> controladorGenerico = new ControladorGenerico<com_proveedor>(true, true);
             DbSet<com_proveedor> fuenteDatosProveedores = controladorGenerico.GetFuenteDatos();
 
             List<BusquedaProveedorMultiSeleccion> listaProveedor = fuenteDatosProveedores.Select(p => new BusquedaProveedorMultiSeleccion()

@@ -12,19 +12,15 @@ using DevExpress.XtraEditors.Repository;
 
 using PuntoVentas.Common;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Snap;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion;
 using System.Data.Entity;
 using DevExpress.XtraGrid.Views.Grid;
-using PuntoVentas.Impresion.Controlador;
 using FastReport;
 using PuntoVentas.Impresion;
-using PuntoVentas.Impresion.Nomina;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using PuntoVentas.Common.Models;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -34,9 +30,7 @@ using DevExpress.XtraGrid.Views.Card.ViewInfo;
 using PuntoVentas.Licencia;
 using DevExpress.XtraGrid.Repository;
 
-using PuntoVentas.Inventario.Controllers;
 using PuntoVentas.Inventario.Models;
-using PuntoVentas.Bitacora.Controllers;
 
 
 namespace PuntoVentas.Inventario.UI

@@ -9,8 +9,6 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Impresion.Core;
-using PuntoVentas.Inventario.Core;
 using PuntoVentas.Inventario.Datos;
 using PuntoVentas.Inventario.Models;
 using PuntoVentas.Licencia;
@@ -603,7 +601,7 @@ namespace PuntoVentas.Inventario.UI
 
 		private void chkLotesExistencia_CheckedChanged(object sender, EventArgs e)
 		{
-			this.CargarLotesVencimiento(this.srhBuscaLoteVencimiento.Text, (this.cmbVerVencimiento.EditValue != null) ? ((TipoVistaLoteVencimiento)this.cmbVerVencimiento.EditValue) : TipoVistaLoteVencimiento.Todos);
+			this.CargarLotesVencimiento(this.srhBuscaLoteVencimiento.Text, (this.cmbVerVencimiento.EditValue != null) ? ((TipoVistaLoteVencimiento)this.cmbVerVencimiento.EditValue) : TipoVistaLoteVencimiento.Todo);
 		}
 	}
 }

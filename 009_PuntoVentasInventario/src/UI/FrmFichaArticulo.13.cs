@@ -75,8 +75,8 @@ namespace PuntoVentas.Inventario.UI
                 // transfer.
                 decimal totalSeriesDisponibles = articulo.inv_serie_articulo.Where(x => x.mar_id_idt == null || x.mar_id_idt == Guid.Empty
                     ? x.ser_serie_vendida_boo == 0
-                    : !(x.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (long)Common.Constantes.EnumTipoMovimientoArticulo.Egreso)
-                    && !(x.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (long)Common.Constantes.EnumTipoMovimientoArticulo.EgresoTransferencia)).Count();
+                    : !(x.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (long)Common.Modelos.TiposMovimiento.Salida)
+                    && !(x.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (long)Common.Modelos.TiposMovimiento.EnviadoBodega)).Count();
                 // New serials are allowed only while total stock is greater than available
                 // serials, e.g. stock 5 with 5 serials disables the button and stock 6 enables it.
                 if (totalInventario <= totalSeriesDisponibles)

@@ -13,12 +13,10 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Inventario.Core;
 using PuntoVentas.Licencia;
 using DevExpress.XtraEditors.Controls;
 using PuntoVentas.Seguridad.Core;
 using System.Data.Entity;
-using PuntoVentas.Bitacora.Core;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -14,15 +14,9 @@ namespace PuntoVentas.Inventario.UI
     using PuntoVentas.Configuracion.Core;
     using PuntoVentas.EntidadesAccesoDatos;
     using PuntoVentas.Impresion;
-    using PuntoVentas.Impresion.CustomClass;
-    using PuntoVentas.Impresion.Templates.Articulo;
-    using PuntoVentas.Inventario.CustomClass;
     using PuntoVentas.Inventario.Models;
-    using PuntoVentas.Inventario.Util;
     using PuntoVentas.Licencia;
     using PuntoVentas.Seguridad;
-    using PuntoVentas.Seguridad.Entidades;
-    using PuntoVentas.Seguridad.Util;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -420,12 +414,12 @@ namespace PuntoVentas.Inventario.UI
 
             //Si la configuracion de Articulo indica que el codigo es automatico el codigo del 
             //articulo principal mas n secuencia
-            if (Configuracion.Core.Configuracion.Instancia(false).Inventario.GeneraCodigoAutomatico == true)
+            if (Configuracion.Instancia(false).Inventario.GeneraCodigoAutomatico == true)
                 _articulo.art_sku_cod = edtCodigoBarras.Text + "-" + (articulos.Count + 1).ToString();
             else
                 _articulo.art_sku_cod = edtCodigoBarras.Text;
 
-            _articulo.art_gravado_boo = Convert.ToByte(Configuracion.Core.Configuracion.Instancia(false).Inventario.ArticuloGravado);
+            _articulo.art_gravado_boo = Convert.ToByte(Configuracion.Instancia(false).Inventario.ArticuloGravado);
             _articulo.art_fecha_ingreso_tmp = DateTime.Now;
             _articulo.prd_id_idt = producto.prd_id_idt;
             _articulo.art_estado_boo = (byte)1;
@@ -434,7 +428,7 @@ namespace PuntoVentas.Inventario.UI
             // A new variant starts with the product's name.
             _articulo.art_nombre_nbr = edtNombreProducto.Text;
 
-            if (_EsProducto && Configuracion.Core.Configuracion.Instancia(false).Facturacion.ActualizaExistencias)
+            if (_EsProducto && Configuracion.Instancia(false).Facturacion.ActualizaExistencias)
             {
                 _articulo.art_actualiza_existencia_boo = (byte)1;
                 chkActualizaExistencia.Checked = true;

@@ -13,7 +13,6 @@ using PuntoVentas.Configuracion.UI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using PuntoVentas.Seguridad.UI;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Events;
 using PuntoVentas.Licencia;

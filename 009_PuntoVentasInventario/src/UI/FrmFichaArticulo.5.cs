@@ -10,16 +10,9 @@ using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.Configuracion.Util;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.EntidadesAccesoDatos.Util;
 using DevExpress.XtraGrid.Views.Base;
-using PuntoVentas.Inventario.Core;
 using System.Runtime.InteropServices;
-using PuntoVentas.Licencia.Core;
-using PuntoVentas.Impresion.Util;
-using PuntoVentas.Inventario.Reporte.Core;
-using PuntoVentas.Inventario.UI.Reportes;
 using PuntoVentas.Inventario.Models;
 using PuntoVentas.Seguridad.Core;
 
@@ -295,7 +288,7 @@ namespace PuntoVentas.Inventario.UI
 
                     tabNumeroSerie.PageVisible = true;
                     // The controller is created but not used in this method.
-                    ControladorGenerico<inv_serie_articulo> cgSeries = new ControladorGenerico<inv_serie_articulo>(enlazaEntidadPadre: true, moduloPadre: true);
+                    ControladorGenerico<inv_serie_articulo> cgSeries = new ControladorGenerico<inv_serie_articulo>(true, true);
                     
                     // An empty criterion matches everything. Matching is a case-insensitive
                     // "contains". When a serial-number criterion is given, rows with a null serial

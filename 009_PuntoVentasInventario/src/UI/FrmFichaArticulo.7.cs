@@ -1,15 +1,10 @@
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using PuntoVentas.Common.Enums;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Inventario.Controller;
-using PuntoVentas.Inventario.Util;
-using PuntoVentas.Licencia.Core;
-using PuntoVentas.Licencia.Entidades;
 using PuntoVentas.Seguridad.Core;
 using System;
 using System.Collections.Generic;
@@ -136,7 +131,7 @@ namespace PuntoVentas.Inventario.UI
 
         private bool RevisaBalanzas()
         {
-            var cantidadDigitosBalanza = Core.Configuracion.Instancia(false).Balanzas.CantidadDigitosArticulo;
+            var cantidadDigitosBalanza = Configuracion.Core.Configuracion.Instancia(false).Balanzas.CantidadDigitosArticulo;
             int revisaBalanza = 0;
             foreach (var a in producto.inv_articulo)
             {
@@ -332,7 +327,7 @@ namespace PuntoVentas.Inventario.UI
             foreach (var a in producto.inv_articulo.ToList())
             {
                 // A taxed item must carry the configured default tax.
-                if (a.art_gravado_boo == 1 && a.inv_impuesto_articulo.Where(x => x.imp_id_idt == Core.Configuracion.Instancia(false).Localizacion.ImpuestoPorDefecto.Id).FirstOrDefault() == null)
+                if (a.art_gravado_boo == 1 && a.inv_impuesto_articulo.Where(x => x.imp_id_idt == Configuracion.Core.Configuracion.Instancia(false).Localizacion.ImpuestoPorDefecto.Id).FirstOrDefault() == null)
                 {
                     lstArticulos.SelectedValue = a.art_id_idt;
                     tipoError = 0;

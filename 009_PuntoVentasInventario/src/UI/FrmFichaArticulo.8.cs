@@ -9,7 +9,6 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using DevExpress.XtraEditors.Repository;
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.Impresion.Util;
 
 namespace PuntoVentas.Inventario.UI
 {

@@ -19,10 +19,10 @@ using PuntoVentas.Common.Core;
 
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Configuracion.Core;
+using PuntoVentas.Inventario.Models;
 
 using System.Data.Entity;
 using System.Threading.Tasks;
-using PuntoVentas.Common.Comparers;
 
 namespace PuntoVentas.Inventario.UI
 {

@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.UI;
@@ -7,7 +8,6 @@ using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Inventario.Models;
-using PuntoVentas.Impresion.Core;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
 using System;
@@ -26,9 +26,10 @@ namespace PuntoVentas.Inventario.UI
     /// <summary>
     /// Inventory screen that lists articles one page at a time. Every filter ends in
     /// ultimaConsulta, and the page combo reads from that query, so paging always follows the last
-    /// filter or "see all" that was applied.
+    /// filter or "see all" that was applied. The menu opens it as FrmInventarioPrincipal
+    /// (CATALOGO_ARTICULOS, CATALOGO_ARTICULOS_LEY); nothing else called it by its file name.
     /// </summary>
-    public class FrmInventarioArticulos : FormularioUsuarioAutenticado
+    public class FrmInventarioPrincipal : FormularioUsuarioAutenticado
     {
         private Configuracion.Core.Configuracion config;
         private IOrderedQueryable<inv_articulo> ultimaConsulta;
@@ -93,7 +94,7 @@ namespace PuntoVentas.Inventario.UI
         private DevExpress.XtraGrid.Views.Grid.GridView gridLookUpEdit1View;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
 
-        public FrmInventarioArticulos(Modulo modulo) : base(modulo)
+        public FrmInventarioPrincipal(Modulo modulo) : base(modulo)
         {
             this.InitializeComponent();
             this.config = PuntoVentas.Configuracion.Core.Configuracion.Instancia(true);
@@ -819,7 +820,7 @@ namespace PuntoVentas.Inventario.UI
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmInventarioArticulos));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmInventarioPrincipal));
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();

@@ -6,21 +6,12 @@ namespace PuntoVentas.Inventario.UI
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using PuntoVentas.Bitacora.Controladores;
-    using PuntoVentas.Bitacora.Gestores;
     using PuntoVentas.Common;
-    using PuntoVentas.Common.Logica;
     using PuntoVentas.Common.Modelos;
     using PuntoVentas.Common.UI;
     using PuntoVentas.Common.Util;
     using PuntoVentas.EntidadesAccesoDatos;
-    using PuntoVentas.EntidadesAccesoDatos.Contexts;
-    using PuntoVentas.EntidadesAccesoDatos.Repositories;
-    using PuntoVentas.Impresion.Reportes.Repositories;
-    using PuntoVentas.Impresion.Reportes.Repositories.Servicios;
-    using PuntoVentas.Impresion.Reportes.VistaPrevia;
     using PuntoVentas.Inventario.Controladores;
-    using PuntoVentas.Impresion.EntidadesSp;
     using PuntoVentas.Seguridad;
     using PuntoVentas.Seguridad.Core;
     using PuntoVentas.Seguridad.Modelos;
@@ -29,7 +20,6 @@ namespace PuntoVentas.Inventario.UI
     using System.Data;
     using System.Linq;
     using System.Windows.Forms;
-    using PuntoVentas.Bitacora.Enums;
 
     public partial class FrmMovimientoBodega : FormularioUsuarioAutenticado
     {

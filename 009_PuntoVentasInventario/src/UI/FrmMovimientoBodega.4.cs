@@ -14,10 +14,7 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Impresion.Strategy.Articulo;
-using PuntoVentas.Inventario.Clases;
 using PuntoVentas.Inventario.Controladores;
-using PuntoVentas.Inventario.UI.Modales;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
 
@@ -375,7 +372,7 @@ namespace PuntoVentas.Inventario.UI
             {
                 //Valida que la columna afectada este verificando
                 //la cantidad, y que la configuración de parametros de venta valide existencias.
-                if (e.Column.FieldName == "mad_cantidad_ctd" && Configuracion.Instancia(false).Facturacion.VerificaExistencias)
+                if (e.Column.FieldName == "mad_cantidad_ctd" && Configuracion.Core.Configuracion.Instancia(false).Facturacion.VerificaExistencias)
                 {
                     //Se consigue el articulo al que afecto la modificacion en la cantidad.
                     var articuloNuevo = grdViewDestino.GetFocusedRow() as inv_movimiento_articulo_detalle;

@@ -9,7 +9,6 @@ using PuntoVentas.Common.Modelos;
 using PuntoVentas.Inventario.Controladores;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Common.Busqueda;
 using PuntoVentas.Common;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -7,14 +7,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
-using PuntoVentas.BusinessLogic.CORE;
-using PuntoVentas.BusinessLogic.LOGIC_INVENTARIO;
-using PuntoVentas.BusinessLogic.LOGIC_SAT;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
-using PuntoVentas.EntitiesAccessData.Entidades;
 using PuntoVentas.Seguridad.Core;
 
 #endregion
@@ -109,7 +105,7 @@ namespace PuntoVentas.Inventario.UI
                 // second save. If GuardarMovimientos throws, the lines after the await are skipped
                 // and the form remains disabled with the progress window open.
                 Enabled = false;
-                var frmAlmacenando = new FrmAlmacenando();
+                var frmAlmacenando = new FrmProcesando();
                 frmAlmacenando.Show();
 
                 await GuardarMovimientos();
@@ -143,7 +139,7 @@ namespace PuntoVentas.Inventario.UI
                         CreaMovimientosRecibido();
                     }
                     Enabled = false;
-                    var frmAlmacenando = new FrmAlmacenando();
+                    var frmAlmacenando = new FrmProcesando();
                     frmAlmacenando.Show();
                     await GuardarMovimientos();
                     Enabled = true;

@@ -422,7 +422,7 @@ namespace PuntoVentas.Inventario.UI
             this.btnGuardar.Size = new System.Drawing.Size(54, 54);
             this.btnGuardar.TabIndex = 17;
             this.btnGuardar.ToolTip = "Guardar los cambios realizados";
-            this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
+            this.btnGuardar.Click += new System.EventHandler(this.BtnGuardaNuevoClick);
             // 
             // invtallaBindingSource
             // 

@@ -15,15 +15,11 @@ using DevExpress.XtraEditors.Controls;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Seguridad.Modelos;
-using PuntoVentas.Seguridad.Controladores;
 using PuntoVentas.Seguridad.Core;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using PuntoVentas.EntidadesAccesoDatos.Procedimientos;
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.EntidadesAccesoDatos.Vistas;
-using PuntoVentas.Configuracion.Modelos;
 using PuntoVentas.Common;
 
 namespace PuntoVentas.Inventario.UI

@@ -37,7 +37,10 @@ namespace PuntoVentas.Inventario.UI
         public enum TipoFormulario
         {
             Estadisiticas = 0,
-            MovInventario = 1
+            MovInventario = 1,
+            // Names the menu uses: adjustments browse the voidable entry/exit movements.
+            NORMAL = MovInventario,
+            INGRESO = Estadisiticas
         }
         private TipoFormulario idForm;
         private List<Movimientos> _Movimientos = new List<Movimientos>();

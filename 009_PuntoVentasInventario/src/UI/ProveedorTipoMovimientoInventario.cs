@@ -4,7 +4,6 @@ using System.Data.Entity;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
-using PuntoVentas.Common.BL;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing.Printing;

@@ -333,7 +333,7 @@ namespace PuntoVentas.Proveedores.UI
                 {
                     // The payment form receives the freshly computed total, the receipt number and
                     // the purchase voucher, so the amount it asks for matches the grid.
-                    PuntoVentas.FormaPago.UI.frmFormaPago frm = new PuntoVentas.FormaPago.UI.frmFormaPago(controladorRecibo.ConexionDB, calcularTotal(), TiposComprobante.ReciboPago, proveedorSeleccionado.pro_id_idt, recibo.rab_comprobante_cpb, _ComprobanteCompra);
+                    PuntoVentas.FormaPago.UI.frmFormaPago frm = new PuntoVentas.FormaPago.UI.frmFormaPago(controladorRecibo.ConexionDB, calcularTotal(), TiposComprobante.PagoAbonoProveedor, proveedorSeleccionado.pro_id_idt, recibo.rab_comprobante_cpb, _ComprobanteCompra);
 
                     string mensaje;
                     if (frm.ShowDialog() == DialogResult.OK)

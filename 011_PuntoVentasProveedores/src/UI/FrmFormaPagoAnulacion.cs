@@ -40,11 +40,11 @@ namespace PuntoVentas.Proveedores.UI
                 {
                     if (Recibo != null)
                     {
-                        tipoComp = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.ReciboAbono).ID;
+                        tipoComp = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.PagoAbonoProveedor).ID;
                     }
                     else if (Compra != null)
                     {
-                        tipoComp = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.ComprasProveedor).ID;
+                        tipoComp = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.PagoCompra).ID;
                     }
                 }
 
@@ -62,7 +62,12 @@ namespace PuntoVentas.Proveedores.UI
 
         public List<PuntoVentas.Common.Modelos.Devolucion> _listDevolucion { get; set; }
         public com_nota_credito_proveedor notaCredito;
-        public int _origenFormulario = 1;
+        /// <summary>
+        /// Form that opened the payment dialog: 1 by default, 2 from purchase returns, 3 from a
+        /// purchase void.
+        /// </summary>
+        public enum FormularioInvocante { General = 1, FrmDevoluciones = 2, FrmAnulacionCompra = 3 }
+        public FormularioInvocante _origenFormulario = FormularioInvocante.General;
 
         public FrmFormaPagoAnulacion(CYLERIXEntities cyleRixEntities, decimal ImporteTotal, com_compra compra, bool devolucion, List<Common.Modelos.Devolucion> _listDevolucion)
         {
@@ -121,7 +126,7 @@ namespace PuntoVentas.Proveedores.UI
 
             // Origin 3 marks the purchase-void entry point. The layout changes below only apply
             // when AnulaCompra is true.
-            _origenFormulario = 3;
+            _origenFormulario = FormularioInvocante.FrmAnulacionCompra;
 
             if (AnulaCompra)
             {
@@ -304,7 +309,7 @@ namespace PuntoVentas.Proveedores.UI
             viewMetodos.PintarLineas();
 
             cmbBancos.MejorTamanoColumna();
-            edtMonto.AplicaMascaraImporte(false);
+            MascarasUtil.AplicaMascaraImporte(edtMonto, false);
 
             Font fuente = new Font(DevExpress.Utils.AppearanceObject.DefaultFont.FontFamily, DevExpress.Utils.AppearanceObject.DefaultFont.Size * 3);
 

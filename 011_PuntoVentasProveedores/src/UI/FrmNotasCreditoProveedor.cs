@@ -430,8 +430,8 @@ namespace PuntoVentas.Proveedores.UI
         {
             com_proveedor_comunicacion comunicacion;
             ControladorGenerico<com_proveedor_comunicacion> controlador = new ControladorGenerico<com_proveedor_comunicacion>(true, true);
-            comunicacion = controlador.GetFuenteDatos().Where(c => (c.pro_id_idt == IdProveedor && (c.par_tipo_comunicacion.tmc_codigo_cte == (int)Common.UI.AyudaProgramacion.TiposComunicacion.TelefonoCasa ||
-            c.par_tipo_comunicacion.tmc_codigo_cte == (int)Common.UI.AyudaProgramacion.TiposComunicacion.TelefonoOficina))).Include(c => c.par_tipo_comunicacion).FirstOrDefault();
+            comunicacion = controlador.GetFuenteDatos().Where(c => (c.pro_id_idt == IdProveedor && (c.par_tipo_comunicacion.tmc_codigo_cte == (int)PuntoVentas.Impresion.TiposComunicacion.Telefono ||
+            c.par_tipo_comunicacion.tmc_codigo_cte == (int)PuntoVentas.Impresion.TiposComunicacion.Celular))).Include(c => c.par_tipo_comunicacion).FirstOrDefault();
             if (comunicacion != null)
             {
                 return comunicacion.pcm_comunicacion_dsl;

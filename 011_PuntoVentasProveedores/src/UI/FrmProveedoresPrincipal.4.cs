@@ -7,8 +7,6 @@ using DevExpress.XtraEditors;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Proveedores.Controladores;
-using PuntoVentas.Proveedores.Util;
 using PuntoVentas.Seguridad.Core;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.Handler;
@@ -16,7 +14,6 @@ using PuntoVentas.Proveedores.Modelos;
 using PuntoVentas.Configuracion.Core;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using PuntoVentas.Common.Util.PantallaBusqueda;
 using PuntoVentas.Licencia;
 namespace PuntoVentas.Proveedores.UI
 {

@@ -9,13 +9,11 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using PuntoVentas.Common.UI;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Common.ADO;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using PuntoVentas.Common;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using PuntoVentas.Reutilizables;
 using DevExpress.Utils;
 
 namespace PuntoVentas.Proveedores.UI

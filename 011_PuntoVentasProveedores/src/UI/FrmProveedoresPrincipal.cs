@@ -18,12 +18,9 @@ using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Impresion;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
-using DevExpress.XtraEditors.Calendar;
 using DevExpress.XtraGrid.Columns;
 using PuntoVentas.Common;
-using PuntoVentas.EntidadesAccesoDatos.Monedas;
 using PuntoVentas.FormaPago.UI;
-using FramMensaje = PuntoVentas.Common.UI.FrmMensaje;
 
 namespace PuntoVentas.Proveedores.UI
 {

@@ -29,7 +29,7 @@ namespace PuntoVentas.Proveedores.UI
         private bool _permisoAnular;
         private bool IsShowing;
 
-        private PuntoVentas.Common.Modelos.TipoVistaRecibo vista = TipoVistaRecibo.UNDEFINED;
+        private PuntoVentas.Common.Modelos.TipoVistaRecibo vista = TipoVistaRecibo.Todos;
         private com_proveedor proveedor;
 
 
@@ -116,9 +116,9 @@ namespace PuntoVentas.Proveedores.UI
         private void CargarTiposVista()
         {
             List<VistaRecibo> TiposVistas = new List<VistaRecibo>();
-            TiposVistas.Add(new VistaRecibo(TipoVistaRecibo.UNDEFINED, StringFormsUtil._proOpcVistaTodos));
-            TiposVistas.Add(new VistaRecibo(TipoVistaRecibo.ANULADOS, StringFormsUtil._proOpcVistaAnulados));
-            TiposVistas.Add(new VistaRecibo(TipoVistaRecibo.NOANULADOS, StringFormsUtil._proOpcVistaNoAnulados));
+            TiposVistas.Add(new VistaRecibo(TipoVistaRecibo.Todos, StringFormsUtil._proOpcVistaTodos));
+            TiposVistas.Add(new VistaRecibo(TipoVistaRecibo.Anulados, StringFormsUtil._proOpcVistaAnulados));
+            TiposVistas.Add(new VistaRecibo(TipoVistaRecibo.NoAnulados, StringFormsUtil._proOpcVistaNoAnulados));
             cmbVista.Properties.DataSource = TiposVistas;
         }
 
@@ -236,7 +236,7 @@ namespace PuntoVentas.Proveedores.UI
             dtpHasta.DateTime = DateTime.Now;
             // Setting the combo value goes through cmbVista_EditValueChanged into TipoVista, which
             // keeps the property and the combo in step.
-            cmbVista.EditValue = PuntoVentas.Common.Modelos.TipoVistaRecibo.UNDEFINED;
+            cmbVista.EditValue = PuntoVentas.Common.Modelos.TipoVistaRecibo.Todos;
             proveedorSeleccionado = null;
             this.IsShowing = true;
             CargarListaRecibos();
@@ -277,7 +277,7 @@ namespace PuntoVentas.Proveedores.UI
         /// </summary>
         private decimal ObternerImportePorDevolver(CYLERIXEntities conexion, string comprobante, int tipoAccion)
         {
-            Guid IdTipoRecibo = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.ReciboPagoProveedor).ID;
+            Guid IdTipoRecibo = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.PagoAbonoProveedor).ID;
             if (tipoAccion == 3)
                 return conexion.caj_caja_diaria_historico.
                     Where(f => f.cdh_comprobante_cpb == comprobante
@@ -291,7 +291,7 @@ namespace PuntoVentas.Proveedores.UI
 
         private void AnularRegistroCajaDiaria(string comprobanteRecibo, CYLERIXEntities conexion)
         {
-            Guid IdTipoRecibo = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.ReciboPagoProveedor).ID;
+            Guid IdTipoRecibo = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.PagoAbonoProveedor).ID;
             foreach (caj_caja_diaria caja in
                 conexion.caj_caja_diaria.Where(c => c.cad_comprobante_cpb == comprobanteRecibo && c.tco_id_idt == IdTipoRecibo).ToList())
                 caja.caj_anulado_boo = 1;
@@ -307,7 +307,7 @@ namespace PuntoVentas.Proveedores.UI
         /// </summary>
         private int ObtieneTipoAccionCaja(string comprobanteRecibo, CYLERIXEntities conexion)
         {
-            Guid IdTipoRecibo = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.ReciboPagoProveedor).ID;
+            Guid IdTipoRecibo = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.PagoAbonoProveedor).ID;
             caj_caja_diaria caja =
                 conexion.caj_caja_diaria.
                 FirstOrDefault(c => c.cad_comprobante_cpb == comprobanteRecibo && c.tco_id_idt == IdTipoRecibo);

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using FastReport;
 using PuntoVentas.Centralizacion.Model;
 using PuntoVentas.Centralizacion.UI;
-using PuntoVentas.Centralizacion.Util;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
@@ -17,7 +16,6 @@ using PuntoVentas.Impresion;
 using PuntoVentas.Impresion.Documentos;
 using PuntoVentas.Impresion.Modelos;
 using PuntoVentas.Seguridad.Core;
-using PuntoVentas.Seguridad.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -677,7 +675,7 @@ namespace PuntoVentas.Centralizacion.UI
                             // Marked processed before saving, so the draft is not reloaded on the
                             // next opening.
                             encabezadoActual.cen_procesado_boo = 1;
-                            if (_ctrlArticulos.AceptarCambios(ref mensajeError))
+                            if (_ctrlArticulos.AceptarCambios(out mensajeError))
                             {
                                 // The store's lines leave the grid only after a successful save.
                                 // Empty headers are then removed from the database.
@@ -812,7 +810,7 @@ namespace PuntoVentas.Centralizacion.UI
 
                 // The object is not kept. Its effect comes only from construction, using the
                 // context passed in.
-                CostoPromedio c = new CostoPromedio(itemDetalle.art_id_idt, Convert.ToDecimal(precio), stock, _ctrlArticulos.ConexionDB, false, Common.Util.FormularioMovimiento.Entrada);
+                CostoPromedio c = new CostoPromedio(itemDetalle.art_id_idt, Convert.ToDecimal(precio), stock, _ctrlArticulos.ConexionDB, false, Common.Util.FormularioMovimiento.MovimientosTiendas);
             }
         }
 
@@ -912,7 +910,7 @@ namespace PuntoVentas.Centralizacion.UI
             try
             {
                 string mensajeError = "";
-                _ctrlArticulos.AceptarCambios(ref mensajeError);
+                _ctrlArticulos.AceptarCambios(out mensajeError);
             }
             catch (Exception exc)
             {
@@ -948,7 +946,7 @@ namespace PuntoVentas.Centralizacion.UI
             foreach (cen_movimiento_articulo_tienda item in _encabezadosMovimientos)
             {
                 DocumentoEnvioEntreTiendas docEnvio = new DocumentoEnvioEntreTiendas();
-                docEnvio.ImprimeReporteEnvio(item);
+                docEnvio.ImprimeReporteEnvio(item, "");
             }
         }
 
@@ -1205,7 +1203,7 @@ namespace PuntoVentas.Centralizacion.UI
                     CalcularCostosArticulos(2);
                     string mensajeError = "";
                     
-                    if(_ctrlArticulos.AceptarCambios(ref mensajeError))
+                    if(_ctrlArticulos.AceptarCambios(out mensajeError))
                     {
                         Imprimir();
                         new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil.MdtProcesadoRecepcion,

@@ -9,7 +9,6 @@ using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Impresion;
 using PuntoVentas.Impresion.Documentos;
 using PuntoVentas.Impresion.Modelos;
-using PuntoVentas.Impresion.Util;
 using PuntoVentas.Seguridad.Modelos;
 using System;
 using System.Collections.Generic;

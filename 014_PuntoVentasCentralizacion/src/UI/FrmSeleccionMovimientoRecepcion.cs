@@ -3,7 +3,6 @@ using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.EntidadesAccesoDatos.Implementaciones;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,15 +10,10 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
-using PuntoVentas.Clientes.Reportes;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.FormaPago.Buses;
-using PuntoVentas.Seguridad.Buses;
-using PuntoVentas.Configuracion.Buses;
-using PuntoVentas.Util;
 #endregion
 
 namespace PuntoVentas.Clientes.IU

@@ -5,14 +5,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraLayout;
-using PuntoVentas.Clientes.Controlador;
 using PuntoVentas.Common;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
@@ -22,7 +19,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Menu;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Impresion;
-using PuntoVentas.Clientes.LogicaNegocios;
 
 namespace PuntoVentas.Clientes.IU
 {
@@ -128,7 +124,7 @@ namespace PuntoVentas.Clientes.IU
             clienteSaldo.ccl_saldo_con_interes_imp = saldoInicial;
             clienteSaldo.ccl_saldo_sin_interes_imp = saldoInicial;
             clienteSaldo.cli_id_idt = cliente.cli_id_idt;
-            clienteSaldo.tco_id_idt = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.SaldosInicialesClientes).ID;
+            clienteSaldo.tco_id_idt = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.SaldoInicial).ID;
             // The frequency is the number of days from now until the due date. For example, a due
             // date 29.6 days away gives 30, since Convert.ToInt16 rounds to the nearest whole
             // number. A span beyond 32767 days throws OverflowException.

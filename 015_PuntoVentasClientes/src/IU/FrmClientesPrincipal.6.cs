@@ -6,8 +6,6 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Nodes;
 using MoreLinq;
-using PuntoVentas.Clientes.Controlador;
-using PuntoVentas.Common.Interfaces;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;

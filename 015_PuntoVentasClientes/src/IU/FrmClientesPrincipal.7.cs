@@ -7,20 +7,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Common.UI;
-using PuntoVentas.Controladores;
-using PuntoVentas.Controladores.Persona;
-using PuntoVentas.Controladores.Cliente;
-using PuntoVentas.Datos;
-using PuntoVentas.Entidades;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.EntidadesAccesoDatos.Util;
-using PuntoVentas.Impresion.FastReport;
 using PuntoVentas.Common;
 using PuntoVentas.Licencia;
 using DevExpress.XtraGrid.Views.Grid;
-using PuntoVentas.Datos.General;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using PuntoVentas.Controladores.FormaPago;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Configuracion.Core;
 
@@ -433,7 +424,7 @@ namespace PuntoVentas.Clientes.IU
             {
                 // Turning credit sales on is cancelled for Light or lower licences, and the dialog
                 // gives the contact details. Turning it off is always allowed.
-                if (VersionPV7.VersionLic <= VersionPV7.Version.Light)
+                if (VersionPV7.VersionLic <= Versiones.Lite)
                 {
                     string texto = StringFormsUtil._fpaMsjFunciCreditoNoHabil +
                     "\n\r" +

@@ -2,12 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PuntoVentas.Common;
-using PuntoVentas.Common.BL;
-using PuntoVentas.Common.IU;
-using PuntoVentas.Common.IU.Componentes;
 using PuntoVentas.Common.UI;
-using PuntoVentas.EntidadesAccesoDatos.Clientes;
-using PuntoVentas.EntidadesAccesoDatos.Excepciones;
 using PuntoVentas.Licencia;
 using DevExpress.XtraEditors.Controls;
 

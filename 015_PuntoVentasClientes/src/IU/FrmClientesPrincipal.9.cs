@@ -4,23 +4,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using PuntoVentas.Clientes.Modelo;
-using PuntoVentas.Clientes.Presentador;
-using PuntoVentas.Common.Clases;
-using PuntoVentas.Common.Clases.Wrappers;
-using PuntoVentas.Common.Logica;
-using PuntoVentas.Common.Presentador;
-using PuntoVentas.Common.Reglas;
 using PuntoVentas.Common.UI;
-using PuntoVentas.CuentasPorCobrar.reportes.DataSetCuentaPorCobrarTableAdapters;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Impresion.IU;
-using PuntoVentas.Mantenimien.Modelo.Clases;
-using PuntoVentas.Mantenimien.Presentador.Comun;
-using PuntoVentas.Mantenimien.Presentador.Comun.Constantes;
-using PuntoVentas.Mantenimiento.Presentador;
-using PuntoVentas.Seguridad.Presentador;
-using PuntoVentas.Seguridad.UI;
 using System.Windows.Forms;
 
 namespace PuntoVentas.Clientes.IU
@@ -39,6 +24,13 @@ namespace PuntoVentas.Clientes.IU
 			/// </summary>
 			CedulaFisica = 1, CedulaJuridica = 2, DIMEX = 3, DGT_NITE = 4, RTN = 5
 
+		}
+
+		// Identification kinds offered only in some countries (see CargarTiposIdentificacion);
+		// their codes follow those of TiposIdentificacion.
+		private enum ClienteTipoIdentificacionNombre
+		{
+			Nit = 6, Rtu = 7, RtuSv = 8
 		}
 	}
 }

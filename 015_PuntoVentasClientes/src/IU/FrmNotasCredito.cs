@@ -443,7 +443,7 @@ namespace PuntoVentas.Clientes.IU
 								FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
 							return;
 						} 
-						anular.AnularConEfectivo(TipoComprobante.ObtenerTipoComprbante(TiposComprobante.RetiroDeEfectivoNotaCredito).ID,
+						anular.AnularConEfectivo(TipoComprobante.ObtenerTipoComprbante(TiposComprobante.Retiro).ID,
 							TipoPago.ObtieneTipoPago(TiposPago.Efectivo).ID);
 						// Redraws the row so it shows the state after the void, and blocks a
 						// second void of the same note.

@@ -175,8 +175,8 @@ namespace PuntoVentas.Clientes.IU
             if (ClienteSeleccionado.cli_id_idt != Guid.Empty)
                 resultado = resultado.Where(r => r.cli_id_idt == clienteSeleccionado.cli_id_idt);
 
-            if (TipoVista == TipoVistaRecibo.Anulado) resultado = resultado.Where(r => r.crc_anulado_boo == 1);
-            else if (TipoVista == TipoVistaRecibo.NoAnulado) resultado = resultado.Where(r => r.crc_anulado_boo == 0);
+            if (TipoVista == TipoVistaRecibo.Anulados) resultado = resultado.Where(r => r.crc_anulado_boo == 1);
+            else if (TipoVista == TipoVistaRecibo.NoAnulados) resultado = resultado.Where(r => r.crc_anulado_boo == 0);
 
             clireciboBindingSource.DataSource = resultado.OrderBy(c => c.crc_comprobante_cpb).ToList();
         }
@@ -204,8 +204,8 @@ namespace PuntoVentas.Clientes.IU
         {
             var nombres = new List<VistaRecibo>();
             nombres.Add(new VistaRecibo(TipoVistaRecibo.Todos, StringFormsUtil._proOpcVistaTodos));
-            nombres.Add(new VistaRecibo(TipoVistaRecibo.Anulado, StringFormsUtil._proOpcVistaAnulados));
-            nombres.Add(new VistaRecibo(TipoVistaRecibo.NoAnulado, StringFormsUtil._proOpcVistaNoAnulados));
+            nombres.Add(new VistaRecibo(TipoVistaRecibo.Anulados, StringFormsUtil._proOpcVistaAnulados));
+            nombres.Add(new VistaRecibo(TipoVistaRecibo.NoAnulados, StringFormsUtil._proOpcVistaNoAnulados));
 
             cmbVista.Properties.DataSource = nombres;
         }
@@ -292,7 +292,7 @@ namespace PuntoVentas.Clientes.IU
 
                 // The dialog gets the cash to return and the card total. It also collects the void
                 // reason and any new credit notes.
-                FrmRetiroAnulacion frm = new FrmRetiroAnulacion(controladorRecibos.ConexionDB, efectivo, 0, 1, recibo.crc_comprobante_cpb, GestorUsuarios.UsuarioLogeado.CajaAbierta, 1, TiposComprobante.Otros_Ingresos, "", "", null, TotalPagoPinPad);
+                FrmRetiroAnulacion frm = new FrmRetiroAnulacion(controladorRecibos.ConexionDB, efectivo, 0, 1, recibo.crc_comprobante_cpb, GestorUsuarios.UsuarioLogeado.CajaAbierta, 1, TiposComprobante.ReciboCliente, "", "", null, TotalPagoPinPad);
 
                 frm.RequiereMotivoAnulacion = true;
 

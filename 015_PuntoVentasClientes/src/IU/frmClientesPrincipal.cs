@@ -9,14 +9,11 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MoreLinq;
-using PuntoVentas.BusinessIntelligence;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Impresion.Core;
-using PuntoVentas.FormaPago.IU;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
 
@@ -55,7 +52,6 @@ namespace PuntoVentas.Clientes.IU
 
         #region Controles
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.SimpleButton btnImportar;
         private DevExpress.XtraEditors.SimpleButton btnAgregarNuevoCliente;

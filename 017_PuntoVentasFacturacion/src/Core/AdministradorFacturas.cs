@@ -494,7 +494,7 @@ namespace PuntoVentas.Facturacion.Core
         }
         public string GenerarNuevoComprobanteFactura()
         {
-            int codigoComprobante = (int)CodigoComprobante.Factura;
+            int codigoComprobante = (int)Consecutivos.Factura;
             string consecutivo = GenerarConsecutivo(codigoComprobante);
             return consecutivo;
         }
@@ -513,7 +513,7 @@ namespace PuntoVentas.Facturacion.Core
                 return Consecutivo.CrearClaveNumerica(
                     _config.FacturaElectronica.Identificacion,
                     _config.General.CodigoCasaMatriz,
-                    CodigoComprobantesElectronicos.Consumidor
+                    CodigoComprobantesElectronicos.TiqueteElectronico
                 );
 
 
@@ -534,7 +534,7 @@ namespace PuntoVentas.Facturacion.Core
             return Consecutivo.CrearClaveNumerica(
                 _config.FacturaElectronica.Identificacion,
                 _config.General.CodigoCasaMatriz,
-                CodigoComprobantesElectronicos.Consumidor
+                CodigoComprobantesElectronicos.TiqueteElectronico
             );
         }
 

@@ -1,6 +1,5 @@
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Impresion.Documentos;
-using PuntoVentas.Clientes.Core;
 
 namespace PuntoVentas.Facturacion.Core
 {

@@ -11,7 +11,6 @@ using PuntoVentas.Configuracion.Core;
 using PuntoVentas.FormaPago;
 using DevExpress.XtraGrid.Views.Base;
 using System.Threading.Tasks;
-using ElementoSeleccionado = PuntoVentas.Common.UI.ElementoSeleccionado;
 
 namespace PuntoVentas.Facturacion.UI
 {

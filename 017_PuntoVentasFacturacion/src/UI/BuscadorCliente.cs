@@ -5,7 +5,6 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Modelos;
-using ElementoSeleccionado = PuntoVentas.Common.UI.ElementoSeleccionado;
 using PuntoVentas.Seguridad.Core;
 
 namespace PuntoVentas.Facturacion.UI

@@ -6,8 +6,4 @@ namespace PuntoVentas.Facturacion.UI
     /// Returns a bool to the list that raised the selection.
     /// </summary>
     public delegate bool ElementoSeleccionado(Guid llave, string descripcion, object dato);
-    /// <summary>
-    /// Gives the stock of one item in one warehouse.
-    /// </summary>
-    public delegate decimal CalcularStockEnFactura(Guid IdArticulo, Guid IdBodega);
 }

@@ -181,7 +181,7 @@ namespace PuntoVentas.Facturacion.UI
             comprobante = Guid.NewGuid().ToString().Substring(0, 12);
 
             string msg;
-            FormaPago.UI.frmFormaPago fPago = new FormaPago.UI.frmFormaPago(datos.ConexionDB, importe, TiposComprobante.Recibo, _apartado.cli_id_idt, IdAbono, _apartado.mon_id_idt, obligaPago);
+            FormaPago.UI.frmFormaPago fPago = new FormaPago.UI.frmFormaPago(datos.ConexionDB, importe, TiposComprobante.AbonoApartado, _apartado.cli_id_idt, IdAbono, _apartado.mon_id_idt, obligaPago);
             fPago.Comprobante = comprobante;
             bool esFinal = chkCancelar.Checked || saldo == importe;
             // The invoice consecutive is checked before the payment dialog opens, so a final
@@ -196,7 +196,7 @@ namespace PuntoVentas.Facturacion.UI
                 // esFinal is passed as an out argument, so GuardaAbono overwrites the value
                 // computed above. The invoice branch below follows what GuardaAbono reports, not
                 // the checkbox or the amount comparison.
-                _guardo = controlApartado.GuardaAbono(true, string.Format(StringFormsUtil._facMsjFmAbonodescripcionAbono, _apartado.apa_comprobante_cpb, DateTime.Now), importe, _valorCambioActual, _apartado.mon_id_idt, out msg, out _abono, out esFinal, _comprobanteRecibo);
+                _guardo = controlApartado.GuardaAbono(true, string.Format(StringFormsUtil._facMsjFmAbonodescripcionAbono, _apartado.apa_comprobante_cpb, DateTime.Now), importe, _valorCambioActual, _apartado.mon_id_idt, out msg, out _abono, ref esFinal, _comprobanteRecibo);
                 FrmDialogo dialogo = new FrmDialogo();
                 dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, msg, FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Cerrar);
                 if (_guardo)
@@ -239,7 +239,7 @@ namespace PuntoVentas.Facturacion.UI
         {
             if (procesada && nuevaEntrada != null)
             {
-                var mavApa = datos.ConexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (int)Common.Util.TipoMovimientoParaInventario.VentaEnApartado).FirstOrDefault();
+                var mavApa = datos.ConexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.ReservaApartado).FirstOrDefault();
                 controlApartado.ReservarStock(mavApa);
                 try
                 {
@@ -309,7 +309,7 @@ namespace PuntoVentas.Facturacion.UI
             }
             catch (Exception eximp)
             {
-                new Bitacora.Errores().PVerror(eximp);
+                new Bitacora.Errores().PVerror(eximp, Seguridad.Core.GestorUsuarios.UsuarioLogeado.Id);
                 FrmDialogo dialogo = new FrmDialogo();
                 dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjErrorImprimirDocumento, FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Cerrar);
             }

@@ -155,9 +155,9 @@ namespace PuntoVentas.Facturacion.UI
             // Each ValorRequerido call writes its result to r, and error adds them up, so every
             // required field is checked and marked before the alert is shown.
             int r = 0, error = 0;
-            ValidacionUtil.ValorRequerido(edtTiempoEntrega, ref r); error += r;
-            ValidacionUtil.ValorRequerido(edtCondicionesPago, ref r); error += r;
-            ValidacionUtil.ValorRequerido(edtAtencionA, ref r); error += r;
+            ValidacionUtil.ValorRequerido(edtTiempoEntrega, out r); error += r;
+            ValidacionUtil.ValorRequerido(edtCondicionesPago, out r); error += r;
+            ValidacionUtil.ValorRequerido(edtAtencionA, out r); error += r;
             if (error > 0)
             {
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjAlertCompletarCamposRequeridos, FrmDialogo.ImagenDialogo.Alerta, FrmDialogo.BotonDialogo.Aceptar);

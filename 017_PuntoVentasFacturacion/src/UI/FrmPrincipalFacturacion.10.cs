@@ -13,26 +13,17 @@ using PuntoVentas.Configuracion.Controladores;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Facturacion.Core;
-using PuntoVentas.Facturacion.Core.Clases;
-using PuntoVentas.Facturacion.Core.Enumeradores;
-using PuntoVentas.Facturacion.Core.Extensiones;
-using PuntoVentas.Facturacion.Core.Interfaces;
-using PuntoVentas.Facturacion.Core.Vendedor.Util;
 using PuntoVentas.Facturacion.Models;
-using PuntoVentas.Facturacion.Models.Enumeradores;
+using Pais = PuntoVentas.Facturacion.Models.Pais;
 using PuntoVentas.FormaPago;
 using PuntoVentas.FormaPago.UI;
-using PuntoVentas.FE.ConsumoWs.Core.Vendedor.Controlador;
-using ColeccionFactura = PuntoVentas.Facturacion.Core.ColeccionFactura;
 using PuntoVentas.FE.ConsumoWs;
 using PuntoVentas.Seguridad;
 using PuntoVentas.Impresion;
 using FastReport;
-using PuntoVentas.Centralizacion.Nominas.UI;
 using PuntoVentas.Licencia;
 using PuntoVentas.Centralizacion;
 using PuntoVentas.Bitacora;
-using PuntoVentas.Bitacora.UI;
 
 namespace PuntoVentas.Facturacion.UI
 {
@@ -114,7 +105,7 @@ namespace PuntoVentas.Facturacion.UI
                     // Marks the sequence process as running before adjusting; it is cleared with
                     // false only after every step succeeds, so a failed adjustment leaves the mark
                     // set.
-                    ctrlfe.ActualizarProcesoConsecutivo();
+                    ctrlfe.ActualizarProcesoConsecutivo(true);
                     // The keyless receipts and invoices are updated only after the sequences are
                     // adjusted, so new keys are built from the realigned numbers.
                     if (await ctrlfe.AjustarConsecutivos())
@@ -123,7 +114,7 @@ namespace PuntoVentas.Facturacion.UI
                         await ctrlfe.ActualizarFacturasSinClave();
                         ctrlfe.ActualizarUrlFE();
                         ctrlfe.ActualizarProcesoConsecutivo(false);
-                        ctrlfe.ActualizarConsecutivoVerficado();
+                        ctrlfe.ActualizarConsecutivoVerficado(true);
                     }
                     else
                     {

@@ -404,7 +404,7 @@ namespace PuntoVentas.Facturacion.UI
 
             if (!e.Autorizado)
             {
-                FrmLogin login = new FrmLogin(GestorUsuarios.UsuarioLogeado, (int)PuntoVentas.Seguridad.Modulo.EmisionComprobantes, (int)PuntoVentas.Seguridad.Modulos.Aprobaciones);
+                FrmLogin login = new FrmLogin(GestorUsuarios.UsuarioLogeado, Seguridad.Modelos.Modulo.EmisionComprobantes, (int)Seguridad.Modelos.TiposPermiso.MODIFICAR_PRECIO);
                 login._tipoLogueo = 5;
                 // Approval is granted only when the supervisor login dialog closes with OK;
                 // cancelling leaves the discount unauthorized.
@@ -438,12 +438,12 @@ namespace PuntoVentas.Facturacion.UI
                 {
                     if (_facturaSeleccionada.cli_cliente.cli_factura_electronica_boo == 1)
                     {
-                        Cantidad = Math.Min(_config.Facturacion.MaximoLineasProformaPrefactura,
+                        Cantidad = Math.Min((int)_config.Facturacion.MaximoLineasProformaPrefactura,
                             60);
                     }
                     else
                     {
-                        Cantidad = Math.Min(_config.Facturacion.MaximoLineasProformaPrefactura, 1000);
+                        Cantidad = Math.Min((int)_config.Facturacion.MaximoLineasProformaPrefactura, 1000);
                     }
                 }
                 else
@@ -455,12 +455,12 @@ namespace PuntoVentas.Facturacion.UI
             {
                 if (_facturaSeleccionada.cli_cliente.cli_factura_electronica_boo == 1)
                 {
-                    Cantidad = Math.Min(_config.Facturacion.MaximoLineasFactura,
+                    Cantidad = Math.Min((int)_config.Facturacion.MaximoLineasFactura,
                         60);
                 }
                 else
                 {
-                    Cantidad = Math.Min(_config.Facturacion.MaximoLineasFactura, 1000);
+                    Cantidad = Math.Min((int)_config.Facturacion.MaximoLineasFactura, 1000);
                 }
             }
             else
@@ -502,7 +502,7 @@ namespace PuntoVentas.Facturacion.UI
             nuevoDetalle.tfd_precio_unitario_sin_impuesto_imp = esComposicion ? 0 : (articuloDb.art_sku_cod.Equals("0") ? articulo.PrecioSinIV : TipoCalculoPrecio.CalcularPrecioVersion2(this._conexionDatos, idListaPrecio, articuloDb.art_id_idt));
             nuevoDetalle.tfd_fecha_hora_ingreso_tmp = DateTime.Now;
             nuevoDetalle.tfd_es_composición_boo = Convert.ToByte(esComposicion);
-            nuevoDetalle.Redondeo = (decimal)articulo.prv_redondeo_cte;
+            nuevoDetalle.Redondeo = articulo.prv_redondeo_cte;
             nuevoDetalle.lpv_id_idt = idListaPrecio;
             nuevoDetalle.bod_id_idt = _idBodegaSeleccionada;
 
@@ -519,7 +519,7 @@ namespace PuntoVentas.Facturacion.UI
                 if (dataVendedor != null)
                 {
                     nuevoDetalle.fac_vendedor = dataVendedor;
-                    nuevoDetalle.vnd_id_idt = (Guid?)dataVendedor.vnd_id_idt;
+                    nuevoDetalle.vnd_id_idt = dataVendedor.vnd_id_idt;
                 }
             }
 

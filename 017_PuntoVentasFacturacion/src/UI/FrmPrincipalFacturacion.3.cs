@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.Data.Entity;
 
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.Clientes.UI;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
@@ -19,15 +18,11 @@ using PuntoVentas.Inventario.UI;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
 using PuntoVentas.Facturacion.Core;
-using PuntoVentas.Facturacion.Util;
 using PuntoVentas.Facturacion.Models;
+using Pais = PuntoVentas.Facturacion.Models.Pais;
 using PuntoVentas.Facturacion.UI;
 using PuntoVentas.FormaPago;
 using PuntoVentas.Impresion;
-using PuntoVentas.Maestros;
-using PuntoVentas.Parametros;
-using FCrear = PuntoVentas.Clientes.Core.FabricaClientes;
-using FPrecios = PuntoVentas.Inventario.FabricaPrecios;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 
@@ -223,9 +218,7 @@ namespace PuntoVentas.Facturacion.UI
             // until it is closed after loading. The early return for a user with no warehouses
             // leaves it open.
             _conexionDatos.Database.Connection.Open();
-            _listadoTiposComprobantes = await Task.Run(() => _conexionDatos.tbc_tipo_comprobante
-                                                    .Where(t => codigosComprobantes.Contains(t.tbc_codigo_cod))
-                                                    .Select(t => new TipoComprobante(t.tbc_id_idt, t.tbc_clase_tipo_int, t.tbc_codigo_cod, t.tbc_nombre_dsc,t.tbc_restriccion_nit_inv==1)).ToList());
+            _listadoTiposComprobantes = await Task.Run(() => TraerTipoComprobantes(codigosComprobantes));
 
             // The default receipt is code 1. It can be null if code 1 is not registered even
             // though other codes are, and later dereferences of it would then fail.
@@ -252,8 +245,8 @@ namespace PuntoVentas.Facturacion.UI
                 return;
             }
             
-            _listadoPaises = await Task.Run(() => stb_pais.ObtenerPaises(_conexionDatos).Select(p => new Pais(p.pas_id_idt, p.pas_nombre_dsc)).ToList());
-            _listadoPrecios = await Task.Run(() => inv_libro_precio_venta.ObtenerLibrosPreciosVenta(_conexionDatos).Select(p => new ListaPrecio(p.lpv_id_idt, p.lpv_nombre_nom)).ToList());
+            _listadoPaises = await Task.Run(() => TraerPaises());
+            _listadoPrecios = await Task.Run(() => TraerListaPreciosVenta());
             // The generic article, SKU "0", must exist. SingleOrDefault throws if more than one
             // article has that SKU.
             this.ArticuloGenerico = await Task.Run(() => _conexionDatos.inv_articulo.Where(a => a.art_sku_cod.Equals("0")).SingleOrDefault());

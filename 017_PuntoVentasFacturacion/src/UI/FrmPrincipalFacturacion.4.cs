@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using PuntoVentas.FE.ConsumoWs;
-using PuntoVentas.FE.ConsumoWs.Config;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Centralizacion;
 using PuntoVentas.Facturacion.Core;
@@ -22,11 +21,8 @@ using PuntoVentas.Common.Util;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common;
 using PuntoVentas.FormaPago;
-using PuntoVentas.Clientes.UI;
-using PuntoVentas.Clientes.UI.Modelos;
 using PuntoVentas.Configuracion;
 using PuntoVentas.Seguridad.Modelos;
-using PuntoVentas.Facturacion.Formulario;
 
 namespace PuntoVentas.Facturacion.UI
 {
@@ -490,8 +486,8 @@ namespace PuntoVentas.Facturacion.UI
             {
                 // Receipt types are matched by comparing Codigo with the enum's numeric value
                 // written as text, so Codigo has to hold that number exactly.
-                if (TipoComprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.PreFactura).ToString()) ||
-                    TipoComprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.Apartado).ToString()))
+                if (TipoComprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.EmitirPrefactura).ToString()) ||
+                    TipoComprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.EmitirApartado).ToString()))
                 {
                     if (preguntar)
                     {

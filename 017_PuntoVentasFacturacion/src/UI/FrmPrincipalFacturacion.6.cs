@@ -14,10 +14,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using PuntoVentas.Centralizacion;
-using PuntoVentas.Clientes.UI;
 using PuntoVentas.Common;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Exn;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
@@ -25,8 +23,8 @@ using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Facturacion.Core;
 using PuntoVentas.Facturacion.Models;
+using Pais = PuntoVentas.Facturacion.Models.Pais;
 using PuntoVentas.Facturacion.UI;
-using PuntoVentas.FE.ConsumoWs.Core;
 using PuntoVentas.FormaPago;
 using PuntoVentas.FormaPago.UI;
 using PuntoVentas.Impresion;
@@ -34,7 +32,6 @@ using PuntoVentas.Impresion.Documentos;
 using PuntoVentas.Impresion.Modelos;
 using PuntoVentas.Licencia;
 using PuntoVentas.Seguridad.Core;
-using PuntoVentas.Seguridad.Exn;
 using PuntoVentas.Seguridad.Modelos;
 
 namespace PuntoVentas.Facturacion.UI
@@ -44,7 +41,7 @@ namespace PuntoVentas.Facturacion.UI
 		private void ProcesarAbono()
 		{
 			this.AsignaOrdenLineas();
-			FrmAbonoApartado formAbono = new FrmAbonoApartado(this._conexionDatos, this._facturaSeleccionada.IdProforma, this._facturaSeleccionada.cli_cliente.cli_nombre_dsc, (int)this._numeroCaja);
+			FrmAbonoApartado formAbono = new FrmAbonoApartado(this._conexionDatos, this._facturaSeleccionada.IdProforma, this._facturaSeleccionada.cli_cliente.cli_nombre_dsc, (short)this._numeroCaja);
 			formAbono.factura = this._facturaSeleccionada;
 			AdministradorFacturas administradorFacturas = new AdministradorFacturas(this._conexionDatos, this._config);
 			formAbono.listaImpuestos = administradorFacturas.ListaImpuestosFactura(this._facturaSeleccionada, true);
@@ -290,7 +287,7 @@ namespace PuntoVentas.Facturacion.UI
 			// The total goes through a currency mask and back to decimal, so the payment screen
 			// receives the amount at the precision that mask produces rather than the raw computed
 			// total.
-			frmFormaPago frmFormaPago = new frmFormaPago(this._conexionDatos, Convert.ToDecimal(Convert.ToString(administradorFacturas.ObtenerTotal(this._facturaSeleccionada)).ToMaskedString("", "C5")), TiposComprobante.Facturas, this._facturaSeleccionada.cli_id_idt, this._facturaIdTemporal, idMonedaTotal, true);
+			frmFormaPago frmFormaPago = new frmFormaPago(this._conexionDatos, Convert.ToDecimal(Convert.ToString(administradorFacturas.ObtenerTotal(this._facturaSeleccionada)).ToMaskedString("", "C5")), TiposComprobante.Factura, this._facturaSeleccionada.cli_id_idt, this._facturaIdTemporal, idMonedaTotal, true);
 			frmFormaPago.Comprobante = this.ComprobanteLigaFacCaja;
 			frmFormaPago.ValorCambiario = this._facturaSeleccionada.CambioMonedaExtranjera;
 			frmFormaPago.importeImpuesto = this._facturaSeleccionada.ImporteImpuesto;

@@ -6,46 +6,26 @@ using System.Windows.Forms;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.Configuracion.Modelos;
 using PuntoVentas.EntidadesAccesoDatos;
 using System.Data.Entity;
 using PuntoVentas.Facturacion.Core;
 using PuntoVentas.Common.Util;
 
-using Modelos = PuntoVentas.Configuracion.Modelos;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
 using DevExpress.Data;
-using PuntoVentas.Clientes.UI;
 using DevExpress.XtraEditors.Controls;
-using PuntoVentas.Clientes.Core;
-using PuntoVentas.Inventario.Core;
 using PuntoVentas.Clientes;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.SqlClient;
 using PuntoVentas.FormaPago;
 using DevExpress.Printing;
 using System.Drawing.Printing;
-using PuntoVentas.FE.ConsumoWs.Core;
-using PuntoVentas.FE.ConsumoWs.Modelos;
 using PuntoVentas.Common;
-using ComprobanteElectronico = PuntoVentas.EntidadesAccesoDatos.fac_comprobante_electronico;
 using PuntoVentas.Inventario.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
-using PuntoVentas.Facturacion.Core.Modelos;
-using PuntoVentas.Impresion.Core;
-using PuntoVentas.ComisionEmpleados.Core;
-using PuntoVentas.Licencia.Core;
 using AutorizacionAnularFactura = PuntoVentas.Common.UI.FrmLogin;
-using PuntoVentas.Restaurante.Core;
-using PuntoVentas.Centralizacion.Core;
 using DevExpress.Data.Filtering;
-using PuntoVentas.Bitacora.Core;
-using PuntoVentas.Configuracion.Core.Modelos.Convertidor;
-using PuntoVentas.Inventario.Core.Modelos;
-using PuntoVentas.Configuracion.Core.Modelos;
-using PuntoVentas.PuntoEmision.UI;
 using FastReport.Design;
 using FastReport;
 
@@ -81,7 +61,7 @@ namespace PuntoVentas.Facturacion.UI
             // for the delete action on the Facturacion module.
             if (_permisoLimpiar || 
                 new AutorizacionAnularFactura(GestorUsuarios.UsuarioLogeado, 
-                    ((int)ModulosSistema.Facturacion).ConvertirValor<int>(), (int)AccionesSistema.Eliminar).ShowDialog() == DialogResult.OK)
+                    Seguridad.Modelos.Modulo.FACTURACION, (int)Seguridad.Modelos.TiposPermiso.ELIMINAR).ShowDialog() == DialogResult.OK)
             {
                 string mensaje = string.Empty;
                 // Module 1051 gets its own confirmation text, and on confirm the form is closed
@@ -301,7 +281,7 @@ namespace PuntoVentas.Facturacion.UI
                         else
                         {
                             //CR - Se carga el articulo generico si es que no se encuentra ningun dato en el buscador
-                            if (!tipoComprobante.Codigo.Equals(((int)TiposComprobante.Proformas).ToString()) && !tipoComprobante.Codigo.Equals(((int)TiposComprobante.Apartado).ToString()) && !tipoComprobante.Codigo.Equals(((int)TiposComprobante.Prefacturas).ToString()))
+                            if (!tipoComprobante.Codigo.Equals(((int)TiposComprobante.EmitirProforma).ToString()) && !tipoComprobante.Codigo.Equals(((int)TiposComprobante.EmitirApartado).ToString()) && !tipoComprobante.Codigo.Equals(((int)TiposComprobante.EmitirPrefactura).ToString()))
                             {
                                 // A generic item is offered only outside proformas, apartados and
                                 // prefacturas; for those types an unknown code adds nothing.
@@ -315,7 +295,7 @@ namespace PuntoVentas.Facturacion.UI
             {                
                 // Any exception in the search falls back to the code lookup and then the generic
                 // item, under the same document-type rule.
-                if (!tipoComprobante.Codigo.Equals(((int)TiposComprobante.Proformas).ToString()) && !tipoComprobante.Codigo.Equals(((int)TiposComprobante.Apartado).ToString()) && !tipoComprobante.Codigo.Equals(((int)TiposComprobante.Prefacturas).ToString()))
+                if (!tipoComprobante.Codigo.Equals(((int)TiposComprobante.EmitirProforma).ToString()) && !tipoComprobante.Codigo.Equals(((int)TiposComprobante.EmitirApartado).ToString()) && !tipoComprobante.Codigo.Equals(((int)TiposComprobante.EmitirPrefactura).ToString()))
                 {
                     if (!CargarPorCodigoProducto(codigoArticulo))
                         CargaArticuloGenerico(codigoArticulo, cantidadArticulo);
@@ -507,7 +487,7 @@ namespace PuntoVentas.Facturacion.UI
                     TipoComprobante comprobanteActual = _listadoTiposComprobantes.Where(c => c.ID == _facturaSeleccionada.tco_id_idt).FirstOrDefault();
                     // Leaving an apartado payment or a pre-invoice billing voids the loaded
                     // invoice first, because its lines came from that document.
-                    if (comprobanteActual.Codigo.Equals(((int)TiposComprobante.ProformasAbono).ToString()) || comprobanteActual.Codigo.Equals(((int)TiposComprobante.FacturarPrefacturas).ToString()))
+                    if (comprobanteActual.Codigo.Equals(((int)TiposComprobante.AbonoApartado).ToString()) || comprobanteActual.Codigo.Equals(((int)TiposComprobante.FacturarPrefactura).ToString()))
                     {
 
                         AdministradorFacturas.AnularFacturaTemporal(_facturaSeleccionada, TraerVendedorPorDefecto().vnd_id_idt, clienteContado, _conexionDatos, true);
@@ -527,21 +507,21 @@ namespace PuntoVentas.Facturacion.UI
                     // other types keep the previous setting.
                     _buscadorArticulo.MuestraServicios = true;
                 }
-                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.Proformas).ToString()))
+                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.EmitirProforma).ToString()))
                 {
                     tipoComprobante = StringFormsUtil._facTipoComprobanteProformas;
                     _buscadorArticulo.MuestraServicios = true;
                 }
-                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.ProformasAbono).ToString()))//Abono Apartado 6
+                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.AbonoApartado).ToString()))//Abono Apartado 6
                 {
                     tipoComprobante = StringFormsUtil._facTipoComprobanteAbonoApartado;
                 }
-                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.Apartado).ToString()))
+                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.EmitirApartado).ToString()))
                 {
                     tipoComprobante = StringFormsUtil._facTipoComprobanteApartado;
                     this._buscadorArticulo.MuestraServicios = false;
                 }
-                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.Prefacturas).ToString()))
+                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.EmitirPrefactura).ToString()))
                 {
                     tipoComprobante = StringFormsUtil._facTipoComprobantePrefacturas;
                 }
@@ -555,14 +535,14 @@ namespace PuntoVentas.Facturacion.UI
                     FacturarProforma();
   
                 }
-                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.PedidosRefacturar).ToString()))//23
+                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.Refacturar).ToString()))//23
                 {
                     Refacturar(); 
                     // Resetting the combo fires this handler again with the default type.
                     cbbTipoComprobante.EditValue = comprobanteDefault.ID;
                     
                 }
-                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.FacturarPrefacturas).ToString()) || (AccesoMetodosExpuestos.idPrefactura != Guid.Empty))
+                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.FacturarPrefactura).ToString()) || (AccesoMetodosExpuestos.idPrefactura != Guid.Empty))
                 {
                     // CR- Se realiza la validación para determinar si se hace el llamado desde una prefactura de Restaurante o forma regular desde Facturación
                     if (AccesoMetodosExpuestos.idPrefactura == Guid.Empty && !this.CerradoPorPrefacturaExterna)
@@ -575,14 +555,14 @@ namespace PuntoVentas.Facturacion.UI
                     else
                     {
                         facturarprefacturaExterna();
-                        TipoComprobante comprobanteFactPrefact = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.FacturarPrefacturas); 
+                        TipoComprobante comprobanteFactPrefact = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.FacturarPrefactura); 
                         if (!CerradoPorPrefacturaExterna)
                             this.HabilitacionControles(comprobanteFactPrefact);
                     }
                     this.btnProcesar.Text = StringFormsUtil._facTipoComprobanteFacturarPrefacturas;
                 }
                 //CR - Punto 5294 - Facturación - Apartados - no se permite agregar datos adicionales como opcion en la catidad por pagar.
-                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.ProformasAbono).ToString()))//6
+                else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.AbonoApartado).ToString()))//6
                 {
                     CargarDetalleApartado();
                 }

@@ -10,41 +10,25 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using FastReport;
 using PuntoVentas.Bitacora;
-using PuntoVentas.BLL.Catalogo;
-using PuntoVentas.BLL.Configuracion;
-using PuntoVentas.BLL.Facturacion.Arqueo;
-using PuntoVentas.BuscadorDeArticulos;
 using PuntoVentas.Common;
-using PuntoVentas.Common.AsyncTasking;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Core.Dispositivos;
-using PuntoVentas.Common.Core.Impresion;
-using PuntoVentas.Common.Log;
 using PuntoVentas.Common.UI;
-using PuntoVentas.Common.UI.Login;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion;
 using PuntoVentas.Configuracion.UI;
-using PuntoVentas.Configuracion.UI.Parametros;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.FacturacionElectronica.Models;
 using PuntoVentas.FormaPago;
 using PuntoVentas.FormaPago.UI;
-using PuntoVentas.Impresion.Core;
 using PuntoVentas.Licencia;
 using PuntoVentas.Seguridad;
 
 using PuntoVentas.Facturacion.Core;
-using PuntoVentas.Models;
 using DevExpress.XtraEditors.Controls;
 using PuntoVentas.Centralizacion.UI;
 using PuntoVentas.FE.ConsumoWs;
-using PuntoVentas.OrdenPedido.UI;
-using PuntoVentas.ComprobanteRetencion;
 using PuntoVentas.Facturacion.UI;
 using PuntoVentas.Facturacion.Models;
 using PuntoVentas.Clientes;
-using PuntoVentas.BLL.Servicios;
 
 namespace PuntoVentas.Facturacion.UI
 {
@@ -57,7 +41,7 @@ namespace PuntoVentas.Facturacion.UI
             // the type-change handling. It is reattached at the end on every path.
             cbbTipoComprobante.EditValueChanged -= new EventHandler(cbbTipoComprobante_EditValueChanged);
 
-            TipoComprobante tcPre = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.Prefactura);
+            TipoComprobante tcPre = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.EmitirPrefactura);
 
             if (AccesoMetodosExpuestos.idPrefactura != Guid.Empty)
             {
@@ -448,7 +432,7 @@ namespace PuntoVentas.Facturacion.UI
             ftfd.art_id_idt = detalle.Id;
             ftfd.bod_id_idt = this._idBodegaSeleccionada;
 
-            if (detalle.Servicio == Servicio.Servicio)
+            if (detalle.Servicio == (int)Servicio.Servicio)
             {
                 return true;
             }

@@ -223,11 +223,11 @@ namespace PuntoVentas.Facturacion.UI
             ComprobanteEnProceso = (Guid)e.NewValue;
             TipoComprobante objetoTipoComprobante = TraerTipoComprobanteSeleccionado((Guid?)e.NewValue);
 
-            if (objetoTipoComprobante.Codigo.Equals(TipoComprobante.TiposComprobantes.NotaDebito.ToString()) || objetoTipoComprobante.Codigo.Equals(TipoComprobante.TiposComprobantes.Proforma.ToString()))
+            if (objetoTipoComprobante.Codigo.Equals(((int)TiposComprobante.NotaDebito).ToString()) || objetoTipoComprobante.Codigo.Equals(((int)TiposComprobante.EmitirProforma).ToString()))
             {
                 // Debit notes and proformas need a license of version Supermercados or higher; on
                 // lower versions the change is cancelled before the generic-item check runs.
-                if(VersionPV7.VersionLic < VersionProducto.Nombre.Supermercados)
+                if(VersionPV7.VersionLic < Versiones.Business)
                 {
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMSjFuncionNODisponibleVersion, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Aceptar);
                     e.Cancel = true;
@@ -235,7 +235,7 @@ namespace PuntoVentas.Facturacion.UI
                 }
             }
 
-            if (objetoTipoComprobante.Codigo.Equals(TipoComprobante.TiposComprobantes.TicketEmpleado.ToString()) || objetoTipoComprobante.Codigo.Equals(TipoComprobante.TiposComprobantes.Factura.ToString()) || objetoTipoComprobante.Codigo.Equals(TipoComprobante.TiposComprobantes.Proforma.ToString()))
+            if (objetoTipoComprobante.Codigo.Equals(((int)TiposComprobante.Factura).ToString()) || objetoTipoComprobante.Codigo.Equals(((int)TiposComprobante.Factura).ToString()) || objetoTipoComprobante.Codigo.Equals(((int)TiposComprobante.EmitirProforma).ToString()))
             {
                 // For tickets, invoices and proformas the generic and service items are removed
                 // first; if that fails the document type stays unchanged.

@@ -11,20 +11,18 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using PuntoVentas.Common;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Impresion;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Configuracion.Core;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Facturacion.Core;
 using PuntoVentas.Facturacion.Models;
+using Pais = PuntoVentas.Facturacion.Models.Pais;
 using PuntoVentas.FormaPago;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
 using PuntoVentas.Centralizacion;
 using System.Data;
-using PuntoVentas.Common.Paginacion;
-using PuntoVentas.FormaPago.Core;
 using DevExpress.XtraEditors;
 
 namespace PuntoVentas.Facturacion.UI
@@ -341,9 +339,9 @@ namespace PuntoVentas.Facturacion.UI
             // quotations, whose codes are compared as the enum's numeric value in text form.
             if (clienteConDato.dfc_maneja_descuento_boo == 1 && clienteConDato.dfc_porcentaje_defecto_prc != 0)
             {
-                if (!comprobanteSeleccionado.Codigo.Equals(ETipoComprobante.PREFACTURA.GetHashCode().ToString())
-                    && !comprobanteSeleccionado.Codigo.Equals(ETipoComprobante.PROFORMA.GetHashCode().ToString())
-                    && !comprobanteSeleccionado.Codigo.Equals(ETipoComprobante.COTIZACION.GetHashCode().ToString()))
+                if (!comprobanteSeleccionado.Codigo.Equals(TiposComprobante.EmitirPrefactura.GetHashCode().ToString())
+                    && !comprobanteSeleccionado.Codigo.Equals(TiposComprobante.EmitirProforma.GetHashCode().ToString())
+                    && !comprobanteSeleccionado.Codigo.Equals(TiposComprobante.EmitirProforma.GetHashCode().ToString()))
                 {
                     if (DescuentoGlobal)
                     {

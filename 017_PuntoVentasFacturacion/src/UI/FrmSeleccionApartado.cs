@@ -22,7 +22,7 @@ namespace PuntoVentas.Facturacion.UI
         /// Controlador de acceso a los apartados.
         /// </summary>
         private ControladorGenerico<fac_apartado> _controladorApartado = new ControladorGenerico<fac_apartado>(
-            cargaDependiente: true, hayRestriccion: true);
+            true, true);
         /// <summary>
         /// Apartado seleccionado.
         /// </summary>

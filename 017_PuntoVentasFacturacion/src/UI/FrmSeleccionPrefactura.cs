@@ -20,7 +20,7 @@ namespace PuntoVentas.Facturacion.UI
         /// Holds the row picked on accept; the caller reads it after DialogResult.OK.
         /// </summary>
         internal fac_prefactura prefactura;
-        private ControladorGenerico<fac_prefactura> _controladorApartado = new ControladorGenerico<fac_prefactura>(IniciarDB: true, UsarVistaDB: true);
+        private ControladorGenerico<fac_prefactura> _controladorApartado = new ControladorGenerico<fac_prefactura>(true, true);
 
         /// <summary>
         /// Events are already wired by InitializeComponent, so the date assignments in

@@ -40,7 +40,7 @@ namespace PuntoVentas.CajaDiaria.Modelos
                 sp_cierra_caja_diaria_Result Resultado;
                 // If the procedure returns no row an empty result is used, so Efectivo falls back
                 // to 0 and the header lookup finds nothing.
-                Resultado = ctrl.ConexionDB.sp_cierra_caja_diaria((int)this.NumeroCaja, faltante, sobrante, StringUtil.FormatearConsecutivo(Consecutivo.ObtenerConsecutivo(Consecutivos.RecibosDeCaja), PaisSistema.CantidadDigitosComprobante, Consecutivos.RecibosDeCaja), GestorUsuarios.UsuarioLogeado.Id).FirstOrDefault() ?? new sp_cierra_caja_diaria_Result();
+                Resultado = ctrl.ConexionDB.sp_cierra_caja_diaria((int)this.NumeroCaja, faltante, sobrante, StringUtil.FormatearConsecutivo(Consecutivo.ObtenerConsecutivo(Consecutivos.CierreCaja), PaisSistema.CantidadDigitosComprobante, Consecutivos.CierreCaja), GestorUsuarios.UsuarioLogeado.Id).FirstOrDefault() ?? new sp_cierra_caja_diaria_Result();
 
                 String mensaje;
                 importeVentasEfectivo = Resultado.Efectivo ?? 0;
@@ -60,7 +60,7 @@ namespace PuntoVentas.CajaDiaria.Modelos
 
         public decimal ObtenerMontoTotalFacturasCredito(caj_caja_diaria_historico_encabezado EncCajaDiaria)
         {
-            ControladorGenerico<fac_factura> ctrl = new ControladorGenerico<fac_factura>(accesoDB: true, modoConsulta: true);
+            ControladorGenerico<fac_factura> ctrl = new ControladorGenerico<fac_factura>(true, true);
             // SingleOrDefault throws if this closing holds more than one row of comprobante type
             // "16".
             DateTime FechaMinima = ctrl.ConexionDB.caj_caja_diaria_historico.Include(x => x.caj_caja_diaria_historico_encabezado).Include(x => x.fac_tipo_comprobante)

@@ -3,7 +3,6 @@ using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Util;
 using FastReport;
 using System.Windows.Forms;
-using PuntoVentas.Impresion.Core;
 using System.Data.Entity;
 
 namespace PuntoVentas.CajaDiaria.Modelos

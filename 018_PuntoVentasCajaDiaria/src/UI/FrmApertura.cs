@@ -138,7 +138,7 @@ namespace PuntoVentas.CajaDiaria.UI
             int errores = 0;
 
             // The only check before saving is that an amount was entered.
-            ValidacionUtil.ValorRequerido(edtImporte, ref errores);
+            ValidacionUtil.ValorRequerido(edtImporte, out errores);
             if (errores > 0)
             {
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjAlertCompletarCamposRequeridos, FrmDialogo.ImagenDialogo.I_36x36_A, FrmDialogo.BotonDialogo.Boton1);

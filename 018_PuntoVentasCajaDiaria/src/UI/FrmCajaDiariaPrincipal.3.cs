@@ -14,12 +14,7 @@ using PuntoVentas.Impresion.Modelos;
 using PuntoVentas.Common.Core;
 using DevExpress.XtraPrinting;
 using FastReport;
-using PuntoVentas.CajaDiaria.Core;
-using PuntoVentas.CajaDiaria.Plantillas;
 using System.Data.Entity;
-using PuntoVentas.Presentacion.Modelos;
-using PuntoVentas.CajaDiaria.Informes.Modelos;
-using PuntoVentas.CajaDiaria.Informes.ModeloDatos;
 
 namespace PuntoVentas.CajaDiaria.UI
 {

@@ -185,10 +185,10 @@ namespace PuntoVentas.CajaDiaria.UI
             // The next closing number is the stored daily-closing sequence plus one. It is shown
             // only and never saved. A missing sequence row throws.
             string ls_Comprobante = (BRTipo.ConexionDB.con_consecutivo
-                .Where(x => x.csc_codigo_cte == (int)Consecutivos.CierreDiario).FirstOrDefault().csc_consecutivo_ctg + 1).ToString();
+                .Where(x => x.csc_codigo_cte == (int)Consecutivos.CierreCaja).FirstOrDefault().csc_consecutivo_ctg + 1).ToString();
 
             // Pads the closing number to the number of document digits set for the country.
-            ls_Comprobante = StringUtil.FormatearConsecutivo(Convert.ToInt32(ls_Comprobante), PaisSistema.CantidadDigitosComprobante, Consecutivos.CierreDiario);
+            ls_Comprobante = StringUtil.FormatearConsecutivo(Convert.ToInt32(ls_Comprobante), PaisSistema.CantidadDigitosComprobante, Consecutivos.CierreCaja);
             string ls_Simbolo_Moneda = BRTipo.ConexionDB.par_moneda.Where(x => x.mon_id_idt == monedaPrincipal).FirstOrDefault().mon_simbolo_chr;
             
             // The report reads its detail rows from this binding source, so it must be set before

@@ -265,17 +265,5 @@ namespace PuntoVentas.CajaDiaria.UI
 
         #endregion metodos
 
-        #region codigo generado por diseñador
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #endregion codigo generado por diseñador
     }
 }

@@ -11,15 +11,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using FastReport;
 using FastReport.Export.Pdf;
 using PuntoVentas.CajaDiaria.Modelos;
-using PuntoVentas.Common.ComunEventArgs;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.ExceptionSystem;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
-using PuntoVentas.Configuracion.Configuracion;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.Impresion.Core;
-using PuntoVentas.Impresion.Modelos_Impresion;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
 
@@ -35,7 +30,6 @@ namespace PuntoVentas.CajaDiaria.UI
         private const string REPORTEMemoriaDetallada = ".\\reportes\\caj_ListadoDetalladoMemoria.frx";
         private const string REPORTEResumido = ".\\reportes\\caj_ListadoResumido.frx";
         private const string REPORTEResumidoMemoria = ".\\reportes\\caj_ListadoResumidoMemoria.frx";
-        private IContainer components;
         private PanelControl panelControl1;
         private SimpleButton btnArqueo;
         private SimpleButton btnImprimir;

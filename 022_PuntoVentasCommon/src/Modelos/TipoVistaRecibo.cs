@@ -6,6 +6,8 @@ namespace PuntoVentas.Common.Modelos
         Anulados = 1,
         NoAnulados = 0,
         Cancelado = 2,
-        NoCancelado = 3
+        NoCancelado = 3,
+        Aplicadas = 4,
+        NoAplicadas = 5
     }
 }

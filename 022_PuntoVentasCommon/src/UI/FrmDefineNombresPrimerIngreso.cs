@@ -159,8 +159,8 @@ namespace PuntoVentas.Common.UI
             // returns.
             edtPassword.Text = "";
             edtVerificaPass.Text = "";
-            ValorRequerido(edtPassword);
-            ValorRequerido(edtVerificaPass);
+            edtPassword.ValorRequerido();
+            edtVerificaPass.ValorRequerido();
             edtPassword.Focus();
         }
 

@@ -106,10 +106,12 @@ namespace PuntoVentas.Common.Util
 
         public static void AplicaMascaraPorcentaje(TextEdit editor) => AplicaMascaraPorcentaje(editor.Properties);
 
-        public static void AplicaMascaraCorreo(TextEdit editor)
+        public static void AplicaMascaraCorreo(TextEdit editor) => AplicaMascaraCorreo(editor.Properties);
+
+        public static void AplicaMascaraCorreo(RepositoryItemTextEdit editor)
         {
-            editor.Properties.Mask.MaskType = MaskType.RegEx;
-            editor.Properties.Mask.EditMask = @"[\w.+-]+@[\w-]+(\.[\w-]+)+";
+            editor.Mask.MaskType = MaskType.RegEx;
+            editor.Mask.EditMask = @"[\w.+-]+@[\w-]+(\.[\w-]+)+";
         }
     }
 }

@@ -89,7 +89,7 @@ namespace PuntoVentas.Common.Util
             return true;
         }
 
-        public static void ValorRequerido(Control control)
+        public static void ValorRequerido(this Control control)
         {
             if (!control.TieneValor())
                 control.BackColor = Color.LightPink;
@@ -396,7 +396,7 @@ namespace PuntoVentas.Common.Util
             }
         }
         #region RepositoryItem
-        public static void ValorRequerido(RepositoryItem control)
+        public static void ValorRequerido(this RepositoryItem control)
         {
             control.Appearance.BackColor = Color.LightPink;
         }

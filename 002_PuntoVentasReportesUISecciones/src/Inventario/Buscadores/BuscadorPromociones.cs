@@ -5,7 +5,6 @@ using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores.Modelos;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Linq.Expressions;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores

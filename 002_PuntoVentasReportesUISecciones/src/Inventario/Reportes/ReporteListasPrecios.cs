@@ -13,6 +13,7 @@ using System.Threading.Tasks;
 
 namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
 {
+    using Configuracion = PuntoVentas.Configuracion;
     public partial class ReporteListasPrecios : FormularioUsuarioAutenticado
     {
         BuscadorDepartamento buscadorDepartamentos;

@@ -9,7 +9,6 @@ using PuntoVentas.Common;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Reports;
 using PuntoVentas.Common.UI;
-using PuntoVentas.Common.UI.interfaces;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using Control = System.Windows.Forms.Control;

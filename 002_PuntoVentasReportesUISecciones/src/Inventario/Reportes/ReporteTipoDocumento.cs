@@ -34,7 +34,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         public ReporteTipoDocumento()
         {
             InitializeComponent();
-            controlador = new ControladorGenerico<inv_tipo_moviento_articulo>(soloLectura: false, incluirTodos: true);
+            controlador = new ControladorGenerico<inv_tipo_moviento_articulo>(false, true);
             AsignarTextosAControles();
         }
 

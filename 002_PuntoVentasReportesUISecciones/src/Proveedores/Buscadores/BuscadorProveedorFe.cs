@@ -21,7 +21,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores
         /// Selections are reported through this separate callback because the ids are tax-ID
         /// strings, not Guids.
         /// </summary>
-        public Buscador.ResultadoBusqueda EventoResultadoBusquedaFE { get; set; }
+        public ResultadoBusqueda EventoResultadoBusquedaFE { get; set; }
 
         PuntoVentas.FE.ConsumoWs.Proveedor _ObjProveedor;
 

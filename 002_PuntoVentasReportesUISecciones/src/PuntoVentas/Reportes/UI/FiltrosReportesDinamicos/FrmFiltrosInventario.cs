@@ -32,7 +32,7 @@ namespace PuntoVentas.Reportes.UI.FiltrosReportesDinamicos
         private async void CargarFiltros()
         {
             ValidacionUtil.MejorTamanoColumna(cmbBodegas);
-            invbodegaBindingSource.DataSource = await (_conexion.inv_bodega.Where(b => b.bod_estado_boo == true).OrderBy(b => b.bod_descripcion_dsc).ToListAsync());
+            invbodegaBindingSource.DataSource = await (_conexion.inv_bodega.Where(b => b.bod_estado_boo == 1).OrderBy(b => b.bod_descripcion_dsc).ToListAsync());
             // Setting EditValue raises EditValueChanged, so the first report load happens here,
             // after the active warehouses are bound.
             cmbBodegas.EditValue = Configuracion.Core.Configuracion.Instancia().Inventario.IdBodegaPrincipal;

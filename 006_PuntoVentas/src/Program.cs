@@ -65,7 +65,7 @@ namespace PuntoVentas
             CargarLocalizers();
 
             //Cargar  el pais del sistema
-            Pais paisSist = PuntoVentas.Configuracion.Core.Configuracion.CargarPaisSistema();
+            PaisEjecutando paisSist = PuntoVentas.Configuracion.Core.Configuracion.CargarPaisSistema();
             // The country is stored globally before the licence check and the main window, which
             // run after this point.
             PaisSistema.Pais = paisSist;

@@ -65,7 +65,7 @@ namespace PuntoVentas.Licencia
         /// Order matters: the run count and clock check are saved before validation, so the values
         /// read below already include this run.
         /// </summary>
-        public Validacion.Licencia IniciarFlujo()
+        public Licencia IniciarFlujo()
         {
             // Increments TOTAL_EJECUCIONES, which later drives the every-5th-run background check
             // and the every-5th-run warning.
@@ -247,7 +247,7 @@ namespace PuntoVentas.Licencia
         /// Handles the post-validation states: expired and blocked invalidate the licence and exit;
         /// valid and about-to-expire only warn.
         /// </summary>
-        private void ValidaEstadoCaducable(Validacion.Licencia licencia)
+        private void ValidaEstadoCaducable(Licencia licencia)
         {
             var dialogo = new FrmDialogo();
 
@@ -312,7 +312,7 @@ namespace PuntoVentas.Licencia
 
         }
 
-        private void GuardarHuella(Validacion.Licencia licencia)
+        private void GuardarHuella(Licencia licencia)
         {
             ConfigSistema.MOTHER_PROC_SERIAL_LAST = _pvs.EncriptarTexto(licencia.UltimaHuellaObtenida.Trim());
             _db.ConexionDB.SaveChangesWitOutAudit();
@@ -355,7 +355,7 @@ namespace PuntoVentas.Licencia
             _db.ConexionDB.SaveChangesWitOutAudit();
         }
 
-        private void LevantaModoDemo(Validacion.Licencia licencia)
+        private void LevantaModoDemo(Licencia licencia)
         {
             // Any answer other than OK ends the process with no message.
             FrmInfoDemo dialogo = new FrmInfoDemo(licencia.DiasRestanDemo, LicAdminPath);

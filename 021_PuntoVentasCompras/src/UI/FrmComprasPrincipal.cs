@@ -585,7 +585,7 @@ namespace PuntoVentas.Compras.UI
             bool _esUltimaCompra = EsUltimaCompra(compra.com_id_idt);
 
             inv_tipo_moviento_articulo _tipoMovimiento =
-            _controladorMov.ConexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (int)EntidadesAccesoDatos.TiposMovimientoArticulo.COMPRAS).FirstOrDefault();
+            _controladorMov.ConexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.Compra).FirstOrDefault();
 
             inv_movimiento_articulo _movInv = _controladorMov.CrearEntrada(out _mensajeAdvertencia);
             _movInv.tma_id_idt = _tipoMovimiento.tma_id_idt;

@@ -278,7 +278,7 @@ namespace PuntoVentas.Compras.UI
         /// </summary>
         private void RetornaStock(ControladorGenerico<EntidadesAccesoDatos.com_compra> controladorMovimientos, EntidadesAccesoDatos.com_nota_credito_proveedor nota)
         {
-            EntidadesAccesoDatos.inv_tipo_moviento_articulo tipoMov = controladorMovimientos.ConexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (Byte)TiposMovimientos.NotaCreditoProveedor).FirstOrDefault();
+            EntidadesAccesoDatos.inv_tipo_moviento_articulo tipoMov = controladorMovimientos.ConexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (Byte)Common.Modelos.TiposMovimiento.DevolucionCompra).FirstOrDefault();
             EntidadesAccesoDatos.inv_movimiento_articulo mov = controladorMovimientos.ConexionDB.inv_movimiento_articulo.Create();
             mov.tma_id_idt = tipoMov.tma_id_idt;
             mov.mar_bodega_origen_idt = Compra.bod_id_idt;
@@ -286,7 +286,7 @@ namespace PuntoVentas.Compras.UI
             mov.usr_id_idt = Seguridad.Core.GestorUsuarios.UsuarioLogeado.Id;
             mov.mar_fecha_hora_tmp = DateTime.Now;
             mov.mar_anulado_boo = 0;
-            mov.mar_estado_boo = (byte)EntidadesAccesoDatos.EstadoMovimiento.Completado;
+            mov.mar_estado_boo = 1;
             mov.tda_id_idt = Seguridad.Core.GestorUsuarios.UsuarioLogeado.tienda.Id;
             mov.ctm_id_idt = null;
             // The movement takes the note's document number, so the note must be refreshed from

@@ -6,25 +6,18 @@ using System.Runtime.InteropServices;
 using System.Transactions;
 using System.Windows.Forms;
 using PuntoVentas.Bitacora;
-using PuntoVentas.Bitacora.Core;
-using PuntoVentas.Bitacora.Tipos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using PuntoVentas.Common;
-using PuntoVentas.Common.Comun;
 using PuntoVentas.Common.Core;
 using PuntoVentas.Common.Modelos;
-using PuntoVentas.Common.Reportes;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
-using PuntoVentas.Compras.Impuesto;
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.Delegados;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.FE.ConsumoWs;
 using PuntoVentas.Impresion;
-using PuntoVentas.Impresion.Config;
 using PuntoVentas.Inventario.UI;
 using PuntoVentas.Proveedores.UI;
 using PuntoVentas.Seguridad.Core;
@@ -40,7 +33,7 @@ namespace PuntoVentas.Compras.UI
 
         private void AsignarTextosAControles()
         {
-            Common.Util.DisenoLabels.CambiaPropiedadesLabel(Controls);
+            Common.UI.DisenoLabels.CambiaPropiedadesLabel(Controls);
             edtProveedor.ToolTip = StringFormsUtil._comToolTipEdtProveedor;
             edtComprobante.ToolTip = StringFormsUtil._comToolTipEdtComprobante;
             dtpFechaCompra.ToolTip = StringFormsUtil._comToolTipDtpFecha;

@@ -19,7 +19,6 @@ using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.FormaPago.UI;
 using PuntoVentas.Impresion.Documentos;
 using PuntoVentas.Seguridad.Core;
-using Resources = PuntoVentas.Compras.Resource;
 
 #endregion
 
@@ -191,7 +190,7 @@ namespace PuntoVentas.Compras.UI
                     var formaPago = new frmFormaPago(
                         controladorFormaPago.ConexionDB,
                         Convert.ToDecimal(MascarasUtil.ToMaskedString(compraActual.tce_total_imp)),
-                        TiposComprobante.COMPRA, proveedorSeleccionado.pro_id_idt,
+                        TiposComprobante.PagoCompra, proveedorSeleccionado.pro_id_idt,
                         compraActual.tce_comprobante_visual_nbr, compraActual, compraActual.tce_comprobante_cpb);
                     formaPago.ShowDialog();
                     if (formaPago.DialogResult == DialogResult.OK)
@@ -204,7 +203,7 @@ namespace PuntoVentas.Compras.UI
                         if (ProcesaAjustaCompra(FechaVencimiento, PagoCredito))
                         {
                             new AlertaSistema(StringFormsUtil._genTitMsjCYLERIX,
-                                              StringFormsUtil._comMsjExitoCompraProcesada).Mostrar();
+                                              StringFormsUtil._comMsjExitoCompraProcesada, FrmDialogo.ImagenDialogo.Informacion).Mostrar();
                             ProcesaCompraImpresion(formaPago.ValorCambiario, formaPago.SimboloMoneda);
                         }
                         else

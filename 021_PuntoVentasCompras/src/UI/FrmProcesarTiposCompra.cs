@@ -22,7 +22,6 @@ namespace PuntoVentas.Compras.UI
         private inv_articulo art;
         private Guid IdentificadorArticuloProcesando=Guid.Empty;
 
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PanelControl pnlPrincipal;
         private DevExpress.XtraEditors.TextEdit edtComprobante;
         private DevExpress.XtraEditors.LabelControl lblBodega;

@@ -11,4 +11,13 @@ namespace PuntoVentas.Compras.UI
         Pedido,
         Devolicion
     }
+
+    /// <summary>
+    /// Values of the estado output of sp_ProcesaCompra.
+    /// </summary>
+    public enum EnumProcesarCompra
+    {
+        COMPRA_PROCESADA = 1,
+        ERROR_COMPRA_DUPLICADA = 2
+    }
 }

@@ -261,7 +261,7 @@ namespace PuntoVentas.Compras.UI
             {
                 return new Common.Core.ControladorGenerico<EntidadesAccesoDatos.inv_precio_venta>(true, true).GetFuenteDatos().Include(p => p.inv_tipo_calculo_precio).Where(p => p.art_id_idt == detalle.art_id_idt &&
                 p.lpv_id_idt == LPVconfiguracion).FirstOrDefault();
-            }).GetAwaiter().GetResult().inv_tipo_calculo_precio.tcp_codigo_cte == (int)Configuracion.Enumeraciones.tcp_codigo_cte.MANUAL;
+            }).GetAwaiter().GetResult().inv_tipo_calculo_precio.tcp_codigo_cte == (int)TiposCalculoPrecio.Manual;
 
         }
         private void rpedtPrecioVenta_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
@@ -307,17 +307,5 @@ namespace PuntoVentas.Compras.UI
         #endregion
 
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1935,6 +1935,7 @@ CREATE TABLE "inv_tipo_calculo_precio" (
   "tcp_nombre_nbr" text,
   "tcp_codigo_cte" smallint NOT NULL,
   "tcp_activo_boo" smallint NOT NULL,
+  "tcp_manual_boo" smallint NOT NULL DEFAULT 0,
   PRIMARY KEY ("tcp_id_idt")
 );
 CREATE TABLE "inv_tipo_moviento_articulo" (

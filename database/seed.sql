@@ -28,9 +28,9 @@ INSERT INTO "con_localizacion" ("lcl_id_idt", "pas_id_idt", "lcl_moneda_principa
 INSERT INTO "seg_tienda" ("tda_id_idt", "tda_nombre_nbr", "pas_id_pais_idt") VALUES ('00000000-0000-4000-8000-000000000002', 'Tienda principal', '06194863-267a-4b9f-907f-c3ca9b836d62');
 INSERT INTO "inv_bodega" ("bod_id_idt", "bod_descripcion_dsc", "bod_estado_boo", "bod_codigo_cod") VALUES ('00000000-0000-4000-8000-000000000005', 'Bodega principal', 1, '0');
 INSERT INTO "inv_libro_precio_venta" ("lpv_id_idt", "lpv_nombre_nbr", "lpv_estado_boo", "lpv_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000006', 'Precio general', 1, 1);
-INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo") VALUES ('00000000-0000-4000-8000-000000000030', 'Precio promedio', 1, 1);
-INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo") VALUES ('00000000-0000-4000-8000-000000000031', 'Manual', 2, 1);
-INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo") VALUES ('00000000-0000-4000-8000-000000000032', 'Último precio de compra', 3, 1);
+INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('00000000-0000-4000-8000-000000000030', 'Precio promedio', 1, 1, 0);
+INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('00000000-0000-4000-8000-000000000031', 'Manual', 2, 1, 1);
+INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('00000000-0000-4000-8000-000000000032', 'Último precio de compra', 3, 1, 0);
 INSERT INTO "fac_vendedor" ("vnd_id_idt", "vnd_codigo_cod", "vnd_nombre_nbr", "vnd_comision_prc", "vnd_estado_boo", "vnd_max_desc_prc") VALUES ('00000000-0000-4000-8000-000000000007', '0', 'Sin vendedor', 0, 1, 0);
 INSERT INTO "cli_cliente" ("cli_id_idt", "tpe_id_idt", "cli_nombre_dsc", "cli_codigo_cod", "cli_estado_boo", "lpv_id_idt", "cli_factura_electronica_boo") VALUES ('00000000-0000-4000-8000-000000000014', '00000000-0000-4000-8000-000000000013', 'Cliente contado', '0', 1, '00000000-0000-4000-8000-000000000006', 0);
 INSERT INTO "fac_frecuencia_cuota" ("fcu_id_idt", "fcu_nombre_nbr", "fcu_cantidad_dias_cte", "fcu_estado_boo", "fcu_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000015', 'Mensual', 30, 1, 1);

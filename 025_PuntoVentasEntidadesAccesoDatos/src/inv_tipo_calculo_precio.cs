@@ -26,6 +26,10 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// </summary>
         public short tcp_codigo_cte { get; set; }
         public byte tcp_activo_boo { get; set; }
+        /// <summary>
+        /// 1 on the method whose prices are typed by hand (the form recalculates those from the final price).
+        /// </summary>
+        public byte tcp_manual_boo { get; set; }
 
         public virtual ICollection<con_lista_precios_defecto> con_lista_precios_defecto { get; set; }
         public virtual ICollection<inv_precio_venta> inv_precio_venta { get; set; }

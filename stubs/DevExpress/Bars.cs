@@ -219,6 +219,8 @@ namespace DevExpress.XtraBars
         public string Caption { get => Item.Caption; set => Item.Caption = value; }
         public bool Visible { get; set; } = true;
         public object Data { get; set; }
+        /// <summary>Selects the link's newest face (the one in the menu shown last).</summary>
+        public void Focus() { if (Item.faces.Count > 0) Item.faces[Item.faces.Count - 1].Select(); }
     }
     public class BarItemLinkCollection : IEnumerable<BarItemLink>
     {
@@ -385,6 +387,12 @@ namespace DevExpress.XtraBars
         public abstract void HidePopup();
     }
 
+    public class PopupMenuPopup
+    {
+        internal PopupMenuPopup(Control control) { CustomControl = control; }
+        public Control CustomControl { get; }
+    }
+
     public class PopupMenu : PopupControl, ISupportInitialize
     {
         void ISupportInitialize.BeginInit() { }
@@ -398,6 +406,8 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public LinksInfo LinksPersistInfo { get; }
         public bool Visible => menu != null && menu.Visible;
+        /// <summary>The shown popup; its CustomControl is the menu strip of the last ShowPopup (null before).</summary>
+        public PopupMenuPopup IPopup => new PopupMenuPopup(menu);
         public event EventHandler Popup, CloseUp;
         public event CancelEventHandler BeforePopup;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);

@@ -305,6 +305,12 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ImageSliderCurrentImageIndexChangedEventHandler(object sender, ImageSliderCurrentImageIndexChangedEventArgs e);
 
+    /// <summary>The slider's images; Add gives the index of the added image.</summary>
+    public class ImageSliderImages : List<Image>
+    {
+        public new int Add(Image image) { base.Add(image); return Count - 1; }
+    }
+
     /// <summary>Shows one image of Images at a time; clicking moves to the next one.</summary>
     public class ImageSlider : PictureBox, ISupportInitialize
     {
@@ -312,7 +318,7 @@ namespace DevExpress.XtraEditors.Controls
         void ISupportInitialize.EndInit() { }
         int index = -1;
         public ImageSlider() { SizeMode = PictureBoxSizeMode.StretchImage; Click += (s, e) => SlideNext(); }
-        public List<Image> Images { get; } = new List<Image>();
+        public ImageSliderImages Images { get; } = new ImageSliderImages();
         public Utils.Drawing.ImageLayoutMode LayoutMode { get; set; }
         public string ToolTip { get => tip.GetToolTip(this); set => tip.SetToolTip(this, value); }
         readonly ToolTip tip = new ToolTip();

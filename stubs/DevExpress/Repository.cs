@@ -319,6 +319,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowSystemColors { get; set; } = true;
         public bool ShowCustomColors { get; set; } = true;
         public bool StoreColorAsInteger { get; set; }
+        public HorzAlignment ColorAlignment { get; set; }
     }
 
     /// <summary>Lookup settings: the list (DataSource) and which members give value and text.</summary>

@@ -81,6 +81,7 @@ namespace DevExpress.XtraTreeList
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
     }
+    public class TreeListOptionsNavigation { public bool AutoFocusNewNode { get; set; } }
     public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; }
     public class TreeListOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool InvertSelection { get; set; } }
 
@@ -101,6 +102,7 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
+        public TreeListOptionsNavigation OptionsNavigation { get; } = new TreeListOptionsNavigation();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public string KeyFieldName { get; set; } = "ID";

@@ -45,6 +45,7 @@ namespace Microsoft.Office.Interop.Excel
         Range this[object RowIndex, object ColumnIndex] { get; }
         Range Cells { get; }
         Range Columns { get; }
+        Range Rows { get; }
         int Count { get; }
         object Value2 { get; set; }
         Font Font { get; }

@@ -20,6 +20,14 @@ namespace PuntoVentas.Common.Modelos
         AnulacionVenta = 13,
         AnulacionPrefactura = 14,
         VentaPrefactura = 15,
-        MovInv = 16
+        MovInv = 16,
+        // Nombres con que los formularios de bodega piden los mismos tipos.
+        EntradaBodega = Entrada, ENTRADAINV = Entrada, Entrada_de_Bodega = Entrada, EntradaInventario = Entrada, ENTRADA_BODEGA = Entrada,
+        SalidaBodega = Salida, SALIDAINV = Salida, Salida_de_Bodega = Salida, SalidaInventario = Salida, SALIDA_BODEGA = Salida,
+        Movimiento = EnviadoBodega, MovimientoBodega = EnviadoBodega, MovimientoBodegas = EnviadoBodega, MOVIMIENTOBOD = EnviadoBodega,
+        Transferencia = EnviadoBodega, Anexo = EnviadoBodega, DEVOLUCION_ARTICULO = EnviadoBodega,
+        TransferenciaRecibida = RecibidoBodega, MovimientoEnTransito = RecibidoBodega,
+        /// <summary>Opening stock; no menu opens the warehouse form in this mode and no stored type uses 0.</summary>
+        Inicial = 0
     }
 }

@@ -23,6 +23,11 @@ namespace PuntoVentas.Common.UI
 
         }
 
+        public AlertaSistema(string titulo, string mensaje)
+            : this(titulo, mensaje, FrmDialogo.ImagenDialogo.Informacion)
+        {
+        }
+
         public void Mostrar()
         {
             // With no owner, the alert is shown without being tied to a form.

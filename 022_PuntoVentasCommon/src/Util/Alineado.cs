@@ -17,7 +17,7 @@ using System.Windows.Forms;
         /// Centres the panel horizontally in its parent and keeps its Y position, so Parent must be
         /// set. Example: parent 800 wide, panel 300 wide gives X = 400 − 150 = 250.
         /// </summary>
-        public static void CentrarPanel(PanelControl panel) 
+        public static void CentrarPanel(this PanelControl panel) 
         {
             panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom;
             panel.BorderStyle = BorderStyles.NoBorder;
@@ -25,7 +25,7 @@ using System.Windows.Forms;
             panel.Location = new System.Drawing.Point(panel.Parent.Size.Width / 2 - panel.Width / 2, panel.Location.Y);
         }
 
-        public static void CentrarPanel(PanelControl panel, bool ancho)
+        public static void CentrarPanel(this PanelControl panel, bool ancho)
         {
             // Anchoring all four sides makes the panel stretch with the parent after the initial
             // centring.

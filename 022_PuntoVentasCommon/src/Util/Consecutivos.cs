@@ -37,7 +37,7 @@ namespace PuntoVentas.Common.Util
         Entradas = EntradaArticulos, Salidas = SalidaArticulos, Facturas = Factura, Proformas = Proforma,
         NotasDeCredito = NotaCredito, Cliente = CodigoCliente, Clientes = CodigoCliente, Apartados = Apartado,
         AbonosFacturas = Recibos, Prefacturas = Prefactura, NotaDebito = NotaDebitoCliente,
-        InventarioConteoFisico = ConteoFisico,
+        InventarioConteoFisico = ConteoFisico, INV_SYS_RMS = Remision, Ninguno = SinConsecutivo,
         Mermas = 4,
         Cheques = 17
     }

@@ -232,6 +232,41 @@ namespace PuntoVentas.Common.Util
             LiberarObjeto(_aplicacionExcel);
         }
 
+        /// <summary>
+        /// Lee la hoja activa del libro: la fila 1 lleva los títulos (los de GenerarMachote) y
+        /// cada fila siguiente da un modelo. Devuelve null si Excel no está disponible.
+        /// </summary>
+        public List<TModelo> LeerHoja(string ruta)
+        {
+            if (!VerificaExcel())
+            {
+                return null;
+            }
+            var libro = AbrirLibro(ruta);
+            var hoja = ObtieneHojaActiva(libro);
+            var rango = hoja.UsedRange;
+            var modelos = new List<TModelo>();
+            var properties = typeof(TModelo).GetProperties().Where(x => !PropiedadesExcluidas.Contains(x.Name)).ToArray();
+            for (int fila = 2; fila <= rango.Rows.Count; fila++)
+            {
+                var modelo = new TModelo();
+                foreach (var propiedad in properties)
+                {
+                    var columna = EncontrarValor(obtenerNombrePropiedad(propiedad), hoja);
+                    if (columna != null)
+                    {
+                        propiedad.SetValue(modelo, obtenerValorReal(rango.Cells[fila, columna.Value].Value2, propiedad.PropertyType));
+                    }
+                }
+                modelos.Add(modelo);
+            }
+            CerrarLibro(libro, false);
+            LiberarObjeto(hoja);
+            LiberarObjeto(libro);
+            LiberarObjeto(_aplicacionExcel);
+            return modelos;
+        }
+
         private string obtenerNombrePropiedad(PropertyInfo propertyInfo)
         {
             // A ColumnaGridAttribute title takes precedence over the name derived from the

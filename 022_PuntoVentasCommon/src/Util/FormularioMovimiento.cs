@@ -6,7 +6,8 @@ namespace PuntoVentas.Common.Util
     public enum FormularioMovimiento
     {
         MovimientosBodegas = 0,
-        MovimientosTiendas = 1
+        MovimientosTiendas = 1,
+        Inventario = 2
 
     }
 }

@@ -9,7 +9,7 @@ namespace PuntoVentas.Common.Util
     /// </summary>
     public static class Paginador
     {
-        public static float GetRowCount<T>(IQueryable<T> consulta) => consulta == null ? 0 : consulta.Count();
+        public static long GetRowCount<T>(IQueryable<T> consulta) => consulta == null ? 0 : consulta.Count();
 
         public static int GetPagesCount(float filas, float tamanoPagina) => (int)Math.Ceiling(filas / tamanoPagina);
 

@@ -30,7 +30,7 @@ fi
 sh "$root/database/create.sh"
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
-  nohup mono "$root/stubs/SqlServer/TdsListener/bin/Debug/TdsListener.exe" --listen 127.0.0.1:1433 \
+  setsid nohup mono "$root/stubs/SqlServer/TdsListener/bin/Debug/TdsListener.exe" --listen 127.0.0.1:1433 \
     --pg "Host=127.0.0.1;Port=5432;Database=CYLERIX;Username=sa" > "$root/logs/tds.log" 2>&1 &
   for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
 fi

@@ -222,6 +222,10 @@ namespace DevExpress.XtraBars
         /// <summary>Selects the link's newest face (the one in the menu shown last).</summary>
         public void Focus() { if (Item.faces.Count > 0) Item.faces[Item.faces.Count - 1].Select(); }
     }
+    public class BarButtonItemLink : BarItemLink
+    {
+        internal BarButtonItemLink(BarItem item, bool beginGroup) : base(item, beginGroup) { }
+    }
     public class BarItemLinkCollection : IEnumerable<BarItemLink>
     {
         readonly List<BarItemLink> links = new List<BarItemLink>();
@@ -231,8 +235,9 @@ namespace DevExpress.XtraBars
         public int Count => links.Count;
         public BarItemLink this[int i] => links[i];
         public BarItemLink Add(BarItem item) => Add(item, false);
-        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item, beginGroup); links.Add(l); item.Links.links.Add(l); Changed?.Invoke(this, EventArgs.Empty); return l; }
-        public BarItemLink Insert(int i, BarItem item) { var l = new BarItemLink(item, false); links.Insert(i, l); Changed?.Invoke(this, EventArgs.Empty); return l; }
+        public BarItemLink Add(BarItem item, bool beginGroup) { var l = Link(item, beginGroup); links.Add(l); item.Links.links.Add(l); Changed?.Invoke(this, EventArgs.Empty); return l; }
+        static BarItemLink Link(BarItem item, bool beginGroup) => item is BarButtonItem ? new BarButtonItemLink(item, beginGroup) : new BarItemLink(item, beginGroup);
+        public BarItemLink Insert(int i, BarItem item) { var l = Link(item, false); links.Insert(i, l); Changed?.Invoke(this, EventArgs.Empty); return l; }
         public void Remove(BarItemLink l) { links.Remove(l); Changed?.Invoke(this, EventArgs.Empty); }
         public void Remove(BarItem item) { links.RemoveAll(l => l.Item == item); Changed?.Invoke(this, EventArgs.Empty); }
         public void Clear() { links.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
@@ -491,7 +496,7 @@ namespace DevExpress.XtraBars.Ribbon
         public int Count => pages.Count;
         public RibbonPage this[int i] => pages[i];
         public RibbonPage this[string text] => pages.Find(p => p.Text == text);
-        public void Add(RibbonPage p) { p.Ribbon = ribbon; pages.Add(p); ribbon.Rebuild(); }
+        public int Add(RibbonPage p) { p.Ribbon = ribbon; pages.Add(p); ribbon.Rebuild(); return pages.Count - 1; }
         public void AddRange(RibbonPage[] ps) { foreach (var p in ps) { p.Ribbon = ribbon; pages.Add(p); } ribbon.Rebuild(); }
         public void Insert(int i, RibbonPage p) { p.Ribbon = ribbon; pages.Insert(i, p); ribbon.Rebuild(); }
         public void Remove(RibbonPage p) { pages.Remove(p); ribbon.Rebuild(); }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Common;
-using PuntoVentas.Common.Reportes;
 using PuntoVentas.Common.UI;
 
 namespace PuntoVentas.UI

@@ -7,8 +7,6 @@ using PuntoVentas.Common;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Controladores;
-using PuntoVentas.Controladores.Compartido;
-using PuntoVentas.Controladores.Dto;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.UI.Compartido;

@@ -13,7 +13,6 @@ using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using PuntoVentas.EntidadesAccesoDatos.Modelos;
 
 namespace PuntoVentas.UI
 {

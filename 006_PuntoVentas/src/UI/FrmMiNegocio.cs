@@ -469,7 +469,7 @@ namespace PuntoVentas.UI
             cmbRegimen.ControlRequerido();
             cmbRegimen.AplicarEstiloCombobox();
             memDirecion.ControlRequerido();
-            edtEmail.AplicaMascaraCorreo();
+            MascarasUtil.AplicaMascaraCorreo(edtEmail);
 
             // These limits override the ones set in the designer. For example, the head-office
             // code goes from 150 to 100, while its mask still allows only three digits.

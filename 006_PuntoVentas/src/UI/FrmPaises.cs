@@ -9,7 +9,6 @@ using PuntoVentas.Common.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.Core;
-using PuntoVentas.Configuracion.Modelos;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Properties;
 using PuntoVentas.Seguridad.Core;

@@ -5,21 +5,17 @@ using System.Linq;
 using System.Windows.Forms;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.UI.Compartido;
-using PuntoVentas.Common.Delegados;
 using PuntoVentas.Common.UI;
-using PuntoVentas.LogicaAccesoDatos;
 using PuntoVentas.Common.Util;
 using System.Resources;
 using PuntoVentas.UI;
 using PuntoVentas.Common;
 using DevExpress.XtraGrid.Views.Grid;
-using PuntoVentas.Configuracion.DatosDinamicos.Controladores;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using PuntoVentas.Integracion.Centralizacion.Publicadores;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace PuntoVentas.UI

@@ -17,11 +17,7 @@ using DevExpress.XtraGrid.Views.Base;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
-using PuntoVentas.EntidadesAccesoDatos.InventarioClases;
-using PuntoVentas.Controladores.Exceptions;
 using System.Collections.Generic;
-using PuntoVentas.UI.Configuracion;
-using PuntoVentas.Common.ReportesJasper;
 
 namespace PuntoVentas.UI
 {
@@ -34,8 +30,6 @@ namespace PuntoVentas.UI
     using DevExpress.XtraGrid.Views.Grid;
     using EntidadesAccesoDatos;
     using Common.Util;
-    using PuntoVentas.EntidadesAccesoDatos.Reportes.VentasReportes;
-    using PuntoVentas.EntidadesAccesoDatos.Reportes;
     using PuntoVentas.Reportes;
     using FastReport;
     using Compartido;
@@ -326,15 +320,6 @@ namespace PuntoVentas.UI
        private void lblHNNombreComercial_Click(object sender, EventArgs e)
        {
 
-       }
-
-       protected override void Dispose(bool disposing)
-       {
-           if (disposing && components != null)
-           {
-               components.Dispose();
-           }
-           base.Dispose(disposing);
        }
     }
 }

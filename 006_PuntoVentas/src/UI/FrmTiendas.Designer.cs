@@ -1076,7 +1076,7 @@ namespace PuntoVentas.UI {
             // panelControl1
             // 
             this.panelControl1.Controls.Add(this.btnActualizar);
-            if (Seguridad.Core.GestorUsuarios.UsuarioLogeado.UsuarioEspecial == false) {
+            if (PuntoVentas.Seguridad.Core.GestorUsuarios.UsuarioLogeado.UsuarioEspecial == false) {
                 this.panelControl1.Controls.Add(this.btnDesbloquearConfiguracion);
             }
             this.panelControl1.Controls.Add(this.btnAgregarNuevo);
@@ -1684,7 +1684,7 @@ namespace PuntoVentas.UI {
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.MemoEdit memDireccion;
         private DevExpress.XtraEditors.TextEdit edtNombre;
-        private DevExpress.XtraEditors.ListBoxControl LstlistaTienda;
+        public DevExpress.XtraEditors.ListBoxControl LstlistaTienda;
         private System.Windows.Forms.BindingSource segtiendaBindingSource;
         private DevExpress.XtraEditors.SearchControl srhTienda;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;

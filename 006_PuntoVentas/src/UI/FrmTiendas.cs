@@ -33,136 +33,11 @@ namespace PuntoVentas.UI
         public static seg_tienda segTienda;
         private seg_perfil_usuario_tienda segPerfilUTienda;
         private CtrlZona controladorZona = new CtrlZona();
+        public static CtrlTienda controladorTienda = new CtrlTienda();
+        public static CtrlPerfil controladorPerfil = new CtrlPerfil();
+        public static PuntoVentas.UI.Util.CtrlArbolPermisos controladorArbol = new PuntoVentas.UI.Util.CtrlArbolPermisos();
         List<par_tipo_comunicacion> listaTiposComunicacion;
 
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraGrid.Views.Grid.GridView colorGridLookUpEdit1View;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
-        private DevExpress.XtraEditors.LabelControl labelControl5;
-        private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.MemoEdit memDireccion;
-        private DevExpress.XtraEditors.TextEdit edtNombre;
-        private DevExpress.XtraEditors.SearchControl srhTienda;
-        private System.ComponentModel.BackgroundWorker backgroundWorker1;
-        private System.ComponentModel.BackgroundWorker backgroundWorker2;
-        private System.ComponentModel.BackgroundWorker backgroundWorker3;
-        private System.Windows.Forms.ColorDialog colorDialog1;
-        private PuntoVentas.Common.UI.ColorGridLookUpEdit ClgEdit;
-        private DevExpress.XtraGrid.Views.Grid.GridView ClgEditView;
-        private System.Windows.Forms.BindingSource zonzonaBindingSource;
-        private DevExpress.XtraGrid.Columns.GridColumn colzon_id_idt;
-        private DevExpress.XtraGrid.Columns.GridColumn colzon_descripcion_dsc;
-        private DevExpress.XtraGrid.Columns.GridColumn colzon_color_clr;
-        private DevExpress.XtraEditors.PanelControl panelControl1;
-        private DevExpress.XtraEditors.SimpleButton btnAgregarNuevo;
-        private DevExpress.XtraEditors.SimpleButton btnEliminar;
-        private DevExpress.XtraEditors.SimpleButton btnGuardar;
-        private DevExpress.XtraEditors.TextEdit edtCPostal;
-        private System.Windows.Forms.BindingSource zonpaisBindingSource;
-        private System.Windows.Forms.BindingSource segtiendacomunicacionBindingSource;
-        private System.Windows.Forms.BindingSource partipocomunicacionBindingSource;
-        private DevExpress.XtraGrid.GridControl gridComunicaciones;
-        private PuntoVentas.Common.UI.ColorCellGridView gridViewComunicacionesGeneral;
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit lookUpComunicacion;
-        private DevExpress.XtraGrid.Columns.GridColumn griColumnValor;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnDelete;
-        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit btnBorrarComunicacion;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumnComValue;
-        private System.Windows.Forms.BindingSource bindingSource1;
-        private DevExpress.XtraGrid.GridControl grdUsuarios;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewUsertienda;
-        private System.Windows.Forms.BindingSource segperfilusuariotiendaBindingSource;
-        private DevExpress.XtraGrid.Columns.GridColumn colseg_tienda;
-        private DevExpress.XtraGrid.Columns.GridColumn colseg_usuario;
-        private DevExpress.XtraGrid.Columns.GridColumn Zona;
-        private DevExpress.XtraEditors.SimpleButton btnAgregarUsuarioTienda;
-        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit btnEliminarUsuario;
-        private DevExpress.XtraGrid.Columns.GridColumn EliminarUsuario;
-        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit btnPerfil;
-        private System.Windows.Forms.BindingSource segusuarioBindingSource;
-        private DevExpress.XtraGrid.Columns.GridColumn idPerfil;
-        private DevExpress.XtraGrid.Columns.GridColumn put_id;
-        private System.Windows.Forms.BindingSource segperfilBindingSource;
-        private DevExpress.XtraGrid.Columns.GridColumn Perfil;
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit cmbPerfilU;
-        private DevExpress.XtraGrid.GridControl grdBodegas;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdViewBodegas;
-        private DevExpress.XtraEditors.SimpleButton btnAgregarBodega;
-        private System.Windows.Forms.BindingSource invbodegaBindingSource;
-        private System.Windows.Forms.BindingSource segbodegatiendaBindingSource;
-        private DevExpress.XtraGrid.Columns.GridColumn colEliminarBodega;
-        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit btnEliminarBodega;
-        private DevExpress.XtraGrid.Columns.GridColumn colbti_id_idt;
-        private DevExpress.XtraGrid.Columns.GridColumn colbod_id_idt;
-        private DevExpress.XtraGrid.Columns.GridColumn coltda_id_idt;
-        private DevExpress.XtraGrid.Columns.GridColumn colbti_principal_boo;
-        private DevExpress.XtraGrid.Columns.GridColumn Bodega;
-        private DevExpress.XtraGrid.Columns.GridColumn colseg_tienda1;
-        public DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit chkBodPrincipal;
-        private DevExpress.XtraGrid.Columns.GridColumn UsrBodegas;
-        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit btnBodegasUsuario;
-        private DevExpress.XtraEditors.SimpleButton btnAgregarComunicacion;
-        private System.Windows.Forms.BindingSource segtiendaBindingSource;
-        private DevExpress.XtraTab.XtraTabControl tbcGeneral;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage3;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage2;
-        private DevExpress.XtraEditors.PanelControl panelTiendas;
-        private DevExpress.XtraEditors.SimpleButton btnDesbloquearConfiguracion;
-        private DevExpress.XtraEditors.GridLookUpEdit cmbPais;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdViewPais;
-        private DevExpress.XtraGrid.Columns.GridColumn Pais;
-        private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit cmbPerfilUser;
-        private DevExpress.XtraGrid.Views.Grid.GridView grdViewPerfUsr;
-        private DevExpress.XtraGrid.Columns.GridColumn perfilcol;
-        private DevExpress.XtraGrid.Columns.GridColumn colperfilid;
-        private DevExpress.XtraEditors.GridLookUpEdit cmbUsuariosGeneral;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridviewUserSelected;
-        private DevExpress.XtraGrid.Columns.GridColumn colUsuario;
-        private DevExpress.XtraEditors.GridLookUpEdit cmbBodegas;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewBodegaSelected;
-        private DevExpress.XtraGrid.Columns.GridColumn colBodegas;
-        private DevExpress.XtraEditors.SimpleButton btnActualizar;
-        private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit cmbGridComunicacion;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewComunicacionGrid;
-        private DevExpress.XtraGrid.Columns.GridColumn ColGridComunicion;
-        public DevExpress.XtraEditors.ListBoxControl LstlistaTienda;
-        private PuntoVentas.Common.UI.RepositoryItemColorGridLookUpEdit lkeZonaUsuario;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridViewLkeZonaUsr;
-        private DevExpress.XtraGrid.Columns.GridColumn colZonaColorUsr;
-        private DevExpress.XtraGrid.Columns.GridColumn colNombreZonaUsr;
-        private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit repositoryglkeBodega;
-        private DevExpress.XtraGrid.Views.Grid.GridView repositoryGVBod;
-        private DevExpress.XtraGrid.Columns.GridColumn BodegaCol;
-        private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit repositoryUserSeleccciona;
-        private DevExpress.XtraGrid.Views.Grid.GridView repositoryGridViewUserSelecciona;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit edtDescripcionComunicacion;
-        private DevExpress.XtraEditors.LabelControl lblZonaGeografica;
-        private System.Windows.Forms.BindingSource zonzonageograficaBindingSource;
-        private DevExpress.XtraEditors.TreeListLookUpEdit glkZona;
-        private DevExpress.XtraTreeList.TreeList treeListLookUpEdit1TreeList;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn colZonaGeo;
-        private DevExpress.XtraEditors.LabelControl lblNombreComercial;
-        private DevExpress.XtraEditors.TextEdit edtNombreComercial;
-        private DevExpress.XtraTab.XtraTabPage tabHonduras;
-        private DevExpress.XtraEditors.MemoEdit memHNDireccion;
-        private DevExpress.XtraEditors.TextEdit edtHNCorreo;
-        private DevExpress.XtraEditors.TextEdit edtHNTelefono;
-        private DevExpress.XtraEditors.TextEdit edtHNRazon;
-        private DevExpress.XtraEditors.TextEdit edtHNNombreComercial;
-        private DevExpress.XtraEditors.TextEdit edtHNRtn;
-        private DevExpress.XtraEditors.TextEdit edtHNCodigo;
-        private DevExpress.XtraEditors.LabelControl lblHNNombreComercial;
-        private DevExpress.XtraEditors.LabelControl lblRtn;
-        private DevExpress.XtraEditors.LabelControl lblHNTelefono;
-        private DevExpress.XtraEditors.LabelControl lblNombreRazon;
-        private DevExpress.XtraEditors.LabelControl lblHNDireccion;
-        private DevExpress.XtraEditors.LabelControl lblHNCorreo;
-        private DevExpress.XtraEditors.LabelControl lblCodigoObligadoTributario;
 
         /// <summary>
         /// Id de la tienda que se considera la principal, id es duro porque se ocupa para no poder borrar la tienda
@@ -592,7 +467,7 @@ namespace PuntoVentas.UI
             // controller reports back.
             controladorTienda.ValidaDistrito((this.glkZona.EditValue != null) && (this.glkZona.EditValue != (object)string.Empty) ? (Guid)this.glkZona.EditValue : Guid.Empty, ref cuentaDistrito);
             int contador = 0;
-            ValidacionUtil.ValorRequerido(glkZona, ref contador);
+            ValidacionUtil.ValorRequerido(glkZona, out contador);
             
             // Fewer than three counted levels means the chosen zone does not reach district level,
             // so the save is refused.
@@ -612,7 +487,7 @@ namespace PuntoVentas.UI
 
             string direccion = this.memDireccion.Text;
             int contador = 0;
-            ValidacionUtil.ValorRequerido(memDireccion, ref contador);
+            ValidacionUtil.ValorRequerido(memDireccion, out contador);
             // A null or empty address is rejected and the user gets a dialog.
             if (direccion == null || direccion == string.Empty)
             {

@@ -863,7 +863,7 @@ namespace PuntoVentas.UI
                 // accepted.
                 if (tipo.tmc_correo_boo != null && (int?)tipo.tmc_correo_boo == 1)
                 {
-                    edtDescripcionComunicacion.AplicaMascaraCorreo();
+                    MascarasUtil.AplicaMascaraCorreo(edtDescripcionComunicacion);
                 }
                 else
                 {

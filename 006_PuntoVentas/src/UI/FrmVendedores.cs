@@ -19,7 +19,6 @@ using System.Data.Entity;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using PuntoVentas.Common.Globalization;
 using FastReport;
 
 namespace PuntoVentas.UI
@@ -70,11 +69,11 @@ namespace PuntoVentas.UI
             edtCedulaVendedor.Properties.MaxLength = 20;
             edtContactoVendedor.Properties.MaxLength = 300;
             edtDomicilioVendedor.Properties.MaxLength = 300;
-            edtDescuentoMaximoVendedor.AplicaMascaraPorcentaje();
-            edtComisionVendedor.AplicaMascaraPorcentaje();
-            edtComisionServicioVendedor.AplicaMascaraPorcentaje();
-            edtComisionArticuloVendedor.AplicaMascaraPorcentaje();
-            edtImporteComision.AplicaMascaraImporte(false);
+            MascarasUtil.AplicaMascaraPorcentaje(edtDescuentoMaximoVendedor);
+            MascarasUtil.AplicaMascaraPorcentaje(edtComisionVendedor);
+            MascarasUtil.AplicaMascaraPorcentaje(edtComisionServicioVendedor);
+            MascarasUtil.AplicaMascaraPorcentaje(edtComisionArticuloVendedor);
+            MascarasUtil.AplicaMascaraImporte(edtImporteComision, false);
 
             dtpDesdeComision.DateTime = DateTime.Now;
             dtpHastaComision.DateTime = DateTime.Now;
@@ -87,9 +86,9 @@ namespace PuntoVentas.UI
 
             cmbTipoVistaComision.MejorTamanoColumna();
 
-            edtBaseCalculoTotal.AplicaMascaraImporte();
-            edtComisionTotal.AplicaMascaraPorcentaje();
-            edtTotalComsion.AplicaMascaraImporte();
+            MascarasUtil.AplicaMascaraImporte(edtBaseCalculoTotal);
+            MascarasUtil.AplicaMascaraPorcentaje(edtComisionTotal);
+            MascarasUtil.AplicaMascaraImporte(edtTotalComsion);
             List<object> opcionesComision = new List<object>();
             opcionesComision.Add(new { Id = 1, Text = "Artículos" });
             opcionesComision.Add(new { Id = 2, Text = "Facturas" });
@@ -160,9 +159,9 @@ namespace PuntoVentas.UI
 
         private void AsignarTextosAControles()
         {
-            tabPrincipal.Controls.CambiaPropiedadesLabel();
-            tabConfigComision.Controls.CambiaPropiedadesLabel();
-            tabComisiones.Controls.CambiaPropiedadesLabel();
+            DisenoLabels.CambiaPropiedadesLabel(tabPrincipal.Controls);
+            DisenoLabels.CambiaPropiedadesLabel(tabConfigComision.Controls);
+            DisenoLabels.CambiaPropiedadesLabel(tabComisiones.Controls);
             lblBaseCalculoTotal.Anchor = lblComisionTotal.Anchor = lblTotalComision.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             btnAgregar.ToolTip = StringFormsUtil._segTooltipBtnAgregarVendedor;
             btnGuardarCambios.ToolTip = StringFormsUtil._genTooltipBtnGuardarInfo;

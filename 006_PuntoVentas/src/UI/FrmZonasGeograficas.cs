@@ -91,7 +91,7 @@ namespace PuntoVentas.UI
             paisController = new ControladorGenerico<zon_pais>();
             // Administrative zones are loaded without lazy loading, so their related data is
             // already in memory when lists are filtered by country.
-            zonAdminController = new ControladorGenerico<zon_zona_administrativa>(useLazyLoad: false);
+            zonAdminController = new ControladorGenerico<zon_zona_administrativa>(eagerLoaded: true);
 
             // Filtro las zonas geográficas con un criterio vacío para que cargue todas
             FiltrarDatosAsync("");

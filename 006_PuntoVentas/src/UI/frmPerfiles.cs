@@ -153,9 +153,9 @@ namespace PuntoVentas.UI
                  // With the Minimarket license, only functionalities whose access level is at most
                  // 3 are shown. With the Restaurant license, the limit is 5. Any other license
                  // shows everything.
-                 if (VersionPV7.VersionLic != Versiones.PuntoVentaMinimarket || VersionPV7.NivelAccesoVersion(permiso.seg_funcionalidad.fun_nivel_acceso_cte) <= 3) 
+                 if (VersionPV7.VersionLic != Versiones.PuntoVentaMinimarket || (int)VersionPV7.NivelAccesoVersion(permiso.seg_funcionalidad.fun_nivel_acceso_cte) <= 3) 
                  {
-                     if (VersionPV7.VersionLic != Versiones.Restaurante || VersionPV7.NivelAccesoVersion(permiso.seg_funcionalidad.fun_nivel_acceso_cte) <= 5) 
+                     if (VersionPV7.VersionLic != Versiones.Restaurante || (int)VersionPV7.NivelAccesoVersion(permiso.seg_funcionalidad.fun_nivel_acceso_cte) <= 5) 
                      {
                         ArbolPermisos.AgregaFuncionArbol(permiso.seg_funcionalidad, trvArbolPerfiles);
                         ArbolPermisos.AgregaPermisoArbol(permiso, trvArbolPerfiles);

@@ -5,7 +5,7 @@ namespace PuntoVentas.Compras.Models
     /// <summary>
     /// Fixed set of buyer responses to a received electronic invoice, for use as selection options.
     /// </summary>
-    class MotivoMensajeReceptorFE
+    public class MotivoMensajeReceptorFE
     {
         public int Codigo { get; set; }
         public string Descripcion { get; set; }

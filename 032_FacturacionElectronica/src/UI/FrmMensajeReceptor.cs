@@ -14,7 +14,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using FacturacionElectronica.Models;
+using PuntoVentas.Compras.Models;
+using Documento = PuntoVentas.FE.Common.Models.Documento;
 using FacturacionElectronica.Util;
 
 namespace FacturacionElectronica.UI
@@ -145,7 +146,7 @@ namespace FacturacionElectronica.UI
                 string contenidoBase64 = Convert.ToBase64String(contentFile);
 
                 string Xml = "";
-                _ObjDocumento = Generador.DescodificarDocumento<Documento>(contenidoBase64, ref Xml);
+                _ObjDocumento = Generador.DescodificarDocumento<Documento>(contenidoBase64, out Xml);
 
                 // The schema version is taken from a plain text search of the decoded XML. Any
                 // document that contains "v4.3" anywhere counts as 4.3, and everything else falls

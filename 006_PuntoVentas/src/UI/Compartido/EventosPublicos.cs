@@ -1,8 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
 using PuntoVentas.Common.Core;
-using PuntoVentas.Common.Core.Generador;
-using PuntoVentas.Common.Core.Reporte;
 using PuntoVentas.Common.UI;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;

@@ -1,3 +1,4 @@
+using FrmEstadoComprasFE = FacturacionElectronica.UI.FrmEstadoComprasFE;
 using System;
 using System.Data.Entity;
 using System.Diagnostics;

@@ -1,0 +1,58 @@
+namespace FacturacionElectronica.Properties {
+    using System;
+    
+    
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal Resources() {
+        }
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("FacturacionElectronica.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static global::System.Globalization.CultureInfo Culture {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+        
+        internal static System.Drawing.Bitmap _02_Nuevo {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("_02_Nuevo", resourceCulture)));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap _25_Actualizar2 {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("_25_Actualizar2", resourceCulture)));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap _64_Limpiar {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("_64_Limpiar", resourceCulture)));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap entradaArticuloAnul {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("entradaArticuloAnul", resourceCulture)));
+            }
+        }
+    }
+}

@@ -241,11 +241,14 @@ INSERT INTO "seg_funcionalidad" ("fun_id_idt", "fun_nombre_nbr", "fun_id_padre_i
 INSERT INTO "seg_funcionalidad" ("fun_id_idt", "fun_nombre_nbr", "fun_id_padre_idt", "fun_codigo_cte", "fun_orden_cte", "fun_nivel_acceso_cte") VALUES ('00000000-0000-4000-8000-000000001164', 'Terminos de uso', '00000000-0000-4000-8000-000000001157', 103, 7, 3);
 INSERT INTO "seg_funcionalidad" ("fun_id_idt", "fun_nombre_nbr", "fun_id_padre_idt", "fun_codigo_cte", "fun_orden_cte", "fun_nivel_acceso_cte") VALUES ('00000000-0000-4000-8000-000000001165', 'Chat', '00000000-0000-4000-8000-000000001157', 105, 8, 3);
 INSERT INTO "seg_funcionalidad" ("fun_id_idt", "fun_nombre_nbr", "fun_id_padre_idt", "fun_codigo_cte", "fun_orden_cte", "fun_nivel_acceso_cte") VALUES ('00000000-0000-4000-8000-000000001166', 'Ticket soporte', '00000000-0000-4000-8000-000000001157', 106, 9, 3);
--- The administrator profile sees every group (Ver) and holds every permission on each module.
+-- The permissions each functionality offers (the profiles' permission tree): a group only "Ver",
+-- a module every permission. The administrator profile holds them all.
+INSERT INTO "seg_permiso_funcionalidad" ("pfu_id_idt", "per_id_idt", "fun_id_idt")
+SELECT gen_random_uuid(), p."per_id_idt", f."fun_id_idt" FROM "seg_funcionalidad" f JOIN "seg_permiso" p
+  ON (f."fun_id_padre_idt" IS NULL AND p."per_codigo_cte" = 1) OR f."fun_id_padre_idt" IS NOT NULL;
 INSERT INTO "seg_permiso_usuario_tienda" ("peu_id_idt", "per_id_idt", "fun_id_idt", "put_id_idt")
-SELECT gen_random_uuid(), p."per_id_idt", f."fun_id_idt", '00000000-0000-4000-8000-000000000004' FROM "seg_funcionalidad" f JOIN "seg_permiso" p
-  ON (f."fun_id_padre_idt" IS NULL AND p."per_codigo_cte" = 1) OR f."fun_id_padre_idt" IS NOT NULL
- WHERE f."fun_id_idt" <> 'c77ba0d3-afca-485c-9ed5-c6e0599c2b27';
+SELECT gen_random_uuid(), "per_id_idt", "fun_id_idt", '00000000-0000-4000-8000-000000000004' FROM "seg_permiso_funcionalidad"
+ WHERE "fun_id_idt" <> 'c77ba0d3-afca-485c-9ed5-c6e0599c2b27';
 -- Configuration rows (Configuracion.CargarDatos), the till of this machine
 INSERT INTO "con_configuracion_FE" ("cfe_id_idt", "cfe_utilizaFE_boo", "cfe_tipo_firma_cte", "tdt_id_idt", "cfe_consecutivo_verificado_boo", "cfe_consecutivo_proceso_boo", "cfe_permite_segunda_moneda_boo") VALUES ('00000000-0000-4000-8000-000000000040', 0, 1, '00000000-0000-4000-8000-000000000012', 0, 0, 0);
 INSERT INTO "con_personalizar" ("psl_id_idt", "psl_utiliza_imagen_fondo_boo", "psl_imagen_estirada_boo", "psl_decimales_monto_cte", "psl_decimales_cantidad_cte") VALUES ('00000000-0000-4000-8000-000000000041', 0, 0, 2, 2);

@@ -298,3 +298,213 @@ SELECT a."apa_id_idt", a."cli_id_idt", a."usr_id_idt", a."vnd_id_idt", a."apa_id
        r."art_gravado_boo", d."apa_numero_linea_cte"
   FROM "fac_apartado" a JOIN "fac_apartado_detalle" d ON d."apa_id_idt" = a."apa_id_idt" JOIN "inv_articulo" r ON r."art_id_idt" = d."art_id_idt"
   LEFT JOIN "cli_cliente" c ON c."cli_id_idt" = a."cli_id_idt" LEFT JOIN "fac_vendedor" v ON v."vnd_id_idt" = a."vnd_id_idt" LEFT JOIN "zon_pais" p ON p."pas_id_idt" = a."pas_id_idt";
+
+-- Electronic documents (Costa Rica) as the FE service (035) reads them: fe_* are helpers, the view_fe_* views are the model's.
+-- Comprobante is the document's own number (fac_comprobante_cpb etc.), TipoComprobante FE/TE/NC/ND. The numeric key is
+-- 506 + ddmmyy + id(12) + consecutive(20: branch 3, terminal 5, type 2, number 10) + situation(1) + security code(8);
+-- an invoice is FE when its key's type is 01 (or, keyless, when the client takes electronic invoices), else TE.
+CREATE OR REPLACE VIEW "fe_documentos" AS
+SELECT f."fac_id_idt" AS "id", f."fac_comprobante_cpb" AS "Comprobante",
+       CASE coalesce(substr(f."fac_clave_numerica_cpe", 30, 2), CASE WHEN c."cli_factura_electronica_boo" = 1 THEN '01' END) WHEN '01' THEN 'FE' ELSE 'TE' END AS "TipoComprobante",
+       f."fac_clave_numerica_cpe" AS "clave", f."fac_fecha_hora_tmp" AS "fecha", f."cli_id_idt", f."fac_a_nombre_de_dsc" AS "a_nombre_de", f."fac_factura_credito_boo" AS "credito",
+       f."fac_orden_compra_cpb" AS "orden_compra", coalesce(f."fac_mon_id_fe_idt", f."mon_id_idt") AS "mon_id_idt", f."fac_tipo_cambio_imp" AS "tipo_cambio",
+       f."fac_numero_caja_cte" AS "caja", NULL::uuid AS "factura_referida", 0 AS "anulacion", NULL::text AS "razon"
+  FROM "fac_factura" f LEFT JOIN "cli_cliente" c ON c."cli_id_idt" = f."cli_id_idt"
+UNION ALL
+SELECT n."ncr_id_idt", n."nrc_comprobante_cpb", 'NC', n."ncr_clave_numerica_cpe", n."ncr_fecha_hora_tmp", coalesce(n."cli_id_idt", f."cli_id_idt"), NULL, 0, NULL,
+       n."mon_id_idt", n."ncr_tipo_cambio_imp", n."ncr_numero_caja_cte", f."fac_id_idt", n."ncr_ceado_por_anulacion_boo",
+       CASE WHEN n."ncr_ceado_por_anulacion_boo" = 1 THEN 'Anulación de la factura' ELSE 'Devolución de mercadería' END
+  FROM "fac_nota_credito" n LEFT JOIN "fac_devolucion" v ON v."dev_id_idt" = n."dev_id_idt"
+  LEFT JOIN "fac_factura" f ON f."fac_id_idt" = coalesce(n."ncr_factura_genera_idt", v."fac_id_idt")
+ WHERE n."nrc_anulada_boo" = 0
+UNION ALL
+SELECT d."cnd_id_idt", d."cnd_comprobante_cpb", 'ND', NULL, d."cnd_fecha_hora_tmp", d."cli_id_idt", NULL, 0, NULL,
+       (SELECT l."lcl_moneda_principal_idt" FROM "con_localizacion" l LIMIT 1), 1, NULL, d."fac_id_idt", 0, d."cnd_descripcion_dsc"
+  FROM "cli_nota_debito" d WHERE d."cnd_anulada_boo" = 0;
+
+-- Lines of those documents, numbered as printed (notes number theirs in id order); prices before tax.
+CREATE OR REPLACE VIEW "fe_lineas" AS
+SELECT x.*, round(x."cantidad" * x."precio", 5) AS "monto_total", round(x."cantidad" * x."precio", 5) - x."descuento" AS "subtotal"
+  FROM (SELECT d."id", d."Comprobante", d."TipoComprobante", l."fad_id_idt" AS "linea", l."fad_numero_linea_cte"::bigint AS "numero", a."art_sku_cod" AS "codigo",
+               coalesce(l."fad_nombre_articulo_dsl", a."art_nombre_nbr") AS "detalle", l."fad_comentario_dsl" AS "comentario", l."fad_cantidad_ctd" AS "cantidad",
+               l."fad_precio_unitario_imp" AS "precio", l."fad_monto_descuento_imp" AS "descuento", l."fad_importe_impuesto_imp" AS "impuesto",
+               l."fad_porcentaje_impuesto_prc" AS "tarifa", l."fad_gravado_boo"::int AS "gravado", p."prd_servicio_boo" AS "servicio", u."ume_abreviatura_abr" AS "unidad"
+          FROM "fe_documentos" d JOIN "fac_factura_detalle" l ON l."fac_id_idt" = d."id" JOIN "inv_articulo" a ON a."art_id_idt" = l."art_id_idt"
+          LEFT JOIN "inv_producto" p ON p."prd_id_idt" = a."prd_id_idt" LEFT JOIN "inv_unidad_medida" u ON u."ume_id_idt" = a."ume_id_idt"
+         WHERE d."TipoComprobante" IN ('FE', 'TE')
+        UNION ALL
+        SELECT d."id", d."Comprobante", d."TipoComprobante", l."ncd_id_idt", row_number() OVER (PARTITION BY l."ncr_id_idt" ORDER BY l."ncd_id_idt"), a."art_sku_cod", a."art_nombre_nbr", NULL,
+               l."ncd_cantidad_ctd", round(l."ncd_importe_subtotal_imp" / nullif(l."ncd_cantidad_ctd", 0), 5), 0, l."ncd_importe_impuestos_imp",
+               round(l."ncd_importe_impuestos_imp" * 100 / nullif(l."ncd_importe_subtotal_imp", 0), 2), (l."ncd_importe_impuestos_imp" <> 0)::int, p."prd_servicio_boo", u."ume_abreviatura_abr"
+          FROM "fe_documentos" d JOIN "fac_nota_credito_detalle" l ON l."ncr_id_idt" = d."id" JOIN "inv_articulo" a ON a."art_id_idt" = l."art_id_idt"
+          LEFT JOIN "inv_producto" p ON p."prd_id_idt" = a."prd_id_idt" LEFT JOIN "inv_unidad_medida" u ON u."ume_id_idt" = a."ume_id_idt"
+         WHERE d."TipoComprobante" = 'NC'
+        UNION ALL
+        SELECT d."id", d."Comprobante", d."TipoComprobante", l."ndd_id_idt", row_number() OVER (PARTITION BY l."cnd_id_idt" ORDER BY l."ndd_id_idt"), NULL, l."ndd_descripcion_dsc", NULL,
+               l."ndd_cantidad_ctd", round(l."ndd_importe_imp" / nullif(l."ndd_cantidad_ctd", 0), 5), 0, round(l."ndd_importe_imp" * l."ndd_porcentaje_prc" / 100, 5),
+               l."ndd_porcentaje_prc", (l."ndd_porcentaje_prc" <> 0)::int, 1, NULL
+          FROM "fe_documentos" d JOIN "cli_nota_debito_detalle" l ON l."cnd_id_idt" = d."id"
+         WHERE d."TipoComprobante" = 'ND') x;
+
+-- Province, canton, district and neighbourhood codes (administrative levels 1-4) of each geographic zone and its parents.
+CREATE OR REPLACE VIEW "fe_ubicaciones" AS
+WITH RECURSIVE z("id", "ancestro") AS (
+  SELECT g."zge_id_idt", g."zge_id_idt" FROM "zon_zona_geografica" g
+  UNION ALL
+  SELECT z."id", g."zge_id_padre_idt" FROM z JOIN "zon_zona_geografica" g ON g."zge_id_idt" = z."ancestro" WHERE g."zge_id_padre_idt" IS NOT NULL)
+SELECT z."id", max(CASE WHEN a."zad_nivel_cte" = 1 THEN g."zge_codigo_cte"::text END) AS "provincia",
+       max(CASE WHEN a."zad_nivel_cte" = 2 THEN lpad(g."zge_codigo_cte"::text, 2, '0') END) AS "canton",
+       max(CASE WHEN a."zad_nivel_cte" = 3 THEN lpad(g."zge_codigo_cte"::text, 2, '0') END) AS "distrito",
+       max(CASE WHEN a."zad_nivel_cte" = 4 THEN lpad(g."zge_codigo_cte"::text, 2, '0') END) AS "barrio"
+  FROM z JOIN "zon_zona_geografica" g ON g."zge_id_idt" = z."ancestro" JOIN "zon_zona_administrativa" a ON a."zad_id_idt" = g."zad_id_idt"
+ GROUP BY z."id";
+
+-- Header: issuer (business, FE settings, the till's store), receiver (client's first identification, address, phone and e-mail),
+-- sale condition 01 cash / 02 credit, up to four payment means (TiposPago 1-4 as Hacienda's 01-04, others 99).
+CREATE OR REPLACE VIEW "view_fe_encabezados" AS
+SELECT d."Comprobante" AS "NumeroConsecutivo", d."clave" AS "ClaveNumerica", to_char(d."fecha", 'YYYY-MM-DD"T"HH24:MI:SS') || '-06:00' AS "FechaEmision",
+       n."neg_nombre_dsc" AS "EmisorNombre", ti."tdt_codigo_cod" AS "EmisorIdentificacionTipo", coalesce(fe."cfe_identificacion_nbr", n."neg_cedula_juridica") AS "EmisorIdentificacionNumero",
+       t."tda_nombre_comercial_nbr" AS "NombreComercial", ut."provincia" AS "EmisorUbicacionProvincia", ut."canton" AS "EmisorUbicacionCanton",
+       ut."distrito" AS "EmisorUbicacionDistrito", ut."barrio" AS "EmisorUbicacionBarrio", t."tda_direccion_dsl" AS "EmisorUbicacionOtrasSenas",
+       CASE WHEN tt."tel" IS NOT NULL THEN '506' END AS "EmisorTelefonoCodigo", tt."tel" AS "EmisorTelefonoNumTelefono", NULL::text AS "EmisorFaxCodigo",
+       NULL::text AS "EmisorFaxNumTelefono", coalesce(n."neg_email", tt."correo", fe."cfe_correo_remitente_dsc") AS "EmisorCorreoElectronico",
+       coalesce(d."a_nombre_de", c."cli_nombre_dsc") AS "ReceptorNombre", ci."tipo" AS "ReceptorIdentificacionTipo", ci."numero" AS "ReceptorIdentificacionNumero",
+       NULL::text AS "ReceptorIdentificacionExtranjero", NULL::text AS "ReceptorNombreComercial", uc."provincia" AS "ReceptorUbicacionProvincia",
+       uc."canton" AS "ReceptorUbicacionCanton", uc."distrito" AS "ReceptorUbicacionDistrito", uc."barrio" AS "ReceptorUbicacionBarrio",
+       cd."dcl_direccion_dsl" AS "ReceptorUbicacionOtrasSenas", CASE WHEN ct."tel" IS NOT NULL THEN '506' END AS "ReceptorTelefonoCodigoPais",
+       ct."tel" AS "ReceptorTelefonoNumTelefono", NULL::text AS "ReceptorFaxCodigoPais", NULL::text AS "ReceptorFaxNumTelefono", ct."correo" AS "ReceptorCorreoElectronico",
+       CASE WHEN d."credito" = 1 THEN '02' ELSE '01' END AS "CondicionVenta",
+       CASE WHEN d."credito" = 1 THEN (SELECT max(k."ccl_fecha_vencimiento_fch"::date - d."fecha"::date) FROM "cli_cliente_cuenta" k WHERE k."fac_id_idt" = d."id") END::int AS "PlazoCredito",
+       mp."medios"[1] AS "MedioPago1", mp."medios"[2] AS "MedioPago2", mp."medios"[3] AS "MedioPago3", mp."medios"[4] AS "MedioPago4", d."orden_compra" AS "OrdenCompra",
+       d."TipoComprobante", coalesce(substr(d."clave", 22, 3), n."neg_codigo_casa_matriz_cod") AS "CodigoCasaMatriz", substr(d."clave", 25, 5) AS "Terminal",
+       coalesce(nullif(substr(d."clave", 42, 1), '')::int, 1) AS "Situacion", (SELECT s."NUMERO_CLIENTE" FROM "SISTEMA" s ORDER BY s."ID" LIMIT 1) AS "NumeroCliente",
+       fe."cfe_actividad_economica" AS "ActividadEconomica"
+  FROM "fe_documentos" d
+  LEFT JOIN "cli_cliente" c ON c."cli_id_idt" = d."cli_id_idt"
+  LEFT JOIN LATERAL (SELECT * FROM "seg_negocio" LIMIT 1) n ON true
+  LEFT JOIN LATERAL (SELECT * FROM "con_configuracion_FE" LIMIT 1) fe ON true
+  LEFT JOIN "cli_tipo_identificacion" ti ON ti."tdt_id_idt" = fe."tdt_id_idt"
+  LEFT JOIN LATERAL (SELECT s.* FROM "seg_tienda" s
+                      ORDER BY s."tda_id_idt" = (SELECT r."tda_id_idt" FROM "par_caja_registradora" r WHERE r."caj_codigo_caja_cod" = d."caja"::text LIMIT 1) DESC NULLS LAST
+                      LIMIT 1) t ON true
+  LEFT JOIN "fe_ubicaciones" ut ON ut."id" = t."zge_id_idt"
+  LEFT JOIN LATERAL (SELECT min(CASE WHEN coalesce(p."tmc_correo_boo", 0) = 0 THEN x."tdc_comunicacin_dsl" END) AS "tel",
+                            min(CASE WHEN p."tmc_correo_boo" = 1 THEN x."tdc_comunicacin_dsl" END) AS "correo"
+                       FROM "seg_tienda_comunicacion" x JOIN "par_tipo_comunicacion" p ON p."tcm_id_idt" = x."tcm_id_idt" WHERE x."tda_id_idt" = t."tda_id_idt") tt ON true
+  LEFT JOIN LATERAL (SELECT y."tdt_codigo_cod" AS "tipo", x."cid_identificacion_cod" AS "numero" FROM "cli_cliente_identificacion" x
+                       JOIN "cli_tipo_identificacion" y ON y."tdt_id_idt" = x."tdt_id_tipo_identificacion_idt" WHERE x."cli_id_cliente_idt" = d."cli_id_idt" LIMIT 1) ci ON true
+  LEFT JOIN LATERAL (SELECT x.* FROM "cli_cliente_direccion" x WHERE x."cli_id_cliente_idt" = d."cli_id_idt" LIMIT 1) cd ON true
+  LEFT JOIN "fe_ubicaciones" uc ON uc."id" = cd."zge_id_zona_geografica_idt"
+  LEFT JOIN LATERAL (SELECT min(CASE WHEN coalesce(p."tmc_correo_boo", 0) = 0 THEN x."cmc_comunicacion_dsl" END) AS "tel",
+                            min(CASE WHEN p."tmc_correo_boo" = 1 THEN x."cmc_comunicacion_dsl" END) AS "correo"
+                       FROM "cli_cliente_comunicacion" x JOIN "par_tipo_comunicacion" p ON p."tcm_id_idt" = x."tmc_id_idt" WHERE x."cli_id_cliente_idt" = d."cli_id_idt") ct ON true
+  LEFT JOIN LATERAL (SELECT array_agg(m ORDER BY m) AS "medios"
+                       FROM (SELECT DISTINCT CASE WHEN p."tpg_codigo_cod" IN ('1', '2', '3', '4') THEN lpad(p."tpg_codigo_cod", 2, '0') ELSE '99' END AS m
+                               FROM "fac_forma_pago" x JOIN "fac_tipo_pago" p ON p."tpg_id_idt" = x."tpg_id_idt" WHERE x."fpg_comprobante_idt" = d."id") q) mp ON true;
+
+-- Lines (code type 01: the seller's code; unit Sp for services, else the article's unit or Unid).
+CREATE OR REPLACE VIEW "view_fe_detalles" AS
+SELECT l."numero" AS "NumeroLinea", '01'::text AS "CodigoTipo", coalesce(l."codigo", '') AS "CodigoCodigo", l."cantidad" AS "Cantidad",
+       CASE WHEN l."servicio" = 1 THEN 'Sp' ELSE coalesce(l."unidad", 'Unid') END AS "UnidadMedida", l."detalle" AS "Detalle", l."gravado" AS "Gravado",
+       l."comentario" AS "Comentario", l."precio" AS "PrecioUnitario", l."monto_total" AS "MontoTotal", l."descuento" AS "MontoDescuento",
+       CASE WHEN l."descuento" <> 0 THEN 'Descuento comercial' END AS "NaturalezaDescuento", l."subtotal" AS "SubTotal", l."subtotal" + l."impuesto" AS "MontoTotalLinea",
+       l."Comprobante", l."TipoComprobante"
+  FROM "fe_lineas" l;
+
+-- Taxes of each line: its tax detail rows, or, for a taxed line without them, one row with the localisation's tax.
+CREATE OR REPLACE VIEW "view_fe_detalle_impuestos" AS
+SELECT p."imp_codigo_cod" AS "Codigo", t."did_porcentaje_impuesto_prc" AS "Tarifa", t."did_importe_impuesto_imp" AS "Monto", NULL::text AS "ExoneracionTipoDocumento",
+       NULL::text AS "ExoneracionNumeroDocumento", NULL::text AS "ExoneracionNombreInstitucion", NULL::text AS "ExoneracionFechaEmision",
+       t."did_importe_excento_imp" AS "ExoneracionMontoImpuesto", t."did_porcentaje_excento_prc" AS "ExoneracionPorcentajeCompra", l."Comprobante", l."TipoComprobante",
+       l."numero" AS "NumeroLinea"
+  FROM "fe_lineas" l JOIN "fac_detalle_impuesto_detalle" t ON t."did_linea_detalle_idt" = l."linea" LEFT JOIN "par_impuesto" p ON p."imp_id_idt" = t."imp_id_idt"
+UNION ALL
+SELECT (SELECT p."imp_codigo_cod" FROM "con_localizacion" c JOIN "par_impuesto" p ON p."imp_id_idt" = c."imp_id_idt" LIMIT 1), l."tarifa", l."impuesto", NULL, NULL, NULL, NULL,
+       0, NULL, l."Comprobante", l."TipoComprobante", l."numero"
+  FROM "fe_lineas" l
+ WHERE l."impuesto" <> 0 AND NOT EXISTS (SELECT 1 FROM "fac_detalle_impuesto_detalle" t WHERE t."did_linea_detalle_idt" = l."linea");
+
+-- Serial numbers sold on each line.
+CREATE OR REPLACE VIEW "view_fe_detalle_series" AS
+SELECT l."numero"::smallint AS "NumeroLinea", a."ser_numero_serie_nbr" AS "Serie", l."Comprobante", l."TipoComprobante"
+  FROM "fe_lineas" l
+  JOIN (SELECT "fad_id_idt" AS "linea", "ser_id_idt" FROM "fac_detalle_series"
+        UNION SELECT "fad_id_idt", "ser_id_idt" FROM "fac_factura_detalle" WHERE "ser_id_idt" IS NOT NULL
+        UNION SELECT "dsc_linea_detalle_idt", "ser_id_idt" FROM "fac_detalle_serie_comprobante") s ON s."linea" = l."linea"
+  JOIN "inv_serie_articulo" a ON a."ser_id_idt" = s."ser_id_idt";
+
+-- The invoice a credit or debit note refers to: its type (01 FE, 04 TE), number and date; code 01 annuls it, 03 corrects the amount.
+CREATE OR REPLACE VIEW "view_fe_informacion_referencia" AS
+SELECT CASE r."TipoComprobante" WHEN 'FE' THEN '01' ELSE '04' END AS "TipoDoc", r."Comprobante" AS "Numero",
+       to_char(r."fecha", 'YYYY-MM-DD"T"HH24:MI:SS') || '-06:00' AS "FechaEmision", CASE WHEN d."anulacion" = 1 THEN '01' ELSE '03' END AS "Codigo",
+       d."razon" AS "Razon", d."Comprobante", d."TipoComprobante"
+  FROM "fe_documentos" d JOIN "fe_documentos" r ON r."id" = d."factura_referida" AND r."TipoComprobante" IN ('FE', 'TE');
+
+-- Totals of each document from its lines: goods and services, taxed and exempt, before discount; net sale, tax and total.
+CREATE OR REPLACE VIEW "view_fe_resumen_factura" AS
+SELECT m."mon_abreviatura_abr" AS "CodigoMoneda", d."tipo_cambio" AS "TipoCambio",
+       coalesce(sum(l."monto_total") FILTER (WHERE l."servicio" = 1 AND l."gravado" = 1), 0) AS "TotalServGravados",
+       coalesce(sum(l."monto_total") FILTER (WHERE l."servicio" = 1 AND l."gravado" = 0), 0) AS "TotalServExentos",
+       coalesce(sum(l."monto_total") FILTER (WHERE coalesce(l."servicio", 0) = 0 AND l."gravado" = 1), 0) AS "TotalMercanciasGravadas",
+       coalesce(sum(l."monto_total") FILTER (WHERE coalesce(l."servicio", 0) = 0 AND l."gravado" = 0), 0) AS "TotalMercanciasExentas",
+       coalesce(sum(l."monto_total") FILTER (WHERE l."gravado" = 1), 0) AS "TotalGravado", coalesce(sum(l."monto_total") FILTER (WHERE l."gravado" = 0), 0) AS "TotalExento",
+       coalesce(sum(l."monto_total"), 0) AS "TotalVenta", coalesce(sum(l."descuento"), 0) AS "TotalDescuentos", coalesce(sum(l."subtotal"), 0) AS "TotalVentaNeta",
+       coalesce(sum(l."impuesto"), 0) AS "TotalImpuesto", coalesce(sum(l."subtotal" + l."impuesto"), 0) AS "TotalComprobante", d."Comprobante", d."TipoComprobante"
+  FROM "fe_documentos" d LEFT JOIN "fe_lineas" l ON l."id" = d."id" LEFT JOIN "par_moneda" m ON m."mon_id_idt" = d."mon_id_idt"
+ GROUP BY d."id", d."Comprobante", d."TipoComprobante", d."tipo_cambio", m."mon_abreviatura_abr";
+
+-- Stock per article and warehouse with the movements since the warehouse's last inventory closing (all when none), by
+-- TiposMovimiento code: sales 3/11/15, purchases 4, sale returns 7/13, purchase returns 8, entries 1/10, exits 2/9; the
+-- reservations are the current ones; stock_inicial is the closing's stock, else the initial stock.
+CREATE OR REPLACE VIEW "View_ResumenMovimientoInventario" AS
+SELECT a."art_sku_cod" AS "sku_articulo", a."art_nombre_nbr" AS "nombre_articulo", p."prd_codigo_barras_cod" AS "codigo_producto", p."prd_nombre_dsc" AS "nombre_producto",
+       s."sab_cantidad_stock_ctd" AS "stock", coalesce(m."venta", 0) AS "venta", coalesce(m."compra", 0) AS "compra", coalesce(m."devolucion_venta", 0) AS "devolucion_venta",
+       coalesce(m."devolucion_compra", 0) AS "devolucion_compra", coalesce(s."sab_cantidad_apartado_ctd", 0) AS "reserva_apartado",
+       coalesce(s."sab_cantidad_prefactura_ctd", 0) AS "reserva_prefactura", coalesce(m."entradas", 0) AS "entradas", coalesce(m."salidas", 0) AS "salidas",
+       s."bod_id_idt" AS "bodega_articulo", ci."cin_fecha_fch" AS "fecha_ultimo_cierre", f."fam_codigo_cod" AS "codigo_familia", f."fam_nombre_nbr" AS "nombre_familia",
+       coalesce(cd."cid_cantidad_stock_ctd", s."sab_cantidad_inicial_ctd", 0) AS "stock_inicial", a."art_actualiza_existencia_boo" AS "actualiza_existencia",
+       b."bod_descripcion_dsc" AS "NombreBodega"
+  FROM "inv_stock_articulo_bodega" s
+  JOIN "inv_articulo" a ON a."art_id_idt" = s."art_id_idt"
+  JOIN "inv_bodega" b ON b."bod_id_idt" = s."bod_id_idt"
+  LEFT JOIN "inv_producto" p ON p."prd_id_idt" = a."prd_id_idt"
+  LEFT JOIN "inv_familia" f ON f."fam_id_idt" = p."fam_id_familia_idt"
+  LEFT JOIN LATERAL (SELECT c.* FROM "inv_cierre_inventario" c WHERE c."bod_id_idt" = s."bod_id_idt" ORDER BY c."cin_fecha_fch" DESC LIMIT 1) ci ON true
+  LEFT JOIN "inv_cierre_inventario_detalle" cd ON cd."cin_id_idt" = ci."cin_id_idt" AND cd."art_id_idt" = s."art_id_idt"
+  LEFT JOIN LATERAL (
+    SELECT sum(d."mad_cantidad_ctd") FILTER (WHERE t."tma_codigo_cte" IN (3, 11, 15)) AS "venta",
+           sum(d."mad_cantidad_ctd") FILTER (WHERE t."tma_codigo_cte" = 4) AS "compra",
+           sum(d."mad_cantidad_ctd") FILTER (WHERE t."tma_codigo_cte" IN (7, 13)) AS "devolucion_venta",
+           sum(d."mad_cantidad_ctd") FILTER (WHERE t."tma_codigo_cte" = 8) AS "devolucion_compra",
+           sum(d."mad_cantidad_ctd") FILTER (WHERE t."tma_codigo_cte" IN (1, 10) AND coalesce(x."mar_bodega_destino_idt", x."mar_bodega_origen_idt") = s."bod_id_idt") AS "entradas",
+           sum(d."mad_cantidad_ctd") FILTER (WHERE t."tma_codigo_cte" IN (2, 9) AND coalesce(x."mar_bodega_origen_idt", x."mar_bodega_destino_idt") = s."bod_id_idt") AS "salidas"
+      FROM "inv_movimiento_articulo" x
+      JOIN "inv_movimiento_articulo_detalle" d ON d."mar_id_idt" = x."mar_id_idt" AND d."art_id_idt" = s."art_id_idt"
+      JOIN "inv_tipo_moviento_articulo" t ON t."tma_id_idt" = x."tma_id_idt"
+     WHERE x."mar_anulado_boo" = 0 AND s."bod_id_idt" IN (x."mar_bodega_origen_idt", x."mar_bodega_destino_idt")
+       AND (ci."cin_fecha_fch" IS NULL OR x."mar_fecha_hora_tmp" > ci."cin_fecha_fch")) m ON true;
+
+-- Articles of each supplier with their stock per warehouse and location, and their price in each price book (with the
+-- article's taxes added when it is taxed).
+CREATE OR REPLACE VIEW "View_Reporte_General_Inventario" AS
+SELECT a."art_id_idt" AS "id_articulo", a."art_sku_cod" AS "sku_articulo", a."art_nombre_nbr" AS "nombre_articulo", r."pro_id_idt" AS "id_proveedor",
+       a."clr_id_idt" AS "id_color", a."tll_id_idt" AS "id_talla", a."art_fecha_ingreso_tmp" AS "fecha_ingreso", a."art_estado_boo" AS "estado_articulo",
+       a."art_codigo_2_cod" AS "codigo_2_articulo", a."art_codigo_3_cod" AS "codigo_3_articulo", a."art_codigo_4_cod" AS "codigo_4_articulo", a."prd_id_idt" AS "id_producto",
+       a."art_gravado_boo" AS "articulo_gravado", a."ume_id_idt" AS "id_unidad_medida", b."bod_descripcion_dsc" AS "nombre_bodega", b."bod_codigo_cod" AS "codigo_bodega",
+       u."ubi_descripcion_dsc" AS "nombre_ubicacion", c."clr_nombre_nbr" AS "color", t."tll_nombre_nbr" AS "talla", p."prd_nombre_dsc" AS "nombre_producto",
+       p."prd_codigo_barras_cod" AS "codigo_barras_producto", f."fam_nombre_nbr" AS "nombre_familia", f."fam_id_idt" AS "codigo_familia", l."lpv_nombre_nbr" AS "nombre_libro_precio",
+       s."sab_cantidad_stock_ctd" AS "stock_articulo", s."sab_cantidad_prefactura_ctd" AS "stock_prefacturas_articulo", s."sab_cantidad_apartado_ctd" AS "stock_apartados_articulo",
+       a."art_promocion_boo" AS "articulo_en_promocion", coalesce(p."prd_estado_boo", a."art_estado_boo") AS "activo", v."prv_precio_final_imp" AS "precio_sin_iv",
+       round(v."prv_precio_final_imp" * (1 + CASE WHEN a."art_gravado_boo" = 1 THEN coalesce((SELECT sum(i."ima_porcentaje_por") FROM "inv_impuesto_articulo" i WHERE i."art_id_idt" = a."art_id_idt"), 0) ELSE 0 END / 100), 4) AS "precio_con_iv",
+       v."lpv_id_idt" AS "idLibroPrecio"
+  FROM "inv_articulo" a
+  JOIN "inv_proveedor_articulo" r ON r."art_id_idt" = a."art_id_idt"
+  LEFT JOIN "inv_stock_articulo_bodega" s ON s."art_id_idt" = a."art_id_idt"
+  LEFT JOIN "inv_bodega" b ON b."bod_id_idt" = s."bod_id_idt"
+  LEFT JOIN "inv_ubicacion" u ON u."ubi_id_idt" = s."ubi_id_idt"
+  LEFT JOIN "inv_color" c ON c."clr_id_idt" = a."clr_id_idt"
+  LEFT JOIN "inv_talla" t ON t."tll_id_idt" = a."tll_id_idt"
+  LEFT JOIN "inv_producto" p ON p."prd_id_idt" = a."prd_id_idt"
+  LEFT JOIN "inv_familia" f ON f."fam_id_idt" = p."fam_id_familia_idt"
+  LEFT JOIN "inv_precio_venta" v ON v."art_id_idt" = a."art_id_idt"
+  LEFT JOIN "inv_libro_precio_venta" l ON l."lpv_id_idt" = v."lpv_id_idt";

@@ -101,20 +101,21 @@ public abstract class AppConfig : IDisposable
         /// </summary>
         private static void ResetConfigMechanism()
         {
+            // Mono's ConfigurationManager has none of these fields (nor honours APP_CONFIG_FILE):
+            // there the swap does nothing and the service keeps its own .exe.config.
             typeof(ConfigurationManager)
                 .GetField("s_initState", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, 0);
+                ?.SetValue(null, 0);
 
             typeof(ConfigurationManager)
                 .GetField("s_configSystem", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, null);
+                ?.SetValue(null, null);
 
-            // First throws if the type cannot be found, so this depends on the framework's
-            // internal type name.
+            // This depends on the framework's internal type name (absent on Mono).
             typeof(ConfigurationManager).Assembly.GetTypes()
                 .Where(x => x.FullName == "System.Configuration.ClientConfigPaths")
-                .First()
-                .GetField("s_current", BindingFlags.NonPublic | BindingFlags.Static)
+                .FirstOrDefault()
+                ?.GetField("s_current", BindingFlags.NonPublic | BindingFlags.Static)
                 .SetValue(null, null);
         }
     }

@@ -16,7 +16,9 @@ namespace PuntoVentas.Centralizacion.WS
         /// <summary>
         /// Matching is by exact property name and case.
         /// </summary>
-        string[] listas = new string[] { "familias","unidades","colores","tallas","productos","articulos","compuestos","impuestos","libros","precios","bodegas","stocks","cajas","CambiosVersion","Encabezados","Historicos","Facturas","Detalles","Impuestos","FormaPagos","Apartados","DetalleApartados","Abonos","Zonas","Clientes","ClientesComunicacion","ClientesCredito","ClientesDireccion","ClientesIdentificacion" };
+        string[] listas = new string[] { "familias","unidades","colores","tallas","productos","articulos","compuestos","impuestos","libros","precios","bodegas","stocks","cajas","CambiosVersion","Encabezados","Historicos","Facturas","Detalles","Impuestos","FormaPagos","Apartados","DetalleApartados","Abonos","Zonas","Clientes","ClientesComunicacion","ClientesCredito","ClientesDireccion","ClientesIdentificacion",
+            // The list names the senders of WebApiManager wrap their rows in.
+            "Familias","UnidadesMedida","Tallas","Colores","Productos","Articulos","Compuestos","ImpuestosArticulos","LibrosPrecios","PreciosVenta","Bodegas","Stocks","CajasDiaria","CajasDiariaHistoricoEncabezado","CajasDiariaHistorico","DetalleFactura","FormaPago","ClienteComunicaciones","ClienteCreditos","ClienteDirecciones","ClienteIndentificaciones" };
         protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
         {
             JsonProperty property = base.CreateProperty(member, memberSerialization);

@@ -7,6 +7,10 @@
 // second store, "Tienda 2" (or "Tienda 1"), is the other end of the transfers. Any token passes;
 // a bearer token that is a store number ("2") makes the request come from that store, so the
 // receiving side of a transfer can be played too.
+// It also stands in for the data sync of the centralisation service (007): a store signs in
+// (api/auth/store/token, the token is its store number), uploads its rows (api/DataReceiver/...)
+// and downloads, from the data version it last saw, the rows the other stores uploaded
+// (api/DataProvider/...). Rows are kept by their key, the first property of each row.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,8 +34,20 @@ namespace CentralServer
         public List<JObject> Detalle = new List<JObject>();
     }
 
+    class Fila { public string Entidad; public Guid Id; public JObject Datos; public long Version; public Tienda Origen; public bool Borrada; }
+
     static class Program
     {
+        // Rows the stores uploaded, by entity and key; each change takes the next data version.
+        static readonly Dictionary<Tuple<string, Guid>, Fila> filas = new Dictionary<Tuple<string, Guid>, Fila>();
+        static long versionDatos;
+        const int TAMANO_PAGINA = 100;
+        // Upload names that differ from the download name of the same entity.
+        static readonly Dictionary<string, string> alias = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["Familas"] = "Familias", ["ClientesComunicacion"] = "ClienteComunicacion", ["ClientesCredito"] = "ClienteCredito",
+            ["ClientesDireccion"] = "ClienteDireccion", ["ClientesIdentificacion"] = "ClienteIdentificacion", ["CajaDiariaDelete"] = "CajaDiaria"
+        };
         static readonly List<Tienda> tiendas = new List<Tienda>();
         static readonly List<Movimiento> movimientos = new List<Movimiento>();
         // Stock each store has gained (+) or given (-) through transfers, per article.
@@ -81,7 +97,7 @@ namespace CentralServer
             string token = (req.Headers["Authorization"] ?? "").Replace("Bearer", "").Trim();
             Tienda actual = tiendas.FirstOrDefault(t => t.code == token) ?? porDefecto;
             JObject dato = null;
-            if (req.HttpMethod == "POST")
+            if (req.HasEntityBody)
                 using (var lector = new StreamReader(req.InputStream, Encoding.UTF8))
                     dato = JObject.Parse(lector.ReadToEnd());
 
@@ -152,6 +168,64 @@ namespace CentralServer
                     StoreCode = t.storeNumber,
                     Stock = stock.TryGetValue(Tuple.Create(t.storeId, articulo), out decimal c) ? c : 0
                 }).ToList();
+            }
+
+            if (ruta.Equals("api/auth/store/token", StringComparison.OrdinalIgnoreCase))
+            {
+                Tienda tienda = tiendas.FirstOrDefault(t => t.storeNumber == (int)dato["StoreId"]);
+                return tienda == null
+                    ? new { resultCode = 1, message = "La tienda no existe", type = "", token = (string)null }
+                    : new { resultCode = 0, message = "", type = "Bearer", token = tienda.code };
+            }
+
+            if (ruta.Equals("api/Retailer/GetConfiguraion", StringComparison.OrdinalIgnoreCase))
+                return new { RetailerId = actual.retailerId, SyncClientes = true };
+
+            if (ruta.Equals("api/DataProvider/Version", StringComparison.OrdinalIgnoreCase))
+                return new { Version = versionDatos };
+
+            if (ruta.StartsWith("api/DataProvider/", StringComparison.OrdinalIgnoreCase))
+            {
+                // api/DataProvider/{entity}/{version}/{page}: rows of the other stores changed after version.
+                string[] partes = ruta.Split('/');
+                long desde = long.Parse(partes[3]);
+                int pagina = int.Parse(partes[4]);
+                var cambios = filas.Values.Where(f => f.Entidad.Equals(partes[2], StringComparison.OrdinalIgnoreCase) && f.Version > desde && f.Origen != actual && !f.Borrada)
+                    .OrderBy(f => f.Version).ToList();
+                return new
+                {
+                    Pages = (cambios.Count + TAMANO_PAGINA - 1) / TAMANO_PAGINA,
+                    Page = pagina,
+                    DataList = cambios.Skip((pagina - 1) * TAMANO_PAGINA).Take(TAMANO_PAGINA).Select(f => f.Datos).ToList()
+                };
+            }
+
+            if (ruta.StartsWith("api/DataReceiver/", StringComparison.OrdinalIgnoreCase))
+            {
+                // Body {ListName: [rows]}; deletions (DELETE) carry {id} rows of the change history.
+                string entidad = ruta.Substring("api/DataReceiver/".Length);
+                entidad = alias.TryGetValue(entidad, out string nombre) ? nombre : entidad;
+                bool borrar = req.HttpMethod == "DELETE";
+                var resultado = new List<object>();
+                foreach (JObject fila in dato.Properties().SelectMany(p => p.Value.Children<JObject>()))
+                {
+                    JProperty clave = borrar ? fila.Property("id", StringComparison.OrdinalIgnoreCase) : fila.Properties().FirstOrDefault();
+                    if (clave == null || !Guid.TryParse((string)clave.Value, out Guid id))
+                    {
+                        resultado.Add(new { IsOk = false, Id = Guid.Empty, Message = "Fila sin llave" });
+                        continue;
+                    }
+                    var llave = Tuple.Create(entidad, id);
+                    if (!filas.TryGetValue(llave, out Fila guardada))
+                        filas[llave] = guardada = new Fila { Entidad = entidad, Id = id };
+                    if (!borrar)
+                        guardada.Datos = fila;
+                    guardada.Borrada = borrar;
+                    guardada.Origen = actual;
+                    guardada.Version = ++versionDatos;
+                    resultado.Add(new { IsOk = true, Id = id, Message = "" });
+                }
+                return resultado;
             }
             return null;
         }

@@ -1612,7 +1612,7 @@ namespace PuntoVentas.Common.Util
         _genCaptionClmsCombos = "Clms combos",
         _genCargarPlanilla = "Cargar planilla",
         _genDescripcionError = "Error: descripción",
-        _genFiltroImagenes = "Filtro imagenes",
+        _genFiltroImagenes = "Imagenes|*.jpg;*.png;*.jpeg;*.bmp",
         _genGenerarPlanilla = "Generar planilla",
         _genImpExcelSobreEscribir = "Impuesto excel sobre escribir",
         _genIntroduccionError = "Error: introducción.",

@@ -342,5 +342,10 @@ namespace PuntoVentas.FE.AdministradorFb.Db
             get => _numeroCliente;
             set => _numeroCliente = value;
         }
+
+        /// <summary>
+        /// Economic activity code of the issuer, copied by 035 into dcp_actividad_economica_vrh.
+        /// </summary>
+        public string ACTIVIDADECONOMICA { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using PuntoVentas.FE.AdministradorDb.Db;
+
 namespace PuntoVentas.FE.Servicio.Classes
 {
     public class ApiVersionSingleton

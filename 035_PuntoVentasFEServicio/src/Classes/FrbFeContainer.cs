@@ -6,6 +6,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.Servicio.Functions;
 using PuntoVentas.FE.Servicio.Interface;
 using PuntoVentas.FE.Servicio.Properties;

@@ -4,8 +4,6 @@ using System.Linq;
 using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.AdministradorFb.Db;
 using PuntoVentas.FE.Servicio.Properties;
-using PuntoVentas.FE.AdministradorFb.DataSpMain;
-using PuntoVentas.Encriptador.Extensores;
 
 namespace PuntoVentas.FE.Servicio.Functions
 {    

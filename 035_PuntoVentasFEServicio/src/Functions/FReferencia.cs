@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using PuntoVentas.FE.AdministradorDb.Db;
+using Ayudas = PuntoVentas.FE.Servicio.Functions;
 
 namespace PuntoVentas.FE.Servicio.Functions
 {

@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+
+namespace Posh.Mx.Controls.JScriptObjects.Event
+{
+    /// <summary>
+    /// Tells scripts that a reader was connected; it has no data of its own.
+    /// </summary>
+    [ComVisible(true)]
+    public class JSControlDeviceArrivedEventArgs
+    {
+    }
+}

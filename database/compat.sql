@@ -106,3 +106,60 @@ select a.pid::int as spid,
        coalesce(host(a.client_addr), '') as net_address
 from pg_stat_activity a
 where a.backend_type = 'client backend';
+
+-- Change tracking (CHANGETABLE(CHANGES t, v), CHANGE_TRACKING_CURRENT_VERSION()) for the tables
+-- 007 syncs: a trigger keeps one row per key in dbo.ct_cambios with the key's last operation and
+-- version and the version of its last insert; dbo.changetable_<t>(v) returns the keys changed
+-- after v as CHANGETABLE does (I: inserted after v, U: updated, D: deleted). The tables come
+-- after this file in create.sh, so the DO block at the end acts on those that exist: run this
+-- file again after schema.sql.
+create sequence if not exists dbo.ct_version;
+create table if not exists dbo.ct_cambios (
+  tabla text not null, clave text not null, operacion char(1) not null,
+  version bigint not null, version_creacion bigint, primary key (tabla, clave));
+create index if not exists ct_cambios_version on dbo.ct_cambios (tabla, version);
+
+create or replace function dbo.change_tracking_current_version() returns bigint language sql stable as
+  'select coalesce(max(version), 0) from dbo.ct_cambios';
+
+create or replace function dbo.ct_registrar() returns trigger language plpgsql as $f$
+declare v bigint := nextval('dbo.ct_version'); o text; n text;
+begin
+  if tg_op <> 'INSERT' then o := to_jsonb(old) ->> tg_argv[0]; end if;
+  if tg_op <> 'DELETE' then n := to_jsonb(new) ->> tg_argv[0]; end if;
+  if o is distinct from n and o is not null then  -- a delete, or an update that moves the key
+    insert into dbo.ct_cambios values (tg_table_name, o, 'D', v, null)
+      on conflict (tabla, clave) do update set operacion = 'D', version = v;
+  end if;
+  if n is not null then
+    insert into dbo.ct_cambios values (tg_table_name, n, case when o = n then 'U' else 'I' end, v, case when o = n then null else v end)
+      on conflict (tabla, clave) do update set operacion = excluded.operacion, version = v,
+        version_creacion = coalesce(excluded.version_creacion, dbo.ct_cambios.version_creacion);
+  end if;
+  return null;
+end $f$;
+
+do $$
+declare t text; k text; kt text;
+begin
+  foreach t in array array['inv_familia', 'inv_unidad_medida', 'inv_familia_talla', 'inv_familia_color',
+    'inv_talla', 'inv_color', 'inv_producto', 'inv_articulo', 'inv_compuesto_detalle', 'inv_impuesto_articulo',
+    'inv_libro_precio_venta', 'con_lista_precios_defecto', 'inv_precio_venta', 'inv_bodega',
+    'inv_stock_articulo_bodega', 'caj_caja_diaria', 'caj_caja_diaria_historico_encabezado',
+    'caj_caja_diaria_historico', 'fac_factura', 'fac_factura_detalle', 'fac_detalle_impuesto_detalle',
+    'fac_forma_pago', 'fac_apartado', 'fac_apartado_detalle', 'fac_abono_apartado', 'zon_zona', 'cli_cliente',
+    'cli_cliente_comunicacion', 'cli_cliente_dato_financiero', 'cli_cliente_direccion', 'cli_cliente_identificacion']
+  loop
+    select a.attname, format_type(a.atttypid, a.atttypmod) into k, kt
+      from pg_index i join pg_attribute a on a.attrelid = i.indrelid and a.attnum = i.indkey[0]
+      where i.indisprimary and i.indrelid = to_regclass(format('dbo.%I', t));
+    continue when k is null;
+    execute format('create or replace trigger ct_cambios after insert or update or delete on dbo.%I
+      for each row execute function dbo.ct_registrar(%L)', t, k);
+    execute format($q$create or replace function dbo.%I(bigint) returns table (sys_change_version bigint,
+        sys_change_creation_version bigint, sys_change_operation char(1), %I %s) language sql stable as $b$
+      select version, version_creacion, case when operacion = 'D' then 'D' when version_creacion > $1 then 'I' else 'U' end, clave::%s
+      from dbo.ct_cambios where tabla = %L and version > $1 $b$
+    $q$, 'changetable_' || t, k, kt, kt, t);
+  end loop;
+end $$;

@@ -1,6 +1,7 @@
 #!/bin/sh
 # Makes the CYLERIX database on a running PostgreSQL when it is absent, and loads, in order:
-# compat.sql, schema.sql, views.sql, functions.sql, seed.sql (a fresh install).
+# compat.sql, schema.sql, compat.sql again (the change-tracking triggers need the tables), views.sql,
+# functions.sql, reports.sql, seed.sql (a fresh install).
 # Environment: PGHOST (127.0.0.1), PGPORT (5432), PGUSER (postgres), PV_DATABASE (CYLERIX),
 # PV_MACHINE (the till's machine name, as Environment.MachineName gives it: the host name),
 # PV_ADMIN_PASSWORD (admin: the password of user admin). The key and IV that encrypt the seed's
@@ -17,7 +18,7 @@ key=$(sed -n 's/.*string Clave = "\([^"]*\)".*/\1/p' "$ph")
 iv=$(sed -n 's/.*string VectorInicial = "\([^"]*\)".*/\1/p' "$ph")
 [ -n "$key" ] && [ -n "$iv" ] || { echo "no key/IV in $ph" >&2; exit 1; }
 psql -d postgres -v ON_ERROR_STOP=1 -qc "create database \"$db\""
-for f in compat schema views functions seed; do
+for f in compat schema compat views functions reports seed; do
   psql -d "$db" -v ON_ERROR_STOP=1 -q -1 -v machine="${PV_MACHINE:-$(hostname)}" \
     -v admin_password="${PV_ADMIN_PASSWORD:-admin}" -v pv_key="$key" -v pv_iv="$iv" -f "$here/$f.sql" \
     || { psql -d postgres -qc "drop database \"$db\""; exit 1; }

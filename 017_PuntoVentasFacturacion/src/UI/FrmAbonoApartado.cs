@@ -239,7 +239,7 @@ namespace PuntoVentas.Facturacion.UI
         {
             if (procesada && nuevaEntrada != null)
             {
-                var mavApa = datos.ConexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.ReservaApartado).FirstOrDefault();
+                var mavApa = datos.ConexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.VentaApartado).FirstOrDefault();
                 controlApartado.ReservarStock(mavApa);
                 try
                 {

@@ -241,7 +241,7 @@ namespace SqlServer.StandIn.Tds
                 catch (Exception e) { w.Error(911, "Database '" + db + "' does not exist. " + e.Message); w.Done(0x0002, 0, 0xFD); }
                 return;
             }
-            Execute(TSql.Adapt(sql), new List<NpgsqlParameter>(), w, false);
+            Execute(TSql.Adapt(sql, TSql.CatalogoDe(_conn, _tx)), new List<NpgsqlParameter>(), w, false);
         }
 
         void Rpc(byte[] m, TokenWriter w)
@@ -262,7 +262,7 @@ namespace SqlServer.StandIn.Tds
             {
                 var sql = ps.Count > 0 ? ps[0].value as string : "";
                 var np = ps.Skip(2).Select(p => ToParam(p.name, p.value)).ToList();
-                Execute(TSql.Adapt(sql), np, w, true);
+                Execute(TSql.Adapt(sql, TSql.CatalogoDe(_conn, _tx)), np, w, true);
             }
             else if (proc != null)
             {

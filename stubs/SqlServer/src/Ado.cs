@@ -205,7 +205,7 @@ namespace SqlServer.StandIn
             bool call = IsFunctionCall || CommandType == CommandType.StoredProcedure || (!IsPostgreSql && TSql.IsExec(text));
             if (CommandType == CommandType.StoredProcedure)
                 text = "select * from " + TSql.QuoteName(text) + "(" + string.Join(", ", _params.Items.Where(p => p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput).Select(p => "\"" + StandInParameterCollection.Bare(p.ParameterName) + "\" => @" + StandInParameterCollection.Bare(p.ParameterName))) + ")";
-            else if (!IsPostgreSql) text = TSql.Adapt(text);
+            else if (!IsPostgreSql) text = TSql.Adapt(text, TSql.CatalogoDe(_conn.Inner, (DbTransaction as StandInTransaction)?.Inner));
             var cmd = new NpgsqlCommand(text, _conn.Inner) { CommandTimeout = CommandTimeout };
             if (DbTransaction is StandInTransaction t) cmd.Transaction = t.Inner;
             foreach (var p in _params.Items)

@@ -1,9 +1,16 @@
 // Stand-in for SQL Server: the small T-SQL adaptation shared by the ADO.NET connection (raw SQL of
 // Database.SqlQuery/ExecuteSqlCommand) and the TDS listener, so that PostgreSQL runs the text.
 // [name] -> "name", N'..' -> '..', exec[ute] name args -> select * from name(args), @p kept,
-// COUNT(..) typed int as in T-SQL, date parts quoted, TOP n -> LIMIT n, CAST types mapped.
-// What it can't turn (DECLARE/IF batches, CHANGETABLE, PIVOT, cursors) reaches PostgreSQL as is.
+// COUNT(..) typed int as in T-SQL, date parts quoted, TOP n -> LIMIT n, CAST types mapped,
+// select Alias = expr -> expr as "Alias", CHANGETABLE(CHANGES t, v) -> dbo.changetable_t(v)
+// (database/compat.sql), "DECLARE @x type select @x = expr select @x" -> select expr.
+// Given the database's Catalogo, a bare name of a table/view (or of a column of those the batch
+// names) that exists there only in mixed case is quoted in that case (PostgreSQL folds bare names).
+// What it can't turn (other DECLARE/IF batches, PIVOT, cursors) reaches PostgreSQL as is.
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using Npgsql;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -14,6 +21,11 @@ namespace SqlServer.StandIn
         static readonly Regex ExecRx = new Regex(@"^\s*exec(ute)?\s+(?<name>(""[^""]+""|[A-Za-z_#][\w#]*)(\s*\.\s*(""[^""]+""|[A-Za-z_][\w]*)){0,2})(?<args>(\s.*)?)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex TopRx = new Regex(@"^(\s*select\s+(distinct\s+)?)top\s*\(?\s*(?<n>\d+|@\w+)\s*\)?\s+", RegexOptions.IgnoreCase);
         static readonly Regex DatePartRx = new Regex(@"\b(?<f>dateadd|datediff|datepart|datename)\s*\(\s*(?<p>[A-Za-z]+)\s*,", RegexOptions.IgnoreCase);
+        static readonly Regex DeclareRx = new Regex(@"^\s*declare\s+@(?<v>\w+)\s+\w+(\s*\([^)]*\))?\s*;?\s+(select|set)\s+@\k<v>\s*=\s*(?<e>.+?)\s*;?\s+select\s+@\k<v>\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex ChangeTableRx = new Regex(@"\bchangetable\s*\(\s*changes\s+((""dbo""|dbo)\s*\.\s*)?(?<t>""[^""]+""|\w+)\s*,\s*(?<v>[^(),]+?)\s*\)", RegexOptions.IgnoreCase);
+        static readonly Regex SelectRx = new Regex(@"\bselect\s+((distinct|all)\s+)?(top\s*\(?\s*(\d+|@\w+)\s*\)?\s+(percent\s+)?)?", RegexOptions.IgnoreCase);
+        static readonly Regex ListEndRx = new Regex(@"\G(from|into|where|group|order|union|having|except|intersect|for|option)\b", RegexOptions.IgnoreCase);
+        static readonly Regex AliasRx = new Regex(@"^(?<w>\s*)(?<a>[A-Za-z_]\w*|""[^""]+"")\s*=(?![=>])\s*(?<e>\S.*?)(?<t>\s*)$", RegexOptions.Singleline);
         static readonly Regex CastTypeRx = new Regex(@"\bas\s+(?<t>nvarchar|varchar|nchar|datetime2|datetime|smalldatetime|uniqueidentifier|bit|tinyint|money|smallmoney|float|ntext)\b(?<m>\s*\(\s*(max|\d+(\s*,\s*\d+)?)\s*\))?", RegexOptions.IgnoreCase);
 
         /// <summary>True when the batch is exec[ute] name args (a procedure call).</summary>
@@ -25,19 +37,133 @@ namespace SqlServer.StandIn
         }
 
         /// <summary>Turns one T-SQL batch into PostgreSQL's dialect as far as the rules above go.</summary>
-        public static string Adapt(string sql)
+        public static string Adapt(string sql) => Adapt(sql, null);
+
+        public static string Adapt(string sql, Catalogo catalogo)
         {
             if (string.IsNullOrEmpty(sql)) return sql;
             var s = Lex(sql);
             var m = ExecRx.Match(s);
             if (m.Success && !m.Groups["args"].Value.TrimStart().StartsWith("("))
                 s = "select * from " + QuoteName(m.Groups["name"].Value) + "(" + ExecArgs(m.Groups["args"].Value) + ")";
+            s = DeclareRx.Replace(s, x => "select " + x.Groups["e"].Value);
+            s = ChangeTableRx.Replace(s, x => x.Groups["t"].Value.StartsWith("\"")
+                ? "dbo.\"changetable_" + x.Groups["t"].Value.Substring(1) + "(" + x.Groups["v"].Value + ")"
+                : "dbo.changetable_" + x.Groups["t"].Value + "(" + x.Groups["v"].Value + ")");
+            if (s.IndexOf('=') >= 0) s = Aliases(s);
             s = DatePartRx.Replace(s, x => x.Groups["f"].Value + "('" + x.Groups["p"].Value.ToLowerInvariant() + "',");
             s = CastTypeRx.Replace(s, x => "as " + PgType(x.Groups["t"].Value, x.Groups["m"].Value));
             var t = TopRx.Match(s);
             if (t.Success && s.IndexOf(';') < 0)
                 s = s.Substring(0, t.Index) + t.Groups[1].Value + s.Substring(t.Index + t.Length) + " limit " + t.Groups["n"].Value;
+            if (catalogo != null) s = QuoteNames(s, catalogo);
             return TypeCounts(s);
+        }
+
+        /// <summary>The tables and views on the search path of one database, their columns, and
+        /// PostgreSQL's keywords (never quoted).</summary>
+        public sealed class Catalogo
+        {
+            internal readonly Dictionary<string, List<string>> Relaciones = new Dictionary<string, List<string>>();
+            internal readonly Dictionary<string, List<string>> Columnas = new Dictionary<string, List<string>>();
+            internal readonly HashSet<string> Claves = new HashSet<string>();
+        }
+
+        static readonly ConcurrentDictionary<string, Catalogo> Catalogos = new ConcurrentDictionary<string, Catalogo>();
+
+        /// <summary>The catalogue of the open connection's database, read once per database.</summary>
+        public static Catalogo CatalogoDe(NpgsqlConnection c, NpgsqlTransaction tx = null)
+        {
+            if (c == null || c.State != System.Data.ConnectionState.Open) return null;
+            var key = c.Host + ":" + c.Port + "/" + c.Database;
+            if (Catalogos.TryGetValue(key, out var cat)) return cat;
+            cat = new Catalogo();
+            try
+            {
+                using (var cmd = new NpgsqlCommand(@"select c.relname::text, a.attname::text from pg_class c
+                    join pg_attribute a on a.attrelid = c.oid and a.attnum > 0 and not a.attisdropped
+                    where c.relkind in ('r', 'v', 'm', 'f', 'p') and c.relnamespace::regnamespace::name = any(current_schemas(false))
+                    union all select null, word from pg_get_keywords()", c, tx))
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read())
+                    {
+                        string rel = r.IsDBNull(0) ? null : r.GetString(0), col = r.GetString(1);
+                        if (rel == null) { cat.Claves.Add(col); continue; }
+                        if (!cat.Columnas.TryGetValue(rel, out var cols))
+                        {
+                            cat.Columnas[rel] = cols = new List<string>();
+                            if (!cat.Relaciones.TryGetValue(rel.ToLowerInvariant(), out var rels)) cat.Relaciones[rel.ToLowerInvariant()] = rels = new List<string>();
+                            rels.Add(rel);
+                        }
+                        cols.Add(col);
+                    }
+            }
+            catch (NpgsqlException) { return null; }
+            return Catalogos.GetOrAdd(key, cat);
+        }
+
+        static readonly Regex TokenRx = new Regex(@"'(''|[^'])*'?|""(?<q>(""""|[^""])*)""?|--[^\n]*|/\*.*?(\*/|$)|(?<![\w@#$:])(?<w>[A-Za-z_][\w$#]*)(?<f>\s*\()?", RegexOptions.Singleline);
+
+        /// <summary>Quotes bare names that exist only in mixed case: a table/view, or a column of
+        /// the tables/views the batch names when just one of their columns has that name.</summary>
+        static string QuoteNames(string s, Catalogo cat)
+        {
+            var cols = new Dictionary<string, HashSet<string>>();
+            string Relacion(Match m)
+            {
+                if (m.Groups["q"].Success) return cat.Columnas.ContainsKey(m.Groups["q"].Value) ? m.Groups["q"].Value : null;
+                if (!m.Groups["w"].Success || !cat.Relaciones.TryGetValue(m.Groups["w"].Value.ToLowerInvariant(), out var rels)) return null;
+                var lower = m.Groups["w"].Value.ToLowerInvariant();
+                return rels.Contains(lower) ? lower : rels.Count == 1 ? rels[0] : null;
+            }
+            foreach (Match m in TokenRx.Matches(s))
+                if (Relacion(m) is string rel)
+                    foreach (var c in cat.Columnas[rel])
+                    {
+                        if (!cols.TryGetValue(c.ToLowerInvariant(), out var set)) cols[c.ToLowerInvariant()] = set = new HashSet<string>();
+                        set.Add(c);
+                    }
+            return TokenRx.Replace(s, m =>
+            {
+                if (!m.Groups["w"].Success || cat.Claves.Contains(m.Groups["w"].Value.ToLowerInvariant())) return m.Value;
+                string w = m.Groups["w"].Value, lower = w.ToLowerInvariant(), name = null;
+                if (cat.Relaciones.ContainsKey(lower)) name = Relacion(m);
+                else if (!m.Groups["f"].Success && cols.TryGetValue(lower, out var set) && !set.Contains(lower))
+                    name = set.Count == 1 ? new List<string>(set)[0] : set.Contains(w) ? w : null;
+                return name == null || name == lower ? m.Value : "\"" + name + "\"" + m.Groups["f"].Value;
+            });
+        }
+
+        /// <summary>Select-list items "Alias = expr" (T-SQL's alias form) -> expr as "Alias".</summary>
+        static string Aliases(string s)
+        {
+            var b = new StringBuilder(s.Length + 16);
+            int at = 0;
+            foreach (Match m in SelectRx.Matches(s))
+            {
+                if (m.Index < at || InQuote(s, m.Index)) continue;
+                int i = m.Index + m.Length, start = i, depth = 0;
+                b.Append(s, at, i - at);
+                var items = new System.Collections.Generic.List<string>();
+                for (; i < s.Length; i++)
+                {
+                    char c = s[i];
+                    if (c == '\'' || c == '"') { int j = i + 1; while (j < s.Length && s[j] != c) j++; i = j; }
+                    else if (c == '(') depth++;
+                    else if (c == ')') { if (depth-- == 0) break; }
+                    else if (depth == 0 && c == ',') { items.Add(s.Substring(start, i - start)); start = i + 1; }
+                    else if (depth == 0 && (c == ';' || (!IsWord(s[i - 1]) && ListEndRx.IsMatch(s, i)))) break;
+                }
+                items.Add(s.Substring(start, i - start));
+                for (int k = 0; k < items.Count; k++)
+                {
+                    var a = AliasRx.Match(items[k]);
+                    if (a.Success) items[k] = a.Groups["w"].Value + a.Groups["e"].Value + " as " + QuoteName(a.Groups["a"].Value) + a.Groups["t"].Value;
+                }
+                b.Append(string.Join(",", items));
+                at = i;
+            }
+            return b.Append(s, at, s.Length - at).ToString();
         }
 
         static string PgType(string t, string mod)

@@ -1779,7 +1779,7 @@ CREATE TABLE "inv_marca" (
   PRIMARY KEY ("mrc_id_idt")
 );
 CREATE TABLE "inv_movimiento_articulo" (
-  "mar_id_idt" uuid NOT NULL,
+  "mar_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tma_id_idt" uuid NOT NULL,
   "mar_bodega_origen_idt" uuid,
   "mar_bodega_destino_idt" uuid,

@@ -21,10 +21,15 @@ INSERT INTO "par_moneda" ("mon_id_idt", "mon_nombre_nbr", "mon_abreviatura_abr",
 INSERT INTO "par_moneda" ("mon_id_idt", "mon_nombre_nbr", "mon_abreviatura_abr", "mon_simbolo_chr", "mon_estado_boo", "mon_codigo_iso_cte") VALUES ('00000000-0000-4000-8000-000000000009', 'Dólar', 'USD', '$', 1, 840);
 INSERT INTO "par_impuesto" ("imp_id_idt", "imp_nombre_dsc", "imp_porcentaje_por", "imp_codigo_cod", "imp_abreviatura_abr", "pas_id_idt") VALUES ('00000000-0000-4000-8000-000000000010', 'Impuesto al Valor Agregado', 13, '01', 'IVA', '06194863-267a-4b9f-907f-c3ca9b836d62');
 INSERT INTO "par_identificacion_tributaria" ("itr_id_idt", "itr_codigo_cod", "itr_nombre_nbr", "itr_estado_boo") VALUES ('00000000-0000-4000-8000-000000000011', '01', 'Cédula jurídica', 1);
-INSERT INTO "cli_tipo_identificacion" ("tdt_id_idt", "tdt_descripcion_nbr", "tdt_codigo_cod", "tdt_estado_boo") VALUES ('00000000-0000-4000-8000-000000000012', 'Cédula física', '01', 1);
+-- Identification types: the codes of TiposIdentificacion (015), compared unpadded ("1".."5") by the sales and client code.
+INSERT INTO "cli_tipo_identificacion" ("tdt_id_idt", "tdt_descripcion_nbr", "tdt_codigo_cod", "tdt_estado_boo") VALUES
+  ('00000000-0000-4000-8000-000000000012', 'Cédula física', '1', 1),
+  ('00000000-0000-4000-8000-000000000017', 'Cédula jurídica', '2', 1),
+  ('00000000-0000-4000-8000-000000000018', 'DIMEX', '3', 1),
+  ('00000000-0000-4000-8000-000000000019', 'NITE', '4', 1);
 INSERT INTO "cli_tipo_persona" ("tpe_id_idt", "tpe_descripcion_dsc") VALUES ('00000000-0000-4000-8000-000000000013', 'Física');
 INSERT INTO "con_localizacion" ("lcl_id_idt", "pas_id_idt", "lcl_moneda_principal_idt", "lcl_moneda_secundaria_idt", "imp_id_idt", "itr_id_idt", "lcl_siglas_identificacion") VALUES ('00000000-0000-4000-8000-000000000020', '06194863-267a-4b9f-907f-c3ca9b836d62', '00000000-0000-4000-8000-000000000008', '00000000-0000-4000-8000-000000000009', '00000000-0000-4000-8000-000000000010', '00000000-0000-4000-8000-000000000011', 'CR');
--- Store, warehouse, price book, seller, the counter client
+-- Store, warehouse, price book, seller, the counter client, the generic article (SKU "0", FrmPrincipalFacturacion)
 INSERT INTO "seg_tienda" ("tda_id_idt", "tda_nombre_nbr", "pas_id_pais_idt") VALUES ('00000000-0000-4000-8000-000000000002', 'Tienda principal', '06194863-267a-4b9f-907f-c3ca9b836d62');
 INSERT INTO "inv_bodega" ("bod_id_idt", "bod_descripcion_dsc", "bod_estado_boo", "bod_codigo_cod") VALUES ('00000000-0000-4000-8000-000000000005', 'Bodega principal', 1, '0');
 INSERT INTO "inv_libro_precio_venta" ("lpv_id_idt", "lpv_nombre_nbr", "lpv_estado_boo", "lpv_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000006', 'Precio general', 1, 1);
@@ -33,8 +38,104 @@ INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codi
 INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('00000000-0000-4000-8000-000000000032', 'Último precio de compra', 3, 1, 0);
 INSERT INTO "fac_vendedor" ("vnd_id_idt", "vnd_codigo_cod", "vnd_nombre_nbr", "vnd_comision_prc", "vnd_estado_boo", "vnd_max_desc_prc") VALUES ('00000000-0000-4000-8000-000000000007', '0', 'Sin vendedor', 0, 1, 0);
 INSERT INTO "cli_cliente" ("cli_id_idt", "tpe_id_idt", "cli_nombre_dsc", "cli_codigo_cod", "cli_estado_boo", "lpv_id_idt", "cli_factura_electronica_boo") VALUES ('00000000-0000-4000-8000-000000000014', '00000000-0000-4000-8000-000000000013', 'Cliente contado', '0', 1, '00000000-0000-4000-8000-000000000006', 0);
+INSERT INTO "inv_producto" ("prd_id_idt", "prd_nombre_dsc", "prd_codigo_barras_cod", "prd_fecha_ingreso_tmp", "prd_estado_boo", "prd_servicio_boo") VALUES ('00000000-0000-4000-8000-000000000060', 'Artículo genérico', '0', localtimestamp(3), 1, 0);
+INSERT INTO "inv_articulo" ("art_id_idt", "art_sku_cod", "prd_id_idt", "art_nombre_nbr", "art_compuesto_boo", "art_fecha_ingreso_tmp", "art_estado_boo", "art_descuento_limite_por", "art_gravado_boo", "art_precio_con_ivi_imp", "art_promocion_boo", "art_lote_vencimiento_boo", "art_venta_peso_boo", "art_actualiza_existencia_boo", "art_maneja_series_boo", "art_presentacion_boo", "art_presentacion_actualiza_cascada_boo", "art_compuesto_reserva_stock_boo") VALUES ('00000000-0000-4000-8000-000000000061', '0', '00000000-0000-4000-8000-000000000060', 'Artículo genérico', 0, localtimestamp(3), 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "fac_frecuencia_cuota" ("fcu_id_idt", "fcu_nombre_nbr", "fcu_cantidad_dias_cte", "fcu_estado_boo", "fcu_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000015', 'Mensual', 30, 1, 1);
 INSERT INTO "fac_frecuencia_cuota" ("fcu_id_idt", "fcu_nombre_nbr", "fcu_cantidad_dias_cte", "fcu_estado_boo", "fcu_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000016', 'Quincenal', 15, 1, 2);
+-- Catalogues the code finds by code (their ids: ...0002NN receipt type NN, 0003NN payment type, 0004NN stock movement type,
+-- 0005NN sequence, 0006NN bank movement type, 0007NN communication type, 0008NN promotion type).
+-- Receipt types: TiposComprobante (022); tco_tipo_operacion_cte 1 = money into the till, 2 = out of it, 0 = none.
+INSERT INTO "fac_tipo_comprobante" ("tco_id_idt", "tco_nombre_nbr", "tco_codigo_cod", "tco_estado_boo", "tco_tipo_operacion_cte") VALUES
+  ('00000000-0000-4000-8000-000000000201', 'Factura', '1', 1, 1),
+  ('00000000-0000-4000-8000-000000000202', 'Apartado', '2', 1, 0),
+  ('00000000-0000-4000-8000-000000000203', 'Proforma', '3', 1, 0),
+  ('00000000-0000-4000-8000-000000000204', 'Prefactura', '4', 1, 0),
+  ('00000000-0000-4000-8000-000000000205', 'Devolución', '5', 1, 2),
+  ('00000000-0000-4000-8000-000000000206', 'Abono apartado', '6', 1, 1),
+  ('00000000-0000-4000-8000-000000000207', 'Facturar proforma', '7', 1, 1),
+  ('00000000-0000-4000-8000-000000000208', 'Facturar prefactura', '8', 1, 1),
+  ('00000000-0000-4000-8000-000000000209', 'Facturar compra', '9', 1, 2),
+  ('00000000-0000-4000-8000-000000000210', 'Refacturar anular', '10', 1, 0),
+  ('00000000-0000-4000-8000-000000000211', 'Pago compra', '11', 1, 2),
+  ('00000000-0000-4000-8000-000000000212', 'Pago abono proveedor', '12', 1, 2),
+  ('00000000-0000-4000-8000-000000000213', 'Nota de crédito', '13', 1, 2),
+  ('00000000-0000-4000-8000-000000000214', 'Retiro', '14', 1, 2),
+  ('00000000-0000-4000-8000-000000000215', 'Reintegro', '15', 1, 1),
+  ('00000000-0000-4000-8000-000000000216', 'Apertura', '16', 1, 1),
+  ('00000000-0000-4000-8000-000000000217', 'Recibo cliente', '17', 1, 1),
+  ('00000000-0000-4000-8000-000000000220', 'Saldo inicial', '20', 1, 0),
+  ('00000000-0000-4000-8000-000000000221', 'Nota de débito', '21', 1, 1),
+  ('00000000-0000-4000-8000-000000000222', 'Remisión', '22', 1, 0),
+  ('00000000-0000-4000-8000-000000000223', 'Refacturar', '23', 1, 1);
+-- Payment types: TiposPago (010). 8 is the one till line of a payment in several types (MovimientosCajaDiaria), kept
+-- out of the payment form's choices.
+INSERT INTO "fac_tipo_pago" ("tpg_id_idt", "tpg_nombre_nbr", "tpg_codigo_cod", "tpg_estado_boo") VALUES
+  ('00000000-0000-4000-8000-000000000301', 'Efectivo', '1', 1),
+  ('00000000-0000-4000-8000-000000000302', 'Tarjeta', '2', 1),
+  ('00000000-0000-4000-8000-000000000303', 'Cheque', '3', 1),
+  ('00000000-0000-4000-8000-000000000304', 'Crédito', '4', 1),
+  ('00000000-0000-4000-8000-000000000305', 'Nota de crédito', '5', 1),
+  ('00000000-0000-4000-8000-000000000307', 'Transferencia', '7', 1),
+  ('00000000-0000-4000-8000-000000000308', 'Combinado', '8', 0);
+-- Stock movement types: TiposMovimiento (022).
+INSERT INTO "inv_tipo_moviento_articulo" ("tma_id_idt", "tma_nombre_nbr", "tma_codigo_cte", "tma_activo_boo") VALUES
+  ('00000000-0000-4000-8000-000000000401', 'Entrada', 1, 1),
+  ('00000000-0000-4000-8000-000000000402', 'Salida', 2, 1),
+  ('00000000-0000-4000-8000-000000000403', 'Venta', 3, 1),
+  ('00000000-0000-4000-8000-000000000404', 'Compra', 4, 1),
+  ('00000000-0000-4000-8000-000000000405', 'Reserva prefactura', 5, 1),
+  ('00000000-0000-4000-8000-000000000406', 'Reserva apartado', 6, 1),
+  ('00000000-0000-4000-8000-000000000407', 'Devolución venta', 7, 1),
+  ('00000000-0000-4000-8000-000000000408', 'Devolución compra', 8, 1),
+  ('00000000-0000-4000-8000-000000000409', 'Enviado a bodega', 9, 1),
+  ('00000000-0000-4000-8000-000000000410', 'Recibido de bodega', 10, 1),
+  ('00000000-0000-4000-8000-000000000411', 'Venta apartado', 11, 1),
+  ('00000000-0000-4000-8000-000000000412', 'Anulación apartado', 12, 1),
+  ('00000000-0000-4000-8000-000000000413', 'Anulación venta', 13, 1),
+  ('00000000-0000-4000-8000-000000000414', 'Anulación prefactura', 14, 1),
+  ('00000000-0000-4000-8000-000000000415', 'Venta prefactura', 15, 1),
+  ('00000000-0000-4000-8000-000000000416', 'Movimiento de inventario', 16, 1);
+-- Document sequences: Consecutivos (022), none used yet.
+INSERT INTO "con_consecutivo" ("csc_id_idt", "csc_consecutivo_ctg", "csc_codigo_cte", "csc_descripcion_dsl") VALUES
+  ('00000000-0000-4000-8000-000000000501', 0, 1, 'Entrada de artículos'),
+  ('00000000-0000-4000-8000-000000000502', 0, 2, 'Salida de artículos'),
+  ('00000000-0000-4000-8000-000000000503', 0, 3, 'Movimientos de bodega'),
+  ('00000000-0000-4000-8000-000000000504', 0, 4, 'Mermas'),
+  ('00000000-0000-4000-8000-000000000505', 0, 5, 'Nota de crédito proveedor'),
+  ('00000000-0000-4000-8000-000000000506', 0, 6, 'Apertura'),
+  ('00000000-0000-4000-8000-000000000507', 0, 7, 'Factura'),
+  ('00000000-0000-4000-8000-000000000508', 0, 8, 'Proforma'),
+  ('00000000-0000-4000-8000-000000000509', 0, 9, 'Retiro de caja'),
+  ('00000000-0000-4000-8000-000000000510', 0, 10, 'Reintegro de caja'),
+  ('00000000-0000-4000-8000-000000000511', 0, 11, 'Cierre de caja'),
+  ('00000000-0000-4000-8000-000000000512', 0, 12, 'Nota de crédito'),
+  ('00000000-0000-4000-8000-000000000513', 0, 13, 'Cierre de inventario'),
+  ('00000000-0000-4000-8000-000000000514', 0, 14, 'Código de cliente'),
+  ('00000000-0000-4000-8000-000000000515', 0, 15, 'Apartado'),
+  ('00000000-0000-4000-8000-000000000516', 0, 16, 'Recibos'),
+  ('00000000-0000-4000-8000-000000000517', 0, 17, 'Cheques'),
+  ('00000000-0000-4000-8000-000000000518', 0, 18, 'Prefactura'),
+  ('00000000-0000-4000-8000-000000000519', 0, 19, 'Transacción'),
+  ('00000000-0000-4000-8000-000000000520', 0, 20, 'Nota de débito cliente'),
+  ('00000000-0000-4000-8000-000000000521', 0, 21, 'Remisión'),
+  ('00000000-0000-4000-8000-000000000522', 0, 22, 'Conteo físico'),
+  ('00000000-0000-4000-8000-000000000523', 0, 23, 'Factura electrónica'),
+  ('00000000-0000-4000-8000-000000000524', 0, 24, 'Nota de crédito electrónica'),
+  ('00000000-0000-4000-8000-000000000525', 0, 25, 'Tiquete electrónico');
+-- Bank movement types (FrmBancos): 1 credit adds to the balance, 2 debit takes from it.
+INSERT INTO "par_tipo_movimiento_bancos" ("tmb_id_idt", "tmb_descripción_dsc", "tmb_estado_boo", "tmb_codigo_cod", "tmb_suma_boo") VALUES
+  ('00000000-0000-4000-8000-000000000601', 'Crédito', 1, 1, 1),
+  ('00000000-0000-4000-8000-000000000602', 'Débito', 1, 2, 0);
+-- Communication types the code names (TiposComunicacion 1 phone, 2 mobile; 4 the e-mail a client needs), not deletable.
+INSERT INTO "par_tipo_comunicacion" ("tcm_id_idt", "tcm_descripcion_dsc", "tmc_movil_boo", "tmc_correo_boo", "tmc_codigo_cte", "tmc_modificable_boo") VALUES
+  ('00000000-0000-4000-8000-000000000701', 'Teléfono', 0, 0, 1, 0),
+  ('00000000-0000-4000-8000-000000000702', 'Celular', 1, 0, 2, 0),
+  ('00000000-0000-4000-8000-000000000704', 'Correo electrónico', 0, 1, 4, 0);
+-- Promotion types (FrmPromociones): 1 no trigger, 2 invoice amount, 3 span of days.
+INSERT INTO "inv_promocion_tipo" ("prt_id_idt", "prm_nombre_nbr", "prm_codigo_cod", "prm_estado_boo") VALUES
+  ('00000000-0000-4000-8000-000000000801', 'General', '1', 1),
+  ('00000000-0000-4000-8000-000000000802', 'Monto de factura', '2', 1),
+  ('00000000-0000-4000-8000-000000000803', 'Lapso de tiempo', '3', 1);
 -- Users: the administrator (login admin) and the system identity every audited save uses
 INSERT INTO "seg_usuario" ("usr_id_idt", "usr_nombre_nbr", "usr_usuario_cre", "usr_pass_cre", "usr_vendedor_boo", "usr_administrador_boo", "usr_porcentaje_comision_prc", "usr_ultima_actualizacion_password_tmp") VALUES ('00000000-0000-4000-8000-000000000001', 'Administrador', 'admin', pg_temp.pv_e(:'admin_password'), 0, 1, 0, localtimestamp(3));
 INSERT INTO "seg_usuario" ("usr_id_idt", "usr_nombre_nbr", "usr_usuario_cre", "usr_vendedor_boo", "usr_administrador_boo", "usr_porcentaje_comision_prc", "usr_ultima_actualizacion_password_tmp") VALUES ('75825621-2925-4b98-ae7b-1d604453e071', 'Sistema', 'sistema', 0, 0, 0, localtimestamp(3));

@@ -1,0 +1,206 @@
+using System;
+using System.Linq;
+using PuntoVentas.CajaDiaria.Modelos;
+using PuntoVentas.Common.Core;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Facturacion.Core;
+using PuntoVentas.Inventario.Controladores;
+using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Seguridad.Modelos;
+using Xunit;
+
+namespace PuntoVentas.Tests.Datos
+{
+    /// <summary>
+    /// Stock kept by the movement trigger, voiding a movement and closing the till, each through the
+    /// program's own classes. Every run makes its own warehouse and article, so runs can repeat.
+    /// </summary>
+    [Collection("BaseDatos")]
+    public class InventarioCajaTests
+    {
+        const short Caja = 91;
+
+        static Usuario Entrar()
+        {
+            // As FrmLogin leaves it: signed in, with the store of his profile.
+            Usuario usuario;
+            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+            usuario.tienda = usuario.Perfiles.First().Tienda;
+            GestorUsuarios.UsuarioLogeado = usuario;
+            return usuario;
+        }
+
+        static CYLERIXEntities Contexto()
+        {
+            return new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = GestorUsuarios.UsuarioLogeado.Id };
+        }
+
+        static string Unico() { return "T" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>Catalogue row by code, made when the database has none.</summary>
+        static Guid TipoMovimiento(CYLERIXEntities db, short codigo)
+        {
+            var t = db.inv_tipo_moviento_articulo.FirstOrDefault(x => x.tma_codigo_cte == codigo)
+                    ?? db.inv_tipo_moviento_articulo.Add(new inv_tipo_moviento_articulo { tma_id_idt = Guid.NewGuid(), tma_nombre_nbr = "Tipo " + codigo, tma_codigo_cte = codigo, tma_activo_boo = 1 });
+            db.SaveChanges();
+            return t.tma_id_idt;
+        }
+
+        static Guid TipoComprobante(CYLERIXEntities db, string codigo, short operacion)
+        {
+            var t = db.fac_tipo_comprobante.FirstOrDefault(x => x.tco_codigo_cod == codigo)
+                    ?? db.fac_tipo_comprobante.Add(new fac_tipo_comprobante { tco_id_idt = Guid.NewGuid(), tco_nombre_nbr = "Tipo " + codigo, tco_codigo_cod = codigo, tco_estado_boo = 1, tco_tipo_operacion_cte = operacion });
+            db.SaveChanges();
+            return t.tco_id_idt;
+        }
+
+        static Guid TipoPago(CYLERIXEntities db, string codigo)
+        {
+            var t = db.fac_tipo_pago.FirstOrDefault(x => x.tpg_codigo_cod == codigo)
+                    ?? db.fac_tipo_pago.Add(new fac_tipo_pago { tpg_id_idt = Guid.NewGuid(), tpg_nombre_nbr = "Pago " + codigo, tpg_codigo_cod = codigo, tpg_estado_boo = 1 });
+            db.SaveChanges();
+            return t.tpg_id_idt;
+        }
+
+        /// <summary>A new warehouse holding a new article with the given stock; returns (warehouse, article).</summary>
+        static Tuple<Guid, Guid> ArticuloEnBodega(CYLERIXEntities db, decimal stock)
+        {
+            string codigo = Unico();
+            var bodega = new inv_bodega { bod_id_idt = Guid.NewGuid(), bod_descripcion_dsc = "Bodega " + codigo, bod_codigo_cod = codigo, bod_estado_boo = 1 };
+            var producto = new inv_producto { prd_id_idt = Guid.NewGuid(), prd_nombre_dsc = "Producto " + codigo, prd_fecha_ingreso_tmp = DateTime.Now, prd_estado_boo = 1 };
+            var articulo = new inv_articulo { art_id_idt = Guid.NewGuid(), art_sku_cod = codigo, art_nombre_nbr = "Artículo " + codigo, prd_id_idt = producto.prd_id_idt,
+                                              art_fecha_ingreso_tmp = DateTime.Now, art_estado_boo = 1, art_actualiza_existencia_boo = 1 };
+            db.inv_bodega.Add(bodega);
+            db.inv_producto.Add(producto);
+            db.inv_articulo.Add(articulo);
+            db.inv_stock_articulo_bodega.Add(new inv_stock_articulo_bodega { sab_id_idt = Guid.NewGuid(), bod_id_idt = bodega.bod_id_idt, art_id_idt = articulo.art_id_idt, sab_cantidad_stock_ctd = stock });
+            db.SaveChanges();
+            return Tuple.Create(bodega.bod_id_idt, articulo.art_id_idt);
+        }
+
+        static Guid Movimiento(CYLERIXEntities db, short tipo, Guid? origen, Guid? destino, Guid articulo, decimal cantidad)
+        {
+            var m = new inv_movimiento_articulo { mar_id_idt = Guid.NewGuid(), tma_id_idt = TipoMovimiento(db, tipo), mar_bodega_origen_idt = origen, mar_bodega_destino_idt = destino,
+                                                  usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id, mar_fecha_hora_tmp = DateTime.Now,
+                                                  mar_estado_boo = 1, mar_comprobante_cmp = Unico(), mar_descripcion_dsc = "Prueba" };
+            m.inv_movimiento_articulo_detalle.Add(new inv_movimiento_articulo_detalle { mad_id_idt = Guid.NewGuid(), art_id_idt = articulo, mad_cantidad_ctd = cantidad });
+            db.inv_movimiento_articulo.Add(m);
+            db.SaveChanges();
+            return m.mar_id_idt;
+        }
+
+        static decimal Stock(Guid bodega, Guid articulo)
+        {
+            using (var db = Contexto())
+                return db.inv_stock_articulo_bodega.Where(s => s.bod_id_idt == bodega && s.art_id_idt == articulo).Sum(s => s.sab_cantidad_stock_ctd);
+        }
+
+        [Fact]
+        public void ASaleTakesItsQuantityOutOfTheWarehouseStockOnce()
+        {
+            var usuario = Entrar();
+            Tuple<Guid, Guid> ab;
+            using (var db = Contexto())
+            {
+                ab = ArticuloEnBodega(db, 7);
+                TipoMovimiento(db, 3);
+            }
+
+            // The invoice as the invoicing window hands it over after saving it.
+            var factura = new fac_factura { fac_id_idt = Guid.NewGuid(), usr_id_idt = usuario.Id, fac_comprobante_cpb = Unico() };
+            factura.fac_factura_detalle.Add(new fac_factura_detalle { fad_id_idt = Guid.NewGuid(), art_id_idt = ab.Item2, bod_id_idt = ab.Item1, fad_cantidad_ctd = 2 });
+            using (var db = Contexto())
+            {
+                AdministradorFacturas.RegistrarSalidaInventarario(factura, db);
+                Assert.True(db.SaveChangesWitOutAudit() > 0, "" + db.UltimaExcepcion);
+            }
+
+            Assert.Equal(5m, Stock(ab.Item1, ab.Item2));
+        }
+
+        [Fact]
+        public void VoidingAnEntryTakesItsStockBackUnlessTheWarehouseNoLongerHoldsIt()
+        {
+            Entrar();
+            Tuple<Guid, Guid> ab;
+            Guid entrada, otraEntrada;
+            using (var db = Contexto())
+            {
+                ab = ArticuloEnBodega(db, 0);
+                entrada = Movimiento(db, 1, null, ab.Item1, ab.Item2, 50);
+            }
+            Assert.Equal(50m, Stock(ab.Item1, ab.Item2));
+
+            int codigo;
+            using (var ctrl = new CtrlMovInventario())
+                Assert.True(ctrl.anulaMovimiento(entrada, out codigo));
+            Assert.Equal(1, codigo);
+            Assert.Equal(0m, Stock(ab.Item1, ab.Item2));
+
+            // A second entry of 50, of which 30 have been sold: the 50 cannot leave again.
+            using (var db = Contexto())
+            {
+                otraEntrada = Movimiento(db, 1, null, ab.Item1, ab.Item2, 50);
+                Movimiento(db, 2, ab.Item1, null, ab.Item2, 30);
+            }
+            using (var ctrl = new CtrlMovInventario())
+                Assert.True(ctrl.anulaMovimiento(otraEntrada, out codigo));
+            Assert.Equal(77, codigo);
+            Assert.Equal(20m, Stock(ab.Item1, ab.Item2));
+
+            using (var db = Contexto())
+            {
+                Assert.Equal(1, db.inv_movimiento_articulo.Single(m => m.mar_id_idt == entrada).mar_anulado_boo);
+                Assert.Equal(0, db.inv_movimiento_articulo.Single(m => m.mar_id_idt == otraEntrada).mar_anulado_boo);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheTillCountsItsCashMovesItIntoHistoryAndEmptiesIt()
+        {
+            var usuario = Entrar();
+            using (var db = Contexto())
+            {
+                // Leftovers of an interrupted run would count in this till.
+                db.caj_caja_diaria.RemoveRange(db.caj_caja_diaria.Where(c => c.caj_id_cte == Caja));
+                db.SaveChanges();
+
+                Guid apertura = TipoComprobante(db, "16", 1), venta = TipoComprobante(db, "1", 1), retiro = TipoComprobante(db, "14", 2);
+                Guid efectivo = TipoPago(db, "1"), tarjeta = TipoPago(db, "2");
+                Guid moneda = db.par_moneda.Select(m => m.mon_id_idt).First();
+                // The till opens now and its invoices carry the same time, so no earlier run's invoice falls in it.
+                DateTime abierta = DateTime.Now;
+                Action<Guid, Guid, decimal> mover = (tco, tpg, importe) => db.caj_caja_diaria.Add(new caj_caja_diaria {
+                    cad_id_idt = Guid.NewGuid(), cad_importe_imp = importe, cad_fecha_hora_tmp = abierta, cad_comprobante_cpb = Unico(), tco_id_idt = tco, tpg_id_idt = tpg,
+                    mon_id_idt = moneda, usr_id_idt = usuario.Id, cad_tipo_cambio_imp = 1, caj_id_cte = Caja });
+                mover(apertura, efectivo, 10000);
+                mover(venta, efectivo, 5000);
+                mover(venta, tarjeta, 3000);
+                mover(retiro, efectivo, 2000);
+
+                Guid cliente = db.cli_cliente.Select(c => c.cli_id_idt).First(), vendedor = db.fac_vendedor.Select(v => v.vnd_id_idt).First(), pais = db.zon_pais.Select(p => p.pas_id_idt).First();
+                foreach (var total in new[] { 5000m, 3000m })
+                    db.fac_factura.Add(new fac_factura { fac_id_idt = Guid.NewGuid(), cli_id_idt = cliente, usr_id_idt = usuario.Id, fac_fecha_hora_tmp = abierta, pas_id_idt = pais,
+                        vnd_id_idt = vendedor, mon_id_idt = moneda, fac_tipo_cambio_imp = 1, fac_numero_caja_cte = Caja, fac_comprobante_cpb = Unico(),
+                        fac_subtotal_sin_descuento_imp = total, fac_subtotal_con_descuento_imp = total, fac_monto_total_imp = total, fac_importe_exento_imp = total });
+                db.SaveChanges();
+            }
+
+            int registrado;
+            decimal ventasEfectivo;
+            caj_caja_diaria_historico_encabezado encabezado;
+            new CierreCaja(new ControladorGenerico<caj_arqueo_cabecera>(true, true), Caja, 5, 2).CreaHistorico(out registrado, out ventasEfectivo, out encabezado);
+
+            Assert.Equal(1, registrado);
+            Assert.Equal(13000m, ventasEfectivo);
+            Assert.Equal(5m, encabezado.che_total_faltante_imp);
+            Assert.Equal(8000m, encabezado.che_total_venta_imp);
+            Assert.Equal(2, encabezado.che_numero_venta_ctg);
+            using (var db = Contexto())
+            {
+                Assert.False(db.caj_caja_diaria.Any(c => c.caj_id_cte == Caja));
+                Assert.Equal(4, db.caj_caja_diaria_historico.Count(h => h.che_id_idt == encabezado.che_id_idt));
+            }
+        }
+    }
+}

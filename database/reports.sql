@@ -83,7 +83,7 @@ $f$;
 CREATE OR REPLACE FUNCTION "sp_rep_ReporteFormasPago"("filtroFechaDesde" text, "filtroFechaHasta" text) RETURNS TABLE("Comprobante" text, "ImporteEfectivo" numeric, "ImporteTarjeta" numeric, "ImporteCheque" numeric, "ImporteTransferencia" numeric, "ImporteNotaCredito" numeric, "ImporteCredito" numeric, "Moneda" text) LANGUAGE sql STABLE AS $f$
   -- Payments of the invoices (not voided) between the dates, one row per invoice and currency, one column per payment type (TiposPago codes).
   SELECT f."fac_comprobante_cpb",
-         sum(CASE WHEN t."tpg_codigo_cod" IN ('1', '8') THEN p."fpg_importe_imp" END), sum(CASE WHEN t."tpg_codigo_cod" = '2' THEN p."fpg_importe_imp" END),
+         sum(CASE WHEN t."tpg_codigo_cod" IN ('1', '9') THEN p."fpg_importe_imp" END), sum(CASE WHEN t."tpg_codigo_cod" = '2' THEN p."fpg_importe_imp" END),
          sum(CASE WHEN t."tpg_codigo_cod" = '3' THEN p."fpg_importe_imp" END), sum(CASE WHEN t."tpg_codigo_cod" = '7' THEN p."fpg_importe_imp" END),
          sum(CASE WHEN t."tpg_codigo_cod" = '5' THEN p."fpg_importe_imp" END), sum(CASE WHEN t."tpg_codigo_cod" = '4' THEN p."fpg_importe_imp" END),
          m."mon_nombre_nbr"

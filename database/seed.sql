@@ -76,7 +76,8 @@ INSERT INTO "fac_tipo_pago" ("tpg_id_idt", "tpg_nombre_nbr", "tpg_codigo_cod", "
   ('00000000-0000-4000-8000-000000000304', 'Crédito', '4', 1),
   ('00000000-0000-4000-8000-000000000305', 'Nota de crédito', '5', 1),
   ('00000000-0000-4000-8000-000000000307', 'Transferencia', '7', 1),
-  ('00000000-0000-4000-8000-000000000308', 'Combinado', '8', 0);
+  ('00000000-0000-4000-8000-000000000308', 'Combinado', '8', 0),
+  ('00000000-0000-4000-8000-000000000309', 'Billetes dólares', '9', 0);
 -- Stock movement types: TiposMovimiento (022).
 INSERT INTO "inv_tipo_moviento_articulo" ("tma_id_idt", "tma_nombre_nbr", "tma_codigo_cte", "tma_activo_boo") VALUES
   ('00000000-0000-4000-8000-000000000401', 'Entrada', 1, 1),

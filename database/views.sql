@@ -71,7 +71,7 @@ SELECT h."cdh_id_idt", h."che_id_idt", e."che_comprobante_cpb", e."che_fecha_hor
        t."tco_tipo_operacion_cte", h."usr_id_idt", u."usr_nombre_nbr", h."tpg_id_idt", p."tpg_nombre_nbr" AS "nombreFP", h."cdh_importe_imp" AS "montoFP",
        CASE WHEN p."tpg_codigo_cod" = '1' OR t."tco_codigo_cod" = '16' THEN h."cdh_importe_imp" END AS "Efectivo",
        CASE WHEN p."tpg_codigo_cod" = '2' THEN h."cdh_importe_imp" END AS "Tarjeta",
-       CASE WHEN p."tpg_codigo_cod" = '4' THEN h."cdh_importe_imp" END AS "Transferencia",
+       CASE WHEN p."tpg_codigo_cod" = '7' THEN h."cdh_importe_imp" END AS "Transferencia",
        CASE WHEN p."tpg_codigo_cod" = '3' THEN h."cdh_importe_imp" END AS "Cheque"
   FROM "caj_caja_diaria_historico" h
   JOIN "caj_caja_diaria_historico_encabezado" e ON e."che_id_idt" = h."che_id_idt"
@@ -225,14 +225,14 @@ UNION ALL
 SELECT n."ncp_fecha_creacion_fch", 'Nota de crédito', p."pro_codigo_cod", p."pro_nombre_nbr", n."ncp_comprobante_cpb", -n."ncp_subtotal_sin_descuento_imp", 0, -n."ncp_impuesto_imp", -n."ncp_monto_imp", n."pro_id_idt"
   FROM "com_nota_credito_proveedor" n JOIN "com_proveedor" p ON p."pro_id_idt" = n."pro_id_idt" WHERE n."ncp_anulada_boo" = 0;
 
--- Client receipts by date with the amount per payment kind (TiposPago codes 1 cash, 2 card, 3 cheque, 4 transfer, else credit note).
+-- Client receipts by date with the amount per payment kind (TiposPago codes 1 cash, 2 card, 3 cheque, 7 transfer, else credit note).
 CREATE OR REPLACE VIEW "view_recibos_cliente_fecha" AS
 SELECT r."crc_fecha_hora_tmp", r."crc_comprobante_cpb",
        sum(CASE WHEN t."tpg_codigo_cod" = '1' THEN f."fpg_importe_imp" END) AS "efectivo", sum(CASE WHEN t."tpg_codigo_cod" = '3' THEN f."fpg_importe_imp" END) AS "cheque",
        sum(CASE WHEN t."tpg_codigo_cod" = '2' THEN f."fpg_importe_imp" END) AS "tarjeta",
-       sum(CASE WHEN t."tpg_codigo_cod" NOT IN ('1', '2', '3', '4') THEN f."fpg_importe_imp" END) AS "NotaCredito", r."crc_importe_total_imp" AS "total",
+       sum(CASE WHEN t."tpg_codigo_cod" NOT IN ('1', '2', '3', '7') THEN f."fpg_importe_imp" END) AS "NotaCredito", r."crc_importe_total_imp" AS "total",
        max(CASE WHEN t."tpg_codigo_cod" = '3' THEN f."fpg_documento_cod" END) AS "numeroCheque", c."cli_codigo_cod", c."cli_nombre_dsc", r."cli_id_idt",
-       sum(CASE WHEN t."tpg_codigo_cod" = '4' THEN f."fpg_importe_imp" END) AS "transferencia"
+       sum(CASE WHEN t."tpg_codigo_cod" = '7' THEN f."fpg_importe_imp" END) AS "transferencia"
   FROM "cli_recibo" r JOIN "cli_cliente" c ON c."cli_id_idt" = r."cli_id_idt"
   LEFT JOIN "fac_forma_pago" f ON f."fpg_comprobante_idt" = r."crc_id_idt" LEFT JOIN "fac_tipo_pago" t ON t."tpg_id_idt" = f."tpg_id_idt"
  WHERE r."crc_anulado_boo" = 0
@@ -363,7 +363,7 @@ SELECT z."id", max(CASE WHEN a."zad_nivel_cte" = 1 THEN g."zge_codigo_cte"::text
 -- sale condition 01 cash / 02 credit, up to four payment means (TiposPago 1-4 as Hacienda's 01-04, others 99).
 CREATE OR REPLACE VIEW "view_fe_encabezados" AS
 SELECT d."Comprobante" AS "NumeroConsecutivo", d."clave" AS "ClaveNumerica", to_char(d."fecha", 'YYYY-MM-DD"T"HH24:MI:SS') || '-06:00' AS "FechaEmision",
-       n."neg_nombre_dsc" AS "EmisorNombre", ti."tdt_codigo_cod" AS "EmisorIdentificacionTipo", coalesce(fe."cfe_identificacion_nbr", n."neg_cedula_juridica") AS "EmisorIdentificacionNumero",
+       n."neg_nombre_dsc" AS "EmisorNombre", lpad(ti."tdt_codigo_cod", 2, '0') AS "EmisorIdentificacionTipo", coalesce(fe."cfe_identificacion_nbr", n."neg_cedula_juridica") AS "EmisorIdentificacionNumero",
        t."tda_nombre_comercial_nbr" AS "NombreComercial", ut."provincia" AS "EmisorUbicacionProvincia", ut."canton" AS "EmisorUbicacionCanton",
        ut."distrito" AS "EmisorUbicacionDistrito", ut."barrio" AS "EmisorUbicacionBarrio", t."tda_direccion_dsl" AS "EmisorUbicacionOtrasSenas",
        CASE WHEN tt."tel" IS NOT NULL THEN '506' END AS "EmisorTelefonoCodigo", tt."tel" AS "EmisorTelefonoNumTelefono", NULL::text AS "EmisorFaxCodigo",
@@ -391,7 +391,7 @@ SELECT d."Comprobante" AS "NumeroConsecutivo", d."clave" AS "ClaveNumerica", to_
   LEFT JOIN LATERAL (SELECT min(CASE WHEN coalesce(p."tmc_correo_boo", 0) = 0 THEN x."tdc_comunicacin_dsl" END) AS "tel",
                             min(CASE WHEN p."tmc_correo_boo" = 1 THEN x."tdc_comunicacin_dsl" END) AS "correo"
                        FROM "seg_tienda_comunicacion" x JOIN "par_tipo_comunicacion" p ON p."tcm_id_idt" = x."tcm_id_idt" WHERE x."tda_id_idt" = t."tda_id_idt") tt ON true
-  LEFT JOIN LATERAL (SELECT y."tdt_codigo_cod" AS "tipo", x."cid_identificacion_cod" AS "numero" FROM "cli_cliente_identificacion" x
+  LEFT JOIN LATERAL (SELECT lpad(y."tdt_codigo_cod", 2, '0') AS "tipo", x."cid_identificacion_cod" AS "numero" FROM "cli_cliente_identificacion" x
                        JOIN "cli_tipo_identificacion" y ON y."tdt_id_idt" = x."tdt_id_tipo_identificacion_idt" WHERE x."cli_id_cliente_idt" = d."cli_id_idt" LIMIT 1) ci ON true
   LEFT JOIN LATERAL (SELECT x.* FROM "cli_cliente_direccion" x WHERE x."cli_id_cliente_idt" = d."cli_id_idt" LIMIT 1) cd ON true
   LEFT JOIN "fe_ubicaciones" uc ON uc."id" = cd."zge_id_zona_geografica_idt"
@@ -399,7 +399,7 @@ SELECT d."Comprobante" AS "NumeroConsecutivo", d."clave" AS "ClaveNumerica", to_
                             min(CASE WHEN p."tmc_correo_boo" = 1 THEN x."cmc_comunicacion_dsl" END) AS "correo"
                        FROM "cli_cliente_comunicacion" x JOIN "par_tipo_comunicacion" p ON p."tcm_id_idt" = x."tmc_id_idt" WHERE x."cli_id_cliente_idt" = d."cli_id_idt") ct ON true
   LEFT JOIN LATERAL (SELECT array_agg(m ORDER BY m) AS "medios"
-                       FROM (SELECT DISTINCT CASE WHEN p."tpg_codigo_cod" IN ('1', '2', '3', '4') THEN lpad(p."tpg_codigo_cod", 2, '0') ELSE '99' END AS m
+                       FROM (SELECT DISTINCT CASE p."tpg_codigo_cod" WHEN '1' THEN '01' WHEN '2' THEN '02' WHEN '3' THEN '03' WHEN '7' THEN '04' ELSE '99' END AS m
                                FROM "fac_forma_pago" x JOIN "fac_tipo_pago" p ON p."tpg_id_idt" = x."tpg_id_idt" WHERE x."fpg_comprobante_idt" = d."id") q) mp ON true;
 
 -- Lines (code type 01: the seller's code; unit Sp for services, else the article's unit or Unid).

@@ -14,7 +14,7 @@ namespace PuntoVentas.FormaPago
         NotaCredito = 5,
         Puntos = 6,
         Transferencia = 7,
-        BilletesDolares = 8,
+        BilletesDolares = 9,
 
         /// <summary>
         /// Shares value 5 with NotaCredito, so the two compare equal and converting 5 back to a

@@ -56,6 +56,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         public virtual inv_libro_precio_venta inv_libro_precio_venta { get; set; }
         public virtual zon_pais zon_pais { get; set; }
         public virtual fac_rtn_cliente_hn fac_rtn_cliente_hn { get; set; }
+        public virtual par_moneda tbc_moneda_idtbc { get; set; }
 
         /// <summary>
         /// 2020-12-28: Propiedades para soporte de formulario de moneda extranjera

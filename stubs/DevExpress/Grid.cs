@@ -79,14 +79,6 @@ namespace DevExpress.XtraGrid
         {
             var ds = src is DataSet set && !string.IsNullOrEmpty(DataMember) ? set.Tables[DataMember] : src;
             if (ds is DataSet s2 && s2.Tables.Count > 0) ds = s2.Tables[0];
-            // A plain IEnumerable (a LINQ query) is shown read-only, as a typed list of its rows.
-            if (ds is System.Collections.IEnumerable e && !(ds is System.Collections.IList) && !(ds is IListSource) && !(ds is string))
-            {
-                var t = ds.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>));
-                var lista = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(t?.GetGenericArguments()[0] ?? typeof(object)));
-                foreach (var o in e) lista.Add(o);
-                ds = lista;
-            }
             base.DataSource = null;
             base.DataSource = ds;
         }

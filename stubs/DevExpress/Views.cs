@@ -363,6 +363,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---------- binding the DataGridView ----------
         internal static IList ListOf(object src) => src is IListSource ls ? ls.GetList() : src as IList;
+        /// <summary>A plain IEnumerable (a LINQ query) is shown read-only, as a typed list of its rows,
+        /// read once per binding; lists, list sources and tables are bound as they are.</summary>
+        static object Materializar(object src)
+        {
+            if (!(src is IEnumerable e) || src is IList || src is IListSource || src is string) return src;
+            var t = src.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>));
+            var lista = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(t?.GetGenericArguments()[0] ?? typeof(object)));
+            foreach (var o in e) lista.Add(o);
+            return lista;
+        }
         static IEnumerable<(string, Type)> Fields(object src)
         {
             var list = ListOf(src);
@@ -383,7 +393,7 @@ namespace DevExpress.XtraGrid.Views.Base
             binding = true;
             try
             {
-                var src = GridControl.DataSource;
+                var src = Materializar(GridControl.DataSource);
                 if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && src != null) PopulateColumns(src);
                 var types = Fields(src).ToDictionary(f => f.Item1, f => f.Item2, StringComparer.OrdinalIgnoreCase);
                 foreach (var c in Columns) if (types.TryGetValue(c.FieldName, out var t)) c.ColumnType = t;

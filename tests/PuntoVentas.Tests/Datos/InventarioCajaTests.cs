@@ -37,30 +37,12 @@ namespace PuntoVentas.Tests.Datos
 
         static string Unico() { return "T" + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        /// <summary>Catalogue row by code, made when the database has none.</summary>
-        static Guid TipoMovimiento(CYLERIXEntities db, short codigo)
-        {
-            var t = db.inv_tipo_moviento_articulo.FirstOrDefault(x => x.tma_codigo_cte == codigo)
-                    ?? db.inv_tipo_moviento_articulo.Add(new inv_tipo_moviento_articulo { tma_id_idt = Guid.NewGuid(), tma_nombre_nbr = "Tipo " + codigo, tma_codigo_cte = codigo, tma_activo_boo = 1 });
-            db.SaveChanges();
-            return t.tma_id_idt;
-        }
+        /// <summary>Catalogue rows by code, as the fresh install's seed holds them.</summary>
+        static Guid TipoMovimiento(CYLERIXEntities db, short codigo) => db.inv_tipo_moviento_articulo.Single(x => x.tma_codigo_cte == codigo).tma_id_idt;
 
-        static Guid TipoComprobante(CYLERIXEntities db, string codigo, short operacion)
-        {
-            var t = db.fac_tipo_comprobante.FirstOrDefault(x => x.tco_codigo_cod == codigo)
-                    ?? db.fac_tipo_comprobante.Add(new fac_tipo_comprobante { tco_id_idt = Guid.NewGuid(), tco_nombre_nbr = "Tipo " + codigo, tco_codigo_cod = codigo, tco_estado_boo = 1, tco_tipo_operacion_cte = operacion });
-            db.SaveChanges();
-            return t.tco_id_idt;
-        }
+        static Guid TipoComprobante(CYLERIXEntities db, string codigo) => db.fac_tipo_comprobante.Single(x => x.tco_codigo_cod == codigo).tco_id_idt;
 
-        static Guid TipoPago(CYLERIXEntities db, string codigo)
-        {
-            var t = db.fac_tipo_pago.FirstOrDefault(x => x.tpg_codigo_cod == codigo)
-                    ?? db.fac_tipo_pago.Add(new fac_tipo_pago { tpg_id_idt = Guid.NewGuid(), tpg_nombre_nbr = "Pago " + codigo, tpg_codigo_cod = codigo, tpg_estado_boo = 1 });
-            db.SaveChanges();
-            return t.tpg_id_idt;
-        }
+        static Guid TipoPago(CYLERIXEntities db, string codigo) => db.fac_tipo_pago.Single(x => x.tpg_codigo_cod == codigo).tpg_id_idt;
 
         /// <summary>A new warehouse holding a new article with the given stock; returns (warehouse, article).</summary>
         static Tuple<Guid, Guid> ArticuloEnBodega(CYLERIXEntities db, decimal stock)
@@ -103,7 +85,6 @@ namespace PuntoVentas.Tests.Datos
             using (var db = Contexto())
             {
                 ab = ArticuloEnBodega(db, 7);
-                TipoMovimiento(db, 3);
             }
 
             // The invoice as the invoicing window hands it over after saving it.
@@ -165,7 +146,7 @@ namespace PuntoVentas.Tests.Datos
                 db.caj_caja_diaria.RemoveRange(db.caj_caja_diaria.Where(c => c.caj_id_cte == Caja));
                 db.SaveChanges();
 
-                Guid apertura = TipoComprobante(db, "16", 1), venta = TipoComprobante(db, "1", 1), retiro = TipoComprobante(db, "14", 2);
+                Guid apertura = TipoComprobante(db, "16"), venta = TipoComprobante(db, "1"), retiro = TipoComprobante(db, "14");
                 Guid efectivo = TipoPago(db, "1"), tarjeta = TipoPago(db, "2");
                 Guid moneda = db.par_moneda.Select(m => m.mon_id_idt).First();
                 // The till opens now and its invoices carry the same time, so no earlier run's invoice falls in it.

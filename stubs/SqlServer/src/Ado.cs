@@ -224,6 +224,13 @@ namespace SqlServer.StandIn
                 for (int i = 0; i < dt.Rows.Count; i++) arr.SetValue(dt.Rows[i][0] is DBNull ? null : dt.Rows[i][0], i);
                 np.Value = arr; return np;
             }
+            if (v is IEnumerable<Microsoft.SqlServer.Server.SqlDataRecord> recs)
+            {   // table-valued parameter given as records: an array of their first field
+                var list = recs.Select(r => r.IsDBNull(0) ? null : r.GetValue(0)).ToList();
+                var arr = Array.CreateInstance(recs.FirstOrDefault()?.GetFieldType(0) ?? typeof(string), list.Count);
+                for (int i = 0; i < list.Count; i++) arr.SetValue(list[i], i);
+                np.Value = arr; return np;
+            }
             if (v is System.Xml.XmlDocument xd) v = xd.OuterXml;
             if (v is System.Data.SqlTypes.INullable sn && sn.IsNull) v = DBNull.Value;
             else if (v is System.Data.SqlTypes.SqlString ss) v = ss.Value;
@@ -231,7 +238,7 @@ namespace SqlServer.StandIn
             if (v is byte b) v = (short)b;
             if (v is sbyte sb) v = (short)sb;
             if (v is char ch) v = ch.ToString();
-            if (untyped && Untyped(v) is string text) { np.NpgsqlDbType = NpgsqlDbType.Unknown; np.Value = text; return np; }
+            if (untyped && (Untyped(v) is string || v == DBNull.Value)) { np.NpgsqlDbType = NpgsqlDbType.Unknown; np.Value = Untyped(v) ?? v; return np; }
             bool typed = !(p is StandInParameter sp) || sp.HasDbType;
             if (v == DBNull.Value || typed)
             {
@@ -295,10 +302,22 @@ namespace SqlServer.StandIn
             }
         }
 
+        /// <summary>A procedure call reports the rows its function returns as the rows it affected
+        /// (a function can't report its own changes); one returning void reports -1, as with NOCOUNT.</summary>
         public override int ExecuteNonQuery()
         {
             if (HasOutputs) using (var r = ExecuteDbDataReader(CommandBehavior.Default)) return r.RecordsAffected;
-            using (var cmd = Build()) return cmd.ExecuteNonQuery();
+            using (var cmd = Build())
+            {
+                if (!IsFunctionCall && CommandType != CommandType.StoredProcedure && (IsPostgreSql || !TSql.IsExec(CommandText ?? ""))) return cmd.ExecuteNonQuery();
+                using (var r = cmd.ExecuteReader())
+                {
+                    if (r.FieldCount == 0 || r.GetDataTypeName(0) == "void") return -1;
+                    int n = 0;
+                    while (r.Read()) n++;
+                    return n;
+                }
+            }
         }
 
         public override object ExecuteScalar()

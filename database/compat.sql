@@ -49,6 +49,30 @@ create or replace function dbo.db_name(int) returns text language sql stable as 
 create or replace function dbo.db_id() returns int language sql stable as 'select oid::int from pg_database where datname = current_database()';
 create or replace function dbo.db_id(text) returns int language sql stable as 'select oid::int from pg_database where datname = $1';
 
+-- QUOTENAME, OBJECT_ID of a constraint ('schema.[name]') and OBJECTPROPERTY(id, 'IsPrimaryKey') (022 ControladorGenerico)
+create or replace function dbo.quotename(text) returns text language sql immutable as $f$select '[' || replace($1, ']', ']]') || ']'$f$;
+create or replace function dbo.object_id(text) returns int language sql stable as $f$
+  select c.oid::int from pg_constraint c, parse_ident(replace(replace($1, '[', '"'), ']', '"')) n
+   where c.conname = n[array_length(n, 1)] and (array_length(n, 1) = 1 or c.connamespace::regnamespace::text = n[array_length(n, 1) - 1]) limit 1$f$;
+create or replace function dbo.objectproperty(int, text) returns int language sql stable as $f$
+  select case lower($2) when 'isprimarykey' then (select count(*)::int from pg_constraint where oid = $1::oid and contype = 'p') end$f$;
+
+-- the user-defined type of the raw T-SQL's variables (017 FrmCambiarMoneda), and datetime <-> float as
+-- T-SQL casts them (days since 1900-01-01; FLOOR(CAST(GETDATE() as float)) is today's midnight)
+do $$ begin
+  if not exists (select 1 from pg_type where typname = 'identificador') then create domain dbo.identificador as uuid; end if;
+end $$;
+create or replace function dbo.tsql_datetime_float(timestamp) returns float8 language sql immutable as
+  $f$select extract(epoch from $1 - timestamp '1900-01-01') / 86400$f$;
+create or replace function dbo.tsql_float_datetime(float8) returns timestamp language sql immutable as
+  $f$select timestamp '1900-01-01' + $1 * interval '1 day'$f$;
+do $$ begin
+  if not exists (select 1 from pg_cast where castsource = 'timestamp'::regtype and casttarget = 'float8'::regtype) then
+    create cast (timestamp as float8) with function dbo.tsql_datetime_float(timestamp);
+    create cast (float8 as timestamp) with function dbo.tsql_float_datetime(float8);
+  end if;
+end $$;
+
 -- dateadd/datediff/datepart: the part arrives quoted ('day'), as the adaptation writes it
 create or replace function dbo.tsql_datepart_unit(text) returns text language sql immutable as $f$
   select case lower($1)

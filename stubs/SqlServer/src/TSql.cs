@@ -3,7 +3,10 @@
 // [name] -> "name", N'..' -> '..', exec[ute] name args -> select * from name(args), @p kept,
 // COUNT(..) typed int as in T-SQL, date parts quoted, TOP n -> LIMIT n, CAST types mapped,
 // select Alias = expr -> expr as "Alias", CHANGETABLE(CHANGES t, v) -> dbo.changetable_t(v)
-// (database/compat.sql), "DECLARE @x type select @x = expr select @x" -> select expr.
+// (database/compat.sql), "DECLARE @x type select @x = expr select @x" -> select expr,
+// "DECLARE @x type [= e] / SET @x = e" before one statement -> @x is cast((e) as type) in it,
+// DELETE a FROM t a JOIN u ON .. WHERE .. -> DELETE FROM t a USING u WHERE .., OUTER/CROSS APPLY ->
+// LEFT/CROSS JOIN LATERAL, a number among COALESCE/ISNULL arguments quoted (takes the others' type).
 // Given the database's Catalogo, a bare name of a table/view (or of a column of those the batch
 // names) that exists there only in mixed case is quoted in that case (PostgreSQL folds bare names).
 // What it can't turn (other DECLARE/IF batches, PIVOT, cursors) reaches PostgreSQL as is.
@@ -26,6 +29,11 @@ namespace SqlServer.StandIn
         static readonly Regex SelectRx = new Regex(@"\bselect\s+((distinct|all)\s+)?(top\s*\(?\s*(\d+|@\w+)\s*\)?\s+(percent\s+)?)?", RegexOptions.IgnoreCase);
         static readonly Regex ListEndRx = new Regex(@"\G(from|into|where|group|order|union|having|except|intersect|for|option)\b", RegexOptions.IgnoreCase);
         static readonly Regex AliasRx = new Regex(@"^(?<w>\s*)(?<a>[A-Za-z_]\w*|""[^""]+"")\s*=(?![=>])\s*(?<e>\S.*?)(?<t>\s*)$", RegexOptions.Singleline);
+        static readonly Regex VarRx = new Regex(@"^\s*(declare\s+@(?<v>\w+)\s+(as\s+)?(?<t>\w+(\s*\(\s*(max|\d+(\s*,\s*\d+)?)\s*\))?)|set\s+@(?<v>\w+))\s*(?<eq>=)?", RegexOptions.IgnoreCase);
+        static readonly Regex StmtRx = new Regex(@"\G(select|update|delete|insert|with|declare|set)\b", RegexOptions.IgnoreCase);
+        static readonly Regex DeleteJoinRx = new Regex(@"\bdelete\s+(?<a>\w+)\s+from\s+(?<t>[\w.""]+)\s+(as\s+)?\k<a>\s+(inner\s+)?join\s+(?<u>[\w.""]+(\s+(as\s+)?(?!on\b)\w+)?)\s+on\s+(?<on>.+?)\s+where\s+(?<w>.+?)\s*(;|(?=\s(delete|update|insert)\b)|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex ApplyRx = new Regex(@"\b(?<k>outer|cross)\s+apply\s*\(", RegexOptions.IgnoreCase);
+        static readonly Regex CoalesceRx = new Regex(@"\b(coalesce|isnull)\s*\(", RegexOptions.IgnoreCase);
         static readonly Regex CastTypeRx = new Regex(@"\bas\s+(?<t>nvarchar|varchar|nchar|datetime2|datetime|smalldatetime|uniqueidentifier|bit|tinyint|money|smallmoney|float|ntext)\b(?<m>\s*\(\s*(max|\d+(\s*,\s*\d+)?)\s*\))?", RegexOptions.IgnoreCase);
 
         /// <summary>True when the batch is exec[ute] name args (a procedure call).</summary>
@@ -47,6 +55,11 @@ namespace SqlServer.StandIn
             if (m.Success && !m.Groups["args"].Value.TrimStart().StartsWith("("))
                 s = "select * from " + QuoteName(m.Groups["name"].Value) + "(" + ExecArgs(m.Groups["args"].Value) + ")";
             s = DeclareRx.Replace(s, x => "select " + x.Groups["e"].Value);
+            s = Variables(s);
+            s = DeleteJoinRx.Replace(s, x => "delete from " + x.Groups["t"].Value + " " + x.Groups["a"].Value + " using " + x.Groups["u"].Value
+                + " where (" + x.Groups["on"].Value + ") and (" + x.Groups["w"].Value + ");");
+            s = Applies(s);
+            s = Coalesces(s);
             s = ChangeTableRx.Replace(s, x => x.Groups["t"].Value.StartsWith("\"")
                 ? "dbo.\"changetable_" + x.Groups["t"].Value.Substring(1) + "(" + x.Groups["v"].Value + ")"
                 : "dbo.changetable_" + x.Groups["t"].Value + "(" + x.Groups["v"].Value + ")");
@@ -132,6 +145,75 @@ namespace SqlServer.StandIn
                     name = set.Count == 1 ? new List<string>(set)[0] : set.Contains(w) ? w : null;
                 return name == null || name == lower ? m.Value : "\"" + name + "\"" + m.Groups["f"].Value;
             });
+        }
+
+        /// <summary>"declare @v type [= e]" and "set @v = e" before one statement: @v -> cast((e) as type) in it.</summary>
+        static string Variables(string s)
+        {
+            var tipos = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var valores = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            string resto = s;
+            for (Match m; (m = VarRx.Match(resto)).Success;)
+            {
+                var v = m.Groups["v"].Value;
+                if (m.Groups["t"].Success) tipos[v] = m.Groups["t"].Value;
+                else if (!tipos.ContainsKey(v) || !m.Groups["eq"].Success) return s;
+                int i = m.Index + m.Length, start = i, depth = 0;
+                if (m.Groups["eq"].Success)
+                {
+                    for (; i < resto.Length; i++)
+                    {
+                        char c = resto[i];
+                        if (c == '\'' || c == '"') { int j = i + 1; while (j < resto.Length && resto[j] != c) j++; i = j; }
+                        else if (c == '(') depth++;
+                        else if (c == ')') depth--;
+                        else if (depth == 0 && (c == ';' || (char.IsWhiteSpace(resto[i - 1]) && StmtRx.IsMatch(resto, i)))) break;
+                    }
+                    valores[v] = "cast((" + resto.Substring(start, i - start).Trim() + ") as " + tipos[v] + ")";
+                }
+                resto = resto.Substring(i).TrimStart().TrimStart(';');
+            }
+            if (tipos.Count == 0 || !StmtRx.IsMatch(resto.TrimStart(), 0)) return s;
+            foreach (var kv in valores)
+                resto = Regex.Replace(resto, "@" + kv.Key + @"(?!\w)", x => InQuote(resto, x.Index) ? x.Value : kv.Value, RegexOptions.IgnoreCase);
+            return resto;
+        }
+
+        /// <summary>OUTER APPLY (q) a -> LEFT JOIN LATERAL (q) a ON TRUE; CROSS APPLY -> CROSS JOIN LATERAL.</summary>
+        static string Applies(string s)
+        {
+            for (Match m = ApplyRx.Match(s); m.Success; m = ApplyRx.Match(s, m.Index + 1))
+            {
+                if (InQuote(s, m.Index)) continue;
+                int depth = 0, j = m.Index + m.Length - 1;
+                for (; j < s.Length; j++) { if (s[j] == '(') depth++; else if (s[j] == ')' && --depth == 0) break; }
+                var alias = Regex.Match(s.Substring(j + 1), @"^\s*(as\s+)?(""[^""]+""|\w+)");
+                int end = j + 1 + alias.Length;
+                bool outer = m.Groups["k"].Value.Equals("outer", StringComparison.OrdinalIgnoreCase);
+                s = s.Substring(0, m.Index) + (outer ? "left join lateral (" : "cross join lateral (") + s.Substring(m.Index + m.Length, end - m.Index - m.Length)
+                    + (outer ? " on true" : "") + s.Substring(end);
+            }
+            return s;
+        }
+
+        /// <summary>A number among COALESCE/ISNULL arguments goes quoted, so it takes the other arguments' type
+        /// (T-SQL converts a varchar to the number's type; PostgreSQL refuses text with integer).</summary>
+        static string Coalesces(string s)
+        {
+            for (int from = 0; ;)
+            {
+                var m = CoalesceRx.Match(s, from);
+                if (!m.Success) return s;
+                from = m.Index + m.Length;
+                if (InQuote(s, m.Index)) continue;
+                int depth = 1, j = from;
+                for (; j < s.Length && depth > 0; j++) { if (s[j] == '\'') { j++; while (j < s.Length && s[j] != '\'') j++; } else if (s[j] == '(') depth++; else if (s[j] == ')') depth--; }
+                if (depth > 0) return s;
+                var args = SplitTop(s.Substring(from, j - 1 - from));
+                for (int k = 1; k < args.Length; k++)
+                    if (Regex.IsMatch(args[k], @"^\s*-?\d+(\.\d+)?\s*$")) args[k] = " '" + args[k].Trim() + "'";
+                s = s.Substring(0, from) + string.Join(",", args) + s.Substring(j - 1);
+            }
         }
 
         /// <summary>Select-list items "Alias = expr" (T-SQL's alias form) -> expr as "Alias".</summary>

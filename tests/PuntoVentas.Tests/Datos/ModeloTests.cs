@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Data.Entity;
+using PuntoVentas.Common.Core;
+using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
 using Xunit;
@@ -71,6 +74,22 @@ namespace PuntoVentas.Tests.Datos
             {
                 db.fac_comentario.Add(new fac_comentario { cmt_codigo_cod = "X", cmt_comentario_dsc = "X" });
                 Assert.Throws<Exception>(() => db.SaveChanges());
+            }
+        }
+
+        [Fact]
+        public void GenericMaintenanceDeletesARecordByItsPrimaryKey()
+        {
+            string codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = Contexto())
+            {
+                var c = new fac_comentario { cmt_codigo_cod = codigo, cmt_comentario_dsc = "Prueba", cmt_estado_boo = 1 };
+                db.fac_comentario.Add(c);
+                db.SaveChanges();
+                string llave = new ControladorGenerico<fac_comentario>(db).NombrePrimaryKey();
+                Assert.Equal("cmt_id_idt", llave);
+                Assert.True(EliminaObjeto.EliminarObjeto("fac_comentario", c.cmt_id_idt.ToString(), llave));
+                Assert.False(db.fac_comentario.AsNoTracking().Any(x => x.cmt_codigo_cod == codigo));
             }
         }
 

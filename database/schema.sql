@@ -1479,7 +1479,7 @@ CREATE TABLE "fac_temporal_factura_detalle" (
   PRIMARY KEY ("tfd_id_idt")
 );
 CREATE TABLE "fac_temporal_factura_encabezado" (
-  "tfe_id_idt" uuid NOT NULL,
+  "tfe_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tfe_codigo_cte" smallint NOT NULL,
   "cli_id_idt" uuid NOT NULL,
   "vnd_id_idt" uuid NOT NULL,

@@ -608,7 +608,7 @@ CREATE OR REPLACE FUNCTION "sp_CargaInventarioAlternativaXML"("xml" text, "reemp
 $f$;
 CREATE OR REPLACE FUNCTION "pv_movimientos_inventario"("FechaInicio" timestamp, "FechaFinal" timestamp, "TipoMovimiento" integer, "Talla" uuid, "Color" uuid, "Bodega" uuid, "NombreUsr" text, "CodArt" text, "Serie" text, "soloEntradasSalidas" boolean) RETURNS SETOF "inv_movimiento_entradas_salidas" LANGUAGE sql STABLE AS $f$
   -- One row per article line of each inventory movement, newest first, in the shape of inv_movimiento_entradas_salidas (used by
-  -- sp_Consulta_Movimientos*). Filters left null (Bodega also Guid.Empty, TipoMovimiento also 99 "Todos") do not apply; "soloEntradasSalidas"
+  -- sp_Consulta_Movimientos*). Filters left null (Bodega, Talla and Color also Guid.Empty, the forms' "Todos", TipoMovimiento also 99 "Todos") do not apply; "soloEntradasSalidas"
   -- keeps the types the movement form lists (1, 2, 9, 10, 16, 17). A missing warehouse or size/colour comes back as Guid.Empty.
   SELECT coalesce(m."mar_bodega_origen_idt", '00000000-0000-0000-0000-000000000000'), m."mar_bodega_destino_idt", m."mar_id_idt", m."mar_descripcion_dsc", t."tma_nombre_nbr",
          m."usr_id_idt", m."mar_fecha_hora_tmp", d."mad_cantidad_ctd", a."art_nombre_nbr", u."usr_nombre_nbr", a."art_sku_cod", m."mar_anulado_boo", t."tma_codigo_cte",
@@ -620,7 +620,8 @@ CREATE OR REPLACE FUNCTION "pv_movimientos_inventario"("FechaInicio" timestamp, 
     LEFT JOIN "seg_usuario" u ON u."usr_id_idt" = m."usr_id_idt"
    WHERE ($1 IS NULL OR m."mar_fecha_hora_tmp" >= $1) AND ($2 IS NULL OR m."mar_fecha_hora_tmp" <= $2)
      AND (coalesce($3, 99) = 99 OR t."tma_codigo_cte" = $3) AND (NOT $10 OR t."tma_codigo_cte" IN (1, 2, 9, 10, 16, 17))
-     AND ($4 IS NULL OR a."tll_id_idt" = $4) AND ($5 IS NULL OR a."clr_id_idt" = $5)
+     AND ($4 IS NULL OR $4 = '00000000-0000-0000-0000-000000000000' OR a."tll_id_idt" = $4)
+     AND ($5 IS NULL OR $5 = '00000000-0000-0000-0000-000000000000' OR a."clr_id_idt" = $5)
      AND ($6 IS NULL OR $6 = '00000000-0000-0000-0000-000000000000' OR $6 IN (m."mar_bodega_origen_idt", m."mar_bodega_destino_idt"))
      AND ($7 IS NULL OR upper(u."usr_nombre_nbr") LIKE '%' || $7 || '%' OR upper(u."usr_usuario_cre") LIKE '%' || $7 || '%')
      AND ($8 IS NULL OR upper(a."art_sku_cod") LIKE '%' || $8 || '%' OR upper(a."art_nombre_nbr") LIKE '%' || $8 || '%')

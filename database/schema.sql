@@ -188,7 +188,7 @@ CREATE TABLE "cli_cliente_comunicacion" (
   PRIMARY KEY ("cmc_id_idt")
 );
 CREATE TABLE "cli_cliente_cuenta" (
-  "ccl_id_idt" uuid NOT NULL,
+  "ccl_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cli_id_idt" uuid NOT NULL,
   "tco_id_idt" uuid NOT NULL,
   "fac_id_idt" uuid,
@@ -214,7 +214,7 @@ CREATE TABLE "cli_cliente_cuenta" (
   PRIMARY KEY ("ccl_id_idt")
 );
 CREATE TABLE "cli_cliente_cuota" (
-  "ccu_id_idt" uuid NOT NULL,
+  "ccu_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "ccl_id_idt" uuid NOT NULL,
   "ccu_fecha_fch" timestamp(3) NOT NULL,
   "ccu_cancelada_boo" smallint NOT NULL,
@@ -329,7 +329,7 @@ CREATE TABLE "cli_recibo_cuota" (
   PRIMARY KEY ("rcu_id_idt")
 );
 CREATE TABLE "cli_recibo_detalle" (
-  "rcd_id_idt" uuid NOT NULL,
+  "rcd_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "crc_id_idt" uuid NOT NULL,
   "rcd_interes_corriente_imp" numeric(18,4) NOT NULL,
   "rcd_interes_mora_imp" numeric(18,4) NOT NULL,
@@ -372,7 +372,7 @@ CREATE TABLE "com_categoria_proveedor" (
   PRIMARY KEY ("cap_id_idt")
 );
 CREATE TABLE "com_compra" (
-  "com_id_idt" uuid NOT NULL,
+  "com_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "com_fecha_hora_tmp" timestamp(3) NOT NULL,
   "pro_id_idt" uuid NOT NULL,
   "usr_id_idt" uuid NOT NULL,
@@ -447,7 +447,7 @@ CREATE TABLE "com_cuenta_bancaria_proveedor" (
   PRIMARY KEY ("cpr_id_idt")
 );
 CREATE TABLE "com_cuenta_pagar_proveedor" (
-  "cpp_id_idt" uuid NOT NULL,
+  "cpp_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "pro_id_idt" uuid NOT NULL,
   "cpp_saldo_imp" numeric(18,4) NOT NULL,
   "cpp_monto_imp" numeric(18,4) NOT NULL,
@@ -479,7 +479,7 @@ CREATE TABLE "com_forma_pago_compra" (
   PRIMARY KEY ("fpc_id_idt")
 );
 CREATE TABLE "com_nota_credito_proveedor" (
-  "ncp_id_idt" uuid NOT NULL,
+  "ncp_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "pro_id_idt" uuid NOT NULL,
   "ncp_monto_imp" numeric(18,4) NOT NULL,
   "ncp_fecha_creacion_fch" timestamp(3) NOT NULL,
@@ -1057,7 +1057,7 @@ CREATE TABLE "fac_abono_apartado" (
   PRIMARY KEY ("aba_id_idt")
 );
 CREATE TABLE "fac_apartado" (
-  "apa_id_idt" uuid NOT NULL,
+  "apa_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cli_id_idt" uuid NOT NULL,
   "usr_id_idt" uuid NOT NULL,
   "vnd_id_idt" uuid NOT NULL,
@@ -1179,7 +1179,7 @@ CREATE TABLE "fac_devolucion_detalle" (
   PRIMARY KEY ("ded_id_idt")
 );
 CREATE TABLE "fac_factura" (
-  "fac_id_idt" uuid NOT NULL,
+  "fac_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cli_id_idt" uuid NOT NULL,
   "usr_id_idt" uuid NOT NULL,
   "fac_a_nombre_de_dsc" text,
@@ -1221,7 +1221,7 @@ CREATE TABLE "fac_factura" (
   PRIMARY KEY ("fac_id_idt")
 );
 CREATE TABLE "fac_factura_detalle" (
-  "fad_id_idt" uuid NOT NULL,
+  "fad_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "fac_id_idt" uuid NOT NULL,
   "art_id_idt" uuid NOT NULL,
   "fad_cantidad_ctd" numeric(18,4) NOT NULL,
@@ -1318,7 +1318,7 @@ CREATE TABLE "fac_nota_credito_detalle" (
   PRIMARY KEY ("ncd_id_idt")
 );
 CREATE TABLE "fac_nota_credito_pagos" (
-  "ncp_id_idt" uuid NOT NULL,
+  "ncp_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "ncr_id_idt" uuid NOT NULL,
   "ncp_comprobante_idt" uuid NOT NULL,
   "tco_id_idt" uuid NOT NULL,
@@ -1416,7 +1416,7 @@ CREATE TABLE "fac_proforma" (
   PRIMARY KEY ("prf_id_idt")
 );
 CREATE TABLE "fac_proforma_detalle" (
-  "prd_id_idt" uuid NOT NULL,
+  "prd_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "prf_id_idt" uuid NOT NULL,
   "prd_cantidad_ctd" numeric(18,4) NOT NULL,
   "prd_precio_unitario_imp" numeric(18,4) NOT NULL,
@@ -1520,7 +1520,7 @@ CREATE TABLE "fac_terminales_garmevia" (
   PRIMARY KEY ("ftc_id_idt")
 );
 CREATE TABLE "fac_tipo_comprobante" (
-  "tco_id_idt" uuid NOT NULL,
+  "tco_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tco_nombre_nbr" text,
   "tco_codigo_cod" text,
   "tco_estado_boo" smallint NOT NULL,
@@ -1537,7 +1537,7 @@ CREATE TABLE "fac_tipo_pago" (
   PRIMARY KEY ("tpg_id_idt")
 );
 CREATE TABLE "fac_transacciones_tarjeta" (
-  "trt_id_idt" uuid NOT NULL,
+  "trt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "ctr_id_idt" uuid NOT NULL,
   "trt_numero_tarjeta_cod" text,
   "trt_autorizacion_cod" text,
@@ -1697,7 +1697,7 @@ CREATE TABLE "inv_cierre_inventario_detalle" (
   PRIMARY KEY ("cid_id_idt")
 );
 CREATE TABLE "inv_clasificacion_tipo_movimiento_articulo" (
-  "ctm_id_idt" uuid NOT NULL,
+  "ctm_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "ctm_descripcion_nbr" text,
   "ctm_activo_boo" smallint NOT NULL,
   "ctm_codigo_clasificacion_cod" text,
@@ -1736,7 +1736,7 @@ CREATE TABLE "inv_familia" (
   PRIMARY KEY ("fam_id_idt")
 );
 CREATE TABLE "inv_familia_color" (
-  "fmc_id_idt" uuid NOT NULL,
+  "fmc_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "fmc_descripcion_dsc" text,
   "fmc_estado_boo" smallint NOT NULL,
   PRIMARY KEY ("fmc_id_idt")
@@ -1813,7 +1813,7 @@ CREATE TABLE "inv_movimiento_serie" (
   PRIMARY KEY ("msr_id_idt")
 );
 CREATE TABLE "inv_precio_venta" (
-  "prv_id_idt" uuid NOT NULL,
+  "prv_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "lpv_id_idt" uuid NOT NULL,
   "art_id_idt" uuid NOT NULL,
   "tcp_id_idt" uuid NOT NULL,
@@ -1826,7 +1826,7 @@ CREATE TABLE "inv_precio_venta" (
   PRIMARY KEY ("prv_id_idt")
 );
 CREATE TABLE "inv_producto" (
-  "prd_id_idt" uuid NOT NULL,
+  "prd_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "prd_nombre_dsc" text,
   "prd_codigo_barras_cod" text,
   "fam_id_familia_idt" uuid,
@@ -1900,7 +1900,7 @@ CREATE TABLE "inv_proveedor_articulo" (
   PRIMARY KEY ("pra_id_idt")
 );
 CREATE TABLE "inv_serie_articulo" (
-  "ser_id_idt" uuid NOT NULL,
+  "ser_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "art_id_idt" uuid NOT NULL,
   "ser_numero_serie_nbr" text,
   "bod_id_idt" uuid NOT NULL,
@@ -1931,7 +1931,7 @@ CREATE TABLE "inv_talla" (
   PRIMARY KEY ("tll_id_idt")
 );
 CREATE TABLE "inv_tipo_calculo_precio" (
-  "tcp_id_idt" uuid NOT NULL,
+  "tcp_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tcp_nombre_nbr" text,
   "tcp_codigo_cte" smallint NOT NULL,
   "tcp_activo_boo" smallint NOT NULL,
@@ -2389,7 +2389,7 @@ CREATE TABLE "inv_remision_hn" (
   PRIMARY KEY ("rms_id_idt")
 );
 CREATE TABLE "fac_rtn_cliente_hn" (
-  "frc_id_idt" uuid NOT NULL,
+  "frc_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tpe_id_idt" uuid NOT NULL,
   "tdt_id_idt" uuid NOT NULL,
   "frc_nombre_dsc" text,
@@ -2409,7 +2409,7 @@ CREATE TABLE "con_centralizacion" (
   PRIMARY KEY ("cct_id_idt")
 );
 CREATE TABLE "cen_movimiento_articulo_tienda" (
-  "cen_id_idt" uuid NOT NULL,
+  "cen_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cen_comprobante_cmp" text,
   "cen_fecha_hora_tmp" timestamp(3) NOT NULL,
   "cen_tipo_movimiento" text,

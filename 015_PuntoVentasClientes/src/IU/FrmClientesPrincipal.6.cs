@@ -123,7 +123,7 @@ namespace PuntoVentas.Clientes.IU
 			{
 				index = cliclienteBindingSource.Count - 1;
 			}
-			cli_cliente cli_cliente2 = cliclienteBindingSource[index] as cli_cliente;
+			cli_cliente cli_cliente2 = index >= 0 ? cliclienteBindingSource[index] as cli_cliente : null;
 			if (cli_cliente != null)
 			{
 				CargarDetalles(cli_cliente, tbcTabControl.SelectedTabPage);

@@ -113,6 +113,9 @@ namespace PuntoVentas.Tests.Datos
             Assert.Equal(50m, Stock(ab.Item1, ab.Item2));
 
             int codigo;
+            // The movements screen lists it when its colour and size lookups are left empty (Guid.Empty).
+            using (var ctrl = new CtrlMovInventario())
+                Assert.Contains(ctrl.FiltraMovimientosDBS(null, null, Guid.Empty, null, Guid.Empty, Guid.Empty, null, null, null, 50, 0), m => m.id == entrada);
             using (var ctrl = new CtrlMovInventario())
                 Assert.True(ctrl.anulaMovimiento(entrada, out codigo));
             Assert.Equal(1, codigo);

@@ -69,14 +69,26 @@ CREATE OR REPLACE FUNCTION "sp_info_MonedaTipoCambio"() RETURNS TABLE("mon_id_id
    ORDER BY 6 DESC
 $f$;
 CREATE OR REPLACE FUNCTION "sp_formas_pago_caja_diaria"("numeroCaja" integer) RETURNS TABLE("fpg_id_idt" uuid, "fpg_importe_imp" numeric, "fpg_tipo_cambio_imp" numeric, "tpg_nombre_nbr" text, "tpg_id_idt" uuid, "mon_id_idt" uuid, "mon_nombre_nbr" text, "tco_id_idt" uuid, "tco_nombre_nbr" text, "tco_codigo_cod" text, "tco_tipo_operacion_cte" smallint) LANGUAGE sql AS $f$
-  -- Payments of the receipts booked in the open till "numeroCaja", with type, currency and receipt type.
+  -- Payments booked in the open till "numeroCaja", with type, currency and receipt type: each movement (opening,
+  -- withdrawal, sale...) with its own payment type; a combined payment (type 8) gives the payments of its invoice.
+  SELECT c."cad_id_idt", c."cad_importe_imp", c."cad_tipo_cambio_imp", p."tpg_nombre_nbr", c."tpg_id_idt", c."mon_id_idt", m."mon_nombre_nbr",
+         c."tco_id_idt", t."tco_nombre_nbr", t."tco_codigo_cod", t."tco_tipo_operacion_cte"
+    FROM "caj_caja_diaria" c
+    JOIN "fac_tipo_pago" p ON p."tpg_id_idt" = c."tpg_id_idt" AND p."tpg_codigo_cod" <> '8'
+    JOIN "par_moneda" m ON m."mon_id_idt" = c."mon_id_idt"
+    JOIN "fac_tipo_comprobante" t ON t."tco_id_idt" = c."tco_id_idt"
+   WHERE c."caj_id_cte" = $1 AND c."caj_anulado_boo" = 0
+  UNION ALL
   SELECT f."fpg_id_idt", f."fpg_importe_imp", f."fpg_tipo_cambio_imp", p."tpg_nombre_nbr", f."tpg_id_idt", f."mon_id_idt", m."mon_nombre_nbr",
-         f."tco_id_idt", t."tco_nombre_nbr", t."tco_codigo_cod", t."tco_tipo_operacion_cte"
-    FROM "fac_forma_pago" f
-    JOIN "caj_caja_diaria" c ON c."cad_id_idt" = f."fpg_comprobante_idt" AND c."caj_id_cte" = $1 AND c."caj_anulado_boo" = 0
+         c."tco_id_idt", t."tco_nombre_nbr", t."tco_codigo_cod", t."tco_tipo_operacion_cte"
+    FROM "caj_caja_diaria" c
+    JOIN "fac_tipo_pago" pc ON pc."tpg_id_idt" = c."tpg_id_idt" AND pc."tpg_codigo_cod" = '8'
+    JOIN "fac_factura" x ON x."fac_comprobante_cpb" = c."cad_comprobante_cpb"
+    JOIN "fac_forma_pago" f ON f."fpg_comprobante_idt" = x."fac_id_idt"
     JOIN "fac_tipo_pago" p ON p."tpg_id_idt" = f."tpg_id_idt"
     JOIN "par_moneda" m ON m."mon_id_idt" = f."mon_id_idt"
-    JOIN "fac_tipo_comprobante" t ON t."tco_id_idt" = f."tco_id_idt"
+    JOIN "fac_tipo_comprobante" t ON t."tco_id_idt" = c."tco_id_idt"
+   WHERE c."caj_id_cte" = $1 AND c."caj_anulado_boo" = 0
 $f$;
 CREATE OR REPLACE FUNCTION "sp_ObtieneCajaDiaria"("idCaja" smallint, "idMovimiento" uuid) RETURNS TABLE("cad_id_idt" uuid, "cad_importe_imp" double precision, "cad_fecha_hora_tmp" timestamp(3), "cad_comprobante_cpb" text, "cad_descripcion_dsl" text, "tpg_id_idt" uuid, "tco_id_idt" uuid, "mon_id_idt" uuid, "caj_anulado_boo" smallint, "usr_id_idt" uuid, "cad_tipo_cambio_imp" numeric, "caj_id_cte" smallint, "mtv_id_idt" uuid, "cad_terminal_nbr" text, "cad_comprobante_identificador_cpb" text, "saldo" double precision, "importe" double precision, "usr_nombre_nbr" text, "tco_nombre_nbr" text, "tco_codigo_cod" text, "tco_tipo_operacion_cte" smallint) LANGUAGE sql AS $f$
   -- Movements of till "idCaja" (or the single movement "idMovimiento"), with the running balance.
@@ -203,7 +215,8 @@ BEGIN
          coalesce(sum(v.imp * v.sig) FILTER (WHERE v.tpg = '1'), 0) AS efe, coalesce(sum(v.imp * v.sig) FILTER (WHERE v.tpg = '2'), 0) AS tar,
          coalesce(sum(v.imp * v.sig) FILTER (WHERE v.tpg = '3'), 0) AS che, coalesce(sum(v.imp * v.sig) FILTER (WHERE v.tpg = '7'), 0) AS tra
     INTO c
-    FROM (SELECT d."cad_importe_imp" * d."cad_tipo_cambio_imp" AS imp, t."tco_codigo_cod" AS tco, p."tpg_codigo_cod" AS tpg,
+    FROM (SELECT d."cad_importe_imp" * CASE WHEN d."mon_id_idt" = (SELECT "lcl_moneda_principal_idt" FROM "con_localizacion" LIMIT 1) THEN 1 ELSE d."cad_tipo_cambio_imp" END AS imp,
+                 t."tco_codigo_cod" AS tco, p."tpg_codigo_cod" AS tpg,
                  CASE t."tco_tipo_operacion_cte" WHEN 1 THEN 1 WHEN 2 THEN -1 ELSE 0 END AS sig
             FROM "caj_caja_diaria" d JOIN "fac_tipo_comprobante" t ON t."tco_id_idt" = d."tco_id_idt"
             LEFT JOIN "fac_tipo_pago" p ON p."tpg_id_idt" = d."tpg_id_idt"

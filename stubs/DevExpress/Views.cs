@@ -230,7 +230,8 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         object GetUnbound(object row, GridColumn c, int h)
         {
-            unbound.TryGetValue((row, c), out var v);
+            // A column whose field name is a field of the row stays bound to it, whatever its UnboundType.
+            if (!unbound.TryGetValue((row, c), out var v)) v = RepositoryItemLookUpEditBase.Member(row, c.FieldName);
             if (CustomUnboundColumnData == null) return v;
             var e = new CustomColumnDataEventArgs(c, GetDataSourceRowIndex(h), row, v, true);
             CustomUnboundColumnData(this, e);

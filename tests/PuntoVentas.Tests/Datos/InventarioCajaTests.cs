@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using PuntoVentas.CajaDiaria.Modelos;
 using PuntoVentas.Common.Core;
+using PuntoVentas.Common.Modelos;
+using PuntoVentas.Common.UI;
+using PuntoVentas.Tests.UI;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Facturacion.Core;
 using PuntoVentas.Inventario.Controladores;
@@ -168,6 +171,11 @@ namespace PuntoVentas.Tests.Datos
                         vnd_id_idt = vendedor, mon_id_idt = moneda, fac_tipo_cambio_imp = 1, fac_numero_caja_cte = Caja, fac_comprobante_cpb = Unico(),
                         fac_subtotal_sin_descuento_imp = total, fac_subtotal_con_descuento_imp = total, fac_monto_total_imp = total, fac_importe_exento_imp = total });
                 db.SaveChanges();
+
+                // The till holds 13000 in cash (opening, cash sale, withdrawal), enough to pay out 13000 without asking for a manual entry.
+                usuario.NumeroCaja = Caja;
+                Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "No"));
+                Assert.True(new MovimientosCajaDiaria(db).RevisaFondosCajaDiaria(null, 13000m, false, efectivo));
             }
 
             int registrado;

@@ -198,11 +198,14 @@ namespace SqlServer.StandIn
             return c;
         }
 
+        /// <summary>A procedure call: a function import, a StoredProcedure command or a T-SQL exec batch.</summary>
+        bool IsCall => IsFunctionCall || CommandType == CommandType.StoredProcedure || (!IsPostgreSql && TSql.IsExec(CommandText ?? ""));
+
         NpgsqlCommand Build()
         {
             if (_conn == null) throw new InvalidOperationException("The command has no connection.");
             var text = CommandText ?? "";
-            bool call = IsFunctionCall || CommandType == CommandType.StoredProcedure || (!IsPostgreSql && TSql.IsExec(text));
+            bool call = IsCall;
             if (CommandType == CommandType.StoredProcedure)
                 text = "select * from " + TSql.QuoteName(text) + "(" + string.Join(", ", _params.Items.Where(p => p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput).Select(p => "\"" + StandInParameterCollection.Bare(p.ParameterName) + "\" => @" + StandInParameterCollection.Bare(p.ParameterName))) + ")";
             else if (!IsPostgreSql) text = TSql.Adapt(text, TSql.CatalogoDe(_conn.Inner, (DbTransaction as StandInTransaction)?.Inner));
@@ -238,7 +241,8 @@ namespace SqlServer.StandIn
             if (v is byte b) v = (short)b;
             if (v is sbyte sb) v = (short)sb;
             if (v is char ch) v = ch.ToString();
-            if (untyped && (Untyped(v) is string || v == DBNull.Value)) { np.NpgsqlDbType = NpgsqlDbType.Unknown; np.Value = Untyped(v) ?? v; return np; }
+            var texto = untyped ? Untyped(v) : null;
+            if (untyped && (texto != null || v == DBNull.Value)) { np.NpgsqlDbType = NpgsqlDbType.Unknown; np.Value = texto ?? v; return np; }
             bool typed = !(p is StandInParameter sp) || sp.HasDbType;
             if (v == DBNull.Value || typed)
             {
@@ -309,7 +313,7 @@ namespace SqlServer.StandIn
             if (HasOutputs) using (var r = ExecuteDbDataReader(CommandBehavior.Default)) return r.RecordsAffected;
             using (var cmd = Build())
             {
-                if (!IsFunctionCall && CommandType != CommandType.StoredProcedure && (IsPostgreSql || !TSql.IsExec(CommandText ?? ""))) return cmd.ExecuteNonQuery();
+                if (!IsCall) return cmd.ExecuteNonQuery();
                 using (var r = cmd.ExecuteReader())
                 {
                     if (r.FieldCount == 0 || r.GetDataTypeName(0) == "void") return -1;

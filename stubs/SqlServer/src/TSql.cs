@@ -185,8 +185,8 @@ namespace SqlServer.StandIn
             for (Match m = ApplyRx.Match(s); m.Success; m = ApplyRx.Match(s, m.Index + 1))
             {
                 if (InQuote(s, m.Index)) continue;
-                int depth = 0, j = m.Index + m.Length - 1;
-                for (; j < s.Length; j++) { if (s[j] == '(') depth++; else if (s[j] == ')' && --depth == 0) break; }
+                int j = Closing(s, m.Index + m.Length - 1);
+                if (j < 0) return s;
                 var alias = Regex.Match(s.Substring(j + 1), @"^\s*(as\s+)?(""[^""]+""|\w+)");
                 int end = j + 1 + alias.Length;
                 bool outer = m.Groups["k"].Value.Equals("outer", StringComparison.OrdinalIgnoreCase);
@@ -206,13 +206,12 @@ namespace SqlServer.StandIn
                 if (!m.Success) return s;
                 from = m.Index + m.Length;
                 if (InQuote(s, m.Index)) continue;
-                int depth = 1, j = from;
-                for (; j < s.Length && depth > 0; j++) { if (s[j] == '\'') { j++; while (j < s.Length && s[j] != '\'') j++; } else if (s[j] == '(') depth++; else if (s[j] == ')') depth--; }
-                if (depth > 0) return s;
-                var args = SplitTop(s.Substring(from, j - 1 - from));
+                int j = Closing(s, from - 1);
+                if (j < 0) return s;
+                var args = SplitTop(s.Substring(from, j - from));
                 for (int k = 1; k < args.Length; k++)
                     if (Regex.IsMatch(args[k], @"^\s*-?\d+(\.\d+)?\s*$")) args[k] = " '" + args[k].Trim() + "'";
-                s = s.Substring(0, from) + string.Join(",", args) + s.Substring(j - 1);
+                s = s.Substring(0, from) + string.Join(",", args) + s.Substring(j);
             }
         }
 
@@ -365,20 +364,27 @@ namespace SqlServer.StandIn
                 var m = rx.Match(s, from);
                 if (!m.Success) return s;
                 if (InQuote(s, m.Index)) { from = m.Index + m.Length; continue; }
-                int depth = 0, j = m.Index + m.Length - 1; bool q = false;
-                for (; j < s.Length; j++)
-                {
-                    char c = s[j];
-                    if (c == '\'') q = !q;
-                    else if (q) continue;
-                    else if (c == '(') depth++;
-                    else if (c == ')' && --depth == 0) break;
-                }
-                if (j >= s.Length) return s;
+                int j = Closing(s, m.Index + m.Length - 1);
+                if (j < 0) return s;
                 if (Regex.IsMatch(s.Substring(j + 1), @"^\s*over\b", RegexOptions.IgnoreCase)) { from = j; continue; }
                 s = s.Substring(0, m.Index) + "(" + s.Substring(m.Index, j + 1 - m.Index) + ")::int4" + s.Substring(j + 1);
                 from = j + 8;
             }
+        }
+
+        /// <summary>The position of the ')' that closes the '(' at "open", quoted text skipped; -1 when none does.</summary>
+        static int Closing(string s, int open)
+        {
+            int depth = 0; bool q = false;
+            for (int j = open; j < s.Length; j++)
+            {
+                char c = s[j];
+                if (c == '\'') q = !q;
+                else if (q) continue;
+                else if (c == '(') depth++;
+                else if (c == ')' && --depth == 0) return j;
+            }
+            return -1;
         }
 
         static bool InQuote(string s, int pos)

@@ -1,5 +1,5 @@
 /* Stands in for the Windows DLLs (gdi32, user32, kernel32, mpr) that the program calls through
- * P/Invoke on its start and session paths. Built by .ci/run and the start command as
+ * P/Invoke on its start and session paths (and the database tool 005, its console). Built by .ci/run and the start command as
  * libpvwin32.so and mapped entry by entry with <dllmap> in the programs' .config files.
  * X11 answers what it can (focused window, idle time through the XScreenSaver extension). */
 #include <dlfcn.h>
@@ -78,3 +78,10 @@ int LockWorkStation(void) { return 0; }
 
 /* mpr: no drive letter is mapped to a network share here (ERROR_NOT_CONNECTED). */
 int WNetGetConnection(const void *localName, void *remoteName, int *length) { return 2250; }
+
+/* kernel32: the console is the terminal the program runs in, which has no window handle here. */
+void *GetConsoleWindow(void) { return NULL; }
+
+/* user32: showing or hiding a window by its handle; the console's (0) is the terminal, left as it is.
+ * Returns whether the window was visible before, as Windows does: none was. */
+int ShowWindow(void *hWnd, int nCmdShow) { return 0; }

@@ -57,10 +57,24 @@ create or replace function dbo.object_id(text) returns int language sql stable a
 create or replace function dbo.objectproperty(int, text) returns int language sql stable as $f$
   select case lower($2) when 'isprimarykey' then (select count(*)::int from pg_constraint where oid = $1::oid and contype = 'p') end$f$;
 
--- the user-defined type of the raw T-SQL's variables (017 FrmCambiarMoneda), and datetime <-> float as
--- T-SQL casts them (days since 1900-01-01; FLOOR(CAST(GETDATE() as float)) is today's midnight)
+-- STUFF (025 ReporteDinamicoInventario): NULL when start is outside the text, as T-SQL gives it
+create or replace function dbo.stuff(text, int, int, text) returns text language sql immutable as
+  $f$select case when $2 < 1 or $2 > length($1) or $3 < 0 then null else overlay($1 placing coalesce($4, '') from $2 for $3) end$f$;
+-- ROUND(x, n, f): a non-zero f truncates (025 RecalculoPrecios)
+create or replace function dbo.round(numeric, int, int) returns numeric language sql immutable as
+  'select case when $3 = 0 then round($1, $2) else trunc($1, $2) end';
+create or replace function dbo.round(float8, int, int) returns float8 language sql immutable as
+  'select (case when $3 = 0 then round($1::numeric, $2) else trunc($1::numeric, $2) end)::float8';
+
+-- the user-defined types of the raw T-SQL's variables (017 FrmCambiarMoneda, 025 RecalculoPrecios), as
+-- the schema types their columns, and datetime <-> float as T-SQL casts them (days since 1900-01-01;
+-- FLOOR(CAST(GETDATE() as float)) is today's midnight)
 do $$ begin
   if not exists (select 1 from pg_type where typname = 'identificador') then create domain dbo.identificador as uuid; end if;
+  if not exists (select 1 from pg_type where typname = 'importe') then create domain dbo.importe as numeric(18,4); end if;
+  if not exists (select 1 from pg_type where typname = 'porcentaje') then create domain dbo.porcentaje as numeric(18,4); end if;
+  if not exists (select 1 from pg_type where typname = 'booleano') then create domain dbo.booleano as smallint; end if;
+  if not exists (select 1 from pg_type where typname = 'cantidades_enteras') then create domain dbo.cantidades_enteras as int; end if;
 end $$;
 create or replace function dbo.tsql_datetime_float(timestamp) returns float8 language sql immutable as
   $f$select extract(epoch from $1 - timestamp '1900-01-01') / 86400$f$;
@@ -109,6 +123,18 @@ create or replace function dbo.datediff(text, timestamp, timestamp) returns int 
 create or replace function dbo.datepart(text, timestamp) returns int language sql immutable as $f$
   select case dbo.tsql_datepart_unit($1) when 'dow' then extract(dow from $2)::int + 1
     else date_part(dbo.tsql_datepart_unit($1), $2)::int end $f$;
+
+-- DATENAME: month and weekday names in the session's language (SET LANGUAGE, which the stand-in keeps in
+-- the setting standin.language: Spanish or English), other parts as their number
+create or replace function dbo.datename(text, timestamp) returns text language sql stable as $f$
+  select case dbo.tsql_datepart_unit($1)
+    when 'month' then (case when current_setting('standin.language', true) in ('spanish', 'español')
+      then array['Enero','Febrero','Marzo','Abril','Mayo','Junio','Julio','Agosto','Septiembre','Octubre','Noviembre','Diciembre']
+      else array['January','February','March','April','May','June','July','August','September','October','November','December'] end)[extract(month from $2)::int]
+    when 'dow' then (case when current_setting('standin.language', true) in ('spanish', 'español')
+      then array['Domingo','Lunes','Martes','Miércoles','Jueves','Viernes','Sábado']
+      else array['Sunday','Monday','Tuesday','Wednesday','Thursday','Friday','Saturday'] end)[extract(dow from $2)::int + 1]
+    else dbo.datepart($1, $2)::text end $f$;
 
 -- sys.sysprocesses: one row per client session. The stand-ins put what SQL Server's client sends
 -- at login into application_name as "program|host process|host name".

@@ -1,7 +1,8 @@
 // Stand-in for SQL Server: a TDS listener (default 127.0.0.1:1433) for the code that opens
 // SqlConnection itself. Pre-login without encryption, Login7 as any user PostgreSQL knows, SQL
 // batches and RPC (sp_executesql or a procedure by name) handed to PostgreSQL through Npgsql after
-// the shared T-SQL adaptation; rows come back as COLMETADATA/ROW/DONE, failures as ERROR.
+// the shared T-SQL adaptation (a batch of several statements, or with T-SQL's own, statement by
+// statement in TSqlLote); rows come back as COLMETADATA/ROW/DONE, failures as ERROR.
 // "master" is the same PostgreSQL database as the default one.
 //   mono TdsListener.exe [--listen 127.0.0.1:1433] [--pg "Host=127.0.0.1;Port=5432;Database=CYLERIX"]
 using System;
@@ -92,6 +93,12 @@ namespace SqlServer.StandIn.Tds
         }
 
         public void Run()
+        {
+            try { Serve(); }
+            finally { _conn?.Dispose(); }   // the client has gone: its PostgreSQL session ends too
+        }
+
+        void Serve()
         {
             while (true)
             {
@@ -241,7 +248,7 @@ namespace SqlServer.StandIn.Tds
                 catch (Exception e) { w.Error(911, "Database '" + db + "' does not exist. " + e.Message); w.Done(0x0002, 0, 0xFD); }
                 return;
             }
-            Execute(TSql.Adapt(sql, TSql.CatalogoDe(_conn, _tx)), new List<NpgsqlParameter>(), w, false);
+            Execute(sql, new List<NpgsqlParameter>(), w, false);
         }
 
         void Rpc(byte[] m, TokenWriter w)
@@ -262,13 +269,13 @@ namespace SqlServer.StandIn.Tds
             {
                 var sql = ps.Count > 0 ? ps[0].value as string : "";
                 var np = ps.Skip(2).Select(p => ToParam(p.name, p.value)).ToList();
-                Execute(TSql.Adapt(sql, TSql.CatalogoDe(_conn, _tx)), np, w, true);
+                Execute(sql, np, w, true);
             }
             else if (proc != null)
             {
                 var np = ps.Select(p => StandInCommand.Untyped(p.value) is string t ? new NpgsqlParameter(p.name.TrimStart('@'), NpgsqlTypes.NpgsqlDbType.Unknown) { Value = t } : ToParam(p.name, p.value)).ToList();
                 var sql = "select * from " + TSql.QuoteName(proc) + "(" + string.Join(", ", np.Select(p => "\"" + p.ParameterName + "\" => @" + p.ParameterName)) + ")";
-                Execute(sql, np, w, true);
+                Execute(sql, np, w, true, false);
             }
             else { w.Error(2812, "Could not find stored procedure id " + procId + "."); w.Done(0x0002, 0, 0xFE); }
         }
@@ -292,15 +299,17 @@ namespace SqlServer.StandIn.Tds
             catch (Exception e) { w.Error(3902, e.Message); w.Done(0x0002, 0, 0xFD); }
         }
 
-        void Execute(string sql, List<NpgsqlParameter> ps, TokenWriter w, bool rpc)
+        /// <summary>Runs T-SQL (tsql: adapted, or statement by statement when it is a batch) or PostgreSQL's own
+        /// SQL, and writes its result sets.</summary>
+        void Execute(string sql, List<NpgsqlParameter> ps, TokenWriter w, bool rpc, bool tsql = true)
         {
             try
             {
-                using (var cmd = new NpgsqlCommand(sql, _conn, _tx))
+                bool lote = tsql && TSqlLote.EsLote(sql);
+                using (var cmd = lote ? null : new NpgsqlCommand(tsql ? TSql.Adapt(sql, TSql.CatalogoDe(_conn, _tx)) : sql, _conn, _tx) { CommandTimeout = 0 })
                 {
-                    cmd.CommandTimeout = 0;
-                    cmd.Parameters.AddRange(ps.ToArray());
-                    using (var r = cmd.ExecuteReader())
+                    cmd?.Parameters.AddRange(ps.ToArray());
+                    using (var r = lote ? TSqlLote.Ejecutar(_conn, _tx, sql, ps, 0) : (System.Data.Common.DbDataReader)cmd.ExecuteReader())
                     {
                         do
                         {

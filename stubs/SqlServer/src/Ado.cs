@@ -295,8 +295,19 @@ namespace SqlServer.StandIn
 
         bool HasOutputs => _params.Items.Any(p => p.Direction == ParameterDirection.Output || p.Direction == ParameterDirection.InputOutput);
 
+        /// <summary>A batch of several statements, or with T-SQL's own (variables, IF, WHILE, cursors, EXEC of a
+        /// string), runs statement by statement (TSqlLote); null for one plain statement.</summary>
+        BufferedReader Lote()
+        {
+            if (IsPostgreSql || IsFunctionCall || CommandType != CommandType.Text || !TSqlLote.EsLote(CommandText)) return null;
+            if (_conn == null) throw new InvalidOperationException("The command has no connection.");
+            var ps = _params.Items.Where(p => p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput).Select(p => ToNpgsql(p)).ToList();
+            return TSqlLote.Ejecutar(_conn.Inner, (DbTransaction as StandInTransaction)?.Inner, CommandText, ps, CommandTimeout);
+        }
+
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
+            if (Lote() is BufferedReader lote) return lote;
             using (var cmd = Build())
             using (var r = cmd.ExecuteReader())
             {
@@ -311,6 +322,7 @@ namespace SqlServer.StandIn
         public override int ExecuteNonQuery()
         {
             if (HasOutputs) using (var r = ExecuteDbDataReader(CommandBehavior.Default)) return r.RecordsAffected;
+            if (Lote() is BufferedReader lote) return lote.RecordsAffected;
             using (var cmd = Build())
             {
                 if (!IsCall) return cmd.ExecuteNonQuery();
@@ -356,17 +368,24 @@ namespace SqlServer.StandIn
         public static BufferedReader Read(DbDataReader r)
         {
             var b = new BufferedReader();
+            b.Append(r, false);
+            b._affected = r.RecordsAffected;
+            return b;
+        }
+
+        /// <summary>Adds the reader's result sets (a batch's statement); its changed rows count when it changes rows.</summary>
+        internal void Append(DbDataReader r, bool changes)
+        {
             do
             {
                 if (r.FieldCount == 0) continue;
                 var rs = new ResultSet { Names = new string[r.FieldCount], Types = new Type[r.FieldCount], TypeNames = new string[r.FieldCount] };
                 for (int i = 0; i < r.FieldCount; i++) { rs.Names[i] = r.GetName(i); rs.Types[i] = r.GetFieldType(i); rs.TypeNames[i] = r.GetDataTypeName(i); }
                 while (r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rs.Rows.Add(row); }
-                b._sets.Add(rs);
+                _sets.Add(rs);
             } while (r.NextResult());
             r.Close();
-            b._affected = r.RecordsAffected;
-            return b;
+            if (changes && r.RecordsAffected >= 0) _affected = Math.Max(0, _affected) + r.RecordsAffected;
         }
 
         internal object[] FirstRow() => _sets.Count > 0 && _sets[0].Rows.Count > 0 ? _sets[0].Rows[0] : null;

@@ -154,7 +154,7 @@ CREATE TABLE "caj_caja_diaria_historico_encabezado" (
   PRIMARY KEY ("che_id_idt")
 );
 CREATE TABLE "caj_motivo" (
-  "mtv_id_idt" uuid NOT NULL,
+  "mtv_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "mtv_codigo_cte" smallint NOT NULL,
   "mtv_nombre_nbr" text,
   "mtv_tipo_motivo_cte" smallint NOT NULL,
@@ -341,14 +341,14 @@ CREATE TABLE "cli_recibo_detalle" (
   PRIMARY KEY ("rcd_id_idt")
 );
 CREATE TABLE "cli_tipo_identificacion" (
-  "tdt_id_idt" uuid NOT NULL,
+  "tdt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tdt_descripcion_nbr" text,
   "tdt_codigo_cod" text,
   "tdt_estado_boo" smallint NOT NULL,
   PRIMARY KEY ("tdt_id_idt")
 );
 CREATE TABLE "cli_tipo_persona" (
-  "tpe_id_idt" uuid NOT NULL,
+  "tpe_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tpe_descripcion_dsc" text,
   PRIMARY KEY ("tpe_id_idt")
 );
@@ -365,7 +365,7 @@ CREATE TABLE "com_abono_cuenta_pagar_proveedor" (
   PRIMARY KEY ("acp_id_idt")
 );
 CREATE TABLE "com_categoria_proveedor" (
-  "cap_id_idt" uuid NOT NULL,
+  "cap_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cap_nombre_nbr" text,
   "cap_codigo_cod" text,
   "cap_estado_boo" smallint NOT NULL,
@@ -551,7 +551,7 @@ CREATE TABLE "com_pedido_detalle" (
   PRIMARY KEY ("ped_id_idt")
 );
 CREATE TABLE "com_proveedor" (
-  "pro_id_idt" uuid NOT NULL,
+  "pro_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "pro_nombre_nbr" text,
   "pro_codigo_cod" text,
   "pro_fecha_alta_fch" timestamp(3) NOT NULL,
@@ -795,7 +795,7 @@ CREATE TABLE "con_caja_diaria" (
   PRIMARY KEY ("cjd_id_idt")
 );
 CREATE TABLE "con_caja_diaria_moneda" (
-  "cdm_id_idt" uuid NOT NULL,
+  "cdm_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cdm_nombre_moneda_nbr" text,
   "cdm_tipo_moneda_cte" smallint NOT NULL,
   "mon_id_idt" uuid NOT NULL,
@@ -803,7 +803,7 @@ CREATE TABLE "con_caja_diaria_moneda" (
   PRIMARY KEY ("cdm_id_idt")
 );
 CREATE TABLE "con_caja_diaria_numero_caja" (
-  "cnc_id_idt" uuid NOT NULL,
+  "cnc_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cnc_numero_caja_cte" smallint NOT NULL,
   "cnc_nombre_terminal_nbr" text,
   "cnc_url_impresion_dsl" text,
@@ -1007,12 +1007,12 @@ CREATE TABLE "con_personalizar" (
   PRIMARY KEY ("psl_id_idt")
 );
 CREATE TABLE "con_precio_articulo" (
-  "prt_id_idt" uuid NOT NULL,
+  "prt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "prt_solicita_precio_articulo_no_existe_boo" smallint NOT NULL,
   PRIMARY KEY ("prt_id_idt")
 );
 CREATE TABLE "con_producto_terminal" (
-  "cpt_id_idt" uuid NOT NULL,
+  "cpt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cpt_descripcion_dsc" text,
   "cpt_codigo_cte" smallint NOT NULL,
   "cpt_estado_boo" smallint NOT NULL,
@@ -1282,7 +1282,7 @@ CREATE TABLE "fac_frecuencia_cuota" (
   PRIMARY KEY ("fcu_id_idt")
 );
 CREATE TABLE "fac_nota_credito" (
-  "ncr_id_idt" uuid NOT NULL,
+  "ncr_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "ncr_factura_genera_idt" uuid,
   "usr_id_idt" uuid NOT NULL,
   "ncr_tipo_cambio_imp" numeric(18,4) NOT NULL,
@@ -1529,7 +1529,7 @@ CREATE TABLE "fac_tipo_comprobante" (
   PRIMARY KEY ("tco_id_idt")
 );
 CREATE TABLE "fac_tipo_pago" (
-  "tpg_id_idt" uuid NOT NULL,
+  "tpg_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tpg_nombre_nbr" text,
   "tpg_codigo_cod" text,
   "tpg_estado_boo" smallint NOT NULL,
@@ -1562,7 +1562,7 @@ CREATE TABLE "fac_transacciones_tarjeta" (
   PRIMARY KEY ("trt_id_idt")
 );
 CREATE TABLE "fac_vendedor" (
-  "vnd_id_idt" uuid NOT NULL,
+  "vnd_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "vnd_codigo_cod" text,
   "vnd_nombre_nbr" text,
   "vnd_identificacion" text,
@@ -1617,7 +1617,7 @@ CREATE TABLE "fel_condicion_venta" (
   PRIMARY KEY ("cve_id_idt")
 );
 CREATE TABLE "inv_articulo" (
-  "art_id_idt" uuid NOT NULL,
+  "art_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "art_sku_cod" text,
   "art_descripcion_dsl" text,
   "prd_id_idt" uuid NOT NULL,
@@ -1672,7 +1672,7 @@ CREATE TABLE "inv_bitacora_movimiento_compuesto" (
   PRIMARY KEY ("bmc_id_idt")
 );
 CREATE TABLE "inv_bodega" (
-  "bod_id_idt" uuid NOT NULL,
+  "bod_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "bod_descripcion_dsc" text,
   "bod_estado_boo" smallint NOT NULL,
   "bod_codigo_cod" text,
@@ -1704,7 +1704,7 @@ CREATE TABLE "inv_clasificacion_tipo_movimiento_articulo" (
   PRIMARY KEY ("ctm_id_idt")
 );
 CREATE TABLE "inv_color" (
-  "clr_id_idt" uuid NOT NULL,
+  "clr_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "clr_color_clr" text,
   "clr_nombre_nbr" text,
   "fmc_id_familia_color_idt" uuid NOT NULL,
@@ -1742,7 +1742,7 @@ CREATE TABLE "inv_familia_color" (
   PRIMARY KEY ("fmc_id_idt")
 );
 CREATE TABLE "inv_familia_talla" (
-  "fmt_id_idt" uuid NOT NULL,
+  "fmt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "fmt_descripcion_dsc" text,
   "fmt_estado_boo" smallint NOT NULL,
   PRIMARY KEY ("fmt_id_idt")
@@ -1756,7 +1756,7 @@ CREATE TABLE "inv_impuesto_articulo" (
   PRIMARY KEY ("ima_id_idt")
 );
 CREATE TABLE "inv_libro_precio_venta" (
-  "lpv_id_idt" uuid NOT NULL,
+  "lpv_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "lpv_nombre_nbr" text,
   "lpv_estado_boo" smallint NOT NULL,
   "lpv_codigo_cte" smallint,
@@ -1806,7 +1806,7 @@ CREATE TABLE "inv_movimiento_articulo_detalle" (
   PRIMARY KEY ("mad_id_idt")
 );
 CREATE TABLE "inv_movimiento_serie" (
-  "msr_id_idt" uuid NOT NULL,
+  "msr_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "mar_id_idt" uuid NOT NULL,
   "ser_id_idt" uuid NOT NULL,
   "msr_anulado_boo" smallint NOT NULL,
@@ -1841,7 +1841,7 @@ CREATE TABLE "inv_producto" (
   PRIMARY KEY ("prd_id_idt")
 );
 CREATE TABLE "inv_promocion" (
-  "prm_id_idt" uuid NOT NULL,
+  "prm_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tda_id_idt" uuid NOT NULL,
   "prm_descripcion_dsc" text,
   "prm_fecha_creacion_fch" timestamp(3) NOT NULL,
@@ -1887,7 +1887,7 @@ CREATE TABLE "inv_promocion_detalle" (
   PRIMARY KEY ("pmd_id_idt")
 );
 CREATE TABLE "inv_promocion_tipo" (
-  "prt_id_idt" uuid NOT NULL,
+  "prt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "prm_nombre_nbr" text,
   "prm_codigo_cod" text,
   "prm_estado_boo" smallint NOT NULL,
@@ -1924,7 +1924,7 @@ CREATE TABLE "inv_stock_articulo_bodega" (
   PRIMARY KEY ("sab_id_idt")
 );
 CREATE TABLE "inv_talla" (
-  "tll_id_idt" uuid NOT NULL,
+  "tll_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tll_nombre_nbr" text,
   "fmt_id_familia_talla_idt" uuid NOT NULL,
   "tll_estado_boo" smallint NOT NULL,
@@ -1939,21 +1939,21 @@ CREATE TABLE "inv_tipo_calculo_precio" (
   PRIMARY KEY ("tcp_id_idt")
 );
 CREATE TABLE "inv_tipo_moviento_articulo" (
-  "tma_id_idt" uuid NOT NULL,
+  "tma_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tma_nombre_nbr" text,
   "tma_codigo_cte" smallint NOT NULL,
   "tma_activo_boo" smallint NOT NULL,
   PRIMARY KEY ("tma_id_idt")
 );
 CREATE TABLE "inv_ubicacion" (
-  "ubi_id_idt" uuid NOT NULL,
+  "ubi_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "ubi_descripcion_dsc" text,
   "ubi_observacion_dsl" text,
   "ubi_estado_boo" smallint NOT NULL,
   PRIMARY KEY ("ubi_id_idt")
 );
 CREATE TABLE "inv_unidad_medida" (
-  "ume_id_idt" uuid NOT NULL,
+  "ume_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "ume_descripcion_dsc" text,
   "ume_abreviatura_abr" text,
   "ume_observacion_dsl" text,
@@ -1997,7 +1997,7 @@ CREATE TABLE "par_cheque_en_cartera" (
   PRIMARY KEY ("cec_id_idt")
 );
 CREATE TABLE "par_cuenta_bancaria" (
-  "cub_id_idt" uuid NOT NULL,
+  "cub_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "cub_numero_cuenta_dsc" text,
   "cub_saldo_inicial_imp" numeric(18,4) NOT NULL,
   "mon_id_idt" uuid NOT NULL,
@@ -2008,7 +2008,7 @@ CREATE TABLE "par_cuenta_bancaria" (
   PRIMARY KEY ("cub_id_idt")
 );
 CREATE TABLE "par_emisor_tarjeta" (
-  "emt_id_idt" uuid NOT NULL,
+  "emt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "emt_nombre_nbr" text,
   "emt_comision_prc" numeric(18,4) NOT NULL,
   "emt_retencion_prc" numeric(18,4) NOT NULL,
@@ -2029,14 +2029,14 @@ CREATE TABLE "par_exencion_impuesto" (
   PRIMARY KEY ("pei_id_idt")
 );
 CREATE TABLE "par_identificacion_tributaria" (
-  "itr_id_idt" uuid NOT NULL,
+  "itr_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "itr_codigo_cod" text,
   "itr_nombre_nbr" text,
   "itr_estado_boo" smallint NOT NULL,
   PRIMARY KEY ("itr_id_idt")
 );
 CREATE TABLE "par_impuesto" (
-  "imp_id_idt" uuid NOT NULL,
+  "imp_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "imp_nombre_dsc" text,
   "imp_porcentaje_por" numeric(18,4) NOT NULL,
   "imp_codigo_cod" text,
@@ -2045,7 +2045,7 @@ CREATE TABLE "par_impuesto" (
   PRIMARY KEY ("imp_id_idt")
 );
 CREATE TABLE "par_moneda" (
-  "mon_id_idt" uuid NOT NULL,
+  "mon_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "mon_nombre_nbr" text,
   "mon_abreviatura_abr" text,
   "mon_simbolo_chr" text,
@@ -2095,7 +2095,7 @@ CREATE TABLE "par_tarjeta_credito" (
   PRIMARY KEY ("tac_id_idt")
 );
 CREATE TABLE "par_tipo_cambio" (
-  "tca_id_idt" uuid NOT NULL,
+  "tca_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "usr_id_idt" uuid NOT NULL,
   "tca_moneda_principal_idt" uuid NOT NULL,
   "tca_moneda_cambiaria_idt" uuid NOT NULL,
@@ -2107,7 +2107,7 @@ CREATE TABLE "par_tipo_cambio" (
   PRIMARY KEY ("tca_id_idt")
 );
 CREATE TABLE "par_tipo_comunicacion" (
-  "tcm_id_idt" uuid NOT NULL,
+  "tcm_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tcm_descripcion_dsc" text,
   "tmc_movil_boo" smallint,
   "tmc_correo_boo" smallint,
@@ -2116,7 +2116,7 @@ CREATE TABLE "par_tipo_comunicacion" (
   PRIMARY KEY ("tcm_id_idt")
 );
 CREATE TABLE "par_tipo_movimiento_bancos" (
-  "tmb_id_idt" uuid NOT NULL,
+  "tmb_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tmb_descripción_dsc" text,
   "tmb_estado_boo" smallint NOT NULL,
   "tmb_codigo_cod" smallint NOT NULL,
@@ -2139,7 +2139,7 @@ CREATE TABLE "seg_bodega_usuario" (
   PRIMARY KEY ("bus_id_idt")
 );
 CREATE TABLE "seg_funcionalidad" (
-  "fun_id_idt" uuid NOT NULL,
+  "fun_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "fun_nombre_nbr" text,
   "fun_id_padre_idt" uuid,
   "fun_codigo_cte" smallint NOT NULL,
@@ -2174,7 +2174,7 @@ CREATE TABLE "seg_negocio" (
   PRIMARY KEY ("neg_id_idt")
 );
 CREATE TABLE "seg_perfil" (
-  "pfl_id_idt" uuid NOT NULL,
+  "pfl_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "pfl_nombre_nbr" text,
   "pfl_perfil_origen_idt" uuid,
   "pfl_estado_boo" smallint NOT NULL,
@@ -2182,14 +2182,14 @@ CREATE TABLE "seg_perfil" (
   PRIMARY KEY ("pfl_id_idt")
 );
 CREATE TABLE "seg_perfil_usuario_tienda" (
-  "put_id_idt" uuid NOT NULL,
+  "put_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "pfl_id_idt" uuid,
   "usr_id_idt" uuid NOT NULL,
   "tda_id_idt" uuid NOT NULL,
   PRIMARY KEY ("put_id_idt")
 );
 CREATE TABLE "seg_permiso" (
-  "per_id_idt" uuid NOT NULL,
+  "per_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "per_nombre_nbr" text,
   "per_codigo_cte" smallint NOT NULL,
   PRIMARY KEY ("per_id_idt")
@@ -2215,7 +2215,7 @@ CREATE TABLE "seg_plantilla_perfil" (
   PRIMARY KEY ("plp_id_idt")
 );
 CREATE TABLE "seg_tienda" (
-  "tda_id_idt" uuid NOT NULL,
+  "tda_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "tda_nombre_nbr" text,
   "pas_id_pais_idt" uuid NOT NULL,
   "zon_id_idt" uuid,
@@ -2234,7 +2234,7 @@ CREATE TABLE "seg_tienda_comunicacion" (
   PRIMARY KEY ("tdc_id_idt")
 );
 CREATE TABLE "seg_usuario" (
-  "usr_id_idt" uuid NOT NULL,
+  "usr_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "usr_nombre_nbr" text,
   "usr_usuario_cre" text,
   "usr_pass_cre" text,
@@ -2290,7 +2290,7 @@ CREATE TABLE "SISTEMA" (
   PRIMARY KEY ("ID")
 );
 CREATE TABLE "zon_pais" (
-  "pas_id_idt" uuid NOT NULL,
+  "pas_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "pas_nombre_nbr" text,
   "pas_abreviatura_abr" text,
   "pas_estado_boo" smallint NOT NULL,
@@ -2304,13 +2304,13 @@ CREATE TABLE "zon_tipo_direccion" (
   PRIMARY KEY ("tdr_id_idt")
 );
 CREATE TABLE "zon_zona" (
-  "zon_id_idt" uuid NOT NULL,
+  "zon_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "zon_descripcion_dsc" text,
   "zon_color_clr" text,
   PRIMARY KEY ("zon_id_idt")
 );
 CREATE TABLE "zon_zona_administrativa" (
-  "zad_id_idt" uuid NOT NULL,
+  "zad_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "zad_descripcion_dsc" text,
   "zad_nivel_cte" smallint NOT NULL,
   "pas_id_idt" uuid NOT NULL,
@@ -2318,7 +2318,7 @@ CREATE TABLE "zon_zona_administrativa" (
   PRIMARY KEY ("zad_id_idt")
 );
 CREATE TABLE "zon_zona_geografica" (
-  "zge_id_idt" uuid NOT NULL,
+  "zge_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "zge_descripcion_dsc" text,
   "zge_id_padre_idt" uuid,
   "pas_id_idt" uuid NOT NULL,
@@ -2346,7 +2346,7 @@ CREATE TABLE "inv_movimiento_entradas_salidas" (
   PRIMARY KEY ("mar_bodega_origen_idt")
 );
 CREATE TABLE "transacciones_pendientes_impresion" (
-  "trt_id_idt" uuid NOT NULL,
+  "trt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),
   "fac_comprobante_cpb" text,
   "tco_nombre_nbr" text,
   "trt_importe_imp" numeric(18,4) NOT NULL,

@@ -1,7 +1,9 @@
 #!/usr/bin/env bash
 # Starts what the program and the tests need on this machine (README, "Stand-ins"):
 # PostgreSQL standing in for SQL Server, with the CYLERIX database made from database/ when it is
-# absent; the TDS listener on 127.0.0.1:1433; the native stand-in for the Windows DLLs.
+# absent; the TDS listener on 127.0.0.1:1433; the native stand-in for the Windows DLLs; the mail
+# server stand-in on 127.0.0.1:2525 (PV_SMTP_PORT), keeping each message in
+# /var/tmp/puntoventas/mail (PV_MAIL_DIR).
 # Run after the build. Idempotent: what already runs is left as it is.
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
@@ -33,4 +35,12 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
   setsid nohup mono "$root/stubs/SqlServer/TdsListener/bin/Debug/TdsListener.exe" --listen 127.0.0.1:1433 \
     --pg "Host=127.0.0.1;Port=5432;Database=CYLERIX;Username=sa" > "$root/logs/tds.log" 2>&1 &
   for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
+fi
+
+# Mail server stand-in (stubs/Smtp) for the error reports and the password-recovery mail.
+smtp_port=${PV_SMTP_PORT:-2525}
+if ! (exec 3<>/dev/tcp/127.0.0.1/$smtp_port) 2>/dev/null; then
+  setsid nohup mono "$root/stubs/Smtp/bin/Debug/Smtp.exe" "$smtp_port" "${PV_MAIL_DIR:-/var/tmp/puntoventas/mail}" \
+    > "$root/logs/smtp.log" 2>&1 &
+  for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$smtp_port) 2>/dev/null && break; sleep 0.2; done
 fi

@@ -7,6 +7,7 @@ root=$(cd "$(dirname "$0")" && pwd)
 cd "$root"
 dotnet build 006_PuntoVentas/PuntoVentas.csproj -v q -nologo
 dotnet build stubs/SqlServer/TdsListener/TdsListener.csproj -v q -nologo
+dotnet build stubs/Smtp/Smtp.csproj -v q -nologo
 bash services.sh
 export MONO_IOMAP=all LD_LIBRARY_PATH="$root/stubs/win32/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 cd 006_PuntoVentas/bin/Debug

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net;
 using System.Net.Mail;
 using System.Text;
@@ -124,14 +125,17 @@ namespace PuntoVentas.Bitacora
         }
 
         //AQUI DESENCRIPTA LOS DATOS DE LA CUENTA DE CORREO Y LA RETORNA PARA SER USADA
+        // The program's .config may name the server (the same settings as the password-recovery
+        // mail of FrmRecuperarConstrasena); the constants stand when it doesn't.
         private static SmtpClient ObtenerSTMPServer()
         {
-            return new SmtpClient(SMTP_SERVER)
+            var ajustes = ConfigurationManager.AppSettings;
+            return new SmtpClient(ajustes["pv:smtpServer"] ?? SMTP_SERVER)
             {
-                Port = PORT,
+                Port = ajustes["pv:port"] != null ? Convert.ToInt32(ajustes["pv:port"]) : PORT,
                 UseDefaultCredentials = false,
-                Credentials = new NetworkCredential(SENDER, new PasswordHash().DesencriptarTexto(SENDER_PASSWORD)),
-                EnableSsl = USE_SSL,
+                Credentials = new NetworkCredential(SENDER, new PasswordHash().DesencriptarTexto(ajustes["pv:senderPassword"] ?? SENDER_PASSWORD)),
+                EnableSsl = ajustes["pv:useSSL"] != null ? Convert.ToBoolean(ajustes["pv:useSSL"]) : USE_SSL,
                 DeliveryMethod = SmtpDeliveryMethod.Network
             };
         }

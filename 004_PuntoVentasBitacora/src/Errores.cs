@@ -53,7 +53,9 @@ namespace PuntoVentas.Bitacora
                 contexto.Dispose();
                 LogTxt.LogTxtRegistro(err_descripcion, err_id_usuario);
                 LogVW.LogVWRegistro(err_descripcion, err_id_usuario);
-                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjPreguntaError, FrmDialogo.ImagenDialogo.Ninguna, FrmDialogo.BotonDialogo.SiNo);
+                // The report is sent only when the user answers Sí.
+                if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjPreguntaError, FrmDialogo.ImagenDialogo.Ninguna, FrmDialogo.BotonDialogo.SiNo) != DialogResult.Yes)
+                    return true;
                 Form caller;
                 
                 caller = Form.ActiveForm;
@@ -70,7 +72,8 @@ namespace PuntoVentas.Bitacora
                     //esta parte del codigo es por si la base de datos falla, la solucion es llamar a los txt y logvw
                     LogVW.LogVWRegistro(err_descripcion, err_id_usuario);
                     LogTxt.LogTxtRegistro(err_descripcion, err_id_usuario);
-                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjPreguntaError, FrmDialogo.ImagenDialogo.Ninguna, FrmDialogo.BotonDialogo.SiNo);
+                    if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjPreguntaError, FrmDialogo.ImagenDialogo.Ninguna, FrmDialogo.BotonDialogo.SiNo) != DialogResult.Yes)
+                        return false;
 
                     Form caller;
                     caller = Form.ActiveForm;

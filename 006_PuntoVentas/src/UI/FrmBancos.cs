@@ -255,6 +255,8 @@ namespace PuntoVentas.UI
                 banco.ban_estado_boo = 1;
                 banco.ban_inicio_relacion_fch = DateTime.Now;
                 parbancoBindingSource.Add(banco);
+                // Mono: Add on an empty list moves Position to 0 without raising CurrentChanged.
+                if (parbancoBindingSource.Count == 1) parbancoBindingSource_CurrentChanged(parbancoBindingSource, EventArgs.Empty);
                 lstBancos.SelectedItem = banco;
                 tbcTabControl.SelectedTabPage = tabInfoBanco;
                 edtNombre.Focus();

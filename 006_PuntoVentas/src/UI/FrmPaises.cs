@@ -146,7 +146,12 @@ namespace PuntoVentas.UI
             });
 
             if (paises != null)
+            {
                 segpaisBindingSource.DataSource = paises;
+                // Mono's DataGridView keeps the columns it resolved while the BindingSource had no
+                // item type (the rows show blank); binding the grid again picks up the fields.
+                grdPrincipal.RefreshDataSource();
+            }
 
             filtrandoDatos = false;
         }

@@ -566,6 +566,9 @@ namespace PuntoVentas.UI
 
         private void edtComisionVendedor_Validating(object sender, CancelEventArgs e)
         {
+            // Mono's Form validates every child control when it closes (.NET only the active one):
+            // with no seller chosen there is nothing to check, here and in chkEstadoVendedor.
+            if (bsVendedores.Current == null) return;
             TextEdit comision = sender as TextEdit;
             if (comision != null)
             {
@@ -601,6 +604,7 @@ namespace PuntoVentas.UI
 
         private void chkEstadoVendedor_Validating(object sender, CancelEventArgs e)
         {
+            if (bsVendedores.Current == null) return;
             if (!chkEstadoVendedor.Checked)
             {
                 // Unchecking "active" runs the same user check as deletion. It also offers to

@@ -57,6 +57,8 @@ namespace PuntoVentas.Proveedores.UI
                 // Add returns the new item's index, so assigning it to Position makes the new
                 // supplier current at once.
                 comproveedorBindingSource.Position = comproveedorBindingSource.Add(nuevo);
+                // Mono: Add on an empty list moves Position to 0 without raising CurrentChanged.
+                if (comproveedorBindingSource.Count == 1) comproveedorBindingSource_CurrentChanged(comproveedorBindingSource, EventArgs.Empty);
             }
         }
         private com_proveedor obtieneProveedorSelecionado()

@@ -218,6 +218,9 @@ namespace PuntoVentas.Configuracion.UI
         /// </summary>
         private void consecutivoBindingSource_PositionChanged(object sender, EventArgs e)
         {
+            // Mono raises PositionChanged at position -1 while the DataSource is being set, and
+            // Current then throws; it raises it again at 0 once the list is bound.
+            if (consecutivoBindingSource.Position < 0) return;
             var consecutivo = consecutivoBindingSource.Current as Consecutivo;
             if (consecutivo == null)
             {

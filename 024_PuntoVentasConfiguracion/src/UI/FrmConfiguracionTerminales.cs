@@ -289,6 +289,8 @@ namespace PuntoVentas.Configuracion.UI
 				afiliado.caf_id_idt = Guid.NewGuid();
 				afiliado.caf_estado_boo = (byte)Estado.Activo;
 				conafiliadoBindingSource.Add(afiliado);
+				// Mono: Add on an empty list moves Position to 0 without raising CurrentChanged.
+				if (conafiliadoBindingSource.Count == 1) conafiliadoBindingSource_CurrentChanged(conafiliadoBindingSource, EventArgs.Empty);
 				lstAfiliados.SelectedItem = afiliado;
 				tcTabControl.SelectedTabPage = tpTerminales;
 				edtAfiliado.Focus();
@@ -337,6 +339,8 @@ namespace PuntoVentas.Configuracion.UI
 					afiliado.caf_nombre_nbr = datoAfiliado[2];
 					afiliado.caf_numero_afiliado_cpb = datoAfiliado[0];
 					conafiliadoBindingSource.Add(afiliado);
+					// Mono: Add on an empty list moves Position to 0 without raising CurrentChanged.
+					if (conafiliadoBindingSource.Count == 1) conafiliadoBindingSource_CurrentChanged(conafiliadoBindingSource, EventArgs.Empty);
 					lstAfiliados.SelectedItem = afiliado;
 					tcTabControl.SelectedTabPage = tpTerminales;
 					edtAfiliado.Text = datoAfiliado[0];

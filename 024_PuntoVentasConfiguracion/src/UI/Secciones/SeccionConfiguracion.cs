@@ -27,7 +27,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             }
 
             ConexionDB = conexion;
-            base.Dispose(false);
+            // No base.Dispose(false) here: on Mono it disposes the new section ("Cannot access a
+            // disposed object"), where .NET leaves the form usable.
         }
 
         public void Empotrar(Control control, bool mostrarAlEmpotrar)

@@ -68,6 +68,30 @@ namespace PuntoVentas.Tests.Datos
         }
 
         [Fact]
+        public void KeysTheProgramNeverSetsAreMadeByTheDatabase()
+        {
+            // As Proveedores > Agregar saves a supplier: CrearEntrada, no key set, AceptarCambios.
+            string codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var llaves = new Guid[2];
+            for (int i = 0; i < 2; i++)
+            {
+                var controlador = new ControladorGenerico<com_proveedor>(Contexto());
+                string mensaje;
+                var proveedor = controlador.CrearEntrada(out mensaje);
+                proveedor.pro_codigo_cod = codigo + i;
+                proveedor.pro_nombre_nbr = "Proveedor " + codigo + i;
+                proveedor.pro_fecha_alta_fch = DateTime.Now;
+                proveedor.pro_estado_boo = 1;
+                Assert.True(controlador.AceptarCambios(out mensaje), mensaje);
+                llaves[i] = proveedor.pro_id_idt;
+            }
+            Assert.NotEqual(Guid.Empty, llaves[0]);
+            Assert.NotEqual(llaves[0], llaves[1]);
+            using (var db = Contexto())
+                Assert.Equal(2, db.com_proveedor.Count(p => p.pro_codigo_cod.StartsWith(codigo)));
+        }
+
+        [Fact]
         public void SavingWithoutAUserIsRefused()
         {
             using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()))

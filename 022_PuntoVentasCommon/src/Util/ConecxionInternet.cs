@@ -10,8 +10,8 @@ namespace PuntoVentas.Common.Util
             try
             {
                 // This is only a DNS lookup. Success means name resolution works, not that the
-                // host answers.
-                Dns.GetHostEntry("www.google.com");
+                // host answers. The program's .config may name the host (pv:internetHost).
+                Dns.GetHostEntry(System.Configuration.ConfigurationManager.AppSettings["pv:internetHost"] ?? "www.google.com");
                 return true;
             }
             catch (Exception ex)

@@ -29,6 +29,8 @@ namespace PuntoVentas.Tests.Bitacora
             usuario.tienda = usuario.Perfiles.First().Tienda;
             GestorUsuarios.UsuarioLogeado = usuario;
             var antes = Mensajes();
+            // Without the stand-in the failed send would wait on a message box: fail at once instead.
+            using (new System.Net.Sockets.TcpClient("127.0.0.1", int.Parse(System.Configuration.ConfigurationManager.AppSettings["pv:port"]))) { }
 
             Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "No"));
             new Errores().PVerror(new InvalidOperationException("Prueba de reporte"), Guid.Empty);

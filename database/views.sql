@@ -508,3 +508,7 @@ SELECT a."art_id_idt" AS "id_articulo", a."art_sku_cod" AS "sku_articulo", a."ar
   LEFT JOIN "inv_familia" f ON f."fam_id_idt" = p."fam_id_familia_idt"
   LEFT JOIN "inv_precio_venta" v ON v."art_id_idt" = a."art_id_idt"
   LEFT JOIN "inv_libro_precio_venta" l ON l."lpv_id_idt" = v."lpv_id_idt";
+
+-- Whether electronic invoicing is on, as the FE service (035 SqlFeContainer.UtilizaFE) reads it.
+CREATE OR REPLACE VIEW "view_fe_configuracion" AS
+SELECT c."cfe_utilizaFE_boo" AS "UtilizaFacturacionElectronica" FROM "con_configuracion_FE" c;

@@ -46,7 +46,9 @@ namespace PuntoVentas.FE.AdministradorDb.Db
         public virtual DbSet<fae_detalle_series> fae_detalle_series { get; set; }
         public virtual DbSet<fae_documento> fae_documento { get; set; }
         public virtual DbSet<fae_documento_principal> fae_documento_principal { get; set; }
+        public virtual DbSet<fae_documento_version> fae_documento_version { get; set; }
         public virtual DbSet<fae_emisor_receptor> fae_emisor_receptor { get; set; }
+        public virtual DbSet<fae_estado_hacienda> fae_estado_hacienda { get; set; }
         public virtual DbSet<fae_exoneracion> fae_exoneracion { get; set; }
         public virtual DbSet<fae_identificacion> fae_identificacion { get; set; }
         public virtual DbSet<fae_impuesto> fae_impuesto { get; set; }

@@ -19,6 +19,14 @@ namespace PuntoVentas.FE.AdministradorDb.Db
         public System.DateTime crr_proximo_pago_tms { get; set; }
         public decimal crr_monto_cuota { get; set; }
         public System.Guid doc_id_idt { get; set; }
+        /// <summary>
+        /// The same terms under the names the senders (035 FEnvioDatosV2/V3) read: instalments,
+        /// payment frequency, instalment amount and conditions.
+        /// </summary>
+        public int crd_plazo_credito_int { get; set; }
+        public string crd_codigo_credito_cod { get; set; }
+        public decimal crd_monto_intd { get; set; }
+        public string crd_detalle_credito_nbr { get; set; }
     
         public virtual fae_documento fae_documento { get; set; }
     }

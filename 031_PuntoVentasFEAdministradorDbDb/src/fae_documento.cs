@@ -44,6 +44,26 @@ namespace PuntoVentas.FE.AdministradorDb.Db
         public Nullable<System.Guid> ref_id_idt { get; set; }
         public string doc_otro_texto_vrh { get; set; }
         public string doc_otro_contenido_vrh { get; set; }
+        /// <summary>
+        /// The document as the senders (035 FEnvioDatosV2/V3) read it. The database keeps these
+        /// from the columns above and from the principal row (key, consecutive, type code,
+        /// economic activity) and the client's API token; nota legal and poseedor are the
+        /// document's own, and dvs_id_idt points at the resolution it follows.
+        /// </summary>
+        public string doc_clave_cod { get; set; }
+        public string doc_numero_int { get; set; }
+        public string doc_codigo_int { get; set; }
+        public string doc_actividad_int { get; set; }
+        public string doc_token_cod { get; set; }
+        public System.Guid emi_id_idt { get; set; }
+        public Nullable<System.Guid> rcp_id_idt { get; set; }
+        public string doc_condicion_cod { get; set; }
+        public string doc_fecha_emision_datetime { get; set; }
+        public string doc_nota_legal_int { get; set; }
+        public string doc_nota_legal_vrh { get; set; }
+        public string doc_nota_legal_nbr { get; set; }
+        public string doc_poseedor_ntg { get; set; }
+        public Nullable<System.Guid> dvs_id_idt { get; set; }
     
         public virtual ICollection<fae_condicion_credito> fae_condicion_credito { get; set; }
         public virtual ICollection<fae_detalle> fae_detalle { get; set; }
@@ -55,6 +75,7 @@ namespace PuntoVentas.FE.AdministradorDb.Db
         public virtual fae_emisor_receptor fae_emisor_receptor1 { get; set; }
         public virtual fae_referencia fae_referencia { get; set; }
         public virtual fae_resumen_documento fae_resumen_documento { get; set; }
+        public virtual fae_documento_version fae_documento_version { get; set; }
         public virtual ICollection<fae_documento_principal> fae_documento_principal { get; set; }
     }
 }

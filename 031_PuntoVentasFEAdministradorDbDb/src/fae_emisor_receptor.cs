@@ -32,6 +32,26 @@ namespace PuntoVentas.FE.AdministradorDb.Db
         /// </summary>
         public Nullable<System.Guid> mer_fax_idt { get; set; }
         public string mer_correo_electronico_vrh { get; set; }
+        /// <summary>
+        /// The party as the senders (035 FEnvioDatosV2/V3) read it, as an issuer (emi_*, iden_id_idt,
+        /// tel_id_fax, ubic_id_idt) or as a receiver (rcp_*, the keys ending in 1): the same name,
+        /// e-mail, foreign identification and keys as above. Only the foreign addresses are their own.
+        /// </summary>
+        public string emi_nombre_razon_social_nbr { get; set; }
+        public string emi_nombre_comercial_vrh { get; set; }
+        public string emi_correo_electronico_nbr { get; set; }
+        public string emi_barr_instbancaria_ntg { get; set; }
+        public string ubic_otras_senas_extranjero_vrh { get; set; }
+        public Nullable<System.Guid> iden_id_idt { get; set; }
+        public Nullable<System.Guid> tel_id_fax { get; set; }
+        public Nullable<System.Guid> ubic_id_idt { get; set; }
+        public string rcp_nombre_razon_social_nbr { get; set; }
+        public string rcp_correo_electronico_nbr { get; set; }
+        public string rcp_emi_barr_instbancaria_ntg { get; set; }
+        public string rcp_ubic_otras_senas_extranjero_vrh { get; set; }
+        public Nullable<System.Guid> iden_id_idt1 { get; set; }
+        public Nullable<System.Guid> tel_id_idt1 { get; set; }
+        public Nullable<System.Guid> ubic_id_idt1 { get; set; }
     
         public virtual ICollection<fae_documento> fae_documento { get; set; }
         public virtual ICollection<fae_documento> fae_documento1 { get; set; }

@@ -21,6 +21,11 @@ namespace PuntoVentas.FE.AdministradorDb.Db
         /// Kept as int despite the suffix, so any leading zeros are lost.
         /// </summary>
         public int tel_numero_telefono_vrh { get; set; }
+        /// <summary>
+        /// The same country code and number under the names the senders (035 FEnvioDatosV2/V3) read.
+        /// </summary>
+        public int tel_codigo_pais_ntg { get; set; }
+        public long tel_numero_vrh { get; set; }
     
         public virtual ICollection<fae_emisor_receptor> fae_emisor_receptor { get; set; }
         public virtual ICollection<fae_emisor_receptor> fae_emisor_receptor1 { get; set; }

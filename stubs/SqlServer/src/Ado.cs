@@ -75,10 +75,13 @@ namespace SqlServer.StandIn
             return b.ConnectionString;
         }
 
-        /// <summary>SQL Server's master is the same PostgreSQL database here (or SQLSTANDIN_PGDATABASE).</summary>
+        /// <summary>SQL Server's master is the same PostgreSQL database here (or SQLSTANDIN_PGDATABASE);
+        /// SQLSTANDIN_DB_&lt;name&gt; names the PostgreSQL database that stands for the database &lt;name&gt;
+        /// (a fixed name in the code, such as PVSFE, on a machine that holds several copies).</summary>
         public static string MapDatabase(string db) =>
             string.IsNullOrEmpty(db) || db.Equals("master", StringComparison.OrdinalIgnoreCase)
-                ? (Environment.GetEnvironmentVariable("SQLSTANDIN_PGDATABASE") ?? (string.IsNullOrEmpty(db) ? null : "postgres")) : db;
+                ? (Environment.GetEnvironmentVariable("SQLSTANDIN_PGDATABASE") ?? (string.IsNullOrEmpty(db) ? null : "postgres"))
+                : Environment.GetEnvironmentVariable("SQLSTANDIN_DB_" + db) ?? db;
 
         /// <summary>application_name carries what sys.sysprocesses shows: program|host process|host name.</summary>
         public static string ApplicationName(string app, int pid, string host) => app + "|" + pid + "|" + host;

@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts what the program and the tests need on this machine (README, "Stand-ins"):
 # PostgreSQL standing in for SQL Server, with the CYLERIX database made from database/ when it is
-# absent; the TDS listener on 127.0.0.1:1433; the native stand-in for the Windows DLLs.
+# absent; the TDS listener on 127.0.0.1:1433; the native stand-in for the Windows DLLs; the FE
+# provider's API stand-in on 127.0.0.1:5082 (PV_FEAPI_PORT).
 # Run after the build. Idempotent: what already runs is left as it is.
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
@@ -33,4 +34,13 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
   setsid nohup mono "$root/stubs/SqlServer/TdsListener/bin/Debug/TdsListener.exe" --listen 127.0.0.1:1433 \
     --pg "Host=127.0.0.1;Port=5432;Database=CYLERIX;Username=sa" > "$root/logs/tds.log" 2>&1 &
   for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
+fi
+
+# The FE provider's API (stubs/FEApi) at Parameters.config's UrlApi, what it received kept in logs/feapi.json.
+feapi="$root/stubs/FEApi/bin/Debug/FEApi.exe"
+[ -f "$feapi" ] || dotnet build "$root/stubs/FEApi/FEApi.csproj" -v q -nologo >/dev/null
+feport=${PV_FEAPI_PORT:-5082}
+if ! (exec 3<>/dev/tcp/127.0.0.1/$feport) 2>/dev/null; then
+  setsid nohup mono "$feapi" "$feport" "$root/logs/feapi.json" > "$root/logs/feapi.log" 2>&1 &
+  for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$feport) 2>/dev/null && break; sleep 0.2; done
 fi

@@ -39,6 +39,25 @@ namespace PuntoVentas.FE.Common.Models
         /// </summary>
         public EmisorReceptor Receptor { get; set; }
 
+        /// <summary>
+        /// The buyer, as the document senders (035 FEnvioDatosV2) name the receiver: the same
+        /// Receptor, written once.
+        /// </summary>
+        public EmisorReceptor Comprador { get => Receptor; set => Receptor = value; }
+        public bool ShouldSerializeComprador() => false;
+
+        public string CodigoActividad { get; set; }
+
+        /// <summary>
+        /// The issuer's token with the FE API when the document was taken for sending.
+        /// </summary>
+        public string TokenJWT { get; set; }
+
+        /// <summary>
+        /// Credit terms of a sale under condition 99.
+        /// </summary>
+        public DocumentoCredito DocumentoCredito { get; set; }
+
         #region Condiciones
 
         public string CondicionVenta { get; set; }
@@ -52,8 +71,11 @@ namespace PuntoVentas.FE.Common.Models
 
         #endregion Condiciones
 
-        public List<LineaDetalle> DetalleServicio { get; set; }
-        public ResumenDocumento ResumenFactura { get; set; }
+        /// <summary>
+        /// Start empty, so the senders add each line and its amounts to them.
+        /// </summary>
+        public List<LineaDetalle> DetalleServicio { get; set; } = new List<LineaDetalle>();
+        public ResumenDocumento ResumenFactura { get; set; } = new ResumenDocumento();
 
         /// <summary>
         /// Held for internal use and left out of the XML.

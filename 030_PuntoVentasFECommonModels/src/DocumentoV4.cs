@@ -39,6 +39,28 @@ namespace PuntoVentas.FE.Common.Models
         /// </summary>
         public EmisorReceptorV4 Receptor { get; set; }
 
+        /// <summary>
+        /// The buyer, as the document senders (035 FEnvioDatosV3) name the receiver: the same
+        /// Receptor, written once.
+        /// </summary>
+        public EmisorReceptorV4 Comprador { get => Receptor; set => Receptor = value; }
+        public bool ShouldSerializeComprador() => false;
+
+        /// <summary>
+        /// The issuer's token with the FE API when the document was taken for sending.
+        /// </summary>
+        public string TokenJWT { get; set; }
+
+        /// <summary>
+        /// Who holds the goods, when not the buyer.
+        /// </summary>
+        public string Poseedor { get; set; }
+
+        /// <summary>
+        /// Credit terms of a sale under condition 99.
+        /// </summary>
+        public DocumentoCreditoV4 DocumentoCredito { get; set; }
+
         #region Condiciones
 
         public string CondicionVenta { get; set; }
@@ -55,8 +77,11 @@ namespace PuntoVentas.FE.Common.Models
         /// <summary>
         /// Lines are wrapped in a DetalleServicio element whose children are LineaDetalle elements.
         /// </summary>
-        public DetalleServicio DetalleServicio { get; set; }
-        public ResumenDocumentoV4 ResumenFactura { get; set; }
+        /// <summary>
+        /// Start empty, so the senders add each line and its amounts to them.
+        /// </summary>
+        public DetalleServicio DetalleServicio { get; set; } = new DetalleServicio();
+        public ResumenDocumentoV4 ResumenFactura { get; set; } = new ResumenDocumentoV4();
 
         [XmlIgnore]
         public string OrdenCompra { get; set; }

@@ -15,5 +15,11 @@ namespace PuntoVentas.FE.Common.Models
         /// </summary>
         public string FechaResolucion { get; set; }
 
+        /// <summary>
+        /// The date and key of the document the resolution is given for.
+        /// </summary>
+        public string FechaEmision { get; set; }
+        public string NumeroConsecutivo { get; set; }
+
     }
 }

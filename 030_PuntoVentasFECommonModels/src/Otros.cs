@@ -15,5 +15,14 @@ namespace PuntoVentas.FE.Common.Models
         public List<OtroTexto> OtroTexto { get; set; }
 
         public OtroContenido OtroContenido { get; set; }
+
+        /// <summary>
+        /// What the issuer has sold the buyer and bought from them, the exempt total, and a text
+        /// added to the document (Hacienda's earlier rejection of it).
+        /// </summary>
+        public decimal TotalVentas { get; set; }
+        public decimal TotalCompras { get; set; }
+        public decimal TotalExento { get; set; }
+        public string TextoAdicional { get; set; }
     }
 }

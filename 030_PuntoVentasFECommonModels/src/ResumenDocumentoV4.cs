@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
 namespace PuntoVentas.FE.Common.Models
 {
     /// <summary>
@@ -18,7 +21,14 @@ namespace PuntoVentas.FE.Common.Models
         public decimal TotalVenta { get; set; }
         public decimal TotalDescuentos { get; set; }
         public decimal TotalVentaNeta { get; set; }
+
+        /// <summary>
+        /// The taxes of the lines by code, each with what was exonerated of it.
+        /// </summary>
+        [XmlElement("TotalDesgloseImpuesto")]
+        public List<ImpuestoV4> TotalDesgloseImpuesto { get; set; } = new List<ImpuestoV4>();
         public decimal TotalImpuesto { get; set; }
+        public decimal TotalImpExonerado { get; set; }
         public decimal TotalOtrosCargos { get; set; }
         public decimal TotalComprobante { get; set; }
     }

@@ -10,5 +10,10 @@ namespace PuntoVentas.FE.Common.Models
         public string Distrito { get; set; }
         public string Barrio { get; set; }
         public string OtrasSenas { get; set; }
+
+        /// <summary>
+        /// Address abroad of a party without one here.
+        /// </summary>
+        public string OtrasSenasExtranjero { get; set; }
     }
 }

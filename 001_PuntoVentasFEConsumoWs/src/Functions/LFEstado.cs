@@ -1,9 +1,13 @@
 using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.AdministradorDb.Functions;
+using PuntoVentas.FE.Common.Enums;
 using static PuntoVentas.FE.ConsumoWs.Models.TipoEstado;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
 
 namespace PuntoVentas.FE.ConsumoWs.Functions
 {
@@ -17,6 +21,11 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         private const string CODIGO_ESTADO_ENVIADO = "02";
         private const string CODIGO_ESTADO_FALLIDO = "03";
         private const string CODIGO_ESTADO_ENPROCESO = "04";
+
+        /// <summary>
+        /// How long Hacienda takes to answer on average through the FE API.
+        /// </summary>
+        private static readonly TimeSpan TIEMPO_PROMEDIO = TimeSpan.FromSeconds(30);
 
         PVSFEEntities _dbPvsfe;
         /// <summary>
@@ -53,6 +62,51 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
 
             return respuesta;
         }
+        /// <summary>
+        /// Whether Hacienda answers through the FE API within its average time, asked with a token
+        /// for a document's key before the document is sent: Aceptado when the API answers on the
+        /// key (whether it holds it or not), Rechazado when it still refuses the credentials after
+        /// new ones were asked for (three tries, as every call here), Error when it gives no answer
+        /// in time. The token may be null: the first refusal asks for one.
+        /// </summary>
+        public async Task<EstadosHacienda> ConsultarEstadoTiempoPromedio(string token, string clave, int NumeroIntentos = 1)
+        {
+            try
+            {
+                var codigoCliente = _dbPvsfe.fae_cliente.Select(x => x.cli_codigo_cod).FirstOrDefault();
+                using (HttpClient client = new HttpClient { Timeout = TIEMPO_PROMEDIO })
+                {
+                    client.DefaultRequestHeaders.Add("Authorization", "Bearer " + token);
+                    string Url = Util.ObtenerUrlApi() + "/v2/Documento/ObtenerEstadoDocumento?clave=" + clave + "&CodigoCliente=" + codigoCliente;
+                    using (HttpResponseMessage response = await client.GetAsync(Url))
+                    {
+                        if (response.StatusCode == HttpStatusCode.OK || response.StatusCode == HttpStatusCode.NotFound)
+                        {
+                            return EstadosHacienda.Aceptado;
+                        }
+                        if (response.StatusCode != HttpStatusCode.Unauthorized)
+                        {
+                            return EstadosHacienda.Error;
+                        }
+                        if (NumeroIntentos == 3)
+                        {
+                            LFLog.EscribirErrorLog(Properties.Resources.MsjErrorCredencialesTokenApi);
+                            return EstadosHacienda.Rechazado;
+                        }
+                    }
+                }
+
+                var Ctoken = new CredencialesToken();
+                Ctoken.SolicitarCredencialesToken();
+                return await ConsultarEstadoTiempoPromedio(Ctoken.ValidaToken() ? Ctoken.ObtenerToken() : token, clave, ++NumeroIntentos);
+            }
+            catch (Exception ex)
+            {
+                LFLog.EscribirErrorLog(ex.ToString());
+                return EstadosHacienda.Error;
+            }
+        }
+
         /// <summary>
         /// Metodo para modificar el estado en base de datos
         /// </summary>

@@ -324,8 +324,10 @@ namespace FacturacionElectronica.UI
         private void btnNuevaRecepcion_Click(object sender, EventArgs e)
         {
             // The reception form opens modally. The list is not refreshed when it closes, so new
-            // receptions appear only after the next query.
-            var frmMensajeReceptor = new FrmMensajeReceptor() { MuestraDialogo = true, StartPosition = FormStartPosition.CenterScreen };
+            // receptions appear only after the next query. It is the main program's reception form
+            // (021), which reads the business's settings from its own database; this folder's copy
+            // reads them from the Firebird product's.
+            var frmMensajeReceptor = new PuntoVentas.Compras.UI.FrmMensajeReceptor() { MuestraDialogo = true, StartPosition = FormStartPosition.CenterScreen };
             frmMensajeReceptor.ShowDialog();
         }
 

@@ -31,9 +31,16 @@ namespace PuntoVentas.FE.Servicio.Functions
             _dbPvsfe = new BaseDatos().ObtenerPVSFEDb();
             _ctrlBaseDatos = new FSBaseDatos();
 
-            // FEnvioDatosV2/V3 (the document senders) are left out of the build: they are
-            // written against another PVSFE schema. Their base sends the receptions.
-            _ctrlEnvioDatos = new FEnviaDatos();
+            // The sender is fixed at construction. A change to ApiVersionSingleton after this
+            // point does not affect an existing instance.
+            if (ApiVersionSingleton.ApiVersion == ApiVersion.V3)
+            {
+                _ctrlEnvioDatos = new FEnvioDatosV3();
+            }
+            else
+            {
+                _ctrlEnvioDatos = new FEnvioDatosV2();
+            }           
         }
 
 

@@ -3,7 +3,6 @@ using PuntoVentas.FE.AdministradorDb.Functions;
 using PuntoVentas.FE.ConsumoWs;
 using PuntoVentas.FE.ConsumoWs.Functions;
 using PuntoVentas.FE.ConsumoWs.Models;
-using PuntoVentas.FE.Servicio.Interface;
 using System;
 using System.Data.Entity;
 using System.Linq;
@@ -12,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace PuntoVentas.FE.Servicio.Functions
 {
-    public class FEnviaDatos : IFEnvioDatos
+    public partial class FEnviaDatos
     {
         PVSFEEntities _dbPvsfe;
         LFEstado _ctrlEstado;
@@ -117,16 +116,6 @@ namespace PuntoVentas.FE.Servicio.Functions
                     break;
                 }
             }
-        }
-
-        /// <summary>
-        /// Envío de documentos: lo hacen FEnvioDatosV2/V3, que quedan fuera de la compilación
-        /// (esperan otro esquema de PVSFE). Aquí solo se deja constancia en el log.
-        /// </summary>
-        public virtual Task EnviaDatosDocumento()
-        {
-            LFLog.EscribirErrorLog("Envío de documentos no disponible: FEnvioDatosV2/V3 no están en la compilación.");
-            return Task.CompletedTask;
         }
 
         /// <summary>

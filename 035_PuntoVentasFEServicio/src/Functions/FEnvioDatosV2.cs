@@ -1,7 +1,6 @@
 using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.AdministradorDb.Functions;
 using PuntoVentas.FE.Common.Enums;
-using PuntoVentas.FE.Common.Exceptions;
 using PuntoVentas.FE.Common.Models;
 using PuntoVentas.FE.ConsumoWs.Functions;
 using PuntoVentas.FE.Servicio.Interface;
@@ -76,7 +75,7 @@ namespace PuntoVentas.FE.Servicio.Functions
 
                     Identificacion identificacionEmisorData = new Identificacion()
                     {
-                        Tipo = Convert.ToInt32(identificacionEmisor.idef_tipo_itf),
+                        Tipo = identificacionEmisor.idef_tipo_itf,
                         Numero = identificacionEmisor.idef_numero_vrh
                     };
 
@@ -122,15 +121,15 @@ namespace PuntoVentas.FE.Servicio.Functions
                         emisorDataV2.IdentificacionExtranjero = fae_documento.fae_emisor_receptor.emi_barr_instbancaria_ntg;
                     }
 
-                    // The receptor uses the "1"-suffixed keys of the same fae_emisor_receptor row
-                    // as the emitter.
-                    var identificacionReceptor = _dbPvsfe.fae_identificacion.Where(x => x.iden_id_idt == fae_documento.fae_emisor_receptor.iden_id_idt1).SingleOrDefault();
-                    var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == fae_documento.fae_emisor_receptor.tel_id_idt1).SingleOrDefault();
-                    var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == fae_documento.fae_emisor_receptor.ubic_id_idt1).SingleOrDefault();
+                    // The receptor's keys and data are read from the document's receptor row
+                    // (fae_emisor_receptor1), under the "1"-suffixed and rcp_ names.
+                    var identificacionReceptor = _dbPvsfe.fae_identificacion.Where(x => x.iden_id_idt == fae_documento.fae_emisor_receptor1.iden_id_idt1).SingleOrDefault();
+                    var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == fae_documento.fae_emisor_receptor1.tel_id_idt1).SingleOrDefault();
+                    var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == fae_documento.fae_emisor_receptor1.ubic_id_idt1).SingleOrDefault();
 
                     Identificacion identificacionReceptorData = new Identificacion()
                     {
-                        Tipo = Convert.ToInt32(identificacionReceptor.idef_tipo_itf),
+                        Tipo = identificacionReceptor.idef_tipo_itf,
                         Numero = identificacionReceptor.idef_numero_vrh
                     };
 
@@ -152,20 +151,20 @@ namespace PuntoVentas.FE.Servicio.Functions
                     EmisorReceptor receptorDataV2 = new EmisorReceptor()
                     {
                         Identificacion = identificacionReceptorData,
-                        Nombre = fae_documento.fae_emisor_receptor.rcp_nombre_razon_social_nbr,
+                        Nombre = fae_documento.fae_emisor_receptor1.rcp_nombre_razon_social_nbr,
                         Telefono = telefonoReceptorData,
-                        CorreoElectronico = fae_documento.fae_emisor_receptor.rcp_correo_electronico_nbr,
+                        CorreoElectronico = fae_documento.fae_emisor_receptor1.rcp_correo_electronico_nbr,
                         Ubicacion = ubicacionReceptorData
                     };
 
-                    if (fae_documento.fae_emisor_receptor.rcp_ubic_otras_senas_extranjero_vrh != null)
+                    if (fae_documento.fae_emisor_receptor1.rcp_ubic_otras_senas_extranjero_vrh != null)
                     {
-                        ubicacionReceptorData.OtrasSenasExtranjero = fae_documento.fae_emisor_receptor.rcp_ubic_otras_senas_extranjero_vrh;
+                        ubicacionReceptorData.OtrasSenasExtranjero = fae_documento.fae_emisor_receptor1.rcp_ubic_otras_senas_extranjero_vrh;
                     }
 
-                    if (fae_documento.fae_emisor_receptor.rcp_emi_barr_instbancaria_ntg != null)
+                    if (fae_documento.fae_emisor_receptor1.rcp_emi_barr_instbancaria_ntg != null)
                     {
-                        receptorDataV2.IdentificacionExtranjero = fae_documento.fae_emisor_receptor.rcp_emi_barr_instbancaria_ntg;
+                        receptorDataV2.IdentificacionExtranjero = fae_documento.fae_emisor_receptor1.rcp_emi_barr_instbancaria_ntg;
                     }
 
                     Normativa normativaData = new Normativa()
@@ -191,12 +190,14 @@ namespace PuntoVentas.FE.Servicio.Functions
                     // Guid.Empty is passed to the procedure when the receptor has no phone key.
                     Guid telefonoId = Guid.Empty;
 
-                    if (fae_documento.fae_emisor_receptor.tel_id_idt1 != null)
+                    if (fae_documento.fae_emisor_receptor1.tel_id_idt1 != null)
                     {
-                        telefonoId = Guid.Parse(fae_documento.fae_emisor_receptor.tel_id_idt1.ToString());
+                        telefonoId = Guid.Parse(fae_documento.fae_emisor_receptor1.tel_id_idt1.ToString());
                     }
 
-                    var result2 = _dbPvsfe.Database.SqlQuery<dynamic>("execute dbo.sp_fae_obtener_datos_documento {0}, {1}, {2}, {3}", fae_documento.doc_id_idt, fae_documento.emi_id_idt, fae_documento.rcp_id_idt, telefonoId);
+                    // The row is read into the procedure's result class: SqlQuery<dynamic> makes bare objects, without Ventas
+                    // or Compras.
+                    var result2 = _dbPvsfe.Database.SqlQuery<sp_fae_obtener_datos_documento_Result>("execute dbo.sp_fae_obtener_datos_documento {0}, {1}, {2}, {3}", fae_documento.doc_id_idt, fae_documento.emi_id_idt, fae_documento.rcp_id_idt, telefonoId);
 
                     // Only rows with Compras above zero count; when several rows qualify, the last
                     // one wins.
@@ -231,7 +232,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                         documentoData = new Documento()
                         {
                             Clave = documento.doc_clave_cod,
-                            CodigoActividad = Convert.ToInt32(fae_documento.doc_actividad_int),
+                            CodigoActividad = fae_documento.doc_actividad_int,
                             NumeroConsecutivo = fae_documento.doc_numero_int,
                             TokenJWT = documento.doc_token_cod,
                             FechaEmision = fae_documento.doc_fecha_emision_datetime,

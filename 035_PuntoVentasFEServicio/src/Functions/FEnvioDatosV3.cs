@@ -66,7 +66,7 @@ namespace PuntoVentas.FE.Servicio.Functions
 
                     Identificacion identificacionEmisorData = new Identificacion()
                     {
-                        Tipo = Convert.ToInt32(identificacionEmisor.idef_tipo_itf),
+                        Tipo = identificacionEmisor.idef_tipo_itf,
                         Numero = identificacionEmisor.idef_numero_vrh
                     };
 
@@ -123,18 +123,19 @@ namespace PuntoVentas.FE.Servicio.Functions
                         emisorDataV3.IdentificacionExtranjero = fae_documento.fae_emisor_receptor.emi_barr_instbancaria_ntg;
                     }
 
-                    var identificacionReceptor = _dbPvsfe.fae_identificacion.Where(x => x.iden_id_idt == fae_documento.fae_emisor_receptor.iden_id_idt1).SingleOrDefault();
-                    var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == fae_documento.fae_emisor_receptor.tel_id_idt1).SingleOrDefault();
-                    var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == fae_documento.fae_emisor_receptor.ubic_id_idt1).SingleOrDefault();
+                    var identificacionReceptor = _dbPvsfe.fae_identificacion.Where(x => x.iden_id_idt == fae_documento.fae_emisor_receptor1.iden_id_idt1).SingleOrDefault();
+                    var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == fae_documento.fae_emisor_receptor1.tel_id_idt1).SingleOrDefault();
+                    var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == fae_documento.fae_emisor_receptor1.ubic_id_idt1).SingleOrDefault();
 
-                    // Receptor identification and phone become null when their rows are missing;
-                    // the location row is still required.
+                    // The receptor's keys and data are read from the document's receptor row
+                    // (fae_emisor_receptor1). Its identification, phone and location become null
+                    // when their rows are missing (a ticket's walk-in customer has none).
                     Identificacion identificacionReceptorData = null;
                     if (identificacionReceptor != null)
                     {
                         identificacionReceptorData = new Identificacion()
                         {
-                            Tipo = Convert.ToInt32(identificacionReceptor.idef_tipo_itf),
+                            Tipo = identificacionReceptor.idef_tipo_itf,
                             Numero = identificacionReceptor.idef_numero_vrh
                         };
 
@@ -152,7 +153,7 @@ namespace PuntoVentas.FE.Servicio.Functions
 
                     }
 
-                    Ubicacion ubicacionReceptorData = new Ubicacion()
+                    Ubicacion ubicacionReceptorData = ubicacionReceptor == null ? null : new Ubicacion()
                     {
                         Provincia = ubicacionReceptor.ubic_provincia_nbr,
                         Canton = ubicacionReceptor.ubic_canton_nbr,
@@ -163,25 +164,25 @@ namespace PuntoVentas.FE.Servicio.Functions
                     EmisorReceptorV4 receptorDataV3 = new EmisorReceptorV4()
                     {
                         Identificacion = identificacionReceptorData,
-                        Nombre = fae_documento.fae_emisor_receptor.rcp_nombre_razon_social_nbr,
+                        Nombre = fae_documento.fae_emisor_receptor1.rcp_nombre_razon_social_nbr,
                         Telefono = telefonoReceptorData,
-                        CorreoElectronico = fae_documento.fae_emisor_receptor.rcp_correo_electronico_nbr,
+                        CorreoElectronico = fae_documento.fae_emisor_receptor1.rcp_correo_electronico_nbr,
                         Ubicacion = ubicacionReceptorData
                     };
 
-                    if (ubicacionReceptor.ubic_barrio_nbr != null)
+                    if (ubicacionReceptor != null && ubicacionReceptor.ubic_barrio_nbr != null)
                     {
                         ubicacionReceptorData.Barrio = ubicacionReceptor.ubic_barrio_nbr;
                     }
 
-                    if (fae_documento.fae_emisor_receptor.rcp_ubic_otras_senas_extranjero_vrh != null)
+                    if (fae_documento.fae_emisor_receptor1.rcp_ubic_otras_senas_extranjero_vrh != null)
                     {
-                        ubicacionReceptorData.OtrasSenasExtranjero = fae_documento.fae_emisor_receptor.rcp_ubic_otras_senas_extranjero_vrh;
+                        ubicacionReceptorData.OtrasSenasExtranjero = fae_documento.fae_emisor_receptor1.rcp_ubic_otras_senas_extranjero_vrh;
                     }
 
-                    if (fae_documento.fae_emisor_receptor.rcp_emi_barr_instbancaria_ntg != null)
+                    if (fae_documento.fae_emisor_receptor1.rcp_emi_barr_instbancaria_ntg != null)
                     {
-                        receptorDataV3.IdentificacionExtranjero = fae_documento.fae_emisor_receptor.rcp_emi_barr_instbancaria_ntg;
+                        receptorDataV3.IdentificacionExtranjero = fae_documento.fae_emisor_receptor1.rcp_emi_barr_instbancaria_ntg;
                     }
 
                     // TotalExento starts at zero even when Otros is later dropped.
@@ -207,12 +208,14 @@ namespace PuntoVentas.FE.Servicio.Functions
 
                     Guid telefonoId = Guid.Empty;
 
-                    if (fae_documento.fae_emisor_receptor.tel_id_idt1 != null)
+                    if (fae_documento.fae_emisor_receptor1.tel_id_idt1 != null)
                     {
-                        telefonoId = Guid.Parse(fae_documento.fae_emisor_receptor.tel_id_idt1.ToString());
+                        telefonoId = Guid.Parse(fae_documento.fae_emisor_receptor1.tel_id_idt1.ToString());
                     }
 
-                    var result2 = _dbPvsfe.Database.SqlQuery<dynamic>("execute dbo.sp_fae_obtener_datos_documento {0}, {1}, {2}, {3}", fae_documento.doc_id_idt, fae_documento.emi_id_idt, fae_documento.rcp_id_idt, telefonoId);
+                    // The row is read into the procedure's result class: SqlQuery<dynamic> makes bare objects, without Ventas
+                    // or Compras.
+                    var result2 = _dbPvsfe.Database.SqlQuery<sp_fae_obtener_datos_documento_Result>("execute dbo.sp_fae_obtener_datos_documento {0}, {1}, {2}, {3}", fae_documento.doc_id_idt, fae_documento.emi_id_idt, fae_documento.rcp_id_idt, telefonoId);
 
                     foreach (var var in result2)
                     {
@@ -227,7 +230,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     DocumentoV4 documentoData = new DocumentoV4
                     {
                         Clave = documento.doc_clave_cod,
-                        CodigoActividad = Convert.ToInt32(fae_documento.doc_actividad_int),
+                        CodigoActividad = fae_documento.doc_actividad_int,
                         NumeroConsecutivo = fae_documento.doc_numero_int,
                         TokenJWT = documento.doc_token_cod,
                         FechaEmision = fae_documento.doc_fecha_emision_datetime,

@@ -10,12 +10,17 @@ using Xunit;
 namespace PuntoVentas.Tests.FacturacionElectronica
 {
     /// <summary>
-    /// An electronic document written to PVSFE through 031's context, as the FE service writes it,
-    /// is listed back with its state by what Consultas FE ventas asks (001 LDocumento).
+    /// An electronic document written to PVSFE through 031's context, as the FE service leaves one
+    /// Hacienda accepted, is listed back with its state by what Consultas FE ventas asks (001 LDocumento).
     /// </summary>
     [Collection("BaseDatos")]
     public class DocumentoPvsfeTests
     {
+        public DocumentoPvsfeTests()
+        {
+            Parametros.JuntoALasLibrerias();
+        }
+
         [Fact]
         public void DocumentoEscritoSeLeeConSuEstado()
         {
@@ -35,17 +40,18 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                 {
                     dcp_id_idt = Guid.NewGuid(), dcp_numero_factura_vrh = numero, dcp_clave_numerica_vrh = clave, dcp_consecutivo_vrh = clave.Substring(21, 20),
                     dcp_situacion_int = 1, tpd_id_idt = db.fae_tipo_documento.Single(x => x.tpd_codigo_cod == "01").tpd_id_idt,
-                    tpe_id_idt = db.fae_tipo_estado.Single(x => x.tpe_codigo_cod == "01").tpe_id_idt, doc_id_idt = documento.doc_id_idt,
-                    dcp_fecha_descarga_tms = DateTime.Now
+                    tpe_id_idt = db.fae_tipo_estado.Single(x => x.tpe_codigo_cod == "02").tpe_id_idt, doc_id_idt = documento.doc_id_idt,
+                    dcp_codigo_respuesta_hacienda_int = 1, dcp_descripcion_respuesta_hacienda_dsl = "Aceptado", dcp_fecha_descarga_tms = DateTime.Now
                 });
                 db.SaveChanges();
             }
 
             var lista = new LDocumento().ListaEstadoDocumento(null, null, new List<TipoDocumento.EnumTipoDocumento> { TipoDocumento.EnumTipoDocumento.FE },
-                new List<TipoEstado.EnumTipoEstado> { TipoEstado.EnumTipoEstado.Pendiente }, null, null);
+                new List<TipoEstado.EnumTipoEstado> { TipoEstado.EnumTipoEstado.Enviado }, null, null);
 
             var leido = Assert.Single(lista, x => x.NumeroComprobante == numero);
-            Assert.Equal("Pendiente", leido.Estado);
+            Assert.Equal("Enviado", leido.Estado);
+            Assert.Equal("1-Aceptado", leido.EstadoHacienda);
             Assert.Equal(clave, leido.ClaveNumerica);
             Assert.Equal(clave.Substring(21, 20), leido.NumeroConsecutivo);
             Assert.Equal("CRC", leido.Moneda.AbreviaturaMoneda);

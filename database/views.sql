@@ -420,7 +420,7 @@ SELECT p."imp_codigo_cod" AS "Codigo", t."did_porcentaje_impuesto_prc" AS "Tarif
   FROM "fe_lineas" l JOIN "fac_detalle_impuesto_detalle" t ON t."did_linea_detalle_idt" = l."linea" LEFT JOIN "par_impuesto" p ON p."imp_id_idt" = t."imp_id_idt"
 UNION ALL
 SELECT (SELECT p."imp_codigo_cod" FROM "con_localizacion" c JOIN "par_impuesto" p ON p."imp_id_idt" = c."imp_id_idt" LIMIT 1), l."tarifa", l."impuesto", NULL, NULL, NULL, NULL,
-       0, NULL, l."Comprobante", l."TipoComprobante", l."numero"
+       0, 0, l."Comprobante", l."TipoComprobante", l."numero"
   FROM "fe_lineas" l
  WHERE l."impuesto" <> 0 AND NOT EXISTS (SELECT 1 FROM "fac_detalle_impuesto_detalle" t WHERE t."did_linea_detalle_idt" = l."linea");
 

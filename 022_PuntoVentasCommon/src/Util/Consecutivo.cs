@@ -291,7 +291,9 @@ namespace PuntoVentas.Common.Util
             int tmpCodigoSeguridad2;
             int Longitud;
             
-            DateTime dtFechaHoraTuanis = TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time"));
+            // Mono on Linux knows the zone only by its IANA name (as 030's FechaLocal does).
+            DateTime dtFechaHoraTuanis = TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.GetSystemTimeZones().Any(z => z.Id == "Central Standard Time")
+                ? TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time") : TimeZoneInfo.FindSystemTimeZoneById("America/Chicago"));
             try
             {
                 DateTime dtDateTime = new DateTime(1970, 1, 1, 0, 0, 0, dtFechaHoraTuanis.Kind);

@@ -52,10 +52,9 @@ namespace PuntoVentas.FE.Servicio.Functions
             fae_tipo_documento TipoDoc = TipoDocumento(tipoComprabante);
 
 
-            // The comparison is "== null", so the result is true when no matching row exists.
-            // Callers receive true for "not yet emitted", despite the variable name. If the type
-            // name is not recognised, TipoDoc is null and dereferencing it inside the query fails.
-            bool existe = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_numero_factura_vrh == numeroComprobante && x.tpd_id_idt == TipoDoc.tpd_id_idt).FirstOrDefault() == null;
+            // True when a document of that number and type is already stored. If the type name is
+            // not recognised, TipoDoc is null and dereferencing it inside the query fails.
+            bool existe = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_numero_factura_vrh == numeroComprobante && x.tpd_id_idt == TipoDoc.tpd_id_idt).FirstOrDefault() != null;
 
             return existe;
         }

@@ -122,10 +122,12 @@ namespace PuntoVentas.FE.Servicio.Functions
                     }
 
                     // The receptor's keys and data are read from the document's receptor row
-                    // (fae_emisor_receptor1), under the "1"-suffixed and rcp_ names.
-                    var identificacionReceptor = _dbPvsfe.fae_identificacion.Where(x => x.iden_id_idt == fae_documento.fae_emisor_receptor1.iden_id_idt1).SingleOrDefault();
-                    var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == fae_documento.fae_emisor_receptor1.tel_id_idt1).SingleOrDefault();
-                    var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == fae_documento.fae_emisor_receptor1.ubic_id_idt1).SingleOrDefault();
+                    // (fae_emisor_receptor1), under the "1"-suffixed and rcp_ names; a walk-in
+                    // customer's document has none, and its receptor is left empty.
+                    var receptor = fae_documento.fae_emisor_receptor1 ?? new fae_emisor_receptor();
+                    var identificacionReceptor = _dbPvsfe.fae_identificacion.Where(x => x.iden_id_idt == receptor.iden_id_idt1).SingleOrDefault();
+                    var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == receptor.tel_id_idt1).SingleOrDefault();
+                    var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == receptor.ubic_id_idt1).SingleOrDefault();
 
                     Identificacion identificacionReceptorData = new Identificacion()
                     {
@@ -151,20 +153,20 @@ namespace PuntoVentas.FE.Servicio.Functions
                     EmisorReceptor receptorDataV2 = new EmisorReceptor()
                     {
                         Identificacion = identificacionReceptorData,
-                        Nombre = fae_documento.fae_emisor_receptor1.rcp_nombre_razon_social_nbr,
+                        Nombre = receptor.rcp_nombre_razon_social_nbr,
                         Telefono = telefonoReceptorData,
-                        CorreoElectronico = fae_documento.fae_emisor_receptor1.rcp_correo_electronico_nbr,
+                        CorreoElectronico = receptor.rcp_correo_electronico_nbr,
                         Ubicacion = ubicacionReceptorData
                     };
 
-                    if (fae_documento.fae_emisor_receptor1.rcp_ubic_otras_senas_extranjero_vrh != null)
+                    if (receptor.rcp_ubic_otras_senas_extranjero_vrh != null)
                     {
-                        ubicacionReceptorData.OtrasSenasExtranjero = fae_documento.fae_emisor_receptor1.rcp_ubic_otras_senas_extranjero_vrh;
+                        ubicacionReceptorData.OtrasSenasExtranjero = receptor.rcp_ubic_otras_senas_extranjero_vrh;
                     }
 
-                    if (fae_documento.fae_emisor_receptor1.rcp_emi_barr_instbancaria_ntg != null)
+                    if (receptor.rcp_emi_barr_instbancaria_ntg != null)
                     {
-                        receptorDataV2.IdentificacionExtranjero = fae_documento.fae_emisor_receptor1.rcp_emi_barr_instbancaria_ntg;
+                        receptorDataV2.IdentificacionExtranjero = receptor.rcp_emi_barr_instbancaria_ntg;
                     }
 
                     Normativa normativaData = new Normativa()
@@ -190,9 +192,9 @@ namespace PuntoVentas.FE.Servicio.Functions
                     // Guid.Empty is passed to the procedure when the receptor has no phone key.
                     Guid telefonoId = Guid.Empty;
 
-                    if (fae_documento.fae_emisor_receptor1.tel_id_idt1 != null)
+                    if (receptor.tel_id_idt1 != null)
                     {
-                        telefonoId = Guid.Parse(fae_documento.fae_emisor_receptor1.tel_id_idt1.ToString());
+                        telefonoId = Guid.Parse(receptor.tel_id_idt1.ToString());
                     }
 
                     // The row is read into the procedure's result class: SqlQuery<dynamic> makes bare objects, without Ventas

@@ -123,13 +123,15 @@ namespace PuntoVentas.FE.Servicio.Functions
                         emisorDataV3.IdentificacionExtranjero = fae_documento.fae_emisor_receptor.emi_barr_instbancaria_ntg;
                     }
 
-                    var identificacionReceptor = _dbPvsfe.fae_identificacion.Where(x => x.iden_id_idt == fae_documento.fae_emisor_receptor1.iden_id_idt1).SingleOrDefault();
-                    var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == fae_documento.fae_emisor_receptor1.tel_id_idt1).SingleOrDefault();
-                    var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == fae_documento.fae_emisor_receptor1.ubic_id_idt1).SingleOrDefault();
+                    // The receptor's row; a walk-in customer's document has none, and its receptor
+                    // is left empty.
+                    var receptor = fae_documento.fae_emisor_receptor1 ?? new fae_emisor_receptor();
+                    var identificacionReceptor = _dbPvsfe.fae_identificacion.Where(x => x.iden_id_idt == receptor.iden_id_idt1).SingleOrDefault();
+                    var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == receptor.tel_id_idt1).SingleOrDefault();
+                    var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == receptor.ubic_id_idt1).SingleOrDefault();
 
-                    // The receptor's keys and data are read from the document's receptor row
-                    // (fae_emisor_receptor1). Its identification, phone and location become null
-                    // when their rows are missing (a ticket's walk-in customer has none).
+                    // Its identification, phone and location become null when their rows are
+                    // missing.
                     Identificacion identificacionReceptorData = null;
                     if (identificacionReceptor != null)
                     {
@@ -164,9 +166,9 @@ namespace PuntoVentas.FE.Servicio.Functions
                     EmisorReceptorV4 receptorDataV3 = new EmisorReceptorV4()
                     {
                         Identificacion = identificacionReceptorData,
-                        Nombre = fae_documento.fae_emisor_receptor1.rcp_nombre_razon_social_nbr,
+                        Nombre = receptor.rcp_nombre_razon_social_nbr,
                         Telefono = telefonoReceptorData,
-                        CorreoElectronico = fae_documento.fae_emisor_receptor1.rcp_correo_electronico_nbr,
+                        CorreoElectronico = receptor.rcp_correo_electronico_nbr,
                         Ubicacion = ubicacionReceptorData
                     };
 
@@ -175,14 +177,14 @@ namespace PuntoVentas.FE.Servicio.Functions
                         ubicacionReceptorData.Barrio = ubicacionReceptor.ubic_barrio_nbr;
                     }
 
-                    if (fae_documento.fae_emisor_receptor1.rcp_ubic_otras_senas_extranjero_vrh != null)
+                    if (receptor.rcp_ubic_otras_senas_extranjero_vrh != null)
                     {
-                        ubicacionReceptorData.OtrasSenasExtranjero = fae_documento.fae_emisor_receptor1.rcp_ubic_otras_senas_extranjero_vrh;
+                        ubicacionReceptorData.OtrasSenasExtranjero = receptor.rcp_ubic_otras_senas_extranjero_vrh;
                     }
 
-                    if (fae_documento.fae_emisor_receptor1.rcp_emi_barr_instbancaria_ntg != null)
+                    if (receptor.rcp_emi_barr_instbancaria_ntg != null)
                     {
-                        receptorDataV3.IdentificacionExtranjero = fae_documento.fae_emisor_receptor1.rcp_emi_barr_instbancaria_ntg;
+                        receptorDataV3.IdentificacionExtranjero = receptor.rcp_emi_barr_instbancaria_ntg;
                     }
 
                     // TotalExento starts at zero even when Otros is later dropped.
@@ -208,9 +210,9 @@ namespace PuntoVentas.FE.Servicio.Functions
 
                     Guid telefonoId = Guid.Empty;
 
-                    if (fae_documento.fae_emisor_receptor1.tel_id_idt1 != null)
+                    if (receptor.tel_id_idt1 != null)
                     {
-                        telefonoId = Guid.Parse(fae_documento.fae_emisor_receptor1.tel_id_idt1.ToString());
+                        telefonoId = Guid.Parse(receptor.tel_id_idt1.ToString());
                     }
 
                     // The row is read into the procedure's result class: SqlQuery<dynamic> makes bare objects, without Ventas

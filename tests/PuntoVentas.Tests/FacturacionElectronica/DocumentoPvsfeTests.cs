@@ -5,6 +5,7 @@ using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.AdministradorDb.Functions;
 using PuntoVentas.FE.ConsumoWs;
 using PuntoVentas.FE.ConsumoWs.Models;
+using PuntoVentas.FE.Servicio.Functions;
 using Xunit;
 
 namespace PuntoVentas.Tests.FacturacionElectronica
@@ -55,6 +56,11 @@ namespace PuntoVentas.Tests.FacturacionElectronica
             Assert.Equal(clave, leido.ClaveNumerica);
             Assert.Equal(clave.Substring(21, 20), leido.NumeroConsecutivo);
             Assert.Equal("CRC", leido.Moneda.AbreviaturaMoneda);
+
+            // The service copies a sale from the views only when no document of its number and
+            // type is stored yet.
+            Assert.True(new FDocumento().validarDocumentoRepetido(numero, "FE"));
+            Assert.False(new FDocumento().validarDocumentoRepetido(numero, "TE"));
         }
     }
 }

@@ -19,7 +19,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
     /// The FE service's document sender (035) sends the pending documents to the FE API (its
     /// stand-in, at Parameters.config's UrlApi, started by services.sh) and the service asks their
     /// state: a complete invoice ends sent and accepted, one whose receiver has no identification
-    /// sent and rejected with the API's message.
+    /// sent and rejected with the API's message, a walk-in customer's ticket accepted.
     /// </summary>
     [Collection("BaseDatos")]
     public class EnvioDocumentoTests
@@ -36,8 +36,10 @@ namespace PuntoVentas.Tests.FacturacionElectronica
         {
             await Registrar(new Cliente { IdentificacionCliente = Emisor.PadLeft(12, '0'), NombreCliente = "Negocio de prueba", pin = "1234",
                                           IdentificacionHacienda = "cpf-03-1011-23456@stag.comprobanteselectronicos.go.cr", PasswordHacienda = "clave" });
-            var completo = GuardarPendiente(true);
-            var incompleto = GuardarPendiente(false);
+            var completo = GuardarPendiente("01", true);
+            var incompleto = GuardarPendiente("01", false);
+            // A ticket to the walk-in customer: the service keeps no receiver for it.
+            var tiquete = GuardarPendiente("04", null);
 
             // The sender of the service's tick under Parameters.config's ApiVersion (V3); the tick
             // first copies the new sales, which other tests' invoices, numbered with letters, stop.
@@ -55,6 +57,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                 Assert.Equal("02", rechazado.fae_tipo_estado.tpe_codigo_cod);
                 Assert.Equal(3, rechazado.dcp_codigo_respuesta_hacienda_int);
                 Assert.Contains("Receptor.Identificacion.Numero es requerido", rechazado.dcp_descripcion_respuesta_hacienda_dsl);
+                Assert.Equal(1, db.fae_documento_principal.Single(x => x.dcp_id_idt == tiquete).dcp_codigo_respuesta_hacienda_int);
             }
         }
 
@@ -84,21 +87,22 @@ namespace PuntoVentas.Tests.FacturacionElectronica
         }
 
         /// <summary>
-        /// An invoice (type 01) of one line as the service copies it from the sales views, pending.
+        /// A document of one line (type 01 invoice, 04 ticket) as the service copies it from the
+        /// sales views, pending; its receiver identified or not, or none (null).
         /// </summary>
-        static Guid GuardarPendiente(bool receptorIdentificado)
+        static Guid GuardarPendiente(string tipo, bool? receptorIdentificado)
         {
             string numero = (DateTime.Now.Ticks % 1000000000).ToString("D9");
-            string consecutivo = "001" + "00001" + "01" + "0" + numero;
+            string consecutivo = "001" + "00001" + tipo + "0" + numero;
             string clave = "506" + DateTime.Now.ToString("ddMMyy") + Emisor.PadLeft(12, '0') + consecutivo + "1" + "87654321";
             using (var db = new BaseDatos().ObtenerPVSFEDb())
             {
                 var emisor = Parte(db, "Negocio de prueba", "02", Emisor, "negocio@prueba.example");
-                var receptor = Parte(db, "Cliente de prueba", "01", receptorIdentificado ? "109870654" : null, null);
+                var receptor = receptorIdentificado == null ? null : Parte(db, "Cliente de prueba", "01", receptorIdentificado.Value ? "109870654" : null, null);
                 var resumen = new fae_resumen_documento { dtr_id_idt = Guid.NewGuid(), dtr_codigo_moneda_cod = "CRC", dtr_tipo_cambio_cdt = 1, dtr_total_venta_cdt = 100,
                                                           dtr_total_venta_neta_cdt = 100, dtr_total_impuesto_cdt = 13, dtr_total_comprobante_cdt = 113 };
                 var documento = new fae_documento { doc_id_idt = Guid.NewGuid(), doc_fecha_emision_vrh = DateTime.Now.ToString("yyyy-MM-ddTHH\\:mm\\:sszzz"), doc_emisor_idt = emisor.mer_id_idt,
-                                                    doc_receptor_idt = receptor.mer_id_idt, dtr_id_idt = resumen.dtr_id_idt, doc_condicion_venta_vrh = "01", doc_medio_pago_1_vrh = "01" };
+                                                    doc_receptor_idt = receptor?.mer_id_idt, dtr_id_idt = resumen.dtr_id_idt, doc_condicion_venta_vrh = "01", doc_medio_pago_1_vrh = "01" };
                 var linea = new fae_detalle { det_id_idt = Guid.NewGuid(), det_numero_linea_cte = 1, det_tipo_vrh = "01", det_codigo_cod = "A1", det_cantidad_ctd = 1, det_unidad_medida_vrh = "Unid",
                                               det_unidad_medida_comercial_vrh = "Otros", det_detalle_vrh = "Artículo", det_precio_unitario_ctd = 100, det_monto_total_ctd = 100,
                                               det_sub_total_ctd = 100, det_monto_total_linea_ctd = 113, det_gravado_boo = true, doc_id_idt = documento.doc_id_idt };
@@ -106,7 +110,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                 var principal = new fae_documento_principal
                 {
                     dcp_id_idt = Guid.NewGuid(), dcp_numero_factura_vrh = numero, dcp_clave_numerica_vrh = clave, dcp_consecutivo_vrh = consecutivo, dcp_situacion_int = 1,
-                    tpd_id_idt = db.fae_tipo_documento.Single(x => x.tpd_codigo_cod == "01").tpd_id_idt, tpe_id_idt = FEstado.EstadoPorDefault(db).tpe_id_idt,
+                    tpd_id_idt = db.fae_tipo_documento.Single(x => x.tpd_codigo_cod == tipo).tpd_id_idt, tpe_id_idt = FEstado.EstadoPorDefault(db).tpe_id_idt,
                     doc_id_idt = documento.doc_id_idt, dcp_terminal_vrh = "00001", dcp_casa_matriz_vrh = "001", dcp_fecha_descarga_tms = DateTime.Now, dcp_actividad_economica_vrh = "523901"
                 };
                 db.fae_resumen_documento.Add(resumen);

@@ -73,10 +73,17 @@ namespace FEApi
                     respuesta = new { Message = ex.Message };
                 }
                 byte[] cuerpo = Encoding.UTF8.GetBytes(respuesta as string ?? JsonConvert.SerializeObject(respuesta));
-                ctx.Response.StatusCode = codigo;
-                ctx.Response.ContentType = respuesta is string ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
-                ctx.Response.OutputStream.Write(cuerpo, 0, cuerpo.Length);
-                ctx.Response.Close();
+                try
+                {
+                    ctx.Response.StatusCode = codigo;
+                    ctx.Response.ContentType = respuesta is string ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
+                    ctx.Response.OutputStream.Write(cuerpo, 0, cuerpo.Length);
+                    ctx.Response.Close();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // HttpListener answered the request itself (a POST without its length).
+                }
             }
         }
 

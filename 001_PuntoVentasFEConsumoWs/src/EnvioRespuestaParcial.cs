@@ -324,7 +324,7 @@ namespace PuntoVentas.FE.ConsumoWs
         {
             try
             {
-                System.Net.Dns.GetHostEntry("www.google.com");
+                System.Net.Dns.GetHostEntry(System.Configuration.ConfigurationManager.AppSettings["pv:internetHost"] ?? "www.google.com");
                 return true;
             }
             catch (Exception)

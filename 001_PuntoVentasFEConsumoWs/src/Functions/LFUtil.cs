@@ -47,7 +47,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         {
             try
             {
-                System.Net.IPHostEntry i = System.Net.Dns.GetHostEntry("www.google.com");
+                System.Net.IPHostEntry i = System.Net.Dns.GetHostEntry(System.Configuration.ConfigurationManager.AppSettings["pv:internetHost"] ?? "www.google.com");
                 return true;
             }
             catch

@@ -172,7 +172,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         {
             try
             {
-                Dns.GetHostEntry("www.google.com");
+                Dns.GetHostEntry(System.Configuration.ConfigurationManager.AppSettings["pv:internetHost"] ?? "www.google.com");
                 return true;
             }
             catch (Exception)

@@ -24,22 +24,25 @@ namespace PuntoVentas.Tests.Bitacora
         [Fact]
         public void ErrorReportIsMailedOnlyWhenTheUserAnswersYes()
         {
-            Usuario usuario;
-            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
-            usuario.tienda = usuario.Perfiles.First().Tienda;
-            GestorUsuarios.UsuarioLogeado = usuario;
-            var antes = Mensajes();
-            // Without the stand-in the failed send would wait on a message box: fail at once instead.
-            using (new System.Net.Sockets.TcpClient("127.0.0.1", int.Parse(System.Configuration.ConfigurationManager.AppSettings["pv:port"]))) { }
+            Ventanas.EnHiloUI(() =>
+            {
+                Usuario usuario;
+                Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+                usuario.tienda = usuario.Perfiles.First().Tienda;
+                GestorUsuarios.UsuarioLogeado = usuario;
+                var antes = Mensajes();
+                // Without the stand-in the failed send would wait on a message box: fail at once instead.
+                using (new System.Net.Sockets.TcpClient("127.0.0.1", int.Parse(System.Configuration.ConfigurationManager.AppSettings["pv:port"]))) { }
 
-            Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "No"));
-            new Errores().PVerror(new InvalidOperationException("Prueba de reporte"), Guid.Empty);
-            Assert.Equal(antes.Length, Mensajes().Length);
+                Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "No"));
+                new Errores().PVerror(new InvalidOperationException("Prueba de reporte"), Guid.Empty);
+                Assert.Equal(antes.Length, Mensajes().Length);
 
-            Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "Sí"));
-            Assert.True(new Errores().PVerror(new InvalidOperationException("Prueba de reporte"), Guid.Empty));
-            var nuevo = Assert.Single(Mensajes().Except(antes));
-            Assert.Contains("alertas@pos-alerts.example", File.ReadAllText(nuevo));
+                Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "Sí"));
+                Assert.True(new Errores().PVerror(new InvalidOperationException("Prueba de reporte"), Guid.Empty));
+                var nuevo = Assert.Single(Mensajes().Except(antes));
+                Assert.Contains("alertas@pos-alerts.example", File.ReadAllText(nuevo));
+            });
         }
     }
 }

@@ -145,54 +145,57 @@ namespace PuntoVentas.Tests.Datos
         [Fact]
         public void ClosingTheTillCountsItsCashMovesItIntoHistoryAndEmptiesIt()
         {
-            var usuario = Entrar();
-            using (var db = Contexto())
+            Ventanas.EnHiloUI(() =>
             {
-                // Leftovers of an interrupted run would count in this till.
-                db.caj_caja_diaria.RemoveRange(db.caj_caja_diaria.Where(c => c.caj_id_cte == Caja));
-                db.SaveChanges();
+                var usuario = Entrar();
+                using (var db = Contexto())
+                {
+                    // Leftovers of an interrupted run would count in this till.
+                    db.caj_caja_diaria.RemoveRange(db.caj_caja_diaria.Where(c => c.caj_id_cte == Caja));
+                    db.SaveChanges();
 
-                Guid apertura = TipoComprobante(db, "16"), venta = TipoComprobante(db, "1"), retiro = TipoComprobante(db, "14");
-                Guid efectivo = TipoPago(db, "1"), tarjeta = TipoPago(db, "2");
-                Guid moneda = db.par_moneda.Select(m => m.mon_id_idt).First();
-                // The till opens now and its invoices carry the same time, so no earlier run's invoice falls in it.
-                DateTime abierta = DateTime.Now;
-                Action<Guid, Guid, decimal> mover = (tco, tpg, importe) => db.caj_caja_diaria.Add(new caj_caja_diaria {
-                    cad_id_idt = Guid.NewGuid(), cad_importe_imp = importe, cad_fecha_hora_tmp = abierta, cad_comprobante_cpb = Unico(), tco_id_idt = tco, tpg_id_idt = tpg,
-                    mon_id_idt = moneda, usr_id_idt = usuario.Id, cad_tipo_cambio_imp = 1, caj_id_cte = Caja });
-                mover(apertura, efectivo, 10000);
-                mover(venta, efectivo, 5000);
-                mover(venta, tarjeta, 3000);
-                mover(retiro, efectivo, 2000);
+                    Guid apertura = TipoComprobante(db, "16"), venta = TipoComprobante(db, "1"), retiro = TipoComprobante(db, "14");
+                    Guid efectivo = TipoPago(db, "1"), tarjeta = TipoPago(db, "2");
+                    Guid moneda = db.par_moneda.Select(m => m.mon_id_idt).First();
+                    // The till opens now and its invoices carry the same time, so no earlier run's invoice falls in it.
+                    DateTime abierta = DateTime.Now;
+                    Action<Guid, Guid, decimal> mover = (tco, tpg, importe) => db.caj_caja_diaria.Add(new caj_caja_diaria {
+                        cad_id_idt = Guid.NewGuid(), cad_importe_imp = importe, cad_fecha_hora_tmp = abierta, cad_comprobante_cpb = Unico(), tco_id_idt = tco, tpg_id_idt = tpg,
+                        mon_id_idt = moneda, usr_id_idt = usuario.Id, cad_tipo_cambio_imp = 1, caj_id_cte = Caja });
+                    mover(apertura, efectivo, 10000);
+                    mover(venta, efectivo, 5000);
+                    mover(venta, tarjeta, 3000);
+                    mover(retiro, efectivo, 2000);
 
-                Guid cliente = db.cli_cliente.Select(c => c.cli_id_idt).First(), vendedor = db.fac_vendedor.Select(v => v.vnd_id_idt).First(), pais = db.zon_pais.Select(p => p.pas_id_idt).First();
-                foreach (var total in new[] { 5000m, 3000m })
-                    db.fac_factura.Add(new fac_factura { fac_id_idt = Guid.NewGuid(), cli_id_idt = cliente, usr_id_idt = usuario.Id, fac_fecha_hora_tmp = abierta, pas_id_idt = pais,
-                        vnd_id_idt = vendedor, mon_id_idt = moneda, fac_tipo_cambio_imp = 1, fac_numero_caja_cte = Caja, fac_comprobante_cpb = Unico(),
-                        fac_subtotal_sin_descuento_imp = total, fac_subtotal_con_descuento_imp = total, fac_monto_total_imp = total, fac_importe_exento_imp = total });
-                db.SaveChanges();
+                    Guid cliente = db.cli_cliente.Select(c => c.cli_id_idt).First(), vendedor = db.fac_vendedor.Select(v => v.vnd_id_idt).First(), pais = db.zon_pais.Select(p => p.pas_id_idt).First();
+                    foreach (var total in new[] { 5000m, 3000m })
+                        db.fac_factura.Add(new fac_factura { fac_id_idt = Guid.NewGuid(), cli_id_idt = cliente, usr_id_idt = usuario.Id, fac_fecha_hora_tmp = abierta, pas_id_idt = pais,
+                            vnd_id_idt = vendedor, mon_id_idt = moneda, fac_tipo_cambio_imp = 1, fac_numero_caja_cte = Caja, fac_comprobante_cpb = Unico(),
+                            fac_subtotal_sin_descuento_imp = total, fac_subtotal_con_descuento_imp = total, fac_monto_total_imp = total, fac_importe_exento_imp = total });
+                    db.SaveChanges();
 
-                // The till holds 13000 in cash (opening, cash sale, withdrawal), enough to pay out 13000 without asking for a manual entry.
-                usuario.NumeroCaja = Caja;
-                Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "No"));
-                Assert.True(new MovimientosCajaDiaria(db).RevisaFondosCajaDiaria(null, 13000m, false, efectivo));
-            }
+                    // The till holds 13000 in cash (opening, cash sale, withdrawal), enough to pay out 13000 without asking for a manual entry.
+                    usuario.NumeroCaja = Caja;
+                    Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "No"));
+                    Assert.True(new MovimientosCajaDiaria(db).RevisaFondosCajaDiaria(null, 13000m, false, efectivo));
+                }
 
-            int registrado;
-            decimal ventasEfectivo;
-            caj_caja_diaria_historico_encabezado encabezado;
-            new CierreCaja(new ControladorGenerico<caj_arqueo_cabecera>(true, true), Caja, 5, 2).CreaHistorico(out registrado, out ventasEfectivo, out encabezado);
+                int registrado;
+                decimal ventasEfectivo;
+                caj_caja_diaria_historico_encabezado encabezado;
+                new CierreCaja(new ControladorGenerico<caj_arqueo_cabecera>(true, true), Caja, 5, 2).CreaHistorico(out registrado, out ventasEfectivo, out encabezado);
 
-            Assert.Equal(1, registrado);
-            Assert.Equal(13000m, ventasEfectivo);
-            Assert.Equal(5m, encabezado.che_total_faltante_imp);
-            Assert.Equal(8000m, encabezado.che_total_venta_imp);
-            Assert.Equal(2, encabezado.che_numero_venta_ctg);
-            using (var db = Contexto())
-            {
-                Assert.False(db.caj_caja_diaria.Any(c => c.caj_id_cte == Caja));
-                Assert.Equal(4, db.caj_caja_diaria_historico.Count(h => h.che_id_idt == encabezado.che_id_idt));
-            }
+                Assert.Equal(1, registrado);
+                Assert.Equal(13000m, ventasEfectivo);
+                Assert.Equal(5m, encabezado.che_total_faltante_imp);
+                Assert.Equal(8000m, encabezado.che_total_venta_imp);
+                Assert.Equal(2, encabezado.che_numero_venta_ctg);
+                using (var db = Contexto())
+                {
+                    Assert.False(db.caj_caja_diaria.Any(c => c.caj_id_cte == Caja));
+                    Assert.Equal(4, db.caj_caja_diaria_historico.Count(h => h.che_id_idt == encabezado.che_id_idt));
+                }
+            });
         }
     }
 }

@@ -17,35 +17,41 @@ namespace PuntoVentas.Tests.UI
         [Fact]
         public void DialogAnswersWithTheButtonTheUserPresses()
         {
-            Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "No"));
-            var respuesta = new FrmDialogo().Show("Título", "¿Continuar?", FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.SiNo);
-            Assert.Equal(DialogResult.No, respuesta);
+            Ventanas.EnHiloUI(() =>
+            {
+                Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "No"));
+                var respuesta = new FrmDialogo().Show("Título", "¿Continuar?", FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.SiNo);
+                Assert.Equal(DialogResult.No, respuesta);
 
-            Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "Guardar"));
-            Assert.Equal(DialogResult.OK, new FrmDialogo().Show("Título", "Cambios", FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.GuardarNoGuardar));
+                Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "Guardar"));
+                Assert.Equal(DialogResult.OK, new FrmDialogo().Show("Título", "Cambios", FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.GuardarNoGuardar));
+            });
         }
 
         [Fact]
         public void SearchFormListsDatabaseRowsAndReturnsTheFocusedOne()
         {
-            List<BusquedaUsuario> usuarios;
-            using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()))
-                usuarios = db.seg_usuario.OrderBy(u => u.usr_nombre_nbr).Select(u => new BusquedaUsuario { Id = u.usr_id_idt, Nombre = u.usr_nombre_nbr }).ToList();
-            Assert.True(usuarios.Count > 1);
-
-            BusquedaUsuario elegido = null;
-            var busqueda = new FormularioBusquedaGenerico<BusquedaUsuario>(usuarios) { OnDatoSeleccionado = u => { elegido = u; return true; } };
-            Ventanas.AlAbrirse<FormularioBusquedaGenerico<BusquedaUsuario>>(f =>
+            Ventanas.EnHiloUI(() =>
             {
-                var vista = (GridView)((GridControl)Ventanas.Buscar(f, c => c is GridControl)).MainView;
-                Assert.Equal(usuarios.Count, vista.RowCount);
-                Assert.Equal(usuarios[1].Nombre, vista.GetRowCellValue(1, "Nombre"));
-                vista.FocusedRowHandle = 1;
-                Ventanas.Pulsar(f, "btnAceptar");
-            });
-            busqueda.ShowDialog();
+                List<BusquedaUsuario> usuarios;
+                using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()))
+                    usuarios = db.seg_usuario.OrderBy(u => u.usr_nombre_nbr).Select(u => new BusquedaUsuario { Id = u.usr_id_idt, Nombre = u.usr_nombre_nbr }).ToList();
+                Assert.True(usuarios.Count > 1);
 
-            Assert.Equal(usuarios[1].Id, elegido.Id);
+                BusquedaUsuario elegido = null;
+                var busqueda = new FormularioBusquedaGenerico<BusquedaUsuario>(usuarios) { OnDatoSeleccionado = u => { elegido = u; return true; } };
+                Ventanas.AlAbrirse<FormularioBusquedaGenerico<BusquedaUsuario>>(f =>
+                {
+                    var vista = (GridView)((GridControl)Ventanas.Buscar(f, c => c is GridControl)).MainView;
+                    Assert.Equal(usuarios.Count, vista.RowCount);
+                    Assert.Equal(usuarios[1].Nombre, vista.GetRowCellValue(1, "Nombre"));
+                    vista.FocusedRowHandle = 1;
+                    Ventanas.Pulsar(f, "btnAceptar");
+                });
+                busqueda.ShowDialog();
+
+                Assert.Equal(usuarios[1].Id, elegido.Id);
+            });
         }
     }
 }

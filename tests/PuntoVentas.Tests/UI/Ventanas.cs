@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace PuntoVentas.Tests.UI
@@ -10,6 +12,34 @@ namespace PuntoVentas.Tests.UI
     /// </summary>
     static class Ventanas
     {
+        /// <summary>
+        /// Runs a test that makes windows on the one thread all such tests share. Mono's
+        /// WindowsFormsSynchronizationContext posts every await's continuation to a control made
+        /// on the first thread that used it, so the async loads of windows made on a later thread
+        /// never finish.
+        /// </summary>
+        public static void EnHiloUI(Action prueba)
+        {
+            Exception error = null;
+            using (var fin = new System.Threading.ManualResetEventSlim())
+            {
+                Cola.Add(() => { try { prueba(); } catch (Exception e) { error = e; } finally { fin.Set(); } });
+                fin.Wait();
+            }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        static readonly BlockingCollection<Action> Cola = IniciarHiloUI();
+
+        static BlockingCollection<Action> IniciarHiloUI()
+        {
+            var cola = new BlockingCollection<Action>();
+            var hilo = new System.Threading.Thread(() => { foreach (var accion in cola.GetConsumingEnumerable()) accion(); }) { IsBackground = true };
+            hilo.SetApartmentState(System.Threading.ApartmentState.STA);
+            hilo.Start();
+            return cola;
+        }
+
         public static void AlAbrirse<T>(Action<T> accion, int limiteMs = 20000) where T : Form
         {
             var timer = new Timer { Interval = 100 };

@@ -235,6 +235,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
             // 
             this.reportVentaDetalle.ReportResourceString = resources.GetString("reportVentaDetalle.ReportResourceString");
             this.reportVentaDetalle.RegisterData(this.bsViewPrincipalVentas, "bsViewPrincipalVentas");
+            this.reportVentaDetalle.RegisterData(this.reporteBindingSource, "reporteBindingSource");
             // 
             // bsViewPrincipalVentas
             // 

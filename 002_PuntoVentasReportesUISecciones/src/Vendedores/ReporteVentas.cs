@@ -231,6 +231,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                                               .sp_rep_ReporteVentas(String.Format("'{0}'", fechaDesde.ToString("yyyy-MM-dd 00:00:00")), String.Format("'{0}'", fechaHasta.ToString("yyyy-MM-dd HH:mm:ss"))).
                                               ToList();
                          });
+                        reporteBindingSource.DataSource = data;
                     }
 
                     // This list stays empty unless the first report type is selected. Find on an

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes;
+using PuntoVentas.Reportes.UI.Secciones.Vendedores;
+using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Tests.UI;
+using Xunit;
+
+namespace PuntoVentas.Tests.Reportes
+{
+    /// <summary>
+    /// Reports run as the user runs them: the form's filters, its print button, and the rows the
+    /// report window lists for each data source.
+    /// </summary>
+    [Collection("BaseDatos")]
+    public class ReportesEjecucionTests
+    {
+        static void Entrar()
+        {
+            PuntoVentas.Seguridad.Modelos.Usuario usuario;
+            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+            usuario.tienda = usuario.Perfiles.First().Tienda;
+            GestorUsuarios.UsuarioLogeado = usuario;
+        }
+
+        static CYLERIXEntities Contexto() => new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = GestorUsuarios.UsuarioLogeado.Id };
+
+        /// <summary>
+        /// Shows the form, lets <paramref name="filtrar"/> set its filters, presses print and
+        /// returns the tables of the report window titled <paramref name="plantilla"/> (null when
+        /// none opened).
+        /// </summary>
+        internal static Dictionary<string, DataTable> Ejecutar(Form formulario, string plantilla, Action filtrar = null)
+        {
+            Dictionary<string, DataTable> tablas = null;
+            var timer = new Timer { Interval = 100 };
+            var inicio = DateTime.Now;
+            timer.Tick += (s, e) =>
+            {
+                var ventana = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != formulario && f.Visible && f.Text == plantilla);
+                if (ventana == null && (DateTime.Now - inicio).TotalSeconds < 30) return;
+                timer.Stop();
+                if (ventana != null)
+                {
+                    tablas = new Dictionary<string, DataTable>();
+                    foreach (TabPage pagina in ((TabControl)Ventanas.Buscar(ventana, c => c is TabControl)).TabPages)
+                    {
+                        var tabla = (DataTable)((DataGridView)Ventanas.Buscar(pagina, c => c is DataGridView)).DataSource;
+                        tablas[tabla.TableName] = tabla;
+                    }
+                    ventana.Close();
+                }
+                formulario.Close();
+            };
+            formulario.Shown += (s, e) =>
+            {
+                filtrar?.Invoke();
+                timer.Start();
+                Ventanas.Pulsar(formulario, "btnImprimirReporte");
+            };
+            formulario.ShowDialog();
+            return tablas;
+        }
+
+        /// <summary>An invoice of one article on a day of its own, so the report's date filter finds it alone.</summary>
+        static fac_factura Factura(CYLERIXEntities db, DateTime dia, decimal cantidad, decimal precio)
+        {
+            var articulo = db.inv_articulo.First(a => a.art_sku_cod == "0");
+            var factura = new fac_factura
+            {
+                fac_id_idt = Guid.NewGuid(), cli_id_idt = db.cli_cliente.First(c => c.cli_codigo_cod == "0").cli_id_idt, usr_id_idt = GestorUsuarios.UsuarioLogeado.Id,
+                fac_fecha_hora_tmp = dia.AddHours(10), fac_comprobante_cpb = "T" + Guid.NewGuid().ToString("N").Substring(0, 8), pas_id_idt = db.zon_pais.First().pas_id_idt,
+                vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, mon_id_idt = db.con_localizacion.First().lcl_moneda_principal_idt, fac_tipo_cambio_imp = 1, fac_numero_caja_cte = 1,
+                fac_subtotal_sin_descuento_imp = cantidad * precio, fac_subtotal_con_descuento_imp = cantidad * precio, fac_importe_exento_imp = cantidad * precio, fac_monto_total_imp = cantidad * precio
+            };
+            factura.fac_factura_detalle.Add(new fac_factura_detalle
+            {
+                fad_id_idt = Guid.NewGuid(), art_id_idt = articulo.art_id_idt, bod_id_idt = db.inv_bodega.First().bod_id_idt, fad_cantidad_ctd = cantidad, fad_precio_unitario_imp = precio,
+                fad_importe_exento_imp = cantidad * precio, fad_monto_total_imp = cantidad * precio, fad_numero_linea_cte = 1
+            });
+            db.fac_factura.Add(factura);
+            db.SaveChanges();
+            return factura;
+        }
+
+        /// <summary>A day of its own for each run, far in the past.</summary>
+        static DateTime DiaUnico() => new DateTime(1950, 1, 1).AddDays(Math.Abs(Guid.NewGuid().GetHashCode()) % 18000);
+
+        [Fact]
+        public void DetailedSalesReportListsTheLinesOfTheDaysInvoices()
+        {
+            Entrar();
+            var dia = DiaUnico();
+            fac_factura factura;
+            using (var db = Contexto()) factura = Factura(db, dia, 3, 250);
+
+            var formulario = new ReporteVentas();
+            var tablas = Ejecutar(formulario, "vent_ReporteVentasFechaDetallado", () =>
+            {
+                ((DevExpress.XtraEditors.ComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbTipoReporte")).EditValue = "Detallado";
+                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
+                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
+            });
+
+            Assert.NotNull(tablas);
+            var filas = tablas["reporteBindingSource"].Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { factura.fac_comprobante_cpb }, filas.Select(f => (string)f["Comprobante"]));
+            Assert.Equal(750m, (decimal)filas[0]["TotalArticulo"]);
+        }
+
+        [Fact]
+        public void SalesReportOffersTheTotalsOfTheDays()
+        {
+            Entrar();
+            var dia = DiaUnico();
+            using (var db = Contexto()) { Factura(db, dia, 2, 100); Factura(db, dia, 1, 40); }
+
+            var formulario = new ReporteVentas();
+            var tablas = Ejecutar(formulario, "vent_ReporteVentasFechaTotales", () =>
+            {
+                var tipo = (DevExpress.XtraEditors.ComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbTipoReporte");
+                tipo.SelectedIndex = tipo.Properties.Items.IndexOf("Totales");
+                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
+                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
+            });
+
+            Assert.NotNull(tablas);
+            Assert.Equal(240m, (decimal)tablas["bsVentasTotales"].Rows.Cast<DataRow>().Single()["Total"]);
+        }
+
+        [Fact]
+        public void GeneralInventoryReportPricesArticlesInThePrincipalPriceList()
+        {
+            Entrar();
+            string sku = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            inv_libro_precio_venta principal;
+            using (var db = Contexto())
+            {
+                principal = db.inv_libro_precio_venta.Single(l => l.lpv_codigo_cte == 1);
+                var producto = new inv_producto { prd_id_idt = Guid.NewGuid(), prd_nombre_dsc = "Producto " + sku, prd_fecha_ingreso_tmp = DateTime.Now, prd_estado_boo = 1 };
+                var articulo = new inv_articulo { art_id_idt = Guid.NewGuid(), art_sku_cod = sku, art_nombre_nbr = "Artículo " + sku, prd_id_idt = producto.prd_id_idt,
+                                                  art_fecha_ingreso_tmp = DateTime.Now, art_estado_boo = 1, art_actualiza_existencia_boo = 1 };
+                db.inv_producto.Add(producto);
+                db.inv_articulo.Add(articulo);
+                db.inv_precio_venta.Add(new inv_precio_venta { prv_id_idt = Guid.NewGuid(), lpv_id_idt = principal.lpv_id_idt, art_id_idt = articulo.art_id_idt,
+                                                               tcp_id_idt = db.inv_tipo_calculo_precio.First().tcp_id_idt, prv_precio_base_imp = 800, prv_precio_final_imp = 904 });
+                db.SaveChanges();
+            }
+
+            var tablas = Ejecutar(new ReporteGeneralInventario(), "inv_General_Inventario_Por_Articulo");
+
+            Assert.NotNull(tablas);
+            var fila = tablas["reporteBindingSource"].Rows.Cast<DataRow>().Single(f => (string)f["sku_articulo"] == sku);
+            Assert.Equal(principal.lpv_nombre_nbr, fila["nombre_libro_precio"]);
+            Assert.Equal(904m, (decimal)fila["precio_con_iv"]);
+        }
+    }
+}

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Reportes.UI.Secciones.CajaDiaria;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes;
 using PuntoVentas.Reportes.UI.Secciones.Vendedores;
 using PuntoVentas.Seguridad.Core;
@@ -157,6 +158,37 @@ namespace PuntoVentas.Tests.Reportes
             var fila = tablas["reporteBindingSource"].Rows.Cast<DataRow>().Single(f => (string)f["sku_articulo"] == sku);
             Assert.Equal(principal.lpv_nombre_nbr, fila["nombre_libro_precio"]);
             Assert.Equal(904m, (decimal)fila["precio_con_iv"]);
+        }
+
+        [Fact]
+        public void CashHistoryReportListsTheClosedTillsMovementsOfTheDaysUnderItsLabels()
+        {
+            Entrar();
+            var dia = DiaUnico();
+            string comprobante = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = Contexto())
+            {
+                var cierre = new caj_caja_diaria_historico_encabezado { che_id_idt = Guid.NewGuid(), che_fecha_hora_tmp = dia.AddHours(18), che_numero_caja_cte = 1,
+                                                                        usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, che_comprobante_cpb = "C" + comprobante };
+                cierre.caj_caja_diaria_historico.Add(new caj_caja_diaria_historico { cdh_id_idt = Guid.NewGuid(), cdh_importe_imp = 5000, cdh_fecha_hora_tmp = dia.AddHours(8),
+                    cdh_comprobante_cpb = comprobante, cdh_descripcion_dsl = "Apertura", tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "16").tco_id_idt,
+                    mon_id_idt = db.con_localizacion.First().lcl_moneda_principal_idt, usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, cdh_tipo_cambio_imp = 1, caj_id_cte = 1 });
+                db.caj_caja_diaria_historico_encabezado.Add(cierre);
+                db.SaveChanges();
+            }
+
+            var formulario = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.CONTADO);
+            string[] etiquetas = null;
+            var tablas = Ejecutar(formulario, "caj_HistoricoDetallado", () =>
+            {
+                etiquetas = new[] { "lblDesde", "lblHasta", "btnImprimirReporte" }.Select(n => Ventanas.Buscar(formulario, c => c.Name == n).Text).ToArray();
+                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpDesde")).EditValue = dia;
+                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpHasta")).EditValue = dia;
+            });
+
+            Assert.Equal(new[] { "Desde", "Hasta", "Imprimir" }, etiquetas);
+            Assert.NotNull(tablas);
+            Assert.Equal(new[] { comprobante }, tablas["viewHistoricoBindingSource"].Rows.Cast<DataRow>().Select(f => (string)f["cdh_comprobante_cpb"]));
         }
     }
 }

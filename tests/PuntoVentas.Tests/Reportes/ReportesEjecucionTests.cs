@@ -94,101 +94,113 @@ namespace PuntoVentas.Tests.Reportes
         [Fact]
         public void DetailedSalesReportListsTheLinesOfTheDaysInvoices()
         {
-            Entrar();
-            var dia = DiaUnico();
-            fac_factura factura;
-            using (var db = Contexto()) factura = Factura(db, dia, 3, 250);
-
-            var formulario = new ReporteVentas();
-            var tablas = Ejecutar(formulario, "vent_ReporteVentasFechaDetallado", () =>
+            Ventanas.EnHiloUI(() =>
             {
-                ((DevExpress.XtraEditors.ComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbTipoReporte")).EditValue = "Detallado";
-                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
-                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
-            });
+                Entrar();
+                var dia = DiaUnico();
+                fac_factura factura;
+                using (var db = Contexto()) factura = Factura(db, dia, 3, 250);
 
-            Assert.NotNull(tablas);
-            var filas = tablas["reporteBindingSource"].Rows.Cast<DataRow>().ToList();
-            Assert.Equal(new[] { factura.fac_comprobante_cpb }, filas.Select(f => (string)f["Comprobante"]));
-            Assert.Equal(750m, (decimal)filas[0]["TotalArticulo"]);
+                var formulario = new ReporteVentas();
+                var tablas = Ejecutar(formulario, "vent_ReporteVentasFechaDetallado", () =>
+                {
+                    ((DevExpress.XtraEditors.ComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbTipoReporte")).EditValue = "Detallado";
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
+                });
+
+                Assert.NotNull(tablas);
+                var filas = tablas["reporteBindingSource"].Rows.Cast<DataRow>().ToList();
+                Assert.Equal(new[] { factura.fac_comprobante_cpb }, filas.Select(f => (string)f["Comprobante"]));
+                Assert.Equal(750m, (decimal)filas[0]["TotalArticulo"]);
+            });
         }
 
         [Fact]
         public void SalesReportOffersTheTotalsOfTheDays()
         {
-            Entrar();
-            var dia = DiaUnico();
-            using (var db = Contexto()) { Factura(db, dia, 2, 100); Factura(db, dia, 1, 40); }
-
-            var formulario = new ReporteVentas();
-            var tablas = Ejecutar(formulario, "vent_ReporteVentasFechaTotales", () =>
+            Ventanas.EnHiloUI(() =>
             {
-                var tipo = (DevExpress.XtraEditors.ComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbTipoReporte");
-                tipo.SelectedIndex = tipo.Properties.Items.IndexOf("Totales");
-                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
-                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
-            });
+                Entrar();
+                var dia = DiaUnico();
+                using (var db = Contexto()) { Factura(db, dia, 2, 100); Factura(db, dia, 1, 40); }
 
-            Assert.NotNull(tablas);
-            Assert.Equal(240m, (decimal)tablas["bsVentasTotales"].Rows.Cast<DataRow>().Single()["Total"]);
+                var formulario = new ReporteVentas();
+                var tablas = Ejecutar(formulario, "vent_ReporteVentasFechaTotales", () =>
+                {
+                    var tipo = (DevExpress.XtraEditors.ComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbTipoReporte");
+                    tipo.SelectedIndex = tipo.Properties.Items.IndexOf("Totales");
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
+                });
+
+                Assert.NotNull(tablas);
+                Assert.Equal(240m, (decimal)tablas["bsVentasTotales"].Rows.Cast<DataRow>().Single()["Total"]);
+            });
         }
 
         [Fact]
         public void GeneralInventoryReportPricesArticlesInThePrincipalPriceList()
         {
-            Entrar();
-            string sku = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            inv_libro_precio_venta principal;
-            using (var db = Contexto())
+            Ventanas.EnHiloUI(() =>
             {
-                principal = db.inv_libro_precio_venta.Single(l => l.lpv_codigo_cte == 1);
-                var producto = new inv_producto { prd_id_idt = Guid.NewGuid(), prd_nombre_dsc = "Producto " + sku, prd_fecha_ingreso_tmp = DateTime.Now, prd_estado_boo = 1 };
-                var articulo = new inv_articulo { art_id_idt = Guid.NewGuid(), art_sku_cod = sku, art_nombre_nbr = "Artículo " + sku, prd_id_idt = producto.prd_id_idt,
-                                                  art_fecha_ingreso_tmp = DateTime.Now, art_estado_boo = 1, art_actualiza_existencia_boo = 1 };
-                db.inv_producto.Add(producto);
-                db.inv_articulo.Add(articulo);
-                db.inv_precio_venta.Add(new inv_precio_venta { prv_id_idt = Guid.NewGuid(), lpv_id_idt = principal.lpv_id_idt, art_id_idt = articulo.art_id_idt,
-                                                               tcp_id_idt = db.inv_tipo_calculo_precio.First().tcp_id_idt, prv_precio_base_imp = 800, prv_precio_final_imp = 904 });
-                db.SaveChanges();
-            }
+                Entrar();
+                string sku = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                inv_libro_precio_venta principal;
+                using (var db = Contexto())
+                {
+                    principal = db.inv_libro_precio_venta.Single(l => l.lpv_codigo_cte == 1);
+                    var producto = new inv_producto { prd_id_idt = Guid.NewGuid(), prd_nombre_dsc = "Producto " + sku, prd_fecha_ingreso_tmp = DateTime.Now, prd_estado_boo = 1 };
+                    var articulo = new inv_articulo { art_id_idt = Guid.NewGuid(), art_sku_cod = sku, art_nombre_nbr = "Artículo " + sku, prd_id_idt = producto.prd_id_idt,
+                                                      art_fecha_ingreso_tmp = DateTime.Now, art_estado_boo = 1, art_actualiza_existencia_boo = 1 };
+                    db.inv_producto.Add(producto);
+                    db.inv_articulo.Add(articulo);
+                    db.inv_precio_venta.Add(new inv_precio_venta { prv_id_idt = Guid.NewGuid(), lpv_id_idt = principal.lpv_id_idt, art_id_idt = articulo.art_id_idt,
+                                                                   tcp_id_idt = db.inv_tipo_calculo_precio.First().tcp_id_idt, prv_precio_base_imp = 800, prv_precio_final_imp = 904 });
+                    db.SaveChanges();
+                }
 
-            var tablas = Ejecutar(new ReporteGeneralInventario(), "inv_General_Inventario_Por_Articulo");
+                var tablas = Ejecutar(new ReporteGeneralInventario(), "inv_General_Inventario_Por_Articulo");
 
-            Assert.NotNull(tablas);
-            var fila = tablas["reporteBindingSource"].Rows.Cast<DataRow>().Single(f => (string)f["sku_articulo"] == sku);
-            Assert.Equal(principal.lpv_nombre_nbr, fila["nombre_libro_precio"]);
-            Assert.Equal(904m, (decimal)fila["precio_con_iv"]);
+                Assert.NotNull(tablas);
+                var fila = tablas["reporteBindingSource"].Rows.Cast<DataRow>().Single(f => (string)f["sku_articulo"] == sku);
+                Assert.Equal(principal.lpv_nombre_nbr, fila["nombre_libro_precio"]);
+                Assert.Equal(904m, (decimal)fila["precio_con_iv"]);
+            });
         }
 
         [Fact]
         public void CashHistoryReportListsTheClosedTillsMovementsOfTheDaysUnderItsLabels()
         {
-            Entrar();
-            var dia = DiaUnico();
-            string comprobante = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (var db = Contexto())
+            Ventanas.EnHiloUI(() =>
             {
-                var cierre = new caj_caja_diaria_historico_encabezado { che_id_idt = Guid.NewGuid(), che_fecha_hora_tmp = dia.AddHours(18), che_numero_caja_cte = 1,
-                                                                        usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, che_comprobante_cpb = "C" + comprobante };
-                cierre.caj_caja_diaria_historico.Add(new caj_caja_diaria_historico { cdh_id_idt = Guid.NewGuid(), cdh_importe_imp = 5000, cdh_fecha_hora_tmp = dia.AddHours(8),
-                    cdh_comprobante_cpb = comprobante, cdh_descripcion_dsl = "Apertura", tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "16").tco_id_idt,
-                    mon_id_idt = db.con_localizacion.First().lcl_moneda_principal_idt, usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, cdh_tipo_cambio_imp = 1, caj_id_cte = 1 });
-                db.caj_caja_diaria_historico_encabezado.Add(cierre);
-                db.SaveChanges();
-            }
+                Entrar();
+                var dia = DiaUnico();
+                string comprobante = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                using (var db = Contexto())
+                {
+                    var cierre = new caj_caja_diaria_historico_encabezado { che_id_idt = Guid.NewGuid(), che_fecha_hora_tmp = dia.AddHours(18), che_numero_caja_cte = 1,
+                                                                            usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, che_comprobante_cpb = "C" + comprobante };
+                    cierre.caj_caja_diaria_historico.Add(new caj_caja_diaria_historico { cdh_id_idt = Guid.NewGuid(), cdh_importe_imp = 5000, cdh_fecha_hora_tmp = dia.AddHours(8),
+                        cdh_comprobante_cpb = comprobante, cdh_descripcion_dsl = "Apertura", tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "16").tco_id_idt,
+                        mon_id_idt = db.con_localizacion.First().lcl_moneda_principal_idt, usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, cdh_tipo_cambio_imp = 1, caj_id_cte = 1 });
+                    db.caj_caja_diaria_historico_encabezado.Add(cierre);
+                    db.SaveChanges();
+                }
 
-            var formulario = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.CONTADO);
-            string[] etiquetas = null;
-            var tablas = Ejecutar(formulario, "caj_HistoricoDetallado", () =>
-            {
-                etiquetas = new[] { "lblDesde", "lblHasta", "btnImprimirReporte" }.Select(n => Ventanas.Buscar(formulario, c => c.Name == n).Text).ToArray();
-                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpDesde")).EditValue = dia;
-                ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpHasta")).EditValue = dia;
+                var formulario = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.CONTADO);
+                string[] etiquetas = null;
+                var tablas = Ejecutar(formulario, "caj_HistoricoDetallado", () =>
+                {
+                    etiquetas = new[] { "lblDesde", "lblHasta", "btnImprimirReporte" }.Select(n => Ventanas.Buscar(formulario, c => c.Name == n).Text).ToArray();
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpDesde")).EditValue = dia;
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpHasta")).EditValue = dia;
+                });
+
+                Assert.Equal(new[] { "Desde", "Hasta", "Imprimir" }, etiquetas);
+                Assert.NotNull(tablas);
+                Assert.Equal(new[] { comprobante }, tablas["viewHistoricoBindingSource"].Rows.Cast<DataRow>().Select(f => (string)f["cdh_comprobante_cpb"]));
             });
-
-            Assert.Equal(new[] { "Desde", "Hasta", "Imprimir" }, etiquetas);
-            Assert.NotNull(tablas);
-            Assert.Equal(new[] { comprobante }, tablas["viewHistoricoBindingSource"].Rows.Cast<DataRow>().Select(f => (string)f["cdh_comprobante_cpb"]));
         }
     }
 }

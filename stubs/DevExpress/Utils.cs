@@ -111,7 +111,10 @@ namespace DevExpress.Utils
         public string GetDisplayText(object v)
         {
             if (v == null || v is DBNull) return "";
-            if (FormatType != FormatType.None && !string.IsNullOrEmpty(FormatString) && v is IFormattable f)
+            // Numeric formats apply to numbers, DateTime formats to dates; other values show as they are.
+            bool kind = FormatType == FormatType.Custom || (FormatType == FormatType.DateTime ? v is DateTime || v is DateTimeOffset
+                : FormatType == FormatType.Numeric && (v is decimal || v is double || v is float || v is int || v is long || v is short || v is byte || v is uint || v is ulong || v is ushort || v is sbyte));
+            if (kind && !string.IsNullOrEmpty(FormatString) && v is IFormattable f)
                 return FormatString.Contains("{") ? string.Format(Format, FormatString, v) : f.ToString(FormatString, Format);
             return Convert.ToString(v);
         }

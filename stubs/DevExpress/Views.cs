@@ -79,7 +79,7 @@ namespace DevExpress.XtraGrid.Views.Base
         readonly HashSet<int> dirtyRows = new HashSet<int>();
         readonly HashSet<int> selected = new HashSet<int>();
         readonly Dictionary<(object, GridColumn), object> unbound = new Dictionary<(object, GridColumn), object>();
-        bool binding;
+        bool binding, validating;
         string findText = "", filterString = "";
         public ColumnView() { Columns = new GridColumnCollection(this); SortInfo.view = this; }
         public ColumnView(GridControl grid) : this() { GridControl = grid; }
@@ -251,6 +251,29 @@ namespace DevExpress.XtraGrid.Views.Base
             return e.DisplayText;
         }
         void RaiseCellValueChanged(int h, GridColumn c, object v) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(h, c, v));
+        /// <summary>A cell's edited value (text, a check box state, a picked text) as the column's field type:
+        /// check boxes give ValueChecked/ValueUnchecked, lookups the key of the text picked. A text that
+        /// does not convert stays as it is.</summary>
+        internal object ToFieldValue(GridColumn c, object v)
+        {
+            if (c == null) return v;
+            var t = c.IsUnbound && c.ColumnType == typeof(object) ? UnboundValueType(c) : Nullable.GetUnderlyingType(c.ColumnType) ?? c.ColumnType;
+            if (c.ColumnEdit is RepositoryItemCheckEdit ce && (v is bool || v is CheckState))
+                v = ce.GetValueByState(v is bool b ? (b ? CheckState.Checked : CheckState.Unchecked) : (CheckState)v);
+            else if (c.ColumnEdit is RepositoryItemLookUpEditBase lk && v is string text && t != typeof(string))
+                v = lk.GetDataSourceRowByDisplayValue(text) is object r ? RepositoryItemLookUpEditBase.Member(r, lk.ValueMember) : v;
+            if (v == null || v is DBNull || t == typeof(object) || t.IsInstanceOfType(v)) return v;
+            if (v is string s && s.Trim().Length == 0) return null;
+            try
+            {
+                if (t == typeof(Guid)) return Guid.Parse(v.ToString());
+                if (t.IsEnum) return v is string e ? Enum.Parse(t, e) : Enum.ToObject(t, v);
+                if (v is string n && (t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte)))
+                    return Convert.ChangeType(decimal.Parse(n, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture), t);
+                return Convert.ChangeType(v, t, System.Globalization.CultureInfo.CurrentCulture);
+            }
+            catch (Exception x) when (x is FormatException || x is InvalidCastException || x is OverflowException || x is ArgumentException) { return v; }
+        }
 
         // ---------- rows: add, delete, refresh ----------
         public void DeleteRow(int h)
@@ -262,12 +285,14 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData();
         }
         public void RefreshRow(int h) { if (OnGrid && IsValidRowHandle(h)) GridControl.InvalidateRow(h); }
+        /// <summary>Reads the rows again and keeps the columns (and an open cell editor): a list that
+        /// tells of its changes is only redrawn; any other is bound again.</summary>
         public override void RefreshData()
         {
             if (!OnGrid || IsLockUpdate) return;
-            var h = FocusedRowHandle;
-            Bind();
-            if (h >= 0 && RowCount > 0) FocusedRowHandle = Math.Min(h, RowCount - 1);
+            var src = ((DataGridView)GridControl).DataSource;
+            if (src == null || columnsDirty || !(src is IBindingList || src is IListSource) || ListOf(src)?.Count != RowCount) { var h = FocusedRowHandle; Bind(); if (h >= 0 && RowCount > 0) FocusedRowHandle = Math.Min(h, RowCount - 1); }
+            else GridControl.Invalidate();
         }
         public void ClearColumnsFilter() { filterString = ""; findText = ""; ApplyFilter(); }
         public void PopulateColumns() => PopulateColumns(ListOf(GridControl?.DataSource) ?? (IList)LookupRows);
@@ -280,8 +305,11 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---------- editing ----------
         /// <summary>The editor of the focused cell while it is being edited.</summary>
         public BaseEdit ActiveEditor => OnGrid && GridControl.IsCurrentCellInEditMode ? new CellEditor(this) : null;
-        public object EditingValue { get => OnGrid && GridControl.CurrentCell != null ? GridControl.CurrentCell.EditedFormattedValue : null; set { if (OnGrid && GridControl.CurrentCell != null) { if (GridControl.EditingControl != null) GridControl.EditingControl.Text = Convert.ToString(value); else SetFocusedValue(value); } } }
-        public void ShowEditor() { if (OnGrid) GridControl.BeginEdit(true); }
+        /// <summary>The value in the open cell editor, as the column's field type.</summary>
+        public object EditingValue { get => OnGrid && GridControl.CurrentCell != null ? ToFieldValue(FocusedColumn, GridControl.CurrentCell.EditedFormattedValue) : null; set { if (OnGrid && GridControl.CurrentCell != null) { if (GridControl.EditingControl != null) GridControl.EditingControl.Text = value is string t ? t : DisplayText(FocusedRowHandle, FocusedColumn, value); else SetFocusedValue(value); } } }
+        internal string EditingText => OnGrid ? Convert.ToString(GridControl.CurrentCell?.EditedFormattedValue) : null;
+        /// <summary>Opens the focused cell's editor, with the grid focused as the editor takes the keys.</summary>
+        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null) return; if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
         public bool PostEditor() { if (OnGrid && GridControl.IsCurrentCellDirty) GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
@@ -385,8 +413,18 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (PropertyDescriptor p in props) if (!typeof(IList).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(byte[])) yield return (p.Name, p.PropertyType);
         }
         protected override void OnGridChanged() { if (GridControl != null) Hook(GridControl); }
-        internal void ColumnsChanged() { if (OnGrid && !binding && !IsLockUpdate) BuildColumns(); ColumnChanged?.Invoke(this, EventArgs.Empty); }
-        internal void ColumnChangedInternal(GridColumn c) { if (OnGrid && !binding && !IsLockUpdate) BuildColumns(); }
+        internal void ColumnsChanged() { columnsDirty = true; if (OnGrid && !binding && !IsLockUpdate) Bind(); ColumnChanged?.Invoke(this, EventArgs.Empty); }
+        /// <summary>One column's settings changed: its grid column takes them, or all are built again
+        /// when its kind or place changed.</summary>
+        internal void ColumnChangedInternal(GridColumn c)
+        {
+            if (!OnGrid || binding || IsLockUpdate) { columnsDirty = true; return; }
+            var dc = GridControl.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == c);
+            if (!columnsDirty && dc != null && dc.GetType() == NewColumn(c).GetType() && dc.Index == Ordered().IndexOf(c) && dc.DataPropertyName == (c.IsUnbound ? "" : c.FieldName)) ApplyColumn(c, dc, GridControl as DataGridView, this as GridView);
+            else { columnsDirty = true; Bind(); }
+        }
+        bool columnsDirty = true;
+        IBindingList watched;
         /// <summary>Gives the grid the view's columns and binds the data source.</summary>
         internal void Bind()
         {
@@ -399,8 +437,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 var types = Fields(src).ToDictionary(f => f.Item1, f => f.Item2, StringComparer.OrdinalIgnoreCase);
                 foreach (var c in Columns) if (types.TryGetValue(c.FieldName, out var t)) c.ColumnType = t;
                 int prev = FocusedRowHandle;
-                BuildColumns();
+                if (columnsDirty || GridControl.Columns.Count != Columns.Count) BuildColumns();
                 GridControl.BindCore(src);
+                Watch(((DataGridView)GridControl).DataSource);
                 ApplyFilter();
                 ApplySort();
                 RaiseDataSourceChanged();
@@ -411,9 +450,36 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             finally { binding = false; }
         }
+        /// <summary>With OptionsNavigation.AutoFocusNewRow, a row added to the bound list becomes the focused row.</summary>
+        void Watch(object src)
+        {
+            if (watched != null) watched.ListChanged -= ListChanged;
+            watched = (src is IListSource ls ? ls.GetList() : src) as IBindingList;
+            if (watched != null) watched.ListChanged += ListChanged;
+            boundFields = FieldOrder();
+        }
+        // Mono's grid reads a bound cell through the position of its field among the list's fields,
+        // found when it binds; Mono's list takes the fields from its first item, whose type (an
+        // entity proxy) may list them in another order than the list's declared item type.
+        string boundFields;
+        string FieldOrder()
+        {
+            var src = ((DataGridView)GridControl).DataSource;
+            return src == null || GridControl.BindingContext == null ? null : string.Join(",", GridControl.BindingContext[src].GetItemProperties().Cast<PropertyDescriptor>().Select(p => p.Name));
+        }
+        void ListChanged(object s, ListChangedEventArgs e)
+        {
+            if (binding || !OnGrid) return;
+            if (e.ListChangedType != ListChangedType.ItemChanged && e.ListChangedType != ListChangedType.ItemDeleted && FieldOrder() != boundFields) Bind();
+            if (e.ListChangedType == ListChangedType.ItemAdded && (this as GridView)?.OptionsNavigation.AutoFocusNewRow == true && IsValidRowHandle(e.NewIndex))
+                FocusedRowHandle = e.NewIndex;
+        }
+        List<GridColumn> Ordered() => Columns.OrderBy(c => c.Visible ? c.VisibleIndex : int.MaxValue).ToList();
         void BuildColumns()
         {
             var g = GridControl;
+            if (g.IsCurrentCellInEditMode) g.EndEdit();
+            columnsDirty = false;
             g.Columns.Clear();
             var gv = this as GridView;
             g.ColumnHeadersVisible = gv?.OptionsView.ShowColumnHeaders ?? true;
@@ -430,30 +496,51 @@ namespace DevExpress.XtraGrid.Views.Base
             if (gv != null && gv.RowHeight > 0) g.RowTemplate.Height = gv.RowHeight;
             if (gv != null && gv.OptionsView.RowAutoHeight) g.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             if (gv != null) { gv.Appearance.HeaderPanel.ApplyTo(g.ColumnHeadersDefaultCellStyle); if (gv.OptionsView.EnableAppearanceOddRow) gv.Appearance.OddRow.ApplyTo(g.AlternatingRowsDefaultCellStyle); }
-            foreach (var c in Columns.OrderBy(c => c.Visible ? c.VisibleIndex : int.MaxValue))
+            foreach (var c in Ordered())
             {
-                DataGridViewColumn dc;
-                if (c.ColumnEdit is RepositoryItemCheckEdit ce) dc = new DataGridViewCheckBoxColumn { TrueValue = ce.ValueChecked, FalseValue = ce.ValueUnchecked, ThreeState = ce.AllowGrayed };
-                else if (c.ColumnEdit is RepositoryItemButtonEdit be && be.TextEditStyle == TextEditStyles.HideTextEditor && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
-                    dc = new DataGridViewButtonColumn { Text = be.Buttons[0].Image == null ? be.Buttons[0].Face : be.Buttons[0].Caption, UseColumnTextForButtonValue = true, FlatStyle = FlatStyle.Flat };
-                else if (c.ColumnEdit is RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
-                else dc = new DataGridViewTextBoxColumn();
+                var dc = NewColumn(c);
                 dc.Name = c.ColumnName;
                 dc.Tag = c;
-                if (!c.IsUnbound) dc.DataPropertyName = c.FieldName;
-                dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
-                dc.ToolTipText = c.ToolTip;
-                dc.Width = Math.Max(c.MinWidth > 0 ? c.MinWidth : 5, c.Width);
-                if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
-                dc.Visible = c.Visible;
-                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || !Editable;
-                dc.SortMode = gv != null && !gv.OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
-                if (c.Fixed == FixedStyle.Left) dc.Frozen = true;
-                c.AppearanceCell.ApplyTo(dc.DefaultCellStyle);
-                c.AppearanceHeader.ApplyTo(dc.HeaderCell.Style);
-                if (c.IsUnbound) dc.ValueType = c.UnboundType == Data.UnboundColumnType.Decimal ? typeof(decimal) : c.UnboundType == Data.UnboundColumnType.Integer ? typeof(int) : c.UnboundType == Data.UnboundColumnType.Boolean ? typeof(bool) : c.UnboundType == Data.UnboundColumnType.DateTime ? typeof(DateTime) : typeof(object);
+                ApplyColumn(c, dc, g, gv);
                 g.Columns.Add(dc);
             }
+        }
+        /// <summary>The grid column kind for a column's editor: check box, button, picture, drop-down list
+        /// (lookups and combos) or text.</summary>
+        static DataGridViewColumn NewColumn(GridColumn c)
+        {
+            if (c.ColumnEdit is RepositoryItemCheckEdit ce) return new DataGridViewCheckBoxColumn { ThreeState = ce.AllowGrayed, CellTemplate = new CheckCell() };
+            if (c.ColumnEdit is RepositoryItemButtonEdit be && be.TextEditStyle == TextEditStyles.HideTextEditor && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
+                return new DataGridViewButtonColumn { Text = be.Buttons[0].Image == null ? be.Buttons[0].Face : be.Buttons[0].Caption, UseColumnTextForButtonValue = true, FlatStyle = FlatStyle.Flat };
+            if (c.ColumnEdit is RepositoryItemPictureEdit) return new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+            if (c.ColumnEdit is RepositoryItemLookUpEditBase || c.ColumnEdit is RepositoryItemComboBox) return new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat, CellTemplate = new ComboCell() };
+            return new DataGridViewTextBoxColumn { CellTemplate = new TextCell() };
+        }
+        void ApplyColumn(GridColumn c, DataGridViewColumn dc, DataGridView g, GridView gv)
+        {
+            if (!c.IsUnbound && dc.DataPropertyName != c.FieldName) dc.DataPropertyName = c.FieldName;
+            dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
+            dc.ToolTipText = c.ToolTip;
+            dc.Width = Math.Max(c.MinWidth > 0 ? c.MinWidth : 5, c.Width);
+            if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
+            dc.Visible = c.Visible;
+            dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || !Editable;
+            dc.SortMode = gv != null && !gv.OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
+            if (c.Fixed == FixedStyle.Left) dc.Frozen = true;
+            c.AppearanceCell.ApplyTo(dc.DefaultCellStyle);
+            c.AppearanceHeader.ApplyTo(dc.HeaderCell.Style);
+            if (c.IsUnbound) dc.ValueType = UnboundValueType(c);
+            if (dc is DataGridViewComboBoxColumn cc) FillItems(c, cc);
+        }
+        static Type UnboundValueType(GridColumn c) => c.UnboundType == Data.UnboundColumnType.Decimal ? typeof(decimal) : c.UnboundType == Data.UnboundColumnType.Integer ? typeof(int) : c.UnboundType == Data.UnboundColumnType.Boolean ? typeof(bool) : c.UnboundType == Data.UnboundColumnType.DateTime ? typeof(DateTime) : typeof(object);
+        /// <summary>A drop-down column lists the display texts of its lookup's rows (or the combo's items);
+        /// the text picked is turned back into the lookup's key when the cell is parsed.</summary>
+        static void FillItems(GridColumn c, DataGridViewComboBoxColumn cc)
+        {
+            var texts = c.ColumnEdit is RepositoryItemLookUpEditBase lk ? lk.Rows.Cast<object>().Select(r => lk.GetDisplayText(RepositoryItemLookUpEditBase.Member(r, lk.ValueMember)))
+                : ((RepositoryItemComboBox)c.ColumnEdit).Items.Cast<object>().Select(Convert.ToString);
+            cc.Items.Clear();
+            foreach (var t in texts.Distinct()) cc.Items.Add(t ?? "");
         }
         internal GridColumn ColumnOf(int index) => index >= 0 && index < GridControl.Columns.Count ? GridControl.Columns[index].Tag as GridColumn : null;
         void CheckFocusChange()
@@ -503,8 +590,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.MainView != this || binding || e.RowIndex < 0) return;
                 var c = ColumnOf(e.ColumnIndex);
                 if (c == null) return;
-                var v = g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                if (c.IsUnbound) SetUnbound(GetRow(e.RowIndex), c, e.RowIndex, v);
+                var v = g.Rows[e.RowIndex].Cells[e.ColumnIndex] is CheckCell cc ? cc.Stored(e.RowIndex) : g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                if (c.IsUnbound) SetUnbound(GetRow(e.RowIndex), c, e.RowIndex, v); else v = GetRowCellValue(e.RowIndex, c);
                 dirtyRows.Add(e.RowIndex);
                 RaiseCellValueChanged(e.RowIndex, c, v);
             };
@@ -523,14 +610,32 @@ namespace DevExpress.XtraGrid.Views.Base
                 var a = new CancelEventArgs();
                 ShowingEditor?.Invoke(this, a);
                 e.Cancel = a.Cancel;
+                if (!e.Cancel && g.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn cc) FillItems(c, cc);
             };
             g.EditingControlShowing += (s, e) => { if (g.MainView == this) ShownEditor?.Invoke(this, EventArgs.Empty); };
             g.CellEndEdit += (s, e) => { if (g.MainView == this) HiddenEditor?.Invoke(this, EventArgs.Empty); };
             g.CellValidating += (s, e) =>
             {
-                if (g.MainView != this || !g.IsCurrentCellInEditMode || ValidatingEditor == null) return;
-                var a = new BaseContainerValidateEditorEventArgs(e.FormattedValue);
-                ValidatingEditor(this, a);
+                // A handler that refreshes the rows ends the edit again: that inner end is not validated.
+                if (g.MainView != this || !g.IsCurrentCellInEditMode || ValidatingEditor == null || validating) return;
+                var c = ColumnOf(e.ColumnIndex);
+                var v = ToFieldValue(c, e.FormattedValue);
+                var a = new BaseContainerValidateEditorEventArgs(v);
+                var (cell, row) = (g.CurrentCell, GetRow(e.RowIndex));
+                validating = true;
+                try { ValidatingEditor(this, a); } finally { validating = false; }
+                if (a.Valid && (g.CurrentCell != cell || !Equals(a.Value, v)))
+                {
+                    // The handler changed the value, or refreshed the rows (the grid's cell is another): the
+                    // value goes to the row it was typed for and the editor closes here.
+                    if (c.IsUnbound) SetUnbound(row, c, e.RowIndex, a.Value); else SetMember(row, c.FieldName, a.Value, e.RowIndex, c);
+                    if (cell.DataGridView == null) g.EditingControl?.Hide();
+                    g.CancelEdit();
+                    e.Cancel = true;
+                    if (GetRow(e.RowIndex) == row && g.CurrentCell?.RowIndex == e.RowIndex) try { g.CurrentCell = g.Rows[e.RowIndex].Cells[e.ColumnIndex]; } catch (InvalidOperationException) { }
+                    RaiseCellValueChanged(e.RowIndex, c, a.Value);
+                    return;
+                }
                 if (a.Valid) return;
                 var x = new InvalidValueExceptionEventArgs(a.ErrorText ?? "Invalid value", null, a.Value);
                 InvalidValueException?.Invoke(this, x);
@@ -539,11 +644,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Cancel = true;
             };
             g.CellValidated += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < g.Rows.Count) g.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = ""; };
-            g.CellParsing += (s, e) =>
-            {
-                var c = ColumnOf(e.ColumnIndex);
-                if (c?.ColumnEdit is RepositoryItemLookUpEditBase lk) { var k = lk.GetKeyValueByDisplayValue(e.Value); if (k != null) { e.Value = k; e.ParsingApplied = true; } }
-            };
             g.CellFormatting += (s, e) =>
             {
                 if (g.MainView != this || e.RowIndex < 0) return;
@@ -592,13 +692,50 @@ namespace DevExpress.XtraGrid.Views.Base
             g.DataBindingComplete += (s, e) => { if (g.MainView == this) { foreach (DataGridViewRow r in g.Rows) RowLoaded?.Invoke(this, new RowEventArgs(r.Index)); } };
         }
 
+        /// <summary>A check box cell that shows the state its check editor gives the field's value
+        /// (ValueChecked/ValueUnchecked of any type) and stores the state as the field's own type.</summary>
+        sealed class CheckCell : DataGridViewCheckBoxCell
+        {
+            GridColumn Column => OwningColumn?.Tag as GridColumn;
+            // The grid draws and toggles a check box from a bool (or CheckState) value.
+            protected override object GetValue(int rowIndex)
+            {
+                if (rowIndex < 0 || !(Column?.ColumnEdit is RepositoryItemCheckEdit ce) || Column.View == null) return base.GetValue(rowIndex);
+                var st = ce.GetStateByValue(Column.IsUnbound ? base.GetValue(rowIndex) ?? Column.View.GetRowCellValue(rowIndex, Column) : Column.View.GetRowCellValue(rowIndex, Column));
+                return ThreeState ? (object)st : st == CheckState.Checked;
+            }
+            internal object Stored(int rowIndex) => base.GetValue(rowIndex);
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+                => Parse(this, formattedValue, () => base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter));
+        }
+        sealed class TextCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+                => Parse(this, formattedValue, () => base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter));
+        }
+        sealed class ComboCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+                => Parse(this, formattedValue, () => base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter));
+        }
+        /// <summary>The text or state a cell's editor holds, as the column's field type; what does not
+        /// convert is left to the grid's own parsing (which reports the error).</summary>
+        static object Parse(DataGridViewCell cell, object formatted, Func<object> own)
+        {
+            var c = cell.OwningColumn?.Tag as GridColumn;
+            if (c?.View == null) return own();
+            var v = c.View.ToFieldValue(c, formatted);
+            if (v is string && c.ColumnType != typeof(string) && c.ColumnType != typeof(object)) return own();
+            return v == null && c.View.GetRow(cell.RowIndex) is DataRowView ? DBNull.Value : v;
+        }
+
         /// <summary>The in-place editor of the focused cell, seen as a BaseEdit.</summary>
         sealed class CellEditor : TextEdit
         {
             readonly ColumnView view;
             public CellEditor(ColumnView v) { view = v; }
             public override object EditValue { get => view.EditingValue; set => view.EditingValue = value; }
-            public override string Text { get => Convert.ToString(view.EditingValue); set => view.EditingValue = value; }
+            public override string Text { get => view.EditingText; set => view.EditingValue = value; }
         }
     }
 }

@@ -82,12 +82,12 @@ namespace DevExpress.XtraGrid
             base.DataSource = null;
             base.DataSource = ds;
         }
-        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); mainView?.RaiseKeyDown(e); }
+        protected override void OnKeyDown(KeyEventArgs e) { (mainView as ColumnView)?.SyncReadOnly(); base.OnKeyDown(e); mainView?.RaiseKeyDown(e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); mainView?.RaiseKeyUp(e); }
-        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); mainView?.RaiseKeyPress(e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { (mainView as ColumnView)?.SyncReadOnly(); base.OnKeyPress(e); mainView?.RaiseKeyPress(e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); mainView?.RaiseClick(e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); mainView?.RaiseDoubleClick(e); }
-        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); mainView?.RaiseMouseDown(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { (mainView as ColumnView)?.SyncReadOnly(); base.OnMouseDown(e); mainView?.RaiseMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); mainView?.RaiseMouseUp(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); mainView?.RaiseGotFocus(e); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); mainView?.RaiseLostFocus(e); }

@@ -138,7 +138,8 @@ namespace DevExpress.XtraEditors.Repository
             if (DisplayFormat.FormatType == FormatType.None && Mask.UseMaskAsDisplayFormat && value is IFormattable f && !string.IsNullOrEmpty(Mask.EditMask)
                 && (Mask.MaskType == MaskType.Numeric || Mask.MaskType == MaskType.DateTime))
             {
-                try { return RaiseCustomDisplayText(value, f.ToString(Mask.EditMask, Mask.Culture)); } catch (FormatException) { }
+                // An upper-case P mask shows the value itself as the percentage; a lower-case p shows a fraction times 100.
+                try { return RaiseCustomDisplayText(value, Mask.EditMask[0] == 'P' && !(value is string) ? (Convert.ToDecimal(value) / 100).ToString(Mask.EditMask, Mask.Culture) : f.ToString(Mask.EditMask, Mask.Culture)); } catch (FormatException) { }
             }
             return base.GetDisplayText(value);
         }

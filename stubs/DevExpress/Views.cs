@@ -239,7 +239,9 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         void SetUnbound(object row, GridColumn c, int h, object v)
         {
-            unbound[(row, c)] = v;
+            // ... and takes the values written to it.
+            if (row != null && TypeDescriptor.GetProperties(row).Find(c.FieldName, true) != null) { unbound.Remove((row, c)); SetMember(row, c.FieldName, v, h, c); }
+            else unbound[(row, c)] = v;
             CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(c, GetDataSourceRowIndex(h), row, v, false));
         }
         internal string DisplayText(int h, GridColumn c, object v)
@@ -269,7 +271,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (t == typeof(Guid)) return Guid.Parse(v.ToString());
                 if (t.IsEnum) return v is string e ? Enum.Parse(t, e) : Enum.ToObject(t, v);
                 if (v is string n && (t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte)))
-                    return Convert.ChangeType(decimal.Parse(n, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture), t);
+                {
+                    // A percent mask's text may carry the % sign; a lower-case p mask edits a fraction times 100.
+                    var mask = (c.ColumnEdit as RepositoryItemTextEdit)?.Mask;
+                    var pct = mask != null && mask.MaskType == XtraEditors.Mask.MaskType.Numeric && mask.EditMask.StartsWith("p", StringComparison.OrdinalIgnoreCase);
+                    var d = decimal.Parse(pct ? n.Replace("%", "") : n, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture);
+                    return Convert.ChangeType(pct && mask.EditMask[0] == 'p' ? d / 100 : d, t);
+                }
                 return Convert.ChangeType(v, t, System.Globalization.CultureInfo.CurrentCulture);
             }
             catch (Exception x) when (x is FormatException || x is InvalidCastException || x is OverflowException || x is ArgumentException) { return v; }
@@ -309,7 +317,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object EditingValue { get => OnGrid && GridControl.CurrentCell != null ? ToFieldValue(FocusedColumn, GridControl.CurrentCell.EditedFormattedValue) : null; set { if (OnGrid && GridControl.CurrentCell != null) { if (GridControl.EditingControl != null) GridControl.EditingControl.Text = value is string t ? t : DisplayText(FocusedRowHandle, FocusedColumn, value); else SetFocusedValue(value); } } }
         internal string EditingText => OnGrid ? Convert.ToString(GridControl.CurrentCell?.EditedFormattedValue) : null;
         /// <summary>Opens the focused cell's editor, with the grid focused as the editor takes the keys.</summary>
-        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null) return; if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
+        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
         public bool PostEditor() { if (OnGrid && GridControl.IsCurrentCellDirty) GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
@@ -473,6 +481,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (e.ListChangedType != ListChangedType.ItemChanged && e.ListChangedType != ListChangedType.ItemDeleted && FieldOrder() != boundFields) Bind();
             if (e.ListChangedType == ListChangedType.ItemAdded && (this as GridView)?.OptionsNavigation.AutoFocusNewRow == true && IsValidRowHandle(e.NewIndex))
                 FocusedRowHandle = e.NewIndex;
+        }
+        /// <summary>The options say whether a cell may be edited when the user starts typing or clicks
+        /// (forms change them as the focused row changes).</summary>
+        internal void SyncReadOnly()
+        {
+            if (!OnGrid || GridControl.IsCurrentCellInEditMode) return;
+            if (GridControl.ReadOnly != !Editable) GridControl.ReadOnly = !Editable;
+            foreach (DataGridViewColumn dc in GridControl.Columns)
+                if (dc.Tag is GridColumn c && !(dc is DataGridViewButtonColumn) && dc.ReadOnly != (!c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || !Editable)) dc.ReadOnly = !dc.ReadOnly;
         }
         List<GridColumn> Ordered() => Columns.OrderBy(c => c.Visible ? c.VisibleIndex : int.MaxValue).ToList();
         void BuildColumns()

@@ -343,11 +343,17 @@ namespace DevExpress.XtraEditors.Repository
                 return r;
             }
         }
+        /// <summary>A member of a row; a dotted name ("a.b") reads through the row's related objects.</summary>
         internal static object Member(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
-            var p = TypeDescriptor.GetProperties(row).Find(member, true);
-            return p == null ? null : p.GetValue(row);
+            foreach (var part in member.Split('.'))
+            {
+                var p = row == null ? null : TypeDescriptor.GetProperties(row).Find(part, true);
+                if (p == null) return null;
+                row = p.GetValue(row);
+            }
+            return row;
         }
         public object GetDataSourceRowByKeyValue(object key)
         {

@@ -218,14 +218,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetFocusedRowCellValue(GridColumn c, object v) => SetRowCellValue(FocusedRowHandle, c, v);
         void SetMember(object row, string member, object v, int h, GridColumn c)
         {
-            var p = row == null ? null : TypeDescriptor.GetProperties(row).Find(member, true);
+            var dot = member.LastIndexOf('.');
+            var owner = dot < 0 ? row : RepositoryItemLookUpEditBase.Member(row, member.Substring(0, dot));
+            var p = owner == null ? null : TypeDescriptor.GetProperties(owner).Find(member.Substring(dot + 1), true);
             if (p == null || p.IsReadOnly) return;
             var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
             if (v != null && !(v is DBNull) && !t.IsInstanceOfType(v))
                 try { v = t == typeof(Guid) ? Guid.Parse(v.ToString()) : t.IsEnum ? Enum.ToObject(t, v) : Convert.ChangeType(v, t); } catch (Exception) { }
             if ((v == null) && row is DataRowView) v = DBNull.Value;
             if (v is DBNull && !(row is DataRowView)) v = null;
-            p.SetValue(row, v);
+            p.SetValue(owner, v);
             dirtyRows.Add(h);
         }
         object GetUnbound(object row, GridColumn c, int h)
@@ -320,11 +322,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
-        public bool PostEditor() { if (OnGrid && GridControl.IsCurrentCellDirty) GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
+        /// <summary>Saves the open editor's value to the row; the editor stays open.</summary>
+        public bool PostEditor() => !OnGrid || !GridControl.IsCurrentCellInEditMode || GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        /// <summary>Posts the open editor (which stays open) and validates the focused row.</summary>
         public bool UpdateCurrentRow()
         {
             if (!OnGrid) return true;
-            GridControl.EndEdit();
+            PostEditor();
             if (!ValidateRowCore(FocusedRowHandle)) return false;
             if (GridControl.BindingContext != null && GridControl.DataSource != null && GridControl.DataSource == ((DataGridView)GridControl).DataSource)
                 try { GridControl.BindingContext[((DataGridView)GridControl).DataSource].EndCurrentEdit(); } catch (Exception) { }
@@ -428,7 +432,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!OnGrid || binding || IsLockUpdate) { columnsDirty = true; return; }
             var dc = GridControl.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == c);
-            if (!columnsDirty && dc != null && dc.GetType() == NewColumn(c).GetType() && dc.Index == Ordered().IndexOf(c) && dc.DataPropertyName == (c.IsUnbound ? "" : c.FieldName)) ApplyColumn(c, dc, GridControl as DataGridView, this as GridView);
+            if (!columnsDirty && dc != null && dc.GetType() == NewColumn(c).GetType() && dc.Index == Ordered().IndexOf(c) && dc.DataPropertyName == (GridBound(c) ? c.FieldName : "")) ApplyColumn(c, dc, GridControl as DataGridView, this as GridView);
             else { columnsDirty = true; Bind(); }
         }
         bool columnsDirty = true;
@@ -535,7 +539,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         void ApplyColumn(GridColumn c, DataGridViewColumn dc, DataGridView g, GridView gv)
         {
-            if (!c.IsUnbound && dc.DataPropertyName != c.FieldName) dc.DataPropertyName = c.FieldName;
+            if (GridBound(c) && dc.DataPropertyName != c.FieldName) dc.DataPropertyName = c.FieldName;
             dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
             dc.ToolTipText = c.ToolTip;
             dc.Width = Math.Max(c.MinWidth > 0 ? c.MinWidth : 5, c.Width);
@@ -549,6 +553,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (c.IsUnbound) dc.ValueType = UnboundValueType(c);
             if (dc is DataGridViewComboBoxColumn cc) FillItems(c, cc);
         }
+        /// <summary>The grid reads the column's field itself; unbound columns and dotted field names
+        /// (a field of a related object) are read and written by the view.</summary>
+        static bool GridBound(GridColumn c) => !c.IsUnbound && c.FieldName.IndexOf('.') < 0;
         static Type UnboundValueType(GridColumn c) => c.UnboundType == Data.UnboundColumnType.Decimal ? typeof(decimal) : c.UnboundType == Data.UnboundColumnType.Integer ? typeof(int) : c.UnboundType == Data.UnboundColumnType.Boolean ? typeof(bool) : c.UnboundType == Data.UnboundColumnType.DateTime ? typeof(DateTime) : typeof(object);
         /// <summary>A drop-down column lists the display texts of its lookup's rows (or the combo's items);
         /// the text picked is turned back into the lookup's key when the cell is parsed.</summary>
@@ -592,6 +599,32 @@ namespace DevExpress.XtraGrid.Views.Base
             e.Cancel = x.ExceptionMode != ExceptionMode.Ignore;
         }
 
+        Action unhookEditor;
+        /// <summary>The cell's editor raises its repository item's events as the user edits: EditValueChanging
+        /// (with the typed value; Cancel puts the text back), EditValueChanged and the key events.</summary>
+        void HookEditor(Control ctl)
+        {
+            unhookEditor?.Invoke(); unhookEditor = null;
+            var c = FocusedColumn; var item = c?.ColumnEdit;
+            if (item == null) return;
+            var editor = new CellEditor(this);
+            object last = ToFieldValue(c, ctl.Text); var lastText = ctl.Text; bool reverting = false;
+            EventHandler changed = (s, e) =>
+            {
+                var nv = ToFieldValue(c, ctl.Text);
+                if (reverting || Equals(nv, last)) return;
+                var a = new ChangingEventArgs(last, nv);
+                item.RaiseEditValueChanging(editor, a);
+                if (a.Cancel) { reverting = true; ctl.Text = lastText; reverting = false; return; }
+                last = nv; lastText = ctl.Text;
+                item.RaiseEditValueChanged(editor, EventArgs.Empty);
+            };
+            KeyEventHandler down = (s, e) => item.RaiseKeyDown(editor, e), up = (s, e) => item.RaiseKeyUp(editor, e);
+            KeyPressEventHandler press = (s, e) => item.RaiseKeyPress(editor, e);
+            ctl.TextChanged += changed; ctl.KeyDown += down; ctl.KeyUp += up; ctl.KeyPress += press;
+            unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; };
+        }
+
         /// <summary>Wires the DataGridView's events to the view's.</summary>
         void Hook(GridControl g)
         {
@@ -608,7 +641,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 var c = ColumnOf(e.ColumnIndex);
                 if (c == null) return;
                 var v = g.Rows[e.RowIndex].Cells[e.ColumnIndex] is CheckCell cc ? cc.Stored(e.RowIndex) : g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                if (c.IsUnbound) SetUnbound(GetRow(e.RowIndex), c, e.RowIndex, v); else v = GetRowCellValue(e.RowIndex, c);
+                if (c.IsUnbound) SetUnbound(GetRow(e.RowIndex), c, e.RowIndex, v);
+                else if (!GridBound(c)) SetMember(GetRow(e.RowIndex), c.FieldName, v, e.RowIndex, c);
+                else v = GetRowCellValue(e.RowIndex, c);
                 dirtyRows.Add(e.RowIndex);
                 RaiseCellValueChanged(e.RowIndex, c, v);
             };
@@ -617,7 +652,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.MainView != this || !g.IsCurrentCellDirty) return;
                 var c = ColumnOf(g.CurrentCell.ColumnIndex);
                 CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, c, g.CurrentCell.EditedFormattedValue));
-                if (g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                if (!(g.CurrentCell is DataGridViewCheckBoxCell)) return;
+                // A ticked box is posted at once, raising its check editor's events.
+                var ce = c?.ColumnEdit as RepositoryItemCheckEdit; var editor = new CellEditor(this);
+                var a = new ChangingEventArgs(GetRowCellValue(g.CurrentCell.RowIndex, c), ToFieldValue(c, g.CurrentCell.EditedFormattedValue));
+                ce?.RaiseEditValueChanging(editor, a);
+                if (a.Cancel) { g.CancelEdit(); g.InvalidateCell(g.CurrentCell); return; }
+                g.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                ce?.RaiseEditValueChanged(editor, EventArgs.Empty); ce?.RaiseChecked(editor);
             };
             g.CellBeginEdit += (s, e) =>
             {
@@ -629,8 +671,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Cancel = a.Cancel;
                 if (!e.Cancel && g.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn cc) FillItems(c, cc);
             };
-            g.EditingControlShowing += (s, e) => { if (g.MainView == this) ShownEditor?.Invoke(this, EventArgs.Empty); };
-            g.CellEndEdit += (s, e) => { if (g.MainView == this) HiddenEditor?.Invoke(this, EventArgs.Empty); };
+            g.EditingControlShowing += (s, e) => { if (g.MainView == this) { HookEditor(e.Control); ShownEditor?.Invoke(this, EventArgs.Empty); } };
+            g.CellEndEdit += (s, e) => { if (g.MainView == this) { unhookEditor?.Invoke(); unhookEditor = null; HiddenEditor?.Invoke(this, EventArgs.Empty); } };
             g.CellValidating += (s, e) =>
             {
                 // A handler that refreshes the rows ends the edit again: that inner end is not validated.
@@ -667,7 +709,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var c = ColumnOf(e.ColumnIndex);
                 if (c == null) return;
                 object v = e.Value;
-                if (c.IsUnbound) { v = GetUnbound(GetRow(e.RowIndex), c, e.RowIndex); if (!(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) e.Value = v; }
+                if (!GridBound(c)) { v = GetRowCellValue(e.RowIndex, c); if (!(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) e.Value = v; }
                 if (!(g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn) && !(g.Columns[e.ColumnIndex] is DataGridViewImageColumn))
                 { e.Value = DisplayText(e.RowIndex, c, v); e.FormattingApplied = true; }
                 var ap = new AppearanceObject();

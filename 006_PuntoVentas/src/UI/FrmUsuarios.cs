@@ -413,6 +413,9 @@ namespace PuntoVentas.UI
             {
                 seg_usuario_comunicacion nuevoPhone = CrearComunicacion();
 
+                // The grid lists a copy of the user's contacts: the new line also goes into the
+                // user's own collection, which the e-mail check and the save read.
+                _usuarioSeleccionado.seg_usuario_comunicacion.Add(nuevoPhone);
                 segusuariocomunicacionBindingSource.Add((nuevoPhone));
                 // The row just added is the last one, so focus moves there and the value editor
                 // opens for typing.

@@ -241,7 +241,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         void SetUnbound(object row, GridColumn c, int h, object v)
         {
-            // ... and takes the values written to it.
+            // A column whose field name is a field of the row writes the value to that field.
             if (row != null && TypeDescriptor.GetProperties(row).Find(c.FieldName, true) != null) { unbound.Remove((row, c)); SetMember(row, c.FieldName, v, h, c); }
             else unbound[(row, c)] = v;
             CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(c, GetDataSourceRowIndex(h), row, v, false));

@@ -138,7 +138,8 @@ namespace DevExpress.XtraEditors.Repository
             if (DisplayFormat.FormatType == FormatType.None && Mask.UseMaskAsDisplayFormat && value is IFormattable f && !string.IsNullOrEmpty(Mask.EditMask)
                 && (Mask.MaskType == MaskType.Numeric || Mask.MaskType == MaskType.DateTime))
             {
-                try { return RaiseCustomDisplayText(value, f.ToString(Mask.EditMask, Mask.Culture)); } catch (FormatException) { }
+                // An upper-case P mask shows the value itself as the percentage; a lower-case p shows a fraction times 100.
+                try { return RaiseCustomDisplayText(value, Mask.EditMask[0] == 'P' && !(value is string) ? (Convert.ToDecimal(value) / 100).ToString(Mask.EditMask, Mask.Culture) : f.ToString(Mask.EditMask, Mask.Culture)); } catch (FormatException) { }
             }
             return base.GetDisplayText(value);
         }
@@ -342,11 +343,17 @@ namespace DevExpress.XtraEditors.Repository
                 return r;
             }
         }
+        /// <summary>A member of a row; a dotted name ("a.b") reads through the row's related objects.</summary>
         internal static object Member(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
-            var p = TypeDescriptor.GetProperties(row).Find(member, true);
-            return p == null ? null : p.GetValue(row);
+            foreach (var part in member.Split('.'))
+            {
+                var p = row == null ? null : TypeDescriptor.GetProperties(row).Find(part, true);
+                if (p == null) return null;
+                row = p.GetValue(row);
+            }
+            return row;
         }
         public object GetDataSourceRowByKeyValue(object key)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Linq;
 
 namespace PuntoVentas.Common.Util
 {
@@ -27,8 +28,16 @@ namespace PuntoVentas.Common.Util
                 }
                 // Saving in Modified mode writes only the changed elements. Values already cached
                 // by ConfigurationManager.AppSettings in this process are not refreshed.
+                // Mono's Configuration.Save drops the file's <dllmap> elements, which map the
+                // program's Windows entry points: they are written back.
+                var mapas = System.Xml.Linq.XDocument.Load(configFile.FilePath).Root.Elements("dllmap").ToList();
                 configFile.Save(ConfigurationSaveMode.Modified);
-                
+                var guardado = System.Xml.Linq.XDocument.Load(configFile.FilePath);
+                if (mapas.Count > 0 && !guardado.Root.Elements("dllmap").Any())
+                {
+                    guardado.Root.Add(mapas);
+                    guardado.Save(configFile.FilePath);
+                }
             }
             catch (ConfigurationErrorsException)
             {

@@ -347,6 +347,8 @@ INSERT INTO "seg_funcionalidad" ("fun_id_idt", "fun_nombre_nbr", "fun_id_padre_i
 INSERT INTO "seg_funcionalidad" ("fun_id_idt", "fun_nombre_nbr", "fun_id_padre_idt", "fun_codigo_cte", "fun_orden_cte", "fun_nivel_acceso_cte") VALUES ('00000000-0000-4000-8000-000000001164', 'Terminos de uso', '00000000-0000-4000-8000-000000001157', 103, 7, 3);
 INSERT INTO "seg_funcionalidad" ("fun_id_idt", "fun_nombre_nbr", "fun_id_padre_idt", "fun_codigo_cte", "fun_orden_cte", "fun_nivel_acceso_cte") VALUES ('00000000-0000-4000-8000-000000001165', 'Chat', '00000000-0000-4000-8000-000000001157', 105, 8, 3);
 INSERT INTO "seg_funcionalidad" ("fun_id_idt", "fun_nombre_nbr", "fun_id_padre_idt", "fun_codigo_cte", "fun_orden_cte", "fun_nivel_acceso_cte") VALUES ('00000000-0000-4000-8000-000000001166', 'Ticket soporte', '00000000-0000-4000-8000-000000001157', 106, 9, 3);
+-- Each menu row's icon (the ribbon button's glyph): the blank 32x32 placeholder, art/blank32.png.
+UPDATE "seg_funcionalidad" SET "fun_icono_img" = decode('89504e470d0a1a0a0000000d4948445200000020000000200806000000737a7af40000001a4944415478daedc101010000008220ffaf6e484001000000ef0610200001c9b5c3b10000000049454e44ae426082', 'hex');
 -- The permissions each functionality offers (the profiles' permission tree): a group only "Ver",
 -- a module every permission. The administrator profile holds them all.
 INSERT INTO "seg_permiso_funcionalidad" ("pfu_id_idt", "per_id_idt", "fun_id_idt")
@@ -372,6 +374,6 @@ INSERT INTO "con_avanzadas_ventas" ("ave_id_idt", "ave_muestrar_ventas_usuario_l
 INSERT INTO "con_avanzadas_clientes" ("acl_id_idt", "acl_genra_codigo_cliente_boo", "acl_utiliza_cliente_fijo_prefac_boo", "cli_id_idt", "acl_habilita_cliente_frecuente_boo") VALUES ('00000000-0000-4000-8000-000000000053', 0, 0, '00000000-0000-4000-8000-000000000014', 0);
 INSERT INTO "con_pago_rapido" ("cpr_id_idt", "cpr_utiliza_pago_rapido_boo", "cpr_monto_moneda_principal_imp", "cpr_monto_moneda_secundaria_imp") VALUES ('00000000-0000-4000-8000-000000000054', 0, 0, 0);
 INSERT INTO "con_avanzadas_documentos" ("ado_id_idt", "ado_muestra_cuentas_cobrar_multi_moneda_boo", "ado_muestra_cuentas_pagar_multi_moneda__boo", "ado_permite_descuento_pago_recibos_boo", "ado_id_frecuencia_corriente_idt", "ado_id_frecuencia_mora_idt") VALUES ('00000000-0000-4000-8000-000000000055', 0, 0, 0, '00000000-0000-4000-8000-000000000015', '00000000-0000-4000-8000-000000000016');
-INSERT INTO "seg_negocio" ("neg_id_idt", "neg_nombre_dsc", "neg_regimen") VALUES ('00000000-0000-4000-8000-000000000056', 'Mi negocio', 1);
+INSERT INTO "seg_negocio" ("neg_id_idt", "neg_nombre_dsc", "neg_regimen", "neg_cedula_juridica", "neg_email", "neg_sitio_web", "neg_codigo_casa_matriz_cod", "neg_nombre_casa_matriz_nbr", "neg_direccion_casa_matriz_dsl") VALUES ('00000000-0000-4000-8000-000000000056', 'Mi negocio', 0, '', '', '', '', '', '');
 INSERT INTO "con_correo_electronico" ("cce_id_idt", "cce_puerto_cte", "cce_utiliza_ssl_boo") VALUES ('00000000-0000-4000-8000-000000000057', 587, 0);
 INSERT INTO "con_centralizacion" ("cct_id_idt", "cct_numero_tienda_cte", "cct_utiliza_centralizacion_boo", "cct_frecuencia_cte", "cct_restringe_agregar_articulos_boo") VALUES ('00000000-0000-4000-8000-000000000058', 1, 0, 5, 0);

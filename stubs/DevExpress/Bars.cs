@@ -102,7 +102,13 @@ namespace DevExpress.XtraBars
             t.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
             t.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             if (ItemAppearance.Normal.Options.UseFont) t.Font = ItemAppearance.Normal.Font;
-            if (large) { t.TextImageRelation = TextImageRelation.ImageAboveText; t.ImageScaling = ToolStripItemImageScaling.None; }
+            if (large)
+            {
+                // A large ribbon button keeps a button's room even with no caption and a blank glyph.
+                t.TextImageRelation = TextImageRelation.ImageAboveText; t.ImageScaling = ToolStripItemImageScaling.None;
+                t.AutoSize = true; var p = t.GetPreferredSize(Size.Empty); t.AutoSize = false;
+                t.Size = new Size(Math.Max(p.Width + 8, t is ToolStripSplitButton ? 60 : 48), Math.Max(p.Height + 8, 48));
+            }
             else t.DisplayStyle = t.Image != null && PaintStyle != BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
         }
         protected void Update() { foreach (var t in faces.ToArray()) Apply(t); }
@@ -132,7 +138,7 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateFace(BarItemLink link, bool large)
         {
             if (DropDownControl == null) return base.CreateFace(link, large);
-            var b = new ToolStripSplitButton();
+            var b = new ToolStripSplitButton { DropDownButtonWidth = 14 };
             b.ButtonClick += (s, e) => OnClick(link);
             if (DropDownControl is PopupMenu pm)
             {
@@ -521,11 +527,14 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl()
         {
             Pages = new RibbonPageCollection(this);
-            Dock = DockStyle.Top; Height = 130;
+            Dock = DockStyle.Top; Height = RibbonHeight;
             Controls.Add(tabs);
             tabs.SelectedIndexChanged += (s, e) => { if (building) return; var p = tabs.SelectedTab?.Tag as RibbonPage; if (p != selected) { selected = p; SelectedPageChanged?.Invoke(this, EventArgs.Empty); } };
             ExpandCollapseItem = new BarButtonItem();
         }
+        const int RibbonHeight = 130;
+        /// <summary>The ribbon sets its own height (its pages' room), whatever size the designer gives.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) => base.SetBoundsCore(x, y, width, RibbonHeight, specified);
         public RibbonPageCollection Pages { get; }
         public RibbonBarItems Items { get; } = new RibbonBarItems();
         public BarButtonItem ExpandCollapseItem { get; }
@@ -566,9 +575,11 @@ namespace DevExpress.XtraBars.Ribbon
                     var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
                     foreach (var g in p.Groups.Where(x => x.Visible))
                     {
-                        var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, AutoSize = true, ImageScalingSize = new Size(32, 32) };
-                        foreach (var l in g.ItemLinks) { if (l.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator()); var f = l.Item.CreateFace(l, true); f.Click += (s, e) => { }; strip.Items.Add(f); }
-                        var box = new GroupBox { Text = g.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, MinimumSize = new Size(60, Height - tabs.ItemSize.Height - 16) };
+                        var strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, ImageScalingSize = new Size(32, 32), Renderer = new RibbonButtonRenderer() };
+                        foreach (var l in g.ItemLinks) { if (l.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator()); strip.Items.Add(l.Item.CreateFace(l, true)); }
+                        var box = new GroupBox { Text = g.Text };
+                        int wide = strip.Items.Cast<ToolStripItem>().Sum(i => i.Width + i.Margin.Horizontal) + strip.Padding.Horizontal + 12;
+                        box.Size = new Size(Math.Max(wide, TextRenderer.MeasureText(g.Text, box.Font).Width + 20), Height - tabs.ItemSize.Height - 16 - SystemInformation.HorizontalScrollBarHeight);
                         box.Controls.Add(strip);
                         flow.Controls.Add(box);
                     }
@@ -585,6 +596,26 @@ namespace DevExpress.XtraBars.Ribbon
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (dirty || tabs.TabPages.Count == 0) Rebuild(); }
         internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
+    }
+
+    /// <summary>Draws each ribbon button raised (sunken while pressed), and a drop-down button's arrow.</summary>
+    class RibbonButtonRenderer : ToolStripSystemRenderer
+    {
+        protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e) { }
+        protected override void OnRenderButtonBackground(ToolStripItemRenderEventArgs e) => Frame(e.Graphics, new Rectangle(Point.Empty, e.Item.Size), e.Item.Pressed || (e.Item as ToolStripButton)?.Checked == true, e.Item.Selected);
+        protected override void OnRenderDropDownButtonBackground(ToolStripItemRenderEventArgs e) => Frame(e.Graphics, new Rectangle(Point.Empty, e.Item.Size), e.Item.Pressed, e.Item.Selected);
+        protected override void OnRenderSplitButtonBackground(ToolStripItemRenderEventArgs e)
+        {
+            var b = (ToolStripSplitButton)e.Item;
+            Frame(e.Graphics, b.ButtonBounds, b.ButtonPressed, b.ButtonSelected);
+            Frame(e.Graphics, b.DropDownButtonBounds, b.DropDownButtonPressed, b.Selected);
+            DrawArrow(new ToolStripArrowRenderEventArgs(e.Graphics, b, b.DropDownButtonBounds, b.Enabled ? SystemColors.ControlText : SystemColors.GrayText, ArrowDirection.Down));
+        }
+        static void Frame(Graphics g, Rectangle r, bool pressed, bool hot)
+        {
+            if (hot) using (var br = new SolidBrush(SystemColors.ControlLightLight)) g.FillRectangle(br, r);
+            ControlPaint.DrawBorder3D(g, r, pressed ? Border3DStyle.Sunken : Border3DStyle.Raised);
+        }
     }
 }
 

@@ -194,7 +194,13 @@ namespace DevExpress.XtraEditors
             ap.FillRectangle(a.Cache, e.Bounds);
             TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), ap.Font, e.Bounds, ap.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
         }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
+        /// <summary>The list shows with its first item selected when none is (as the control keeps one focused).</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Appearance.ApplyTo(this);
+            if (SelectedIndex < 0 && Items.Count > 0 && SelectionMode != SelectionMode.None) SelectedIndex = 0;
+        }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 

@@ -107,6 +107,8 @@ namespace DevExpress.XtraEditors
             if (toolTip.Length > 0) tip.SetToolTip(c, toolTip);
         }
         public override string Text { get => Inner != null ? Inner.Text : base.Text; set { if (Inner != null) EditValue = value; else base.Text = value; } }
+        /// <summary>A colour set on the editor paints its box (as required-field marks do).</summary>
+        public override Color BackColor { get => base.BackColor; set { base.BackColor = value; if (Inner != null) Inner.BackColor = value; } }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); props.RaiseKeyDown(this, e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); props.RaiseKeyUp(this, e); }
@@ -374,11 +376,18 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var d = new DateTimePicker { Format = DateTimePickerFormat.Short };
-            d.ValueChanged += (s, e) => { if (!pushing) SetValue(Pick(d.Value), true); };
+            d.ValueChanged += (s, e) => { if (!pushing) Picked(d.Value); };
             d.DropDown += (s, e) => OnPopupShown();
-            d.CloseUp += (s, e) => { if (EditValue == null) SetValue(Pick(d.Value), true); OnPopupClosed(EditValue); };
+            d.CloseUp += (s, e) => { if (EditValue == null) Picked(d.Value); OnPopupClosed(EditValue); };
             d.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) { SetValue(null, true); e.Handled = true; } };
             return d;
+        }
+        /// <summary>A date the user picked; a field shown blank (no value before) shows it at once.</summary>
+        void Picked(DateTime v)
+        {
+            bool blank = Picker.Format == DateTimePickerFormat.Custom && Picker.CustomFormat == " ";
+            SetValue(Pick(v), true);
+            if (blank && EditValue != null) ShowValue();
         }
         DateTime Pick(DateTime v) => Properties.CalendarTimeEditing == DefaultBoolean.True || Properties.VistaEditTime || Picker.Format == DateTimePickerFormat.Time ? v : v.Date;
         protected DateTimePicker Picker => (DateTimePicker)Inner;
@@ -481,7 +490,8 @@ namespace DevExpress.XtraEditors
                 if (c.CheckState != Properties.GetStateByValue(EditValue)) ShowValue();
             };
             SetInner(c);
-            ShowValue();
+            // The check editor starts unchecked, its EditValue false (null is another state).
+            SetValue(false, false);
         }
         protected CheckBox Box => (CheckBox)Inner;
         protected override RepositoryItem CreateProperties() => new RepositoryItemCheckEdit();

@@ -158,7 +158,7 @@ namespace DevExpress.XtraTab
         {
             XtraTabPage p = null;
             for (int i = 0; i < strip.TabCount; i++) if (strip.GetTabRect(i).Contains(e.Location)) p = strip.TabPages[i].Tag as XtraTabPage;
-            if (p == null || p.ShowCloseButton == DefaultBoolean.False || (ClosePageButtonShowMode == ClosePageButtonShowMode.Default && p.ShowCloseButton != DefaultBoolean.True)) return;
+            if (p == null || (ClosePageButtonShowMode == ClosePageButtonShowMode.Default && p.ShowCloseButton != DefaultBoolean.True)) return;
             if (e.Button == MouseButtons.Middle) RaiseClose(p);
             else if (e.Button == MouseButtons.Right)
             {

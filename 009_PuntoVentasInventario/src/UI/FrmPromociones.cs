@@ -1088,11 +1088,15 @@ namespace PuntoVentas.Inventario.UI
 
         /// <summary>
         /// This runs through EjecutaFuncionPrevia and fills the entity the same way as
-        /// DatosGuardar, but without the blank-field checks. It expects tienda, tipo, días and the
-        /// dates to already hold values.
+        /// DatosGuardar, but without the blank-field checks. With no store or type chosen yet (the
+        /// untouched screen of an empty list) it fills nothing.
         /// </summary>
         private Boolean AsignaDatos()
         {
+            if ((Centraliza == 1 && lkeTienda.EditValue == null) || lkeTipoPromocion.EditValue == null)
+            {
+                return false;
+            }
             if (_Promocion == null)
             {
                 CreaNuevaPromo();

@@ -56,7 +56,7 @@ namespace PuntoVentas.Common.UI
         private readonly PictureBox _imagen = new PictureBox { Size = new Size(48, 48), SizeMode = PictureBoxSizeMode.CenterImage, Location = new Point(12, 12) };
         private readonly Label _mensaje = new Label { AutoSize = true, MaximumSize = new Size(420, 0), Location = new Point(72, 12) };
         private readonly TextBox _detalle = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Size = new Size(480, 90), Visible = false };
-        private readonly FlowLayoutPanel _botones = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, AutoSize = true, WrapContents = false };
+        private readonly FlowLayoutPanel _botones = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, WrapContents = false };
         private readonly ToolTip _tooltip = new ToolTip();
         private readonly string _tooltipAceptar, _tooltipCancelar;
         private Size _tamanoBoton = new Size(90, 28);
@@ -113,10 +113,17 @@ namespace PuntoVentas.Common.UI
                 _detalle.Location = new Point(12, alto);
                 alto += _detalle.Height + 12;
             }
-            int anchoBotones = _botones.PreferredSize.Width;
+            // El panel se mide por sus botones: su PreferredSize antes de mostrarse no los cuenta.
+            int anchoBotones = 0, altoBotones = 0;
+            foreach (Control b in _botones.Controls)
+            {
+                anchoBotones += b.Width + b.Margin.Horizontal;
+                altoBotones = Math.Max(altoBotones, b.Height + b.Margin.Vertical);
+            }
+            _botones.Size = new Size(anchoBotones, altoBotones);
             int ancho = Math.Max(Math.Max(_mensaje.Left + _mensaje.PreferredSize.Width + 12, anchoBotones + 24), conDetalle ? 504 : 300);
             _botones.Location = new Point(ancho - anchoBotones - 12, alto);
-            ClientSize = new Size(ancho, alto + _botones.PreferredSize.Height + 12);
+            ClientSize = new Size(ancho, alto + altoBotones + 12);
 
             _botonPulsado = false;
             var resultado = ShowDialog();

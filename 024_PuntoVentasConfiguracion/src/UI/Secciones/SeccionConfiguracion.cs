@@ -27,7 +27,10 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             }
 
             ConexionDB = conexion;
-            base.Dispose(false);
+            // Mono's Control.Dispose(false) marks the control disposed (.NET's leaves it usable), so
+            // under Mono no section could be shown afterwards.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.Dispose(false);
         }
 
         public void Empotrar(Control control, bool mostrarAlEmpotrar)

@@ -370,18 +370,46 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Date picker (DateTimePicker); EditValue is a DateTime or null (shown blank).</summary>
+    /// <summary>Date picker (a DateTimePicker typed into, and a drop button that opens a month grid);
+    /// EditValue is a DateTime or null (shown blank).</summary>
     public class DateEdit : PopupBaseEdit
     {
+        ToolStripDropDown drop;
+        public DateEdit()
+        {
+            if (!HasCalendar) return;
+            // Mono's DateTimePicker drops down a MonthCalendar that draws no days: the picker only
+            // takes typing and arrows, the month grid below is the calendar.
+            Picker.ShowUpDown = true;
+            var b = new Button { Text = "▾", Width = 20, Dock = DockStyle.Right, TabStop = false, FlatStyle = FlatStyle.Flat };
+            b.Click += (s, e) => ShowPopup();
+            Controls.Add(b); b.SendToBack(); Inner.BringToFront();
+        }
+        protected virtual bool HasCalendar => true;
         protected override Control CreateInner()
         {
             var d = new DateTimePicker { Format = DateTimePickerFormat.Short };
             d.ValueChanged += (s, e) => { if (!pushing) Picked(d.Value); };
-            d.DropDown += (s, e) => OnPopupShown();
-            d.CloseUp += (s, e) => { if (EditValue == null) Picked(d.Value); OnPopupClosed(EditValue); };
-            d.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) { SetValue(null, true); e.Handled = true; } };
+            d.KeyDown += (s, e) =>
+            {
+                if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) { SetValue(null, true); e.Handled = true; }
+                else if (HasCalendar && (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down))) { ShowPopup(); e.Handled = true; }
+            };
             return d;
         }
+        /// <summary>Drops the month of the current date (today when blank) under the editor.</summary>
+        public override void ShowPopup()
+        {
+            if (!HasCalendar || Properties.ReadOnly || IsPopupOpen) return;
+            drop?.Dispose();
+            var grid = new MonthGrid(EditValue is DateTime v ? v : DateTime.Today, d => { Picked(d); drop.Close(); });
+            drop = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
+            drop.Items.Add(new ToolStripControlHost(grid) { AutoSize = false, Size = grid.Size, Padding = Padding.Empty });
+            drop.Closed += (s, e) => OnPopupClosed(EditValue);
+            OnPopupShown();
+            drop.Show(this, new Point(0, Height));
+        }
+        public override void ClosePopup() => drop?.Close();
         /// <summary>A date the user picked; a field shown blank (no value before) shows it at once.</summary>
         void Picked(DateTime v)
         {
@@ -418,6 +446,7 @@ namespace DevExpress.XtraEditors
 
     public class TimeEdit : DateEdit
     {
+        protected override bool HasCalendar => false;
         public TimeEdit() { Picker.ShowUpDown = true; }
         protected override RepositoryItem CreateProperties() => new RepositoryItemTimeEdit();
         public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)props;
@@ -430,6 +459,54 @@ namespace DevExpress.XtraEditors
             else if (EditValue is TimeSpan ts) p.Value = DateTime.Today + ts;
             p.Format = DateTimePickerFormat.Custom;
             p.CustomFormat = EditValue == null ? " " : !string.IsNullOrEmpty(Properties.Mask.EditMask) && Properties.Mask.EditMask.Length > 1 ? Properties.Mask.EditMask : "HH:mm:ss";
+        }
+    }
+
+    /// <summary>A month of day buttons under a title with the previous and next months; a click picks the day.</summary>
+    sealed class MonthGrid : TableLayoutPanel
+    {
+        readonly Action<DateTime> picked;
+        readonly DateTime chosen;
+        DateTime month;
+        public MonthGrid(DateTime chosen, Action<DateTime> picked)
+        {
+            this.chosen = chosen.Date; this.picked = picked;
+            month = new DateTime(chosen.Year, chosen.Month, 1);
+            ColumnCount = 7; RowCount = 8; Size = new Size(7 * 30, 8 * 24); BackColor = SystemColors.Window;
+            for (int i = 0; i < 7; i++) ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
+            for (int i = 0; i < 8; i++) RowStyles.Add(new RowStyle(SizeType.Absolute, 24));
+            Fill();
+        }
+        void Fill()
+        {
+            SuspendLayout();
+            foreach (Control c in Controls.Cast<Control>().ToList()) c.Dispose();
+            var fmt = CultureInfo.CurrentCulture.DateTimeFormat;
+            Controls.Add(Cell("◂", () => Move(-1)), 0, 0);
+            var title = new Label { Text = month.ToString("MMMM yyyy"), Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font, FontStyle.Bold) };
+            Controls.Add(title, 1, 0); SetColumnSpan(title, 5);
+            Controls.Add(Cell("▸", () => Move(1)), 6, 0);
+            int first = (int)fmt.FirstDayOfWeek;
+            for (int i = 0; i < 7; i++) Controls.Add(new Label { Text = fmt.ShortestDayNames[(first + i) % 7], Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter }, i, 1);
+            var day = month.AddDays(-(((int)month.DayOfWeek - first + 7) % 7));
+            for (int i = 0; i < 42; i++, day = day.AddDays(1))
+            {
+                var d = day;
+                var b = Cell(d.Day.ToString(), () => picked(d));
+                if (d.Month != month.Month) b.ForeColor = SystemColors.GrayText;
+                if (d == chosen) b.Font = new Font(Font, FontStyle.Bold);
+                if (d == DateTime.Today) b.FlatAppearance.BorderSize = 1;
+                Controls.Add(b, i % 7, 2 + i / 7);
+            }
+            ResumeLayout();
+        }
+        void Move(int months) { month = month.AddMonths(months); Fill(); }
+        static Button Cell(string text, Action click)
+        {
+            var b = new Button { Text = text, Dock = DockStyle.Fill, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, TabStop = false };
+            b.FlatAppearance.BorderSize = 0;
+            b.Click += (s, e) => click();
+            return b;
         }
     }
 

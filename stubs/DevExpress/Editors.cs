@@ -720,7 +720,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Check list drop-down (a CheckedPopupContainerForm with OK/Cancel); EditValue joins
-    /// the checked item values with SeparatorChar.</summary>
+    /// the checked item values with SeparatorChar and a space ("" when none is checked) and follows
+    /// the items' checks; the text lists the checked items' descriptions.</summary>
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
         public CheckedComboBoxEdit()
@@ -750,19 +751,27 @@ namespace DevExpress.XtraEditors
         }
         internal void ApplyChecks(IList<CheckState> states)
         {
-            for (int i = 0; i < states.Count && i < Properties.Items.Count; i++) Properties.Items[i].CheckState = states[i];
+            applying = true;
+            try { for (int i = 0; i < states.Count && i < Properties.Items.Count; i++) Properties.Items[i].CheckState = states[i]; }
+            finally { applying = false; }
             SetValue(Properties.GetCheckedItems(), true);
+            ShowValue();
         }
+        bool applying;
+        /// <summary>An item checked or unchecked by code: the text is redrawn (on the editor's thread).</summary>
+        internal void OnItemChecked() { if (!applying && !pushing && !InvokeRequired) ShowValue(); }
         public void CheckAll() { Properties.CheckAll(); SetValue(Properties.GetCheckedItems(), false); }
         public void SetEditValue(object v) => EditValue = v;
         public override object EditValue
         {
-            get => base.EditValue;
+            get => Properties.Items.Count > 0 ? Properties.GetCheckedItems() : base.EditValue ?? "";
             set
             {
                 Properties.LoadItems();
                 var parts = Convert.ToString(value ?? "").Split(Properties.SeparatorChar).Select(x => x.Trim()).Where(x => x.Length > 0).ToList();
-                foreach (var it in Properties.Items) it.CheckState = parts.Contains(Convert.ToString(it.Value)) ? CheckState.Checked : CheckState.Unchecked;
+                applying = true;
+                try { foreach (var it in Properties.Items) it.CheckState = parts.Contains(Convert.ToString(it.Value)) ? CheckState.Checked : CheckState.Unchecked; }
+                finally { applying = false; }
                 base.EditValue = value;
             }
         }

@@ -154,13 +154,17 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description) : base(value) { Description = description; }
         public CheckedListBoxItem(object value, string description, CheckState state) : this(value, description) { CheckState = state; }
         public CheckedListBoxItem(object value, string description, CheckState state, bool enabled) : this(value, description, state) { Enabled = enabled; }
-        public CheckState CheckState { get; set; }
+        CheckState checkState;
+        internal Action checkChanged;
+        public CheckState CheckState { get => checkState; set { if (checkState == value) return; checkState = value; checkChanged?.Invoke(); } }
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
     }
 
     public class CheckedListBoxItemCollection : List<CheckedListBoxItem>
     {
+        /// <summary>Adds the item itself (Add(object) would wrap it as the value of a new item).</summary>
+        public new void Add(CheckedListBoxItem item) => base.Add(item);
         public CheckedListBoxItem Add(object value) { var i = new CheckedListBoxItem(value); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }

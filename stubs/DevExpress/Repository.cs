@@ -451,10 +451,17 @@ namespace DevExpress.XtraEditors.Repository
                 var it = new CheckedListBoxItem(v, Convert.ToString(RepositoryItemLookUpEditBase.Member(r, DisplayMember)));
                 var prev = old.Find(o => Equals(o.Value, v));
                 if (prev != null) it.CheckState = prev.CheckState;
+                it.checkChanged = () => (owner as CheckedComboBoxEdit)?.OnItemChecked();
                 Items.Add(it);
             }
         }
         public string GetCheckedItems() => string.Join(SeparatorChar + " ", Items.FindAll(i => i.CheckState == CheckState.Checked).ConvertAll(i => Convert.ToString(i.Value)));
+        /// <summary>The descriptions of the items whose values the edit value lists.</summary>
+        public override string GetDisplayText(object value)
+        {
+            var parts = new List<string>(Array.ConvertAll(Convert.ToString(value ?? "").Split(SeparatorChar), x => x.Trim()));
+            return RaiseCustomDisplayText(value, string.Join(SeparatorChar + " ", Items.FindAll(i => parts.Contains(Convert.ToString(i.Value))).ConvertAll(i => i.ToString())));
+        }
         public void SetItemCheckState(int index, CheckState state) { Items[index].CheckState = state; Changed(); }
         public void SetItemChecked(int index, bool c) => SetItemCheckState(index, c ? CheckState.Checked : CheckState.Unchecked);
         public void CheckAll() { foreach (var i in Items) i.CheckState = CheckState.Checked; Changed(); }

@@ -137,8 +137,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                                select x;
                     });
                     // Runs after the await, back on the UI thread, so the binding source is set
-                    // here.
-                    this.bindingSourceZonas.DataSource = zonasReporte;
+                    // here. Mono's BindingSource resets the enumerator of a query it is given, which
+                    // a sorted LINQ query refuses (NotSupportedException): it gets the rows as a list.
+                    this.bindingSourceZonas.DataSource = zonasReporte.ToList();
 
                     // Load replaces the report definition with the .frx under the current
                     // directory, so the header is set after it and before Prepare.

@@ -106,8 +106,9 @@ namespace DevExpress.XtraBars
             {
                 // A large ribbon button keeps a button's room even with no caption and a blank glyph.
                 t.TextImageRelation = TextImageRelation.ImageAboveText; t.ImageScaling = ToolStripItemImageScaling.None;
-                t.AutoSize = true; var p = t.GetPreferredSize(Size.Empty); t.AutoSize = false;
-                t.Size = new Size(Math.Max(p.Width + 8, t is ToolStripSplitButton ? 60 : 48), Math.Max(p.Height + 8, 48));
+                var text = string.IsNullOrEmpty(t.Text) ? Size.Empty : TextRenderer.MeasureText(t.Text, t.Font);
+                t.AutoSize = false;
+                t.Size = new Size(Math.Max(text.Width + 8, 48) + (t is ToolStripSplitButton sb ? sb.DropDownButtonWidth : 0), 48 + (text.Height > 0 ? text.Height + 2 : 0));
             }
             else t.DisplayStyle = t.Image != null && PaintStyle != BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
         }
@@ -598,7 +599,8 @@ namespace DevExpress.XtraBars.Ribbon
         internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
     }
 
-    /// <summary>Draws each ribbon button raised (sunken while pressed), and a drop-down button's arrow.</summary>
+    /// <summary>Draws each ribbon button raised (sunken while pressed); a drop-down button's arrow part
+    /// is framed apart (the item draws the arrow).</summary>
     class RibbonButtonRenderer : ToolStripSystemRenderer
     {
         protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e) { }
@@ -607,9 +609,9 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnRenderSplitButtonBackground(ToolStripItemRenderEventArgs e)
         {
             var b = (ToolStripSplitButton)e.Item;
-            Frame(e.Graphics, b.ButtonBounds, b.ButtonPressed, b.ButtonSelected);
-            Frame(e.Graphics, b.DropDownButtonBounds, b.DropDownButtonPressed, b.Selected);
-            DrawArrow(new ToolStripArrowRenderEventArgs(e.Graphics, b, b.DropDownButtonBounds, b.Enabled ? SystemColors.ControlText : SystemColors.GrayText, ArrowDirection.Down));
+            int w = b.Width - b.DropDownButtonWidth;
+            Frame(e.Graphics, new Rectangle(0, 0, w, b.Height), b.ButtonPressed, b.ButtonSelected);
+            Frame(e.Graphics, new Rectangle(w, 0, b.DropDownButtonWidth, b.Height), b.DropDownButtonPressed, b.Selected);
         }
         static void Frame(Graphics g, Rectangle r, bool pressed, bool hot)
         {

@@ -43,44 +43,47 @@ namespace PuntoVentas.Tests.Reportes
         [Fact]
         public void DepartmentReportListsAllWithNoCheckAndOnlyTheCheckedOne()
         {
-            PuntoVentas.Seguridad.Modelos.Usuario usuario;
-            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
-            GestorUsuarios.UsuarioLogeado = usuario;
-            string marca = Guid.NewGuid().ToString("N").Substring(0, 8);
-            string primero = "Depto A " + marca, segundo = "Depto B " + marca;
-            using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
+            Ventanas.EnHiloUI(() =>
             {
-                db.inv_familia.Add(new inv_familia { fam_id_idt = Guid.NewGuid(), fam_nombre_nbr = primero, fam_codigo_cod = "A" + marca, fam_estado_boo = 1 });
-                db.inv_familia.Add(new inv_familia { fam_id_idt = Guid.NewGuid(), fam_nombre_nbr = segundo, fam_codigo_cod = "B" + marca, fam_estado_boo = 1 });
-                db.SaveChanges();
-            }
+                PuntoVentas.Seguridad.Modelos.Usuario usuario;
+                Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+                GestorUsuarios.UsuarioLogeado = usuario;
+                string marca = Guid.NewGuid().ToString("N").Substring(0, 8);
+                string primero = "Depto A " + marca, segundo = "Depto B " + marca;
+                using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
+                {
+                    db.inv_familia.Add(new inv_familia { fam_id_idt = Guid.NewGuid(), fam_nombre_nbr = primero, fam_codigo_cod = "A" + marca, fam_estado_boo = 1 });
+                    db.inv_familia.Add(new inv_familia { fam_id_idt = Guid.NewGuid(), fam_nombre_nbr = segundo, fam_codigo_cod = "B" + marca, fam_estado_boo = 1 });
+                    db.SaveChanges();
+                }
 
-            var formulario = new ReporteDepartamentos();
-            Tuple<string[], string> todos = null, marcado = null;
-            string texto = null;
-            formulario.Shown += (s, e) =>
-            {
-                // Nothing checked: the filter is empty and every department is listed.
-                todos = Imprimir(formulario);
+                var formulario = new ReporteDepartamentos();
+                Tuple<string[], string> todos = null, marcado = null;
+                string texto = null;
+                formulario.Shown += (s, e) =>
+                {
+                    // Nothing checked: the filter is empty and every department is listed.
+                    todos = Imprimir(formulario);
 
-                // The user checks one department in the drop-down and accepts.
-                var combo = (CheckedComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbDepeartamentos");
-                combo.ShowPopup();
-                var lista = ((CheckedPopupContainerForm)combo.PopupWindow).List;
-                lista.SetItemChecked(Enumerable.Range(0, lista.Items.Count).Single(i => lista.Items[i].ToString() == segundo), true);
-                ((CheckedPopupContainerForm)combo.PopupWindow).OkButton.PerformClick();
-                texto = combo.Text;
+                    // The user checks one department in the drop-down and accepts.
+                    var combo = (CheckedComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbDepeartamentos");
+                    combo.ShowPopup();
+                    var lista = ((CheckedPopupContainerForm)combo.PopupWindow).List;
+                    lista.SetItemChecked(Enumerable.Range(0, lista.Items.Count).Single(i => lista.Items[i].ToString() == segundo), true);
+                    ((CheckedPopupContainerForm)combo.PopupWindow).OkButton.PerformClick();
+                    texto = combo.Text;
 
-                marcado = Imprimir(formulario);
-                formulario.Close();
-            };
-            formulario.ShowDialog();
+                    marcado = Imprimir(formulario);
+                    formulario.Close();
+                };
+                formulario.ShowDialog();
 
-            Assert.Contains(primero, todos.Item1);
-            Assert.Contains(segundo, todos.Item1);
-            Assert.Equal(segundo, texto);
-            Assert.Equal(new[] { segundo }, marcado.Item1.Distinct().ToArray());
-            Assert.Contains(segundo, marcado.Item2);
+                Assert.Contains(primero, todos.Item1);
+                Assert.Contains(segundo, todos.Item1);
+                Assert.Equal(segundo, texto);
+                Assert.Equal(new[] { segundo }, marcado.Item1.Distinct().ToArray());
+                Assert.Contains(segundo, marcado.Item2);
+            });
         }
     }
 }

@@ -318,8 +318,9 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The value in the open cell editor, as the column's field type.</summary>
         public object EditingValue { get => OnGrid && GridControl.CurrentCell != null ? ToFieldValue(FocusedColumn, GridControl.CurrentCell.EditedFormattedValue) : null; set { if (OnGrid && GridControl.CurrentCell != null) { if (GridControl.EditingControl != null) GridControl.EditingControl.Text = value is string t ? t : DisplayText(FocusedRowHandle, FocusedColumn, value); else SetFocusedValue(value); } } }
         internal string EditingText => OnGrid ? Convert.ToString(GridControl.CurrentCell?.EditedFormattedValue) : null;
-        /// <summary>Opens the focused cell's editor, with the grid focused as the editor takes the keys.</summary>
-        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
+        /// <summary>Opens the focused cell's editor, with the grid focused as the editor takes the keys; a
+        /// grid that is not shown opens none.</summary>
+        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
         /// <summary>Saves the open editor's value to the row; the editor stays open.</summary>

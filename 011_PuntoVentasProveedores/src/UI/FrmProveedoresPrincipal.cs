@@ -305,6 +305,10 @@ namespace PuntoVentas.Proveedores.UI
             ValidacionUtil.PintarLineas(viewPaises);
 
             ListaEstilo.EstiloLinea(lstProveedores);
+            // Mono's list shows the item's type name when its name is still null (.NET shows it
+            // blank), so a supplier just added is listed blank until it is named.
+            lstProveedores.FormattingEnabled = true;
+            lstProveedores.Format += (s, e) => { if (e.Value == e.ListItem) e.Value = ""; };
 
             DisenoLabels.CambiaPropiedadesLabel(Controls);
 

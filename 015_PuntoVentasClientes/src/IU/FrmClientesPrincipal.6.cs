@@ -291,11 +291,19 @@ namespace PuntoVentas.Clientes.IU
 		private void btnGuardar_Click(object sender, EventArgs e)
 		{
 			// Only when the screen was opened from another form does a successful save close it
-			// with OK and hand back the current client.
-			if (Guardar() && llamadoExterno)
+			// with OK and hand back the current client; otherwise the list, its pages and its
+			// count are loaded again, so saved names show at once.
+			if (Guardar())
 			{
-				clienteActual = (cliclienteBindingSource.Current as cli_cliente);
-				base.DialogResult = DialogResult.OK;
+				if (llamadoExterno)
+				{
+					clienteActual = (cliclienteBindingSource.Current as cli_cliente);
+					base.DialogResult = DialogResult.OK;
+				}
+				else
+				{
+					AplicarFiltro();
+				}
 			}
 		}
 

@@ -357,7 +357,9 @@ namespace PuntoVentas.Compras.UI
                 {
                     edtProveedor.Enabled = false;
                     btnElegirProveedor.Enabled = false;
-                    comtemporalcompradetalleBindingSource.DataSource = compraActual.com_temporal_compra_detalle.OrderBy(x => x.tdc_numero_linea_cte);
+                    // A list, not the ordered query: Mono's BindingSource resets the enumerator it
+                    // is given, which an ordered LINQ sequence does not support.
+                    comtemporalcompradetalleBindingSource.DataSource = compraActual.com_temporal_compra_detalle.OrderBy(x => x.tdc_numero_linea_cte).ToList();
                     CalculaTotalProcesado(compraActual.com_temporal_compra_detalle.ToList());
                 }
                 return;

@@ -97,9 +97,14 @@ namespace PuntoVentas.FormaPago
             return ObtenerTipoCambio(IdMoneda);
         }
 
+        /// <summary>
+        /// The rate row a purchase payment records (a key it must have): the one of the payment's
+        /// currency, or for the main currency the secondary currency's rate in force.
+        /// </summary>
         public Guid ObtieneIdTipoCambio()
         {
-            view_tipo_cambio tipo = ObtenerRegistroTipoCambio(IdMoneda);
+            view_tipo_cambio tipo = ObtenerRegistroTipoCambio(IdMoneda)
+                ?? ObtenerRegistroTipoCambio(Configuracion.Core.Configuracion.Instancia(false).Localizacion.MonedaSecundaria.Id);
             return tipo != null ? tipo.tca_id_idt : Guid.Empty;
         }
 

@@ -269,9 +269,9 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         private void Volver()
         {
-            // FrmDialogo returns OK for the Si answer; None keeps the form open even though
+            // FrmDialogo returns Yes for the Sí answer; None keeps the form open even though
             // btnVolver's own DialogResult is Cancel.
-            if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._fpaMsjConfVolver, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Si_No) == DialogResult.OK)
+            if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._fpaMsjConfVolver, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Si_No) == DialogResult.Yes)
             {
                 DialogResult = DialogResult.Cancel;
             }

@@ -243,10 +243,10 @@ namespace PuntoVentas.Proveedores.UI
                 return;
             }
 
-            // The void runs only when the dialog returns OK. Any other answer leaves the note
+            // The void runs only when the answer is Sí (Yes). Any other answer leaves the note
             // untouched.
             if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._proMsjConfirmaAnularRecibo,
-                FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.SiNo) == System.Windows.Forms.DialogResult.OK)
+                FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.SiNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 ControladorGenerico<com_nota_credito_proveedor> controlador = new ControladorGenerico<com_nota_credito_proveedor>(true, true);
 

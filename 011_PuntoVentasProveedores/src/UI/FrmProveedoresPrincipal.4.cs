@@ -187,6 +187,9 @@ namespace PuntoVentas.Proveedores.UI
             {
                 if (provedorAnterior != null)
                 {
+                    // Mono raises CurrentChanged twice when Position is set: the second time the
+                    // current supplier is already the one loaded, and is left as it is.
+                    if (provedorAnterior == obtieneProveedorSelecionado()) return;
                     // A supplier whose changes cannot be stored keeps the focus: the selection
                     // goes back to it and the controls are not reloaded.
                     if (guardarCambiosTemporales(provedorAnterior))

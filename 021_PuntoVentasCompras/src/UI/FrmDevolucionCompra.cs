@@ -63,7 +63,7 @@ namespace PuntoVentas.Compras.UI
             TransformaDetalles();
             // The grid gets the binding source before the list is assigned to it, so rows appear
             // only after the next line sets the data source to _listDevolucion.
-            grdDetalles.DataSource = devolucionBindingSource.DataSource;
+            grdDetalles.DataSource = devolucionBindingSource;
             devolucionBindingSource.DataSource = _listDevolucion;
             IniciaTotales();
             refrescaTotales();

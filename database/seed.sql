@@ -17,44 +17,47 @@ SET pv.iv = :'pv_iv';
 INSERT INTO "SISTEMA" ("ID", "FECHA_INDICE", "ULTIMA_FECHA", "TOTAL_EJECUCIONES", "MAX_USUARIOS", "ACEPTO_TERMINOS") VALUES (1, pg_temp.pv_e(to_char(localtimestamp, 'DD/MM/YYYY HH12:MI:SS')), pg_temp.pv_e(to_char(localtimestamp, 'DD/MM/YYYY HH24:MI:SS')), 0, 2, false);
 -- Country, currencies, tax
 INSERT INTO "zon_pais" ("pas_id_idt", "pas_nombre_nbr", "pas_abreviatura_abr", "pas_estado_boo") VALUES ('06194863-267a-4b9f-907f-c3ca9b836d62', 'Costa Rica', 'CR', 1);
-INSERT INTO "par_moneda" ("mon_id_idt", "mon_nombre_nbr", "mon_abreviatura_abr", "mon_simbolo_chr", "mon_estado_boo", "mon_codigo_iso_cte") VALUES ('00000000-0000-4000-8000-000000000008', 'Colón', 'CRC', '₡', 1, 188);
-INSERT INTO "par_moneda" ("mon_id_idt", "mon_nombre_nbr", "mon_abreviatura_abr", "mon_simbolo_chr", "mon_estado_boo", "mon_codigo_iso_cte") VALUES ('00000000-0000-4000-8000-000000000009', 'Dólar', 'USD', '$', 1, 840);
+INSERT INTO "par_moneda" ("mon_id_idt", "mon_nombre_nbr", "mon_abreviatura_abr", "mon_simbolo_chr", "mon_estado_boo", "mon_codigo_iso_cte") VALUES ('d87a74af-900f-9228-a7bd-5cfedf56df5f', 'Colón', 'CRC', '₡', 1, 188);
+INSERT INTO "par_moneda" ("mon_id_idt", "mon_nombre_nbr", "mon_abreviatura_abr", "mon_simbolo_chr", "mon_estado_boo", "mon_codigo_iso_cte") VALUES ('263e5207-969c-4cd8-957b-4cf27c134736', 'Dólar', 'USD', '$', 1, 840);
 INSERT INTO "par_impuesto" ("imp_id_idt", "imp_nombre_dsc", "imp_porcentaje_por", "imp_codigo_cod", "imp_abreviatura_abr", "pas_id_idt") VALUES ('00000000-0000-4000-8000-000000000010', 'Impuesto al Valor Agregado', 13, '01', 'IVA', '06194863-267a-4b9f-907f-c3ca9b836d62');
 INSERT INTO "par_identificacion_tributaria" ("itr_id_idt", "itr_codigo_cod", "itr_nombre_nbr", "itr_estado_boo") VALUES ('00000000-0000-4000-8000-000000000011', '01', 'Cédula jurídica', 1);
 -- Identification types: the codes of TiposIdentificacion (015), compared unpadded ("1".."5") by the sales and client code.
 INSERT INTO "cli_tipo_identificacion" ("tdt_id_idt", "tdt_descripcion_nbr", "tdt_codigo_cod", "tdt_estado_boo") VALUES
-  ('00000000-0000-4000-8000-000000000012', 'Cédula física', '1', 1),
-  ('00000000-0000-4000-8000-000000000017', 'Cédula jurídica', '2', 1),
+  ('bbff07b8-841c-4001-a503-1730141b8764', 'Cédula física', '1', 1),
+  ('a8d55783-546a-4be1-9b96-e42639d5d7bc', 'Cédula jurídica', '2', 1),
   ('00000000-0000-4000-8000-000000000018', 'DIMEX', '3', 1),
   ('00000000-0000-4000-8000-000000000019', 'NITE', '4', 1);
-INSERT INTO "cli_tipo_persona" ("tpe_id_idt", "tpe_descripcion_dsc") VALUES ('00000000-0000-4000-8000-000000000013', 'Física');
-INSERT INTO "con_localizacion" ("lcl_id_idt", "pas_id_idt", "lcl_moneda_principal_idt", "lcl_moneda_secundaria_idt", "imp_id_idt", "itr_id_idt", "lcl_siglas_identificacion") VALUES ('00000000-0000-4000-8000-000000000020', '06194863-267a-4b9f-907f-c3ca9b836d62', '00000000-0000-4000-8000-000000000008', '00000000-0000-4000-8000-000000000009', '00000000-0000-4000-8000-000000000010', '00000000-0000-4000-8000-000000000011', 'CR');
+INSERT INTO "cli_tipo_persona" ("tpe_id_idt", "tpe_descripcion_dsc") VALUES ('65b9b3c3-1c6e-434a-9fcc-c03a75899c05', 'Física');
+INSERT INTO "con_localizacion" ("lcl_id_idt", "pas_id_idt", "lcl_moneda_principal_idt", "lcl_moneda_secundaria_idt", "imp_id_idt", "itr_id_idt", "lcl_siglas_identificacion") VALUES ('00000000-0000-4000-8000-000000000020', '06194863-267a-4b9f-907f-c3ca9b836d62', 'd87a74af-900f-9228-a7bd-5cfedf56df5f', '263e5207-969c-4cd8-957b-4cf27c134736', '00000000-0000-4000-8000-000000000010', '00000000-0000-4000-8000-000000000011', 'CR');
 -- Store, warehouse, price book, seller, the counter client, the generic article (SKU "0", FrmPrincipalFacturacion)
-INSERT INTO "seg_tienda" ("tda_id_idt", "tda_nombre_nbr", "pas_id_pais_idt") VALUES ('00000000-0000-4000-8000-000000000002', 'Tienda principal', '06194863-267a-4b9f-907f-c3ca9b836d62');
+INSERT INTO "seg_tienda" ("tda_id_idt", "tda_nombre_nbr", "pas_id_pais_idt") VALUES ('2b6116e5-af4c-4076-8c44-0deb311e6383', 'Tienda principal', '06194863-267a-4b9f-907f-c3ca9b836d62');
 INSERT INTO "inv_bodega" ("bod_id_idt", "bod_descripcion_dsc", "bod_estado_boo", "bod_codigo_cod") VALUES ('00000000-0000-4000-8000-000000000005', 'Bodega principal', 1, '0');
-INSERT INTO "inv_libro_precio_venta" ("lpv_id_idt", "lpv_nombre_nbr", "lpv_estado_boo", "lpv_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000006', 'Precio general', 1, 1);
-INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('00000000-0000-4000-8000-000000000030', 'Precio promedio', 1, 1, 0);
+INSERT INTO "inv_libro_precio_venta" ("lpv_id_idt", "lpv_nombre_nbr", "lpv_estado_boo", "lpv_codigo_cte") VALUES ('787f38c0-0c68-45b7-b7bc-365e2123d8c5', 'Precio general', 1, 1);
+INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('79572f00-9a6c-455c-8250-4405e0e0d956', 'Precio promedio', 1, 1, 0);
 INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('00000000-0000-4000-8000-000000000031', 'Manual', 2, 1, 1);
-INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('00000000-0000-4000-8000-000000000032', 'Último precio de compra', 3, 1, 0);
+INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('a5942a7e-3bb7-4432-b7a3-83a2b6a7c38a', 'Último precio de compra', 3, 1, 0);
 INSERT INTO "fac_vendedor" ("vnd_id_idt", "vnd_codigo_cod", "vnd_nombre_nbr", "vnd_comision_prc", "vnd_estado_boo", "vnd_max_desc_prc") VALUES ('00000000-0000-4000-8000-000000000007', '0', 'Sin vendedor', 0, 1, 0);
 -- The default zone: AgregarCliente (015 FrmClientesPrincipal) gives each new client the first zone there is.
 INSERT INTO "zon_zona" ("zon_id_idt", "zon_descripcion_dsc", "zon_color_clr") VALUES ('00000000-0000-4000-8000-000000000023', 'General', 'FFFFFF');
-INSERT INTO "cli_cliente" ("cli_id_idt", "tpe_id_idt", "cli_nombre_dsc", "cli_codigo_cod", "cli_estado_boo", "lpv_id_idt", "cli_factura_electronica_boo") VALUES ('00000000-0000-4000-8000-000000000014', '00000000-0000-4000-8000-000000000013', 'Cliente contado', '0', 1, '00000000-0000-4000-8000-000000000006', 0);
+INSERT INTO "cli_cliente" ("cli_id_idt", "tpe_id_idt", "cli_nombre_dsc", "cli_codigo_cod", "cli_estado_boo", "lpv_id_idt", "cli_factura_electronica_boo") VALUES ('2300d2bd-2d6c-267a-076d-039d36d0cccc', '65b9b3c3-1c6e-434a-9fcc-c03a75899c05', 'Cliente contado', '0', 1, '787f38c0-0c68-45b7-b7bc-365e2123d8c5', 0);
 INSERT INTO "inv_producto" ("prd_id_idt", "prd_nombre_dsc", "prd_codigo_barras_cod", "prd_fecha_ingreso_tmp", "prd_estado_boo", "prd_servicio_boo") VALUES ('00000000-0000-4000-8000-000000000060', 'Artículo genérico', '0', localtimestamp(3), 1, 0);
-INSERT INTO "inv_articulo" ("art_id_idt", "art_sku_cod", "prd_id_idt", "art_nombre_nbr", "art_compuesto_boo", "art_fecha_ingreso_tmp", "art_estado_boo", "art_descuento_limite_por", "art_gravado_boo", "art_precio_con_ivi_imp", "art_promocion_boo", "art_lote_vencimiento_boo", "art_venta_peso_boo", "art_actualiza_existencia_boo", "art_maneja_series_boo", "art_presentacion_boo", "art_presentacion_actualiza_cascada_boo", "art_compuesto_reserva_stock_boo") VALUES ('00000000-0000-4000-8000-000000000061', '0', '00000000-0000-4000-8000-000000000060', 'Artículo genérico', 0, localtimestamp(3), 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0);
+INSERT INTO "inv_articulo" ("art_id_idt", "art_sku_cod", "prd_id_idt", "art_nombre_nbr", "art_compuesto_boo", "art_fecha_ingreso_tmp", "art_estado_boo", "art_descuento_limite_por", "art_gravado_boo", "art_precio_con_ivi_imp", "art_promocion_boo", "art_lote_vencimiento_boo", "art_venta_peso_boo", "art_actualiza_existencia_boo", "art_maneja_series_boo", "art_presentacion_boo", "art_presentacion_actualiza_cascada_boo", "art_compuesto_reserva_stock_boo") VALUES ('aa72564e-9ba3-45df-97de-db7595da8c18', '0', '00000000-0000-4000-8000-000000000060', 'Artículo genérico', 0, localtimestamp(3), 1, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "fac_frecuencia_cuota" ("fcu_id_idt", "fcu_nombre_nbr", "fcu_cantidad_dias_cte", "fcu_estado_boo", "fcu_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000015', 'Mensual', 30, 1, 1);
 INSERT INTO "fac_frecuencia_cuota" ("fcu_id_idt", "fcu_nombre_nbr", "fcu_cantidad_dias_cte", "fcu_estado_boo", "fcu_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000016', 'Quincenal', 15, 1, 2);
 -- Catalogues the code finds by code (their ids: ...0002NN receipt type NN, 0003NN payment type, 0004NN stock movement type,
--- 0005NN sequence, 0006NN bank movement type, 0007NN communication type, 0008NN promotion type).
+-- 0005NN sequence, 0006NN bank movement type, 0007NN communication type, 0008NN promotion type), except the rows the
+-- code names by id (ConsultasRaw, DocumentoFactura, FrmFichaArticulo, Apartado, FrmRecibosCliente, FrmPrincipalFacturacion,
+-- the clients' identification and person types, DefinicionMonedas' built-in currencies, the store, counter client and
+-- generic article), which carry the code's ids.
 -- Receipt types: TiposComprobante (022); tco_tipo_operacion_cte 1 = money into the till, 2 = out of it, 0 = none.
 INSERT INTO "fac_tipo_comprobante" ("tco_id_idt", "tco_nombre_nbr", "tco_codigo_cod", "tco_estado_boo", "tco_tipo_operacion_cte") VALUES
-  ('00000000-0000-4000-8000-000000000201', 'Factura', '1', 1, 1),
+  ('2038e1d8-76d6-4194-8f83-0654dcc32337', 'Factura', '1', 1, 1),
   ('00000000-0000-4000-8000-000000000202', 'Apartado', '2', 1, 0),
   ('00000000-0000-4000-8000-000000000203', 'Proforma', '3', 1, 0),
   ('00000000-0000-4000-8000-000000000204', 'Prefactura', '4', 1, 0),
   ('00000000-0000-4000-8000-000000000205', 'Devolución', '5', 1, 2),
-  ('00000000-0000-4000-8000-000000000206', 'Abono apartado', '6', 1, 1),
-  ('00000000-0000-4000-8000-000000000207', 'Facturar proforma', '7', 1, 1),
+  ('0391793c-1abe-410b-83bb-ea4c65019efa', 'Abono apartado', '6', 1, 1),
+  ('5cd6af03-24e1-45e0-b7c5-1eb6a6aa9261', 'Facturar proforma', '7', 1, 1),
   ('00000000-0000-4000-8000-000000000208', 'Facturar prefactura', '8', 1, 1),
   ('00000000-0000-4000-8000-000000000209', 'Facturar compra', '9', 1, 2),
   ('00000000-0000-4000-8000-000000000210', 'Refacturar anular', '10', 1, 0),
@@ -64,7 +67,7 @@ INSERT INTO "fac_tipo_comprobante" ("tco_id_idt", "tco_nombre_nbr", "tco_codigo_
   ('00000000-0000-4000-8000-000000000214', 'Retiro', '14', 1, 2),
   ('00000000-0000-4000-8000-000000000215', 'Reintegro', '15', 1, 1),
   ('00000000-0000-4000-8000-000000000216', 'Apertura', '16', 1, 1),
-  ('00000000-0000-4000-8000-000000000217', 'Recibo cliente', '17', 1, 1),
+  ('184c031f-6197-478c-8dbe-216c94f67300', 'Recibo cliente', '17', 1, 1),
   ('00000000-0000-4000-8000-000000000220', 'Saldo inicial', '20', 1, 0),
   ('00000000-0000-4000-8000-000000000221', 'Nota de débito', '21', 1, 1),
   ('00000000-0000-4000-8000-000000000222', 'Remisión', '22', 1, 0),
@@ -72,12 +75,12 @@ INSERT INTO "fac_tipo_comprobante" ("tco_id_idt", "tco_nombre_nbr", "tco_codigo_
 -- Payment types: TiposPago (010). 8 is the one till line of a payment in several types (MovimientosCajaDiaria), kept
 -- out of the payment form's choices.
 INSERT INTO "fac_tipo_pago" ("tpg_id_idt", "tpg_nombre_nbr", "tpg_codigo_cod", "tpg_estado_boo") VALUES
-  ('00000000-0000-4000-8000-000000000301', 'Efectivo', '1', 1),
-  ('00000000-0000-4000-8000-000000000302', 'Tarjeta', '2', 1),
-  ('00000000-0000-4000-8000-000000000303', 'Cheque', '3', 1),
-  ('00000000-0000-4000-8000-000000000304', 'Crédito', '4', 1),
+  ('17ce9818-892b-4c2e-84bf-aed2e22b19b6', 'Efectivo', '1', 1),
+  ('0b990c92-e7e4-4abc-abfd-d4fc85f5c789', 'Tarjeta', '2', 1),
+  ('3df1050c-150d-41e0-995b-233f8f6d12d0', 'Cheque', '3', 1),
+  ('16c534ee-6e33-44fa-8253-1509f18dd0b2', 'Crédito', '4', 1),
   ('00000000-0000-4000-8000-000000000305', 'Nota de crédito', '5', 1),
-  ('00000000-0000-4000-8000-000000000307', 'Transferencia', '7', 1),
+  ('72a5f652-007f-4ce0-8927-9d3340039d73', 'Transferencia', '7', 1),
   ('00000000-0000-4000-8000-000000000308', 'Combinado', '8', 0),
   ('00000000-0000-4000-8000-000000000309', 'Billetes dólares', '9', 0);
 -- Stock movement types: TiposMovimiento (022).
@@ -131,9 +134,9 @@ INSERT INTO "par_tipo_movimiento_bancos" ("tmb_id_idt", "tmb_descripción_dsc", 
   ('00000000-0000-4000-8000-000000000602', 'Débito', 1, 2, 0);
 -- Communication types the code names (TiposComunicacion 1 phone, 2 mobile; 4 the e-mail a client needs), not deletable.
 INSERT INTO "par_tipo_comunicacion" ("tcm_id_idt", "tcm_descripcion_dsc", "tmc_movil_boo", "tmc_correo_boo", "tmc_codigo_cte", "tmc_modificable_boo") VALUES
-  ('00000000-0000-4000-8000-000000000701', 'Teléfono', 0, 0, 1, 0),
-  ('00000000-0000-4000-8000-000000000702', 'Celular', 1, 0, 2, 0),
-  ('00000000-0000-4000-8000-000000000704', 'Correo electrónico', 0, 1, 4, 0);
+  ('86f43163-011a-4c3e-bd9e-ae372e405d30', 'Teléfono', 0, 0, 1, 0),
+  ('0cac026c-cace-4a32-a6d9-8ffcab7332dc', 'Celular', 1, 0, 2, 0),
+  ('d6920633-473c-4490-98c1-1a72a0d6e772', 'Correo electrónico', 0, 1, 4, 0);
 -- Promotion types (FrmPromociones): 1 no trigger, 2 invoice amount, 3 span of days.
 INSERT INTO "inv_promocion_tipo" ("prt_id_idt", "prm_nombre_nbr", "prm_codigo_cod", "prm_estado_boo") VALUES
   ('00000000-0000-4000-8000-000000000801', 'General', '1', 1),
@@ -143,11 +146,11 @@ INSERT INTO "inv_promocion_tipo" ("prt_id_idt", "prm_nombre_nbr", "prm_codigo_co
 INSERT INTO "seg_usuario" ("usr_id_idt", "usr_nombre_nbr", "usr_usuario_cre", "usr_pass_cre", "usr_vendedor_boo", "usr_administrador_boo", "usr_porcentaje_comision_prc", "usr_ultima_actualizacion_password_tmp") VALUES ('00000000-0000-4000-8000-000000000001', 'Administrador', 'admin', pg_temp.pv_e(:'admin_password'), 0, 1, 0, localtimestamp(3));
 INSERT INTO "seg_usuario" ("usr_id_idt", "usr_nombre_nbr", "usr_usuario_cre", "usr_vendedor_boo", "usr_administrador_boo", "usr_porcentaje_comision_prc", "usr_ultima_actualizacion_password_tmp") VALUES ('75825621-2925-4b98-ae7b-1d604453e071', 'Sistema', 'sistema', 0, 0, 0, localtimestamp(3));
 -- The 1:1 rate that saving the localization (Localizacion.CrearTipoCambio) writes with the secondary currency
-INSERT INTO "par_tipo_cambio" ("tca_id_idt", "usr_id_idt", "tca_moneda_principal_idt", "tca_moneda_cambiaria_idt", "tca_monto_cambiario_imp", "tca_fecha_hora_tmp", "tca_fecha_rige_tmp", "tca_moneda_principal_unidad_ctd", "tca_moneda_cambiaria_unidad_ctd") VALUES ('00000000-0000-4000-8000-000000000062', '00000000-0000-4000-8000-000000000001', '00000000-0000-4000-8000-000000000008', '00000000-0000-4000-8000-000000000009', 1, localtimestamp(3), localtimestamp(3), 1, 1);
+INSERT INTO "par_tipo_cambio" ("tca_id_idt", "usr_id_idt", "tca_moneda_principal_idt", "tca_moneda_cambiaria_idt", "tca_monto_cambiario_imp", "tca_fecha_hora_tmp", "tca_fecha_rige_tmp", "tca_moneda_principal_unidad_ctd", "tca_moneda_cambiaria_unidad_ctd") VALUES ('00000000-0000-4000-8000-000000000062', '00000000-0000-4000-8000-000000000001', 'd87a74af-900f-9228-a7bd-5cfedf56df5f', '263e5207-969c-4cd8-957b-4cf27c134736', 1, localtimestamp(3), localtimestamp(3), 1, 1);
 INSERT INTO "seg_perfil" ("pfl_id_idt", "pfl_nombre_nbr", "pfl_estado_boo", "pfl_descripcion_dsc") VALUES ('00000000-0000-4000-8000-000000000003', 'Administrador', 1, 'Acceso a todos los módulos');
-INSERT INTO "seg_perfil_usuario_tienda" ("put_id_idt", "pfl_id_idt", "usr_id_idt", "tda_id_idt") VALUES ('00000000-0000-4000-8000-000000000004', '00000000-0000-4000-8000-000000000003', '00000000-0000-4000-8000-000000000001', '00000000-0000-4000-8000-000000000002');
-INSERT INTO "seg_bodega_tienda" ("bti_id_idt", "bod_id_idt", "tda_id_idt", "bti_principal_boo") VALUES ('00000000-0000-4000-8000-000000000021', '00000000-0000-4000-8000-000000000005', '00000000-0000-4000-8000-000000000002', 1);
-INSERT INTO "seg_bodega_usuario" ("bus_id_idt", "bod_id_idt", "usr_id_idt", "tda_id_idt", "bus_principal_boo") VALUES ('00000000-0000-4000-8000-000000000022', '00000000-0000-4000-8000-000000000005', '00000000-0000-4000-8000-000000000001', '00000000-0000-4000-8000-000000000002', 1);
+INSERT INTO "seg_perfil_usuario_tienda" ("put_id_idt", "pfl_id_idt", "usr_id_idt", "tda_id_idt") VALUES ('00000000-0000-4000-8000-000000000004', '00000000-0000-4000-8000-000000000003', '00000000-0000-4000-8000-000000000001', '2b6116e5-af4c-4076-8c44-0deb311e6383');
+INSERT INTO "seg_bodega_tienda" ("bti_id_idt", "bod_id_idt", "tda_id_idt", "bti_principal_boo") VALUES ('00000000-0000-4000-8000-000000000021', '00000000-0000-4000-8000-000000000005', '2b6116e5-af4c-4076-8c44-0deb311e6383', 1);
+INSERT INTO "seg_bodega_usuario" ("bus_id_idt", "bod_id_idt", "usr_id_idt", "tda_id_idt", "bus_principal_boo") VALUES ('00000000-0000-4000-8000-000000000022', '00000000-0000-4000-8000-000000000005', '00000000-0000-4000-8000-000000000001', '2b6116e5-af4c-4076-8c44-0deb311e6383', 1);
 -- Permissions (TiposPermiso codes)
 INSERT INTO "seg_permiso" ("per_id_idt", "per_nombre_nbr", "per_codigo_cte") VALUES ('54f8937b-6e90-4002-99b6-4f463190dd74', 'Ver', 1);
 INSERT INTO "seg_permiso" ("per_id_idt", "per_nombre_nbr", "per_codigo_cte") VALUES ('00000000-0000-4000-8000-000000000102', 'Agregar', 2);
@@ -356,12 +359,12 @@ INSERT INTO "seg_permiso_usuario_tienda" ("peu_id_idt", "per_id_idt", "fun_id_id
 SELECT gen_random_uuid(), "per_id_idt", "fun_id_idt", '00000000-0000-4000-8000-000000000004' FROM "seg_permiso_funcionalidad"
  WHERE "fun_id_idt" <> 'c77ba0d3-afca-485c-9ed5-c6e0599c2b27';
 -- Configuration rows (Configuracion.CargarDatos), the till of this machine
-INSERT INTO "con_configuracion_FE" ("cfe_id_idt", "cfe_utilizaFE_boo", "cfe_tipo_firma_cte", "tdt_id_idt", "cfe_consecutivo_verificado_boo", "cfe_consecutivo_proceso_boo", "cfe_permite_segunda_moneda_boo") VALUES ('00000000-0000-4000-8000-000000000040', 0, 1, '00000000-0000-4000-8000-000000000012', 0, 0, 0);
+INSERT INTO "con_configuracion_FE" ("cfe_id_idt", "cfe_utilizaFE_boo", "cfe_tipo_firma_cte", "tdt_id_idt", "cfe_consecutivo_verificado_boo", "cfe_consecutivo_proceso_boo", "cfe_permite_segunda_moneda_boo") VALUES ('00000000-0000-4000-8000-000000000040', 0, 1, 'bbff07b8-841c-4001-a503-1730141b8764', 0, 0, 0);
 INSERT INTO "con_personalizar" ("psl_id_idt", "psl_utiliza_imagen_fondo_boo", "psl_imagen_estirada_boo", "psl_decimales_monto_cte", "psl_decimales_cantidad_cte") VALUES ('00000000-0000-4000-8000-000000000041', 0, 0, 2, 2);
 INSERT INTO "con_caja_diaria" ("cjd_id_idt", "cjd_imprime_cierre_boo", "cjd_imprime_forma_resumida_boo", "cjd_realiza_arqueo_boo", "cjd_trabaja_cajas_separadas_boo", "cjd_permite_facturar_sin_apertura_boo", "cjd_abre_cajon_arqueo_boo", "cjd_terminal_nbr", "cjd_muestra_diferencias_arqueo_boo", "cjd_abre_cajon_retiros_boo") VALUES ('00000000-0000-4000-8000-000000000042', 0, 0, 0, 0, 1, 0, :'machine', 0, 0);
 INSERT INTO "con_caja_diaria_numero_caja" ("cnc_id_idt", "cnc_numero_caja_cte", "cnc_nombre_terminal_nbr", "cnc_url_impresion_dsl", "cnc_arqueo_realizado_boo") VALUES ('00000000-0000-4000-8000-000000000043', 1, :'machine', 'TICKET.TXT', 0);
 INSERT INTO "con_garmevia" ("crd_id_idt", "crd_valida_tarjetas_credito_boo", "crd_tipo_impresion_cte", "crd_lineas_blanco_pie_cte", "crd_lineas_blanco_cabecera_cte", "crd_corta_papel_boo") VALUES ('00000000-0000-4000-8000-000000000044', 0, 1, 0, 0, 0);
-INSERT INTO "con_avanzada_inventario" ("avi_id_idt", "avi_no_repite_codigo_2_3_articulos_boo", "avi_muestra_articulo_inactivo_boo", "avi_genera_codigo_automatico_boo", "avi_oculta_articulo_stock_cero_boo", "avi_rebaja_composicion_entradas_boo", "avi_tipo_costo_salidas_cte", "lpv_id_idt", "avi_articulo_gravado_boo", "avi_muestra_costo_entrada_salida_boo", "avi_costo_mostrar_entradas_salidas_cte", "avi_utiliza_sku_boo", "avi_editar_precio_costo_promedio_boo", "avi_nombre_articulo_repetido_boo", "avi_inlcuye_tallas_colores_excel_boo", "avi_carga_alternativa_excel_boo") VALUES ('00000000-0000-4000-8000-000000000045', 0, 0, 0, 0, 0, 1, '00000000-0000-4000-8000-000000000006', 1, 0, 1, 0, 0, 0, 0, 0);
+INSERT INTO "con_avanzada_inventario" ("avi_id_idt", "avi_no_repite_codigo_2_3_articulos_boo", "avi_muestra_articulo_inactivo_boo", "avi_genera_codigo_automatico_boo", "avi_oculta_articulo_stock_cero_boo", "avi_rebaja_composicion_entradas_boo", "avi_tipo_costo_salidas_cte", "lpv_id_idt", "avi_articulo_gravado_boo", "avi_muestra_costo_entrada_salida_boo", "avi_costo_mostrar_entradas_salidas_cte", "avi_utiliza_sku_boo", "avi_editar_precio_costo_promedio_boo", "avi_nombre_articulo_repetido_boo", "avi_inlcuye_tallas_colores_excel_boo", "avi_carga_alternativa_excel_boo") VALUES ('00000000-0000-4000-8000-000000000045', 0, 0, 0, 0, 0, 1, '787f38c0-0c68-45b7-b7bc-365e2123d8c5', 1, 0, 1, 0, 0, 0, 0, 0);
 INSERT INTO "con_avanzadas_balanzas" ("avb_id_idt", "avb_tipo_balanza_cte", "avb_informacion_codigo_cte", "avb_cantidad_digitos_articulo_cte", "avb_posicion_codigo_cte", "avb_cantidad_digitos_precio_cte", "avb_posicion_precio_cte", "avb_decimales_precio_cte", "avb_cantidad_decimales_cte") VALUES ('00000000-0000-4000-8000-000000000046', 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "con_avanzadas_facturacion" ("avf_id_idt", "avf_verifica_existencia_boo", "avf_actualiza_existencia_boo", "avf_utiliza_scanner_boo", "vnd_id_idt", "avf_utiliza_usuario_logeado_defecto_boo", "avf_maximo_lineas_factura_cte", "avf_maximo_lienas_prefac_profor_cte", "avf_dias_defecto_apartado_cte", "avf_dias_defecto_prefactura_cte", "avf_redondea_total_factura_boo", "avf_decimales_redoendeo_cte", "avf_unidad_minima_redondeo_cte", "avf_mostrar_total_linea_ivi_boo", "avf_permite_facturas_adiconales_boo", "avf_solo_pago_efectivo_boo", "avf_permite_varias_tarjetas_boo", "avf_permite_pago_credito_boo", "avf_permite_pago_multi_moneda_boo", "avf_matiene_articulos_cargados_boo", "avf_acumula_reglones_boo", "avf_permite_impresion_multiple_moneda_boo", "avf_permite_facturar_importe_cero_boo", "avf_permite_eliminar_lineas_factura_boo", "avf_muestra_composicion_boo", "avf_ordena_lineas_dsc_boo", "avf_permite_refacturar_anular_boo", "avf_matiene_documento_boo", "avf_muestra_proforma_facturada_boo", "avf_activa_impresion_rapida_boo", "avf_usa_talonario_boo", "avf_requiere_confirmacion_devolucion_boo", "avf_apartado_primer_abono_boo", "avf_muestra_redondeo_ticket_boo") VALUES ('00000000-0000-4000-8000-000000000047', 1, 1, 0, '00000000-0000-4000-8000-000000000007', 0, 100, 100, 30, 8, 0, 2, 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "con_impresion" ("cim_id_idt", "cim_utiliza_factura_grafica_boo", "cim_selecciona_tipo_impresion_boo", "cim_imprime_prefacturas_boo", "cim_imprime_series_factura_boo", "cim_imprime_boleta_entrega_facturacion_boo", "cim_utiliza_impresora_ticket_boo", "cim_puerto_impresora_cte", "cim_corta_papel_boo", "cim_copias_ticket_cte", "cim_lineas_blanco_ticket_cte", "cim_accion_cajon_cte", "cim_imprime_entradas_salidas_ticket_boo", "cim_imprime_recibos_cli_ticket_boo", "cim_imprime_recibos_proveed_ticket_boo", "cim_imprime_cod_articulo_ticket_boo", "cim_imprime_nombre_art_completo_ticket_boo", "cim_imprime_ubicacion_art_ticket_boo", "cim_imprime_tipo_cambio_ticket_boo", "cim_imprime_totales_resumidos_ticket_boo", "cim_imprime_nombre_usr_logueado_ticket_boo", "cim_imprime_direccion_cliente_ticket_boo", "cim_imprime_desc_linea_ticket_boo", "cim_muestra_linea_con_impuesto_boo", "cim_tipo_impresora_ticket_cte") VALUES ('00000000-0000-4000-8000-000000000048', 0, 0, 0, 0, 0, 1, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1);
@@ -369,7 +372,7 @@ INSERT INTO "con_avanzadas_compras" ("aco_id_idt", "aco_acumula_reglones_boo", "
 INSERT INTO "con_encabezado" ("cen_id_idt", "cen_encabezado_1_nbr", "cen_tipo_formato_letra_1_cte", "cen_tipo_formato_letra_2_cte", "cen_tipo_formato_letra_3_cte", "cen_tipo_formato_letra_4_cte", "cen_tipo_formato_letra_5_cte", "cen_tipo_formato_pie_1_cte", "cen_tipo_formato_pie_2_cte", "cen_tipo_formato_pie_3_cte", "cen_tipo_formato_pie_4_cte", "cen_tipo_formato_pie_5_cte", "cen_tipo_formato_pie_6_cte", "cen_tipo_formato_pie_7_cte", "cen_tipo_formato_pie_8_cte") VALUES ('00000000-0000-4000-8000-000000000050', 'Tienda principal', 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0);
 INSERT INTO "con_precio_articulo" ("prt_id_idt", "prt_solicita_precio_articulo_no_existe_boo") VALUES ('00000000-0000-4000-8000-000000000051', 0);
 INSERT INTO "con_avanzadas_ventas" ("ave_id_idt", "ave_muestrar_ventas_usuario_log_boo", "ave_usa_base_calculo_comisiones_iv_boo") VALUES ('00000000-0000-4000-8000-000000000052', 0, 0);
-INSERT INTO "con_avanzadas_clientes" ("acl_id_idt", "acl_genra_codigo_cliente_boo", "acl_utiliza_cliente_fijo_prefac_boo", "cli_id_idt", "acl_habilita_cliente_frecuente_boo") VALUES ('00000000-0000-4000-8000-000000000053', 0, 0, '00000000-0000-4000-8000-000000000014', 0);
+INSERT INTO "con_avanzadas_clientes" ("acl_id_idt", "acl_genra_codigo_cliente_boo", "acl_utiliza_cliente_fijo_prefac_boo", "cli_id_idt", "acl_habilita_cliente_frecuente_boo") VALUES ('00000000-0000-4000-8000-000000000053', 0, 0, '2300d2bd-2d6c-267a-076d-039d36d0cccc', 0);
 INSERT INTO "con_pago_rapido" ("cpr_id_idt", "cpr_utiliza_pago_rapido_boo", "cpr_monto_moneda_principal_imp", "cpr_monto_moneda_secundaria_imp") VALUES ('00000000-0000-4000-8000-000000000054', 0, 0, 0);
 INSERT INTO "con_avanzadas_documentos" ("ado_id_idt", "ado_muestra_cuentas_cobrar_multi_moneda_boo", "ado_muestra_cuentas_pagar_multi_moneda__boo", "ado_permite_descuento_pago_recibos_boo", "ado_id_frecuencia_corriente_idt", "ado_id_frecuencia_mora_idt") VALUES ('00000000-0000-4000-8000-000000000055', 0, 0, 0, '00000000-0000-4000-8000-000000000015', '00000000-0000-4000-8000-000000000016');
 INSERT INTO "seg_negocio" ("neg_id_idt", "neg_nombre_dsc", "neg_regimen") VALUES ('00000000-0000-4000-8000-000000000056', 'Mi negocio', 1);

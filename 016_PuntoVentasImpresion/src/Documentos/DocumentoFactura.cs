@@ -372,7 +372,7 @@ namespace PuntoVentas.Impresion.Documentos
             var idtipoComunicacionTelefonoFijo = new Guid("86f43163-011a-4c3e-bd9e-ae372e405d30");
             var idtipoComunicacionCelular = new Guid("0cac026c-cace-4a32-a6d9-8ffcab7332dc");
 
-            var Transferencia = new Guid("16C534EE-6E33-44FA-8253-1509F18DD0B2");
+            var Credito = new Guid("16C534EE-6E33-44FA-8253-1509F18DD0B2");
 
             TicketFactura ticketFactura = new TicketFactura();
 
@@ -615,8 +615,8 @@ namespace PuntoVentas.Impresion.Documentos
 
                 ticketFactura.DetalleFormaPago.Add(detForma);
 
-                // A Transferencia payment marks the sale as credit, which drives TipoVenta below.
-                if (fp.tpg_id_idt == Transferencia)
+                // A credit payment (Crédito, as ConsultasRaw names this id) marks the sale as credit, which drives TipoVenta below.
+                if (fp.tpg_id_idt == Credito)
                 {
                     ticketFactura.PagoCredito = true;
                 }

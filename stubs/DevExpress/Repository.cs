@@ -346,6 +346,9 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
             var p = TypeDescriptor.GetProperties(row).Find(member, true);
+            // "Relation.Field" reads a field of the row's related object, as DevExpress's field names do.
+            int punto = member.IndexOf('.');
+            if (p == null && punto > 0) return Member(Member(row, member.Substring(0, punto)), member.Substring(punto + 1));
             return p == null ? null : p.GetValue(row);
         }
         public object GetDataSourceRowByKeyValue(object key)

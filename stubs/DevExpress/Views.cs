@@ -550,6 +550,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var c = ColumnOf(e.ColumnIndex);
                 if (c == null) return;
                 object v = e.Value;
+                if (!c.IsUnbound && c.FieldName.IndexOf('.') > 0) e.Value = v = GetRowCellValue(e.RowIndex, c);   // DataGridView binds no "Relation.Field"
                 if (c.IsUnbound) { v = GetUnbound(GetRow(e.RowIndex), c, e.RowIndex); if (!(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) e.Value = v; }
                 if (!(g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn) && !(g.Columns[e.ColumnIndex] is DataGridViewImageColumn))
                 { e.Value = DisplayText(e.RowIndex, c, v); e.FormattingApplied = true; }

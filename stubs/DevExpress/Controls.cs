@@ -102,6 +102,18 @@ namespace DevExpress.XtraEditors
             TextAlign = (ContentAlignment)(1 << (row * 4 + col));
         }
         public override string Text { get => base.Text; set => base.Text = AllowHtmlString && value != null ? System.Text.RegularExpressions.Regex.Replace(value, "<[^>]+>", "") : value; }
+        /// <summary>A fixed-size label draws its text clipped to its bounds, as the control does (Mono's Label lays out
+        /// only whole lines: a line taller than the label, as with the program's larger default font, was not drawn).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (AutoSize || string.IsNullOrEmpty(Text) || Image != null) { base.OnPaint(e); return; }
+            using (var f = Appearance.TextOptions.GetStringFormat())
+            using (var b = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+            {
+                if (Appearance.TextOptions.VAlignment == VertAlignment.Default) f.LineAlignment = StringAlignment.Near;
+                e.Graphics.DrawString(Text, Font, b, ClientRectangle, f);
+            }
+        }
     }
 
     /// <summary>A panel; DevExpress border styles are kept, a border other than NoBorder is a plain line.</summary>

@@ -288,7 +288,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool UpdateCurrentRow()
         {
             if (!OnGrid) return true;
-            GridControl.EndEdit();
+            PostEditor();   // the active editor stays open (frmFormaPago selects its text after updating the row)
             if (!ValidateRowCore(FocusedRowHandle)) return false;
             if (GridControl.BindingContext != null && GridControl.DataSource != null && GridControl.DataSource == ((DataGridView)GridControl).DataSource)
                 try { GridControl.BindingContext[((DataGridView)GridControl).DataSource].EndCurrentEdit(); } catch (Exception) { }

@@ -51,10 +51,10 @@ namespace PuntoVentas.Ventas.UI
             viewVentas.Columns.AddVisible("fac_comprobante_cpb", StringFormsUtil._gebLblComprobante);
             viewVentas.Columns.AddVisible("cli_nombre_dsc", StringFormsUtil._venTextClmVentaCliente);
             viewVentas.Columns.AddVisible("vnd_nombre_nbr", StringFormsUtil._venTextLblVendedor);
-            viewVentas.Columns.AddVisible("fac_monto_total_imp", StringFormsUtil._venTextClmProformaTotal);
+            viewVentas.Columns.AddVisible("fac_monto_total_imp", StringFormsUtil._venTextClmTotal);
             viewVentas.Columns.AddVisible("fac_anulado_boo", StringFormsUtil._venTextClmVentaAnulada);
             var btnRefrescar = new SimpleButton { Text = StringFormsUtil._genTextoBotonLimpiar };
-            btnDetalle.Text = StringFormsUtil._venTextClmDetalleNombre;
+            btnDetalle.Text = StringFormsUtil._venTextTabDetalle;
             btnDevolver.Text = StringFormsUtil._genTextoBotonDevolver;
             btnImprimir.Text = StringFormsUtil._genTextoBotonReimprimir;
             int x = 430;
@@ -122,7 +122,9 @@ namespace PuntoVentas.Ventas.UI
             var ctrl = new ControladorGenerico<fac_factura_detalle>(true, true);
             var detalles = ctrl.GetFuenteDatos().Include(d => d.inv_articulo).Where(d => d.fac_id_idt == venta.fac_id_idt).ToList();
             var formasPago = ctrl.ConexionDB.view_formas_pago.Where(f => f.fpg_comprobante_idt == venta.fac_id_idt).ToList();
-            new FrmDetalleVenta(venta, detalles, formasPago, PuedeDevolver(venta)).ShowDialog(this);
+            // The detail's Devolver and Reimprimir reach this form as its owner; Mono's ShowDialog(this) would make the
+            // main window the owner of a dialog shown from a form inside a tab (.NET keeps this form).
+            new FrmDetalleVenta(venta, detalles, formasPago, PuedeDevolver(venta)) { Owner = this }.ShowDialog();
         }
 
         /// <summary>
@@ -153,7 +155,8 @@ namespace PuntoVentas.Ventas.UI
                 ticket = SeleccionaTipoImpresion.SeleccionarTipo(string.Empty) == TipoImpresion.Ticket;
             if (ticket)
             {
-                var ctrl = new ControladorGenerico<fac_factura>(true, true);
+                // Lazy loading on: the ticket reads the invoice's client, lines, payments and seller.
+                var ctrl = new ControladorGenerico<fac_factura>(false, true);
                 var factura = ctrl.GetFuenteDatos().FirstOrDefault(f => f.fac_id_idt == venta.fac_id_idt);
                 var tiquete = AdministradorImpresion.CrearTicketFactura(factura, ctrl.ConexionDB, 1);
                 tiquete.Reimpresion = true;

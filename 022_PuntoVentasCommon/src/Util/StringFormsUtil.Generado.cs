@@ -3659,7 +3659,7 @@ namespace PuntoVentas.Common.Util
         _venTextLblTextoPais = "País",
         _venTextLblTextoTiempoEntrega = "Tiempo entrega",
         _venTextLblVendedor = "Vendedor",
-        _venTextLbltextoTrasnporte = "Lbltexto trasnporte",
+        _venTextLbltextoTrasnporte = "Transporte",
         _venTextTabDetalle = "Detalle",
         _venTextTabFormasPago = "Formas pago",
         _venTextTitFrmRetiroAnulacion = "Tit retiro anulación",

@@ -1,6 +1,7 @@
 // Textos de la interfaz del resto de módulos, formados a partir del nombre de cada constante
 // (área, tipo de control y palabras del nombre); los que llevan {0} se usan con string.Format. Los de la
-// caja diaria (cj) están escritos según el lugar donde se muestran.
+// caja diaria (cj) y los de los diálogos de venta que se leen al facturar están escritos según el lugar donde
+// se muestran.
 namespace PuntoVentas.Common.Util
 {
     public static partial class StringFormsUtil
@@ -1280,18 +1281,18 @@ namespace PuntoVentas.Common.Util
         _facColumnaPrecioUnitarioIV = "Precio unitario IV",
         _facColumnaTotal = "Total",
         _facColumnaTotalIV = "Total IV",
-        _facComentariosAceptar = "Comentarios aceptar",
-        _facComentariosBuscarPorComentarioPrompt = "Comentarios buscar por comentario",
-        _facComentariosCancelar = "Comentarios cancelar",
-        _facComentariosColDetalle = "Comentarios detalle",
-        _facComentariosColId = "Comentarios identificador",
-        _facComentariosTTAceptar = "Comentarios aceptar",
-        _facComentariosTTBuscarPorComentario = "Comentarios buscar por comentario",
-        _facComentariosTTCancelar = "Comentarios cancelar",
-        _facComentariosTTColDetalle = "Comentarios detalle",
-        _facComentariosTTColId = "Comentarios identificador",
-        _facComentariosTTDetalle = "Comentarios detalle",
-        _facComentariosTitulo = "Comentarios título",
+        _facComentariosAceptar = "Aceptar",
+        _facComentariosBuscarPorComentarioPrompt = "Buscar por comentario",
+        _facComentariosCancelar = "Cancelar",
+        _facComentariosColDetalle = "Comentario",
+        _facComentariosColId = "Código",
+        _facComentariosTTAceptar = "Usa el comentario escrito",
+        _facComentariosTTBuscarPorComentario = "Buscar por comentario",
+        _facComentariosTTCancelar = "Cierra sin cambiar el comentario",
+        _facComentariosTTColDetalle = "Comentario",
+        _facComentariosTTColId = "Código",
+        _facComentariosTTDetalle = "Comentario de la factura",
+        _facComentariosTitulo = "Selección de comentarios",
         _facDescuento = "Descuento",
         _facDescuentoPie = "Descuento pie",
         _facEmiPreMsjFacturaConDetalle = "Emisor pre factura con detalle.",
@@ -1323,9 +1324,9 @@ namespace PuntoVentas.Common.Util
         _facMsjPrdArtInac = "Prd artículo inac.",
         _facMsjSelecVendedor = "Seleccionar vendedor.",
         _facMsjSelecVendedorComprobante = "Seleccionar vendedor comprobante.",
-        _facMsjSelectCliente = "Select cliente.",
+        _facMsjSelectCliente = "El documento ya tiene líneas. ¿Desea seleccionar otro cliente?",
         _facMsjSelectFactura = "Select factura.",
-        _facMsjSelectcliente = "Selectcliente.",
+        _facMsjSelectcliente = "Seleccione el cliente",
         _facMsjSinListaPrecioSeleccionada0 = "Sin lista precio seleccionada",
         _facMsjSinListaPrecioSeleccionada1 = "Sin lista precio seleccionada",
         _facMsjSinListaPrecioSeleccionada2 = "Sin lista precio seleccionada.",
@@ -1493,7 +1494,7 @@ namespace PuntoVentas.Common.Util
         _fpaMsjCerrarFormaPago = "Cerrar forma pago.",
         _fpaMsjClienteMoroso = "Cliente moroso.",
         _fpaMsjCompra = "Compra.",
-        _fpaMsjConfVolver = "Configuración volver.",
+        _fpaMsjConfVolver = "¿Desea volver sin guardar el detalle del pago?",
         _fpaMsjDebeHaberUnPago = "Debe haber un pago.",
         _fpaMsjDiasSuperados = "Días superados",
         _fpaMsjElegirMoneda = "Elegir moneda.",

@@ -23,7 +23,7 @@ namespace PuntoVentas.Tests.Datos
     {
         const short Caja = 91;
 
-        static Usuario Entrar()
+        internal static Usuario Entrar()
         {
             // As FrmLogin leaves it: signed in, with the store of his profile.
             Usuario usuario;

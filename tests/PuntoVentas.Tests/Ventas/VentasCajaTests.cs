@@ -23,14 +23,7 @@ namespace PuntoVentas.Tests.Ventas
     [Collection("BaseDatos")]
     public class VentasCajaTests
     {
-        static Usuario Entrar()
-        {
-            Usuario usuario;
-            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
-            usuario.tienda = usuario.Perfiles.First().Tienda;
-            GestorUsuarios.UsuarioLogeado = usuario;
-            return usuario;
-        }
+        static Usuario Entrar() => Datos.InventarioCajaTests.Entrar();
 
         static Modulo Menu(Usuario usuario, int codigo) =>
             usuario.Perfiles.First().Modulos.Where(m => m.PoseeSubModulos).SelectMany(m => m.SubModulos).First(m => m.Codigo == codigo);

@@ -3,7 +3,8 @@
 # PostgreSQL standing in for SQL Server, with the CYLERIX database made from database/ when it is
 # absent; the TDS listener on 127.0.0.1:1433; the native stand-in for the Windows DLLs; the mail
 # server stand-in on 127.0.0.1:2525 (PV_SMTP_PORT), keeping each message in
-# /var/tmp/puntoventas/mail (PV_MAIL_DIR).
+# /var/tmp/puntoventas/mail (PV_MAIL_DIR); the FE provider's API stand-in on 127.0.0.1:5082
+# (PV_FEAPI_PORT).
 # Run after the build. Idempotent: what already runs is left as it is.
 set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
@@ -43,4 +44,13 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/$smtp_port) 2>/dev/null; then
   setsid nohup mono "$root/stubs/Smtp/bin/Debug/Smtp.exe" "$smtp_port" "${PV_MAIL_DIR:-/var/tmp/puntoventas/mail}" \
     > "$root/logs/smtp.log" 2>&1 &
   for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$smtp_port) 2>/dev/null && break; sleep 0.2; done
+fi
+
+# The FE provider's API (stubs/FEApi) at Parameters.config's UrlApi, what it received kept in logs/feapi.json.
+feapi="$root/stubs/FEApi/bin/Debug/FEApi.exe"
+[ -f "$feapi" ] || dotnet build "$root/stubs/FEApi/FEApi.csproj" -v q -nologo >/dev/null
+feport=${PV_FEAPI_PORT:-5082}
+if ! (exec 3<>/dev/tcp/127.0.0.1/$feport) 2>/dev/null; then
+  setsid nohup mono "$feapi" "$feport" "$root/logs/feapi.json" > "$root/logs/feapi.log" 2>&1 &
+  for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$feport) 2>/dev/null && break; sleep 0.2; done
 fi

@@ -420,7 +420,7 @@ SELECT p."imp_codigo_cod" AS "Codigo", t."did_porcentaje_impuesto_prc" AS "Tarif
   FROM "fe_lineas" l JOIN "fac_detalle_impuesto_detalle" t ON t."did_linea_detalle_idt" = l."linea" LEFT JOIN "par_impuesto" p ON p."imp_id_idt" = t."imp_id_idt"
 UNION ALL
 SELECT (SELECT p."imp_codigo_cod" FROM "con_localizacion" c JOIN "par_impuesto" p ON p."imp_id_idt" = c."imp_id_idt" LIMIT 1), l."tarifa", l."impuesto", NULL, NULL, NULL, NULL,
-       0, NULL, l."Comprobante", l."TipoComprobante", l."numero"
+       0, 0, l."Comprobante", l."TipoComprobante", l."numero"
   FROM "fe_lineas" l
  WHERE l."impuesto" <> 0 AND NOT EXISTS (SELECT 1 FROM "fac_detalle_impuesto_detalle" t WHERE t."did_linea_detalle_idt" = l."linea");
 
@@ -508,3 +508,7 @@ SELECT a."art_id_idt" AS "id_articulo", a."art_sku_cod" AS "sku_articulo", a."ar
   LEFT JOIN "inv_familia" f ON f."fam_id_idt" = p."fam_id_familia_idt"
   LEFT JOIN "inv_precio_venta" v ON v."art_id_idt" = a."art_id_idt"
   LEFT JOIN "inv_libro_precio_venta" l ON l."lpv_id_idt" = v."lpv_id_idt";
+
+-- Whether electronic invoicing is on, as the FE service (035 SqlFeContainer.UtilizaFE) reads it.
+CREATE OR REPLACE VIEW "view_fe_configuracion" AS
+SELECT c."cfe_utilizaFE_boo" AS "UtilizaFacturacionElectronica" FROM "con_configuracion_FE" c;

@@ -107,6 +107,8 @@ namespace DevExpress.XtraEditors
             if (toolTip.Length > 0) tip.SetToolTip(c, toolTip);
         }
         public override string Text { get => Inner != null ? Inner.Text : base.Text; set { if (Inner != null) EditValue = value; else base.Text = value; } }
+        /// <summary>A colour set on the editor paints its box (as required-field marks do).</summary>
+        public override Color BackColor { get => base.BackColor; set { base.BackColor = value; if (Inner != null) Inner.BackColor = value; } }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); props.RaiseKeyDown(this, e); }
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); props.RaiseKeyUp(this, e); }
@@ -368,17 +370,52 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Date picker (DateTimePicker); EditValue is a DateTime or null (shown blank).</summary>
+    /// <summary>Date picker (a DateTimePicker typed into, and a drop button that opens a month grid);
+    /// EditValue is a DateTime or null (shown blank).</summary>
     public class DateEdit : PopupBaseEdit
     {
+        ToolStripDropDown drop;
+        public DateEdit()
+        {
+            if (!HasCalendar) return;
+            // Mono's DateTimePicker drops down a MonthCalendar that draws no days: the picker only
+            // takes typing and arrows, the month grid below is the calendar.
+            Picker.ShowUpDown = true;
+            var b = new Button { Text = "▾", Width = 20, Dock = DockStyle.Right, TabStop = false, FlatStyle = FlatStyle.Flat };
+            b.Click += (s, e) => ShowPopup();
+            Controls.Add(b); b.SendToBack(); Inner.BringToFront();
+        }
+        protected virtual bool HasCalendar => true;
         protected override Control CreateInner()
         {
             var d = new DateTimePicker { Format = DateTimePickerFormat.Short };
-            d.ValueChanged += (s, e) => { if (!pushing) SetValue(Pick(d.Value), true); };
-            d.DropDown += (s, e) => OnPopupShown();
-            d.CloseUp += (s, e) => { if (EditValue == null) SetValue(Pick(d.Value), true); OnPopupClosed(EditValue); };
-            d.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) { SetValue(null, true); e.Handled = true; } };
+            d.ValueChanged += (s, e) => { if (!pushing) Picked(d.Value); };
+            d.KeyDown += (s, e) =>
+            {
+                if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) { SetValue(null, true); e.Handled = true; }
+                else if (HasCalendar && (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down))) { ShowPopup(); e.Handled = true; }
+            };
             return d;
+        }
+        /// <summary>Drops the month of the current date (today when blank) under the editor.</summary>
+        public override void ShowPopup()
+        {
+            if (!HasCalendar || Properties.ReadOnly || IsPopupOpen) return;
+            drop?.Dispose();
+            var grid = new MonthGrid(EditValue is DateTime v ? v : DateTime.Today, d => { Picked(d); drop.Close(); });
+            drop = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
+            drop.Items.Add(new ToolStripControlHost(grid) { AutoSize = false, Size = grid.Size, Padding = Padding.Empty });
+            drop.Closed += (s, e) => OnPopupClosed(EditValue);
+            OnPopupShown();
+            drop.Show(this, new Point(0, Height));
+        }
+        public override void ClosePopup() => drop?.Close();
+        /// <summary>A date the user picked; a field shown blank (no value before) shows it at once.</summary>
+        void Picked(DateTime v)
+        {
+            bool blank = Picker.Format == DateTimePickerFormat.Custom && Picker.CustomFormat == " ";
+            SetValue(Pick(v), true);
+            if (blank && EditValue != null) ShowValue();
         }
         DateTime Pick(DateTime v) => Properties.CalendarTimeEditing == DefaultBoolean.True || Properties.VistaEditTime || Picker.Format == DateTimePickerFormat.Time ? v : v.Date;
         protected DateTimePicker Picker => (DateTimePicker)Inner;
@@ -409,6 +446,7 @@ namespace DevExpress.XtraEditors
 
     public class TimeEdit : DateEdit
     {
+        protected override bool HasCalendar => false;
         public TimeEdit() { Picker.ShowUpDown = true; }
         protected override RepositoryItem CreateProperties() => new RepositoryItemTimeEdit();
         public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)props;
@@ -421,6 +459,54 @@ namespace DevExpress.XtraEditors
             else if (EditValue is TimeSpan ts) p.Value = DateTime.Today + ts;
             p.Format = DateTimePickerFormat.Custom;
             p.CustomFormat = EditValue == null ? " " : !string.IsNullOrEmpty(Properties.Mask.EditMask) && Properties.Mask.EditMask.Length > 1 ? Properties.Mask.EditMask : "HH:mm:ss";
+        }
+    }
+
+    /// <summary>A month of day buttons under a title with the previous and next months; a click picks the day.</summary>
+    sealed class MonthGrid : TableLayoutPanel
+    {
+        readonly Action<DateTime> picked;
+        readonly DateTime chosen;
+        DateTime month;
+        public MonthGrid(DateTime chosen, Action<DateTime> picked)
+        {
+            this.chosen = chosen.Date; this.picked = picked;
+            month = new DateTime(chosen.Year, chosen.Month, 1);
+            ColumnCount = 7; RowCount = 8; Size = new Size(7 * 30, 8 * 24); BackColor = SystemColors.Window;
+            for (int i = 0; i < 7; i++) ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
+            for (int i = 0; i < 8; i++) RowStyles.Add(new RowStyle(SizeType.Absolute, 24));
+            Fill();
+        }
+        void Fill()
+        {
+            SuspendLayout();
+            foreach (Control c in Controls.Cast<Control>().ToList()) c.Dispose();
+            var fmt = CultureInfo.CurrentCulture.DateTimeFormat;
+            Controls.Add(Cell("◂", () => Move(-1)), 0, 0);
+            var title = new Label { Text = month.ToString("MMMM yyyy"), Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font, FontStyle.Bold) };
+            Controls.Add(title, 1, 0); SetColumnSpan(title, 5);
+            Controls.Add(Cell("▸", () => Move(1)), 6, 0);
+            int first = (int)fmt.FirstDayOfWeek;
+            for (int i = 0; i < 7; i++) Controls.Add(new Label { Text = fmt.ShortestDayNames[(first + i) % 7], Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter }, i, 1);
+            var day = month.AddDays(-(((int)month.DayOfWeek - first + 7) % 7));
+            for (int i = 0; i < 42; i++, day = day.AddDays(1))
+            {
+                var d = day;
+                var b = Cell(d.Day.ToString(), () => picked(d));
+                if (d.Month != month.Month) b.ForeColor = SystemColors.GrayText;
+                if (d == chosen) b.Font = new Font(Font, FontStyle.Bold);
+                if (d == DateTime.Today) b.FlatAppearance.BorderSize = 1;
+                Controls.Add(b, i % 7, 2 + i / 7);
+            }
+            ResumeLayout();
+        }
+        void Move(int months) { month = month.AddMonths(months); Fill(); }
+        static Button Cell(string text, Action click)
+        {
+            var b = new Button { Text = text, Dock = DockStyle.Fill, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, TabStop = false };
+            b.FlatAppearance.BorderSize = 0;
+            b.Click += (s, e) => click();
+            return b;
         }
     }
 
@@ -481,7 +567,8 @@ namespace DevExpress.XtraEditors
                 if (c.CheckState != Properties.GetStateByValue(EditValue)) ShowValue();
             };
             SetInner(c);
-            ShowValue();
+            // The check editor starts unchecked, its EditValue false (null is another state).
+            SetValue(false, false);
         }
         protected CheckBox Box => (CheckBox)Inner;
         protected override RepositoryItem CreateProperties() => new RepositoryItemCheckEdit();
@@ -633,7 +720,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Check list drop-down (a CheckedPopupContainerForm with OK/Cancel); EditValue joins
-    /// the checked item values with SeparatorChar.</summary>
+    /// the checked item values with SeparatorChar and a space ("" when none is checked) and follows
+    /// the items' checks; the text lists the checked items' descriptions.</summary>
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
         public CheckedComboBoxEdit()
@@ -663,19 +751,27 @@ namespace DevExpress.XtraEditors
         }
         internal void ApplyChecks(IList<CheckState> states)
         {
-            for (int i = 0; i < states.Count && i < Properties.Items.Count; i++) Properties.Items[i].CheckState = states[i];
+            applying = true;
+            try { for (int i = 0; i < states.Count && i < Properties.Items.Count; i++) Properties.Items[i].CheckState = states[i]; }
+            finally { applying = false; }
             SetValue(Properties.GetCheckedItems(), true);
+            ShowValue();
         }
+        bool applying;
+        /// <summary>An item checked or unchecked by code: the text is redrawn (on the editor's thread).</summary>
+        internal void OnItemChecked() { if (!applying && !pushing && !InvokeRequired) ShowValue(); }
         public void CheckAll() { Properties.CheckAll(); SetValue(Properties.GetCheckedItems(), false); }
         public void SetEditValue(object v) => EditValue = v;
         public override object EditValue
         {
-            get => base.EditValue;
+            get => Properties.Items.Count > 0 ? Properties.GetCheckedItems() : base.EditValue ?? "";
             set
             {
                 Properties.LoadItems();
                 var parts = Convert.ToString(value ?? "").Split(Properties.SeparatorChar).Select(x => x.Trim()).Where(x => x.Length > 0).ToList();
-                foreach (var it in Properties.Items) it.CheckState = parts.Contains(Convert.ToString(it.Value)) ? CheckState.Checked : CheckState.Unchecked;
+                applying = true;
+                try { foreach (var it in Properties.Items) it.CheckState = parts.Contains(Convert.ToString(it.Value)) ? CheckState.Checked : CheckState.Unchecked; }
+                finally { applying = false; }
                 base.EditValue = value;
             }
         }

@@ -138,7 +138,8 @@ namespace DevExpress.XtraEditors.Repository
             if (DisplayFormat.FormatType == FormatType.None && Mask.UseMaskAsDisplayFormat && value is IFormattable f && !string.IsNullOrEmpty(Mask.EditMask)
                 && (Mask.MaskType == MaskType.Numeric || Mask.MaskType == MaskType.DateTime))
             {
-                try { return RaiseCustomDisplayText(value, f.ToString(Mask.EditMask, Mask.Culture)); } catch (FormatException) { }
+                // An upper-case P mask shows the value itself as the percentage; a lower-case p shows a fraction times 100.
+                try { return RaiseCustomDisplayText(value, Mask.EditMask[0] == 'P' && !(value is string) ? (Convert.ToDecimal(value) / 100).ToString(Mask.EditMask, Mask.Culture) : f.ToString(Mask.EditMask, Mask.Culture)); } catch (FormatException) { }
             }
             return base.GetDisplayText(value);
         }
@@ -342,14 +343,17 @@ namespace DevExpress.XtraEditors.Repository
                 return r;
             }
         }
+        /// <summary>A member of a row; a dotted name ("a.b") reads through the row's related objects.</summary>
         internal static object Member(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
-            var p = TypeDescriptor.GetProperties(row).Find(member, true);
-            // "Relation.Field" reads a field of the row's related object, as DevExpress's field names do.
-            int punto = member.IndexOf('.');
-            if (p == null && punto > 0) return Member(Member(row, member.Substring(0, punto)), member.Substring(punto + 1));
-            return p == null ? null : p.GetValue(row);
+            foreach (var part in member.Split('.'))
+            {
+                var p = row == null ? null : TypeDescriptor.GetProperties(row).Find(part, true);
+                if (p == null) return null;
+                row = p.GetValue(row);
+            }
+            return row;
         }
         public object GetDataSourceRowByKeyValue(object key)
         {
@@ -454,10 +458,17 @@ namespace DevExpress.XtraEditors.Repository
                 var it = new CheckedListBoxItem(v, Convert.ToString(RepositoryItemLookUpEditBase.Member(r, DisplayMember)));
                 var prev = old.Find(o => Equals(o.Value, v));
                 if (prev != null) it.CheckState = prev.CheckState;
+                it.checkChanged = () => (owner as CheckedComboBoxEdit)?.OnItemChecked();
                 Items.Add(it);
             }
         }
         public string GetCheckedItems() => string.Join(SeparatorChar + " ", Items.FindAll(i => i.CheckState == CheckState.Checked).ConvertAll(i => Convert.ToString(i.Value)));
+        /// <summary>The descriptions of the items whose values the edit value lists.</summary>
+        public override string GetDisplayText(object value)
+        {
+            var parts = new List<string>(Array.ConvertAll(Convert.ToString(value ?? "").Split(SeparatorChar), x => x.Trim()));
+            return RaiseCustomDisplayText(value, string.Join(SeparatorChar + " ", Items.FindAll(i => parts.Contains(Convert.ToString(i.Value))).ConvertAll(i => i.ToString())));
+        }
         public void SetItemCheckState(int index, CheckState state) { Items[index].CheckState = state; Changed(); }
         public void SetItemChecked(int index, bool c) => SetItemCheckState(index, c ? CheckState.Checked : CheckState.Unchecked);
         public void CheckAll() { foreach (var i in Items) i.CheckState = CheckState.Checked; Changed(); }

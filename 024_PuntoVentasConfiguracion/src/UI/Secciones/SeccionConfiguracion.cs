@@ -27,8 +27,10 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             }
 
             ConexionDB = conexion;
-            // No base.Dispose(false) here: on Mono it disposes the new section ("Cannot access a
-            // disposed object"), where .NET leaves the form usable.
+            // Mono's Control.Dispose(false) marks the control disposed (.NET's leaves it usable), so
+            // under Mono no section could be shown afterwards.
+            if (Type.GetType("Mono.Runtime") == null)
+                base.Dispose(false);
         }
 
         public void Empotrar(Control control, bool mostrarAlEmpotrar)

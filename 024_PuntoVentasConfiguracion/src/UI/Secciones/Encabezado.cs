@@ -39,6 +39,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 ConexionDB.con_encabezado.Add(_encabezado);
             }
 
+            // The size of the other sections, so the lines fit the container and scroll in it.
+            ClientSize = new System.Drawing.Size(640, 480);
             _tabla.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150));
             _tabla.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 320));
             _tabla.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));

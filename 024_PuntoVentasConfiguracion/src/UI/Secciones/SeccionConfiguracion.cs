@@ -12,6 +12,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
     class SeccionConfiguracion : XtraForm
     {
         public CYLERIXEntities ConexionDB { get; set; }
+        private Control contenedor;
 
         public SeccionConfiguracion()
         {
@@ -43,6 +44,13 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             // at a time.
             control.Controls.Clear();
             control.Controls.Add(this);
+            // Mono raises no Leave on a form that is not top-level, only on its container: the
+            // container's Leave is handed on while this section is the one it holds.
+            if (contenedor != control)
+            {
+                contenedor = control;
+                control.Leave += (s, e) => { if (Parent == control) OnLeave(e); };
+            }
             if (mostrarAlEmpotrar)
                 Show();
             control.ResumeLayout();

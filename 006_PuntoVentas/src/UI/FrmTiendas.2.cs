@@ -26,9 +26,9 @@ namespace PuntoVentas.UI
         private bool RevisarInfoImpositivaHN()
         {
             #region Honduras
-            // Tax details only apply outside Guatemala; returning true lets the save go ahead
-            // without checking the Honduran fields.
-            if (PaisSistema.Pais == PaisEjecutando.Guatemala)
+            // The Honduran tax details apply only in Honduras (its fields are shown and marked
+            // there alone); elsewhere the save goes ahead without checking them.
+            if (PaisSistema.Pais != PaisEjecutando.Honduras)
             {
                 return true;
             }

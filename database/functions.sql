@@ -308,6 +308,32 @@ BEGIN
 END
 $f$;
 CREATE OR REPLACE TRIGGER "pv_stock_movimiento" AFTER INSERT ON "inv_movimiento_articulo_detalle" FOR EACH ROW EXECUTE FUNCTION "pv_stock_movimiento"();
+CREATE OR REPLACE FUNCTION "pv_comprobante_movimiento"() RETURNS trigger LANGUAGE plpgsql AS $f$
+DECLARE tipo smallint; serie smallint;
+BEGIN
+  -- A stock entry (type 1), exit (2) or warehouse transfer (9 sent, 10 received) saved with no voucher takes the next number
+  -- of its sequence, as Consecutivo.ObtieneultimoConsecutivoUsado reads them back (Consecutivos 1 entries, 2 exits, 4 types
+  -- 9 and 10); the sent and received halves of one transfer, saved together, share the number (CtrlMovInventario.TraeConjunto
+  -- pairs them by it). Movements of other documents carry that document's voucher.
+  IF NEW."mar_comprobante_cmp" IS NOT NULL THEN RETURN NEW; END IF;
+  SELECT "tma_codigo_cte" INTO tipo FROM "inv_tipo_moviento_articulo" WHERE "tma_id_idt" = NEW."tma_id_idt";
+  serie := CASE WHEN tipo = 1 THEN 1 WHEN tipo = 2 THEN 2 WHEN tipo IN (9, 10) THEN 4 END;
+  IF serie IS NULL THEN RETURN NEW; END IF;
+  IF tipo IN (9, 10) THEN
+    SELECT m."mar_comprobante_cmp" INTO NEW."mar_comprobante_cmp" FROM "inv_movimiento_articulo" m JOIN "inv_tipo_moviento_articulo" t ON t."tma_id_idt" = m."tma_id_idt"
+     WHERE t."tma_codigo_cte" = 19 - tipo AND m."mar_bodega_origen_idt" IS NOT DISTINCT FROM NEW."mar_bodega_origen_idt"
+       AND m."mar_bodega_destino_idt" IS NOT DISTINCT FROM NEW."mar_bodega_destino_idt" AND m.xmin::text::bigint = txid_current() % 4294967296
+       AND NOT EXISTS (SELECT 1 FROM "inv_movimiento_articulo" o JOIN "inv_tipo_moviento_articulo" u ON u."tma_id_idt" = o."tma_id_idt"
+                        WHERE o."mar_comprobante_cmp" = m."mar_comprobante_cmp" AND o."mar_id_idt" <> m."mar_id_idt" AND u."tma_codigo_cte" IN (9, 10))
+     LIMIT 1;
+  END IF;
+  IF NEW."mar_comprobante_cmp" IS NULL THEN
+    NEW."mar_comprobante_cmp" := (SELECT x."consecutivo" FROM dbo."sp_aumenta_consecutivo"(serie, NULL) x)::text;
+  END IF;
+  RETURN NEW;
+END
+$f$;
+CREATE OR REPLACE TRIGGER "pv_comprobante_movimiento" BEFORE INSERT ON "inv_movimiento_articulo" FOR EACH ROW EXECUTE FUNCTION "pv_comprobante_movimiento"();
 CREATE OR REPLACE FUNCTION "sp_CerrarInventario"("comprobanteCierre" text, "idBodega" uuid, "idUsuario" uuid) RETURNS void LANGUAGE sql AS $f$
   -- Inventory closing "comprobanteCierre" of warehouse "idBodega": a header and the stock of each article there at this moment.
   WITH c AS (INSERT INTO "inv_cierre_inventario" ("cin_id_idt", "cin_comprobante_cpb", "cin_fecha_fch", "usr_id_idt", "bod_id_idt")

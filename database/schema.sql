@@ -1,6 +1,8 @@
 -- Tables of the CYLERIX database in PostgreSQL: the same names, columns and keys as the SSDL
 -- (025 Model/ModeloPuntoVentas.ssdl). Foreign keys are deferred to the end of a transaction. A key
 -- the program never sets (StoreGeneratedPattern Identity in the SSDL) gets a new uuid by default.
+-- An article's own rows (stock, prices, taxes, suppliers, images, parts of a composite) go with it: the inventory
+-- screens delete an article with no stock or no movements (EliminaObjeto) and expect them gone.
 CREATE SCHEMA IF NOT EXISTS dbo;
 SET search_path = dbo, public;
 CREATE TABLE "bit_autorizacion" (
@@ -2708,7 +2710,7 @@ ALTER TABLE "inv_articulo" ADD CONSTRAINT "FK_inv_articulo_prd_id_idt" FOREIGN K
 ALTER TABLE "inv_articulo" ADD CONSTRAINT "FK_inv_articulo_clr_id_idt" FOREIGN KEY ("clr_id_idt") REFERENCES "inv_color" ("clr_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_articulo" ADD CONSTRAINT "FK_inv_articulo_mrc_id_idt" FOREIGN KEY ("mrc_id_idt") REFERENCES "inv_marca" ("mrc_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_articulo" ADD CONSTRAINT "FK_inv_articulo_tll_id_idt" FOREIGN KEY ("tll_id_idt") REFERENCES "inv_talla" ("tll_id_idt") DEFERRABLE INITIALLY DEFERRED;
-ALTER TABLE "inv_articulo_imagen" ADD CONSTRAINT "FK_inv_articulo_imagen_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
+ALTER TABLE "inv_articulo_imagen" ADD CONSTRAINT "FK_inv_articulo_imagen_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") ON DELETE CASCADE DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_bitacora_movimiento_compuesto" ADD CONSTRAINT "FK_inv_bitacora_movimiento_compuesto_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_bitacora_movimiento_compuesto" ADD CONSTRAINT "FK_inv_bitacora_movimiento_compuesto_bod_id_idt" FOREIGN KEY ("bod_id_idt") REFERENCES "inv_bodega" ("bod_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_bitacora_movimiento_compuesto" ADD CONSTRAINT "FK_inv_bitacora_movimiento_compuesto_usr_id_idt" FOREIGN KEY ("usr_id_idt") REFERENCES "seg_usuario" ("usr_id_idt") DEFERRABLE INITIALLY DEFERRED;
@@ -2726,7 +2728,7 @@ ALTER TABLE "inv_detalle_bitacora_movimiento_compuesto" ADD CONSTRAINT "FK_inv_d
 ALTER TABLE "inv_detalle_bitacora_movimiento_compuesto" ADD CONSTRAINT "FK_inv_detalle_bitacora_movimiento_compuesto_bmc_id_idt" FOREIGN KEY ("bmc_id_idt") REFERENCES "inv_bitacora_movimiento_compuesto" ("bmc_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_detalle_transporte_remision" ADD CONSTRAINT "FK_inv_detalle_transporte_remision_rms_id_idt" FOREIGN KEY ("rms_id_idt") REFERENCES "inv_remision_hn" ("rms_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_familia" ADD CONSTRAINT "FK_inv_familia_fam_id_padre_idt" FOREIGN KEY ("fam_id_padre_idt") REFERENCES "inv_familia" ("fam_id_idt") DEFERRABLE INITIALLY DEFERRED;
-ALTER TABLE "inv_impuesto_articulo" ADD CONSTRAINT "FK_inv_impuesto_articulo_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
+ALTER TABLE "inv_impuesto_articulo" ADD CONSTRAINT "FK_inv_impuesto_articulo_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") ON DELETE CASCADE DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_impuesto_articulo" ADD CONSTRAINT "FK_inv_impuesto_articulo_imp_id_idt" FOREIGN KEY ("imp_id_idt") REFERENCES "par_impuesto" ("imp_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_lote_vencimiento" ADD CONSTRAINT "FK_inv_lote_vencimiento_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_lote_vencimiento" ADD CONSTRAINT "FK_inv_lote_vencimiento_bod_id_idt" FOREIGN KEY ("bod_id_idt") REFERENCES "inv_bodega" ("bod_id_idt") DEFERRABLE INITIALLY DEFERRED;
@@ -2738,7 +2740,7 @@ ALTER TABLE "inv_movimiento_articulo_detalle" ADD CONSTRAINT "FK_inv_movimiento_
 ALTER TABLE "inv_movimiento_articulo_detalle" ADD CONSTRAINT "FK_inv_movimiento_articulo_detalle_mar_id_idt" FOREIGN KEY ("mar_id_idt") REFERENCES "inv_movimiento_articulo" ("mar_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_movimiento_serie" ADD CONSTRAINT "FK_inv_movimiento_serie_mar_id_idt" FOREIGN KEY ("mar_id_idt") REFERENCES "inv_movimiento_articulo" ("mar_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_movimiento_serie" ADD CONSTRAINT "FK_inv_movimiento_serie_ser_id_idt" FOREIGN KEY ("ser_id_idt") REFERENCES "inv_serie_articulo" ("ser_id_idt") DEFERRABLE INITIALLY DEFERRED;
-ALTER TABLE "inv_precio_venta" ADD CONSTRAINT "FK_inv_precio_venta_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
+ALTER TABLE "inv_precio_venta" ADD CONSTRAINT "FK_inv_precio_venta_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") ON DELETE CASCADE DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_precio_venta" ADD CONSTRAINT "FK_inv_precio_venta_lpv_id_idt" FOREIGN KEY ("lpv_id_idt") REFERENCES "inv_libro_precio_venta" ("lpv_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_precio_venta" ADD CONSTRAINT "FK_inv_precio_venta_tcp_id_idt" FOREIGN KEY ("tcp_id_idt") REFERENCES "inv_tipo_calculo_precio" ("tcp_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_producto" ADD CONSTRAINT "FK_inv_producto_fam_id_familia_idt" FOREIGN KEY ("fam_id_familia_idt") REFERENCES "inv_familia" ("fam_id_idt") DEFERRABLE INITIALLY DEFERRED;
@@ -2754,7 +2756,7 @@ ALTER TABLE "inv_promocion_detalle" ADD CONSTRAINT "FK_inv_promocion_detalle_fam
 ALTER TABLE "inv_promocion_detalle" ADD CONSTRAINT "FK_inv_promocion_detalle_prd_id_idt" FOREIGN KEY ("prd_id_idt") REFERENCES "inv_producto" ("prd_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_promocion_detalle" ADD CONSTRAINT "FK_inv_promocion_detalle_prm_id_idt" FOREIGN KEY ("prm_id_idt") REFERENCES "inv_promocion" ("prm_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_proveedor_articulo" ADD CONSTRAINT "FK_inv_proveedor_articulo_pro_id_idt" FOREIGN KEY ("pro_id_idt") REFERENCES "com_proveedor" ("pro_id_idt") DEFERRABLE INITIALLY DEFERRED;
-ALTER TABLE "inv_proveedor_articulo" ADD CONSTRAINT "FK_inv_proveedor_articulo_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
+ALTER TABLE "inv_proveedor_articulo" ADD CONSTRAINT "FK_inv_proveedor_articulo_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") ON DELETE CASCADE DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_remision_hn" ADD CONSTRAINT "FK_inv_remision_hn_mar_id_idt" FOREIGN KEY ("mar_id_idt") REFERENCES "inv_movimiento_articulo" ("mar_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_remision_hn" ADD CONSTRAINT "FK_inv_remision_hn_usr_id_idt" FOREIGN KEY ("usr_id_idt") REFERENCES "seg_usuario" ("usr_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_remision_hn" ADD CONSTRAINT "FK_inv_remision_hn_cca_id_idt" FOREIGN KEY ("cca_id_idt") REFERENCES "con_configuracion_cai" ("cca_id_idt") DEFERRABLE INITIALLY DEFERRED;
@@ -2762,7 +2764,7 @@ ALTER TABLE "inv_serie_articulo" ADD CONSTRAINT "FK_inv_serie_articulo_com_id_id
 ALTER TABLE "inv_serie_articulo" ADD CONSTRAINT "FK_inv_serie_articulo_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_serie_articulo" ADD CONSTRAINT "FK_inv_serie_articulo_bod_id_idt" FOREIGN KEY ("bod_id_idt") REFERENCES "inv_bodega" ("bod_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_serie_articulo" ADD CONSTRAINT "FK_inv_serie_articulo_mar_id_idt" FOREIGN KEY ("mar_id_idt") REFERENCES "inv_movimiento_articulo" ("mar_id_idt") DEFERRABLE INITIALLY DEFERRED;
-ALTER TABLE "inv_stock_articulo_bodega" ADD CONSTRAINT "FK_inv_stock_articulo_bodega_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
+ALTER TABLE "inv_stock_articulo_bodega" ADD CONSTRAINT "FK_inv_stock_articulo_bodega_art_id_idt" FOREIGN KEY ("art_id_idt") REFERENCES "inv_articulo" ("art_id_idt") ON DELETE CASCADE DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_stock_articulo_bodega" ADD CONSTRAINT "FK_inv_stock_articulo_bodega_bod_id_idt" FOREIGN KEY ("bod_id_idt") REFERENCES "inv_bodega" ("bod_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_stock_articulo_bodega" ADD CONSTRAINT "FK_inv_stock_articulo_bodega_ubi_id_idt" FOREIGN KEY ("ubi_id_idt") REFERENCES "inv_ubicacion" ("ubi_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_talla" ADD CONSTRAINT "FK_inv_talla_fmt_id_familia_talla_idt" FOREIGN KEY ("fmt_id_familia_talla_idt") REFERENCES "inv_familia_talla" ("fmt_id_idt") DEFERRABLE INITIALLY DEFERRED;
@@ -2828,7 +2830,7 @@ ALTER TABLE "fac_nota_credito" ADD CONSTRAINT "FK_fac_nota_credito_ncr_factura_g
 ALTER TABLE "fac_prefactura_detalle" ADD CONSTRAINT "FK_fac_prefactura_detalle_prf_id_idt" FOREIGN KEY ("prf_id_idt") REFERENCES "fac_prefactura" ("pre_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "fac_transacciones_tarjeta" ADD CONSTRAINT "FK_fac_transacciones_tarjeta_usr_id_idt" FOREIGN KEY ("usr_id_idt") REFERENCES "seg_usuario" ("usr_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "fac_transacciones_tarjeta" ADD CONSTRAINT "FK_fac_transacciones_tarjeta_trt_usuario_anula_idt" FOREIGN KEY ("trt_usuario_anula_idt") REFERENCES "seg_usuario" ("usr_id_idt") DEFERRABLE INITIALLY DEFERRED;
-ALTER TABLE "inv_compuesto_detalle" ADD CONSTRAINT "FK_inv_compuesto_detalle_sku_id_compuesto_idt" FOREIGN KEY ("sku_id_compuesto_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
+ALTER TABLE "inv_compuesto_detalle" ADD CONSTRAINT "FK_inv_compuesto_detalle_sku_id_compuesto_idt" FOREIGN KEY ("sku_id_compuesto_idt") REFERENCES "inv_articulo" ("art_id_idt") ON DELETE CASCADE DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_compuesto_detalle" ADD CONSTRAINT "FK_inv_compuesto_detalle_sku_id_parte_compuesto_idt" FOREIGN KEY ("sku_id_parte_compuesto_idt") REFERENCES "inv_articulo" ("art_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_movimiento_articulo" ADD CONSTRAINT "FK_inv_movimiento_articulo_mar_bodega_origen_idt" FOREIGN KEY ("mar_bodega_origen_idt") REFERENCES "inv_bodega" ("bod_id_idt") DEFERRABLE INITIALLY DEFERRED;
 ALTER TABLE "inv_movimiento_articulo" ADD CONSTRAINT "FK_inv_movimiento_articulo_mar_bodega_destino_idt" FOREIGN KEY ("mar_bodega_destino_idt") REFERENCES "inv_bodega" ("bod_id_idt") DEFERRABLE INITIALLY DEFERRED;

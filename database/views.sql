@@ -455,9 +455,10 @@ SELECT m."mon_abreviatura_abr" AS "CodigoMoneda", d."tipo_cambio" AS "TipoCambio
 
 -- Stock per article and warehouse with the movements since the warehouse's last inventory closing (all when none), by
 -- TiposMovimiento code: sales 3/11/15, purchases 4, sale returns 7/13, purchase returns 8, entries 1/10, exits 2/9; the
--- reservations are the current ones; stock_inicial is the closing's stock, else the initial stock.
+-- reservations are the current ones; stock_inicial is the closing's stock, else the initial stock. The model keys its rows by
+-- article code and warehouse.
 CREATE OR REPLACE VIEW "View_ResumenMovimientoInventario" AS
-SELECT a."art_sku_cod" AS "sku_articulo", a."art_nombre_nbr" AS "nombre_articulo", p."prd_codigo_barras_cod" AS "codigo_producto", p."prd_nombre_dsc" AS "nombre_producto",
+SELECT coalesce(a."art_sku_cod", '') AS "sku_articulo", a."art_nombre_nbr" AS "nombre_articulo", p."prd_codigo_barras_cod" AS "codigo_producto", p."prd_nombre_dsc" AS "nombre_producto",
        s."sab_cantidad_stock_ctd" AS "stock", coalesce(m."venta", 0) AS "venta", coalesce(m."compra", 0) AS "compra", coalesce(m."devolucion_venta", 0) AS "devolucion_venta",
        coalesce(m."devolucion_compra", 0) AS "devolucion_compra", coalesce(s."sab_cantidad_apartado_ctd", 0) AS "reserva_apartado",
        coalesce(s."sab_cantidad_prefactura_ctd", 0) AS "reserva_prefactura", coalesce(m."entradas", 0) AS "entradas", coalesce(m."salidas", 0) AS "salidas",

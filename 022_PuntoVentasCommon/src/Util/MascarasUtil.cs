@@ -73,15 +73,14 @@ namespace PuntoVentas.Common.Util
         public static decimal MascaraDecimal(decimal valor) => ToMaskedDecimal(valor);
 
         /// <summary>
-        /// Texto de ancho fijo para tiquetes: se corta al ancho y se rellena con espacios a la
-        /// derecha, o a la izquierda si alineaDerecha.
+        /// Texto cortado al ancho (null como vacío), como TicketFactura.TextFormateado: los tiquetes
+        /// lo alinean con su formato de columnas y los códigos y nombres que se guardan o se buscan
+        /// (importaciones, proveedores) no llevan relleno.
         /// </summary>
         public static string TextFormateado(int ancho, string texto, bool alineaDerecha = false)
         {
             texto = texto ?? "";
-            if (texto.Length > ancho)
-                texto = texto.Substring(0, ancho);
-            return alineaDerecha ? texto.PadLeft(ancho) : texto.PadRight(ancho);
+            return texto.Length > ancho ? texto.Substring(0, ancho) : texto;
         }
 
         private static void MascaraNumerica(RepositoryItemTextEdit editor, string mascara, bool usaMascaraComoFormato)

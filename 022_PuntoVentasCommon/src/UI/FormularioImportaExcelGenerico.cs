@@ -179,10 +179,20 @@ namespace PuntoVentas.Common.UI
                 FrmProcesando form = new FrmProcesando(StringFormsUtil._Procesando, StringFormsUtil._PorFavor);
                 form.Show();
                 // The sheet is read off the UI thread so the processing form stays drawn.
-                await Task.Run(() =>
+                try
                 {
-                    lista = hojaExc.LeerHoja(ruta);
-                });
+                    await Task.Run(() =>
+                    {
+                        lista = hojaExc.LeerHoja(ruta);
+                    });
+                }
+                catch (Exception ex)
+                {
+                    // Mono drops what an async void method throws after an await (.NET raises it as
+                    // Application.ThreadException), so a sheet that cannot be read is reported here.
+                    Application.OnThreadException(ex);
+                    return;
+                }
                 // Runs back on the UI thread after the await, so the grid can be bound directly.
                 form.Close();
                 grdDatos.DataSource = lista;

@@ -33,6 +33,10 @@ namespace PuntoVentas.Common.Util
                 DataSet ds = new DataSet();
                 OleDbDataAdapter adaptador = new OleDbDataAdapter();
                 DataTable tabla = new DataTable();
+                // Mono has no OLE DB: its OleDbConnection throws when made and again when finalized,
+                // which ends the process. The sheet fails to load as without the ACE provider.
+                if (Type.GetType("Mono.Runtime") != null)
+                    throw new Exception("Error de carga de datos");
                 OleDbConnection conexion = new OleDbConnection();
                 conexion = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=" + ruta + " ;Extended Properties='Excel 12.0 Xml;HDRYes'");
                 // numHoja is 1-based and null means the first sheet. Sheets follow the order of

@@ -23,7 +23,7 @@ namespace PuntoVentas.Tests.Datos
     {
         const short Caja = 91;
 
-        static Usuario Entrar()
+        internal static Usuario Entrar()
         {
             // As FrmLogin leaves it: signed in, with the store of his profile.
             Usuario usuario;
@@ -33,12 +33,12 @@ namespace PuntoVentas.Tests.Datos
             return usuario;
         }
 
-        static CYLERIXEntities Contexto()
+        internal static CYLERIXEntities Contexto()
         {
             return new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = GestorUsuarios.UsuarioLogeado.Id };
         }
 
-        static string Unico() { return "T" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+        internal static string Unico() { return "T" + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
         /// <summary>Catalogue rows by code, as the fresh install's seed holds them.</summary>
         static Guid TipoMovimiento(CYLERIXEntities db, short codigo) => db.inv_tipo_moviento_articulo.Single(x => x.tma_codigo_cte == codigo).tma_id_idt;
@@ -48,7 +48,7 @@ namespace PuntoVentas.Tests.Datos
         static Guid TipoPago(CYLERIXEntities db, string codigo) => db.fac_tipo_pago.Single(x => x.tpg_codigo_cod == codigo).tpg_id_idt;
 
         /// <summary>A new warehouse holding a new article with the given stock; returns (warehouse, article).</summary>
-        static Tuple<Guid, Guid> ArticuloEnBodega(CYLERIXEntities db, decimal stock)
+        internal static Tuple<Guid, Guid> ArticuloEnBodega(CYLERIXEntities db, decimal stock)
         {
             string codigo = Unico();
             var bodega = new inv_bodega { bod_id_idt = Guid.NewGuid(), bod_descripcion_dsc = "Bodega " + codigo, bod_codigo_cod = codigo, bod_estado_boo = 1 };
@@ -74,7 +74,7 @@ namespace PuntoVentas.Tests.Datos
             return m.mar_id_idt;
         }
 
-        static decimal Stock(Guid bodega, Guid articulo)
+        internal static decimal Stock(Guid bodega, Guid articulo)
         {
             using (var db = Contexto())
                 return db.inv_stock_articulo_bodega.Where(s => s.bod_id_idt == bodega && s.art_id_idt == articulo).Sum(s => s.sab_cantidad_stock_ctd);

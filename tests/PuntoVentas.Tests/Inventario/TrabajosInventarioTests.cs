@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PuntoVentas.Common.Core;
+using PuntoVentas.Common.Util;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Inventario.Controladores;
+using PuntoVentas.Inventario.Models;
+using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Tests.Datos;
+using Xunit;
+
+namespace PuntoVentas.Tests.Inventario
+{
+    /// <summary>
+    /// Inventory jobs of the menu, each through the classes its screen uses: the voucher of a stock entry and of a
+    /// transfer, the movements summary, a physical count, deleting an article, an Excel sheet where there is no Excel.
+    /// Every run makes its own warehouses and articles (InventarioCajaTests' helpers), so runs can repeat.
+    /// </summary>
+    [Collection("BaseDatos")]
+    public class TrabajosInventarioTests
+    {
+        static Guid TipoMovimiento(CYLERIXEntities db, short codigo) => db.inv_tipo_moviento_articulo.Single(x => x.tma_codigo_cte == codigo).tma_id_idt;
+
+        /// <summary>A stock movement header as the warehouse screen saves it: no voucher of its own.</summary>
+        static inv_movimiento_articulo Encabezado(CYLERIXEntities db, short tipo, Guid? origen, Guid? destino, Guid articulo)
+        {
+            var m = new inv_movimiento_articulo { mar_id_idt = Guid.NewGuid(), tma_id_idt = TipoMovimiento(db, tipo), mar_bodega_origen_idt = origen, mar_bodega_destino_idt = destino,
+                                                  usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id, mar_fecha_hora_tmp = DateTime.Now };
+            m.inv_movimiento_articulo_detalle.Add(new inv_movimiento_articulo_detalle { mad_id_idt = Guid.NewGuid(), art_id_idt = articulo, mad_cantidad_ctd = 1 });
+            db.inv_movimiento_articulo.Add(m);
+            return m;
+        }
+
+        [Fact]
+        public void AnEntryTakesTheNextEntryNumberAndBothHalvesOfATransferShareOne()
+        {
+            InventarioCajaTests.Entrar();
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                var a = InventarioCajaTests.ArticuloEnBodega(db, 5);
+                var b = InventarioCajaTests.ArticuloEnBodega(db, 0);
+                long ultima = db.con_consecutivo.Single(c => c.csc_codigo_cte == (short)Consecutivos.Entradas).csc_consecutivo_ctg;
+
+                var entrada = Encabezado(db, 1, null, a.Item1, a.Item2);
+                var enviado = Encabezado(db, 9, a.Item1, b.Item1, a.Item2);
+                var recibido = Encabezado(db, 10, a.Item1, b.Item1, a.Item2);
+                db.SaveChanges();
+                db.Entry(entrada).Reload();
+
+                Assert.Equal((ultima + 1).ToString(), entrada.mar_comprobante_cmp);
+                using (var ctrl = new CtrlMovInventario())
+                    Assert.Equal(recibido.mar_id_idt, ctrl.TraeConjunto(enviado.mar_id_idt).mar_id_idt);
+            }
+        }
+
+        [Fact]
+        public void TheMovementsSummaryListsEveryArticleOfTheWarehouse()
+        {
+            InventarioCajaTests.Entrar();
+            Guid bodega;
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                var a = InventarioCajaTests.ArticuloEnBodega(db, 0);
+                bodega = a.Item1;
+                var otro = db.inv_articulo.AsNoTracking().Single(x => x.art_id_idt == a.Item2);
+                otro.art_id_idt = Guid.NewGuid();
+                otro.art_sku_cod = InventarioCajaTests.Unico();
+                db.inv_articulo.Add(otro);
+                db.inv_stock_articulo_bodega.Add(new inv_stock_articulo_bodega { sab_id_idt = Guid.NewGuid(), bod_id_idt = bodega, art_id_idt = otro.art_id_idt, sab_cantidad_stock_ctd = 0 });
+                db.SaveChanges();
+            }
+
+            // As FrmResumenMovimientoInventario filters it by warehouse: two articles with the same stock are two rows.
+            var filas = new ControladorGenerico<View_ResumenMovimientoInventario>(false, true).GetFuenteDatos().Where(x => x.bodega_articulo == bodega).ToList();
+            Assert.Equal(2, filas.Select(f => f.sku_articulo).Distinct().Count());
+        }
+
+        [Fact]
+        public void ACountFromTheTemplateFindsItsArticleAndSetsItsStock()
+        {
+            InventarioCajaTests.Entrar();
+            Tuple<Guid, Guid> ab;
+            string codigo;
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                ab = InventarioCajaTests.ArticuloEnBodega(db, 9);
+                codigo = db.inv_articulo.Find(ab.Item2).art_sku_cod;
+            }
+
+            // A template row as the import reads it (each cell through its property), then as FrmConteoFisico fills the grid.
+            var leida = new PlantillaConteoFisico { CodArticulo = codigo, Conteo = 4 };
+            var ctrl = new CtrlConteoFisico();
+            var articulo = ctrl.ObtenerArticulo(leida.CodArticulo, ab.Item1);
+            Assert.NotNull(articulo);
+            decimal actual = ctrl.ObtenerCantidadActual(articulo, ab.Item1);
+            var fila = new ConteoFisicoArt { CodArticulo = leida.CodArticulo, Conteo = leida.Conteo, NombreArticulo = articulo.art_nombre_nbr, art_id_idt = articulo.art_id_idt,
+                                             ExistenciaActual = actual, Diferencia = ctrl.ObtenerDiferencia(4, actual), CostoUnitario = 0, CostoTotal = 0 };
+            Assert.True(ctrl.RealizarConteo(new List<ConteoFisicoArt> { fila }, ab.Item1, 3));
+
+            Assert.Equal(4m, InventarioCajaTests.Stock(ab.Item1, ab.Item2));
+        }
+
+        [Fact]
+        public void AnArticleWithoutMovementsIsDeletedWithItsStockButOneWithMovementsIsKept()
+        {
+            InventarioCajaTests.Entrar();
+            Tuple<Guid, Guid> libre, movido;
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                libre = InventarioCajaTests.ArticuloEnBodega(db, 0);
+                movido = InventarioCajaTests.ArticuloEnBodega(db, 0);
+                Encabezado(db, 1, null, movido.Item1, movido.Item2);
+                db.SaveChanges();
+            }
+
+            Assert.True(EliminaObjeto.EliminarObjeto("inv_articulo", libre.Item2.ToString(), "art_id_idt"));
+            Assert.False(EliminaObjeto.EliminarObjeto("inv_articulo", movido.Item2.ToString(), "art_id_idt"));
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                Assert.False(db.inv_stock_articulo_bodega.Any(s => s.art_id_idt == libre.Item2));
+                Assert.True(db.inv_articulo.Any(a => a.art_id_idt == movido.Item2));
+            }
+        }
+
+        [Fact]
+        public void AnExcelSheetWithoutExcelFailsToLoadAndTheProgramGoesOn()
+        {
+            var error = Assert.Throws<Exception>(() => new CargaDatosUtil<PlantillaConteoFisico>().LeerHoja("/tmp/no-hay-excel.xlsx"));
+            Assert.Equal("Error de carga de datos", error.Message);
+            // Mono's OleDbConnection also throws when finalized, which would end the process here.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+    }
+}

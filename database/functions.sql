@@ -363,26 +363,32 @@ BEGIN
 END
 $f$;
 CREATE OR REPLACE FUNCTION "sp_Anula_Entrada_Salida_Movs"("IDmovimiento" uuid, INOUT "codigoDevuelto" integer) LANGUAGE plpgsql AS $f$
-DECLARE m record; d record; e record; tipo smallint; hay numeric;
+DECLARE m record; x record; d record; e record; tipo smallint; hay numeric;
 BEGIN
   -- Voids inventory movement "IDmovimiento" and undoes what its lines did to the stock (pv_efecto_movimiento, as the trigger
-  -- applied it): what came into a warehouse leaves it again and what left one comes back. 77 when a warehouse no longer
+  -- applied it): what came into a warehouse leaves it again and what left one comes back. A transfer is voided whole: its
+  -- sent (9) and received (10) halves share the voucher (CtrlMovInventario.TraeConjunto). 77 when a warehouse no longer
   -- holds what must leave it (nothing changes), else 1.
   SELECT * INTO m FROM "inv_movimiento_articulo" WHERE "mar_id_idt" = "IDmovimiento" FOR UPDATE;
   IF m IS NULL OR m."mar_anulado_boo" = 1 THEN "codigoDevuelto" := 0; RETURN; END IF;
   SELECT "tma_codigo_cte" INTO tipo FROM "inv_tipo_moviento_articulo" WHERE "tma_id_idt" = m."tma_id_idt";
-  FOR d IN SELECT x."art_id_idt", sum(x."mad_cantidad_ctd") AS q FROM "inv_movimiento_articulo_detalle" x JOIN "inv_articulo" a ON a."art_id_idt" = x."art_id_idt"
-            WHERE x."mar_id_idt" = "IDmovimiento" AND a."art_actualiza_existencia_boo" <> 0 GROUP BY 1 LOOP
-    FOR e IN SELECT * FROM dbo."pv_efecto_movimiento"(tipo, m."mar_bodega_origen_idt", m."mar_bodega_destino_idt") LOOP
-      IF e."stock" > 0 THEN
-        SELECT sum("sab_cantidad_stock_ctd") INTO hay FROM "inv_stock_articulo_bodega" WHERE "art_id_idt" = d."art_id_idt" AND "bod_id_idt" = e."bod";
-        IF coalesce(hay, 0) < d.q THEN "codigoDevuelto" := 77; RAISE EXCEPTION USING ERRCODE = 'P0077'; END IF;
-      END IF;
-      PERFORM dbo."pv_suma_stock"(d."art_id_idt", e."bod", -e."stock" * d.q, -e."prefactura" * d.q, -e."apartado" * d.q);
+  FOR x IN SELECT o.*, t."tma_codigo_cte" AS codigo FROM "inv_movimiento_articulo" o JOIN "inv_tipo_moviento_articulo" t ON t."tma_id_idt" = o."tma_id_idt"
+            WHERE o."mar_id_idt" = "IDmovimiento"
+               OR (tipo IN (9, 10) AND t."tma_codigo_cte" = 19 - tipo AND o."mar_comprobante_cmp" = m."mar_comprobante_cmp" AND o."mar_anulado_boo" = 0
+                   AND o."mar_bodega_origen_idt" IS NOT DISTINCT FROM m."mar_bodega_origen_idt" AND o."mar_bodega_destino_idt" IS NOT DISTINCT FROM m."mar_bodega_destino_idt") LOOP
+    FOR d IN SELECT l."art_id_idt", sum(l."mad_cantidad_ctd") AS q FROM "inv_movimiento_articulo_detalle" l JOIN "inv_articulo" a ON a."art_id_idt" = l."art_id_idt"
+              WHERE l."mar_id_idt" = x."mar_id_idt" AND a."art_actualiza_existencia_boo" <> 0 GROUP BY 1 LOOP
+      FOR e IN SELECT * FROM dbo."pv_efecto_movimiento"(x.codigo, x."mar_bodega_origen_idt", x."mar_bodega_destino_idt") LOOP
+        IF e."stock" > 0 THEN
+          SELECT sum("sab_cantidad_stock_ctd") INTO hay FROM "inv_stock_articulo_bodega" WHERE "art_id_idt" = d."art_id_idt" AND "bod_id_idt" = e."bod";
+          IF coalesce(hay, 0) < d.q THEN "codigoDevuelto" := 77; RAISE EXCEPTION USING ERRCODE = 'P0077'; END IF;
+        END IF;
+        PERFORM dbo."pv_suma_stock"(d."art_id_idt", e."bod", -e."stock" * d.q, -e."prefactura" * d.q, -e."apartado" * d.q);
+      END LOOP;
     END LOOP;
+    UPDATE "inv_movimiento_articulo" SET "mar_anulado_boo" = 1 WHERE "mar_id_idt" = x."mar_id_idt";
+    UPDATE "inv_movimiento_serie" SET "msr_anulado_boo" = 1 WHERE "mar_id_idt" = x."mar_id_idt";
   END LOOP;
-  UPDATE "inv_movimiento_articulo" SET "mar_anulado_boo" = 1 WHERE "mar_id_idt" = "IDmovimiento";
-  UPDATE "inv_movimiento_serie" SET "msr_anulado_boo" = 1 WHERE "mar_id_idt" = "IDmovimiento";
   "codigoDevuelto" := 1;
 EXCEPTION WHEN SQLSTATE 'P0077' THEN "codigoDevuelto" := 77;
 END
@@ -648,9 +654,10 @@ $f$;
 CREATE OR REPLACE FUNCTION "pv_movimientos_inventario"("FechaInicio" timestamp, "FechaFinal" timestamp, "TipoMovimiento" integer, "Talla" uuid, "Color" uuid, "Bodega" uuid, "NombreUsr" text, "CodArt" text, "Serie" text, "soloEntradasSalidas" boolean) RETURNS SETOF "inv_movimiento_entradas_salidas" LANGUAGE sql STABLE AS $f$
   -- One row per article line of each inventory movement, newest first, in the shape of inv_movimiento_entradas_salidas (used by
   -- sp_Consulta_Movimientos*). Filters left null (Bodega, Talla and Color also Guid.Empty, the forms' "Todos", TipoMovimiento also 99 "Todos") do not apply; "soloEntradasSalidas"
-  -- keeps the types the movement form lists (1, 2, 9, 10, 16, 17). A missing warehouse or size/colour comes back as Guid.Empty.
+  -- keeps the types the movement form lists (1, 2, 9, 10, 16, 17). A missing warehouse or size/colour comes back as Guid.Empty. The
+  -- model keys the rows by movement and article code.
   SELECT coalesce(m."mar_bodega_origen_idt", '00000000-0000-0000-0000-000000000000'), m."mar_bodega_destino_idt", m."mar_id_idt", m."mar_descripcion_dsc", t."tma_nombre_nbr",
-         m."usr_id_idt", m."mar_fecha_hora_tmp", d."mad_cantidad_ctd", a."art_nombre_nbr", u."usr_nombre_nbr", a."art_sku_cod", m."mar_anulado_boo", t."tma_codigo_cte",
+         m."usr_id_idt", m."mar_fecha_hora_tmp", d."mad_cantidad_ctd", a."art_nombre_nbr", u."usr_nombre_nbr", coalesce(a."art_sku_cod", ''), m."mar_anulado_boo", t."tma_codigo_cte",
          coalesce(a."clr_id_idt", '00000000-0000-0000-0000-000000000000'), coalesce(a."tll_id_idt", '00000000-0000-0000-0000-000000000000'), m."mar_comprobante_cmp"
     FROM "inv_movimiento_articulo" m
     JOIN "inv_tipo_moviento_articulo" t ON t."tma_id_idt" = m."tma_id_idt"

@@ -2339,13 +2339,13 @@ CREATE TABLE "inv_movimiento_entradas_salidas" (
   "cantidad" numeric(18,4) NOT NULL,
   "articulo" text,
   "usrnomb" text,
-  "cod_articulo" text,
+  "cod_articulo" text NOT NULL,
   "anulada" smallint NOT NULL,
   "codigo" smallint NOT NULL,
   "color" uuid NOT NULL,
   "talla" uuid NOT NULL,
   "ComprobanteT" text,
-  PRIMARY KEY ("mar_bodega_origen_idt")
+  PRIMARY KEY ("id", "cod_articulo")
 );
 CREATE TABLE "transacciones_pendientes_impresion" (
   "trt_id_idt" uuid NOT NULL DEFAULT gen_random_uuid(),

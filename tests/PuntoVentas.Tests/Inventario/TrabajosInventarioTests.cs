@@ -14,7 +14,7 @@ namespace PuntoVentas.Tests.Inventario
 {
     /// <summary>
     /// Inventory jobs of the menu, each through the classes its screen uses: the voucher of a stock entry and of a
-    /// transfer, the movements summary, a physical count, deleting an article, an Excel sheet where there is no Excel.
+    /// transfer, listing and voiding a transfer, the movements summary, a physical count, deleting an article, an Excel sheet where there is no Excel.
     /// Every run makes its own warehouses and articles (InventarioCajaTests' helpers), so runs can repeat.
     /// </summary>
     [Collection("BaseDatos")]
@@ -33,13 +33,14 @@ namespace PuntoVentas.Tests.Inventario
         }
 
         [Fact]
-        public void AnEntryTakesTheNextEntryNumberAndBothHalvesOfATransferShareOne()
+        public void AnEntryTakesTheNextEntryNumberAndATransferIsListedNumberedAndVoidedAsOne()
         {
             InventarioCajaTests.Entrar();
+            Tuple<Guid, Guid> a, b;
             using (var db = InventarioCajaTests.Contexto())
             {
-                var a = InventarioCajaTests.ArticuloEnBodega(db, 5);
-                var b = InventarioCajaTests.ArticuloEnBodega(db, 0);
+                a = InventarioCajaTests.ArticuloEnBodega(db, 5);
+                b = InventarioCajaTests.ArticuloEnBodega(db, 0);
                 long ultima = db.con_consecutivo.Single(c => c.csc_codigo_cte == (short)Consecutivos.Entradas).csc_consecutivo_ctg;
 
                 var entrada = Encabezado(db, 1, null, a.Item1, a.Item2);
@@ -50,8 +51,20 @@ namespace PuntoVentas.Tests.Inventario
 
                 Assert.Equal((ultima + 1).ToString(), entrada.mar_comprobante_cmp);
                 using (var ctrl = new CtrlMovInventario())
+                {
                     Assert.Equal(recibido.mar_id_idt, ctrl.TraeConjunto(enviado.mar_id_idt).mar_id_idt);
+                    // Ajustes de inventario lists the warehouse's movements one row per article line, then voids the sent half.
+                    var lista = ctrl.FiltraMovimientosDBP(null, null, a.Item1, null, Guid.Empty, Guid.Empty, null, null, null, 50, 0);
+                    Assert.Equal(3, lista.Select(m => m.id).Intersect(new[] { entrada.mar_id_idt, enviado.mar_id_idt, recibido.mar_id_idt }).Count());
+                    int codigo;
+                    Assert.True(ctrl.anulaMovimiento(enviado.mar_id_idt, out codigo));
+                    Assert.Equal(1, codigo);
+                }
+                db.Entry(recibido).Reload();
+                Assert.Equal(1, recibido.mar_anulado_boo);
             }
+            Assert.Equal(0m, InventarioCajaTests.Stock(b.Item1, a.Item2));
+            Assert.Equal(6m, InventarioCajaTests.Stock(a.Item1, a.Item2));
         }
 
         [Fact]

@@ -14,7 +14,8 @@ namespace PuntoVentas.Tests.Inventario
 {
     /// <summary>
     /// Inventory jobs of the menu, each through the classes its screen uses: the voucher of a stock entry and of a
-    /// transfer, listing and voiding a transfer, the movements summary, a physical count, deleting an article, an Excel sheet where there is no Excel.
+    /// transfer, listing and voiding a transfer, the movements summary, a physical count, deleting an article, loading articles
+    /// and closing the inventory, breaking down a composite, an Excel sheet where there is no Excel.
     /// Every run makes its own warehouses and articles (InventarioCajaTests' helpers), so runs can repeat.
     /// </summary>
     [Collection("BaseDatos")]
@@ -77,10 +78,9 @@ namespace PuntoVentas.Tests.Inventario
                 var a = InventarioCajaTests.ArticuloEnBodega(db, 0);
                 bodega = a.Item1;
                 var otro = db.inv_articulo.AsNoTracking().Single(x => x.art_id_idt == a.Item2);
-                otro.art_id_idt = Guid.NewGuid();
                 otro.art_sku_cod = InventarioCajaTests.Unico();
                 db.inv_articulo.Add(otro);
-                db.inv_stock_articulo_bodega.Add(new inv_stock_articulo_bodega { sab_id_idt = Guid.NewGuid(), bod_id_idt = bodega, art_id_idt = otro.art_id_idt, sab_cantidad_stock_ctd = 0 });
+                db.inv_stock_articulo_bodega.Add(new inv_stock_articulo_bodega { sab_id_idt = Guid.NewGuid(), bod_id_idt = bodega, inv_articulo = otro, sab_cantidad_stock_ctd = 0 });
                 db.SaveChanges();
             }
 
@@ -134,6 +134,70 @@ namespace PuntoVentas.Tests.Inventario
                 Assert.False(db.inv_stock_articulo_bodega.Any(s => s.art_id_idt == libre.Item2));
                 Assert.True(db.inv_articulo.Any(a => a.art_id_idt == movido.Item2));
             }
+        }
+
+        [Fact]
+        public void LoadedArticlesGetTheirStockThroughAnEntryAndAClosingKeepsIt()
+        {
+            InventarioCajaTests.Entrar();
+            string departamento = InventarioCajaTests.Unico(), codigo = InventarioCajaTests.Unico();
+            Guid bodega;
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                db.inv_familia.Add(new inv_familia { fam_id_idt = Guid.NewGuid(), fam_codigo_cod = departamento, fam_nombre_nbr = departamento, fam_estado_boo = 1 });
+                db.SaveChanges();
+                bodega = db.inv_bodega.Single(b => b.bod_codigo_cod == "0").bod_id_idt;
+            }
+
+            // Carga artículos: the sheet's rows as the grid holds them, serialized and loaded into price book 1.
+            var fila = new ImportarArticulos { CodProducto = codigo, NombreProducto = "Producto " + codigo, CodDepartamento = departamento, CodArticulo = codigo,
+                                               NombreArticulo = "Artículo " + codigo, CodBodega = "0", Stock = 6, BaseCalculo = "2", PrecioVenta = 50, Gravado = false };
+            string xml = "";
+            new ObjXml<ImportarArticulos>().ConvertToXml(new List<ImportarArticulos> { fila }, ref xml);
+            Assert.Empty(new CtrlImportaArticulos().realizaProceso(xml, false, "1"));
+
+            Guid articulo;
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                articulo = db.inv_articulo.Single(a => a.art_sku_cod == codigo).art_id_idt;
+                Assert.True(db.inv_movimiento_articulo_detalle.Any(d => d.art_id_idt == articulo && d.inv_movimiento_articulo.mar_comprobante_cmp != null));
+            }
+            Assert.Equal(6m, InventarioCajaTests.Stock(bodega, articulo));
+
+            // Cierre inventario: the closing keeps the warehouse's stock of the moment, as its list shows it.
+            string comprobante = InventarioCajaTests.Unico();
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                db.sp_CerrarInventario(comprobante, bodega, GestorUsuarios.UsuarioLogeado.Id);
+                Assert.Equal(6m, db.View_CierreInventario.AsNoTracking().Single(c => c.comprobante == comprobante && c.codigo == codigo).cantidad);
+            }
+        }
+
+        [Fact]
+        public void BreakingDownACompositeGivesItsPartsTheirUnits()
+        {
+            InventarioCajaTests.Entrar();
+            Tuple<Guid, Guid> kit;
+            Guid parte;
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                kit = InventarioCajaTests.ArticuloEnBodega(db, 3);
+                db.inv_articulo.Find(kit.Item2).art_compuesto_boo = 1;
+                var p = db.inv_articulo.AsNoTracking().Single(x => x.art_id_idt == kit.Item2);
+                p.art_sku_cod = InventarioCajaTests.Unico();
+                p.art_compuesto_boo = 0;
+                db.inv_articulo.Add(p);
+                db.SaveChanges();
+                parte = p.art_id_idt;
+                db.inv_compuesto_detalle.Add(new inv_compuesto_detalle { cdt_id_idt = Guid.NewGuid(), sku_id_compuesto_idt = kit.Item2, sku_id_parte_compuesto_idt = parte, cdt_cantidad_ctd = 4 });
+                db.SaveChanges();
+            }
+
+            // Des descomposición: 6 units of the part asked for break down two kits of 4.
+            new CtrlComposicion().Descompone(parte, kit.Item2, 6, kit.Item1);
+
+            Assert.Equal(1m, InventarioCajaTests.Stock(kit.Item1, kit.Item2));
+            Assert.Equal(8m, InventarioCajaTests.Stock(kit.Item1, parte));
         }
 
         [Fact]

@@ -31,9 +31,16 @@ namespace PuntoVentas.FE.Servicio.Functions
             _dbPvsfe = new BaseDatos().ObtenerPVSFEDb();
             _ctrlBaseDatos = new FSBaseDatos();
 
-            // FEnvioDatosV2/V3 (the document senders) are left out of the build: they are
-            // written against another PVSFE schema. Their base sends the receptions.
-            _ctrlEnvioDatos = new FEnviaDatos();
+            // The sender is fixed at construction. A change to ApiVersionSingleton after this
+            // point does not affect an existing instance.
+            if (ApiVersionSingleton.ApiVersion == ApiVersion.V3)
+            {
+                _ctrlEnvioDatos = new FEnvioDatosV3();
+            }
+            else
+            {
+                _ctrlEnvioDatos = new FEnvioDatosV2();
+            }           
         }
 
 
@@ -45,10 +52,9 @@ namespace PuntoVentas.FE.Servicio.Functions
             fae_tipo_documento TipoDoc = TipoDocumento(tipoComprabante);
 
 
-            // The comparison is "== null", so the result is true when no matching row exists.
-            // Callers receive true for "not yet emitted", despite the variable name. If the type
-            // name is not recognised, TipoDoc is null and dereferencing it inside the query fails.
-            bool existe = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_numero_factura_vrh == numeroComprobante && x.tpd_id_idt == TipoDoc.tpd_id_idt).FirstOrDefault() == null;
+            // True when a document of that number and type is already stored. If the type name is
+            // not recognised, TipoDoc is null and dereferencing it inside the query fails.
+            bool existe = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_numero_factura_vrh == numeroComprobante && x.tpd_id_idt == TipoDoc.tpd_id_idt).FirstOrDefault() != null;
 
             return existe;
         }

@@ -368,7 +368,7 @@ SELECT d."Comprobante" AS "NumeroConsecutivo", d."clave" AS "ClaveNumerica", to_
        ut."distrito" AS "EmisorUbicacionDistrito", ut."barrio" AS "EmisorUbicacionBarrio", t."tda_direccion_dsl" AS "EmisorUbicacionOtrasSenas",
        CASE WHEN tt."tel" IS NOT NULL THEN '506' END AS "EmisorTelefonoCodigo", tt."tel" AS "EmisorTelefonoNumTelefono", NULL::text AS "EmisorFaxCodigo",
        NULL::text AS "EmisorFaxNumTelefono", coalesce(n."neg_email", tt."correo", fe."cfe_correo_remitente_dsc") AS "EmisorCorreoElectronico",
-       coalesce(d."a_nombre_de", c."cli_nombre_dsc") AS "ReceptorNombre", ci."tipo" AS "ReceptorIdentificacionTipo", ci."numero" AS "ReceptorIdentificacionNumero",
+       coalesce(nullif(d."a_nombre_de", ''), c."cli_nombre_dsc") AS "ReceptorNombre", ci."tipo" AS "ReceptorIdentificacionTipo", ci."numero" AS "ReceptorIdentificacionNumero",
        NULL::text AS "ReceptorIdentificacionExtranjero", NULL::text AS "ReceptorNombreComercial", uc."provincia" AS "ReceptorUbicacionProvincia",
        uc."canton" AS "ReceptorUbicacionCanton", uc."distrito" AS "ReceptorUbicacionDistrito", uc."barrio" AS "ReceptorUbicacionBarrio",
        cd."dcl_direccion_dsl" AS "ReceptorUbicacionOtrasSenas", CASE WHEN ct."tel" IS NOT NULL THEN '506' END AS "ReceptorTelefonoCodigoPais",

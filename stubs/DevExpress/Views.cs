@@ -742,6 +742,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     ed.Properties.Assign(be);
                     ed.EditValue = GetRowCellValue(e.RowIndex, c);
                     be.RaiseButtonClick(ed, new ButtonPressedEventArgs(be.Buttons[0]));
+                    be.RaiseClick(ed, EventArgs.Empty);
                 }
             };
             g.RowsAdded += (s, e) => { if (g.MainView == this && !binding) { for (int i = 0; i < e.RowCount; i++) RowLoaded?.Invoke(this, new RowEventArgs(e.RowIndex + i)); RowCountChanged?.Invoke(this, EventArgs.Empty); } };

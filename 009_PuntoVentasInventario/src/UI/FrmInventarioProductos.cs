@@ -192,6 +192,9 @@ namespace PuntoVentas.Inventario.UI
                 // call.
                 cantidadRegistrosPorConsulta = data.Count();
 
+                // Mono keeps the current position when a shorter list replaces the data source (a
+                // product deleted from the end), and the grid then fails on every click.
+                invproductoBindingSource.Position = 0;
                 invproductoBindingSource.DataSource = data;
 
                 // As in VerTodos, the flag is cleared first so CargarPaginacion runs.

@@ -35,77 +35,83 @@ namespace PuntoVentas.Tests.Ventas
         [Fact]
         public void ClosedTillsHistoryShowsEachMovementsTypeAndUser()
         {
-            var usuario = Entrar();
-            const short caja = 92;
-            string comprobante = Unico();
-            using (var db = Contexto())
+            Ventanas.EnHiloUI(() =>
             {
-                db.caj_caja_diaria.RemoveRange(db.caj_caja_diaria.Where(c => c.caj_id_cte == caja));
-                db.caj_caja_diaria.Add(new caj_caja_diaria { cad_id_idt = Guid.NewGuid(), cad_importe_imp = 500, cad_fecha_hora_tmp = DateTime.Now, cad_comprobante_cpb = comprobante,
-                    tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "16").tco_id_idt, tpg_id_idt = db.fac_tipo_pago.Single(t => t.tpg_codigo_cod == "1").tpg_id_idt,
-                    mon_id_idt = db.par_moneda.Select(m => m.mon_id_idt).First(), usr_id_idt = usuario.Id, cad_tipo_cambio_imp = 1, caj_id_cte = caja });
-                db.SaveChanges();
-            }
-            int registrado;
-            decimal efectivo;
-            caj_caja_diaria_historico_encabezado encabezado;
-            new CierreCaja(new ControladorGenerico<caj_arqueo_cabecera>(true, true), caja, 0, 0).CreaHistorico(out registrado, out efectivo, out encabezado);
-            Assert.Equal(1, registrado);
+                var usuario = Entrar();
+                const short caja = 92;
+                string comprobante = Unico();
+                using (var db = Contexto())
+                {
+                    db.caj_caja_diaria.RemoveRange(db.caj_caja_diaria.Where(c => c.caj_id_cte == caja));
+                    db.caj_caja_diaria.Add(new caj_caja_diaria { cad_id_idt = Guid.NewGuid(), cad_importe_imp = 500, cad_fecha_hora_tmp = DateTime.Now, cad_comprobante_cpb = comprobante,
+                        tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "16").tco_id_idt, tpg_id_idt = db.fac_tipo_pago.Single(t => t.tpg_codigo_cod == "1").tpg_id_idt,
+                        mon_id_idt = db.par_moneda.Select(m => m.mon_id_idt).First(), usr_id_idt = usuario.Id, cad_tipo_cambio_imp = 1, caj_id_cte = caja });
+                    db.SaveChanges();
+                }
+                int registrado;
+                decimal efectivo;
+                caj_caja_diaria_historico_encabezado encabezado;
+                new CierreCaja(new ControladorGenerico<caj_arqueo_cabecera>(true, true), caja, 0, 0).CreaHistorico(out registrado, out efectivo, out encabezado);
+                Assert.Equal(1, registrado);
 
-            using (var form = new FrmHistoricoCajas(Menu(usuario, Modulo.HISTORICO_CAJAS)))
-            {
-                form.Show();
-                // Refrescar lists every register's movements of the day.
-                ((Button)Ventanas.Buscar(form, c => c.Name == "btnRefrescar")).PerformClick();
-                Application.DoEvents();
-                var vista = (GridView)((DevExpress.XtraGrid.GridControl)Ventanas.Buscar(form, c => c is DevExpress.XtraGrid.GridControl)).MainView;
-                int fila = Enumerable.Range(0, vista.RowCount).Single(h => (string)vista.GetRowCellValue(h, "cdh_comprobante_cpb") == comprobante);
-                Assert.Equal("Apertura", vista.GetRowCellDisplayText(fila, vista.Columns["fac_tipo_comprobante.tco_nombre_nbr"]));
-                Assert.Equal(usuario.Nombre, vista.GetRowCellDisplayText(fila, vista.Columns["seg_usuario.usr_nombre_nbr"]));
-            }
+                using (var form = new FrmHistoricoCajas(Menu(usuario, Modulo.HISTORICO_CAJAS)))
+                {
+                    form.Show();
+                    // Refrescar lists every register's movements of the day.
+                    ((Button)Ventanas.Buscar(form, c => c.Name == "btnRefrescar")).PerformClick();
+                    Application.DoEvents();
+                    var vista = (GridView)((DevExpress.XtraGrid.GridControl)Ventanas.Buscar(form, c => c is DevExpress.XtraGrid.GridControl)).MainView;
+                    int fila = Enumerable.Range(0, vista.RowCount).Single(h => (string)vista.GetRowCellValue(h, "cdh_comprobante_cpb") == comprobante);
+                    Assert.Equal("Apertura", vista.GetRowCellDisplayText(fila, vista.Columns["fac_tipo_comprobante.tco_nombre_nbr"]));
+                    Assert.Equal(usuario.Nombre, vista.GetRowCellDisplayText(fila, vista.Columns["seg_usuario.usr_nombre_nbr"]));
+                }
+            });
         }
 
         [Fact]
         public void SaleDetailOpenedFromTheSalesListReprintsItsTicket()
         {
-            var usuario = Entrar();
-            string comprobante = Unico();
-            using (var db = Contexto())
+            Ventanas.EnHiloUI(() =>
             {
-                var articulo = db.inv_articulo.First(a => a.art_sku_cod == "0");
-                var factura = new fac_factura { fac_comprobante_cpb = comprobante, cli_id_idt = db.cli_cliente.Single(c => c.cli_codigo_cod == "0").cli_id_idt, usr_id_idt = usuario.Id,
-                    fac_fecha_hora_tmp = DateTime.Now, pas_id_idt = db.zon_pais.Select(p => p.pas_id_idt).First(), vnd_id_idt = db.fac_vendedor.Select(v => v.vnd_id_idt).First(),
-                    mon_id_idt = db.par_moneda.Select(m => m.mon_id_idt).First(), fac_tipo_cambio_imp = 1, fac_numero_caja_cte = 1,
-                    fac_subtotal_sin_descuento_imp = 100, fac_subtotal_con_descuento_imp = 100, fac_monto_total_imp = 100, fac_importe_exento_imp = 100 };
-                db.fac_factura.Add(factura);
-                db.SaveChanges();
-                db.fac_factura_detalle.Add(new fac_factura_detalle { fac_id_idt = factura.fac_id_idt, art_id_idt = articulo.art_id_idt, fad_cantidad_ctd = 1, fad_precio_unitario_imp = 100,
-                    fad_monto_total_imp = 100, fad_importe_exento_imp = 100, fad_numero_linea_cte = 1, bod_id_idt = db.inv_bodega.Select(b => b.bod_id_idt).First() });
-                db.fac_forma_pago.Add(new fac_forma_pago { tpg_id_idt = db.fac_tipo_pago.Single(t => t.tpg_codigo_cod == "1").tpg_id_idt, fpg_importe_imp = 100, mon_id_idt = factura.mon_id_idt,
-                    tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "1").tco_id_idt, fpg_fecha_hora_tmp = DateTime.Now, fpg_comprobante_idt = factura.fac_id_idt,
-                    usr_id_idt = usuario.Id, fpg_tipo_cambio_imp = 1, fpg_documento_cod = "100" });
-                db.SaveChanges();
-            }
-            string ticket = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.UbicacionImpresora;
-            long antes = File.Exists(ticket) ? new FileInfo(ticket).Length : 0;
+                var usuario = Entrar();
+                string comprobante = Unico();
+                using (var db = Contexto())
+                {
+                    var articulo = db.inv_articulo.First(a => a.art_sku_cod == "0");
+                    var factura = new fac_factura { fac_comprobante_cpb = comprobante, cli_id_idt = db.cli_cliente.Single(c => c.cli_codigo_cod == "0").cli_id_idt, usr_id_idt = usuario.Id,
+                        fac_fecha_hora_tmp = DateTime.Now, pas_id_idt = db.zon_pais.Select(p => p.pas_id_idt).First(), vnd_id_idt = db.fac_vendedor.Select(v => v.vnd_id_idt).First(),
+                        mon_id_idt = db.par_moneda.Select(m => m.mon_id_idt).First(), fac_tipo_cambio_imp = 1, fac_numero_caja_cte = 1,
+                        fac_subtotal_sin_descuento_imp = 100, fac_subtotal_con_descuento_imp = 100, fac_monto_total_imp = 100, fac_importe_exento_imp = 100 };
+                    db.fac_factura.Add(factura);
+                    db.SaveChanges();
+                    db.fac_factura_detalle.Add(new fac_factura_detalle { fac_id_idt = factura.fac_id_idt, art_id_idt = articulo.art_id_idt, fad_cantidad_ctd = 1, fad_precio_unitario_imp = 100,
+                        fad_monto_total_imp = 100, fad_importe_exento_imp = 100, fad_numero_linea_cte = 1, bod_id_idt = db.inv_bodega.Select(b => b.bod_id_idt).First() });
+                    db.fac_forma_pago.Add(new fac_forma_pago { tpg_id_idt = db.fac_tipo_pago.Single(t => t.tpg_codigo_cod == "1").tpg_id_idt, fpg_importe_imp = 100, mon_id_idt = factura.mon_id_idt,
+                        tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "1").tco_id_idt, fpg_fecha_hora_tmp = DateTime.Now, fpg_comprobante_idt = factura.fac_id_idt,
+                        usr_id_idt = usuario.Id, fpg_tipo_cambio_imp = 1, fpg_documento_cod = "100" });
+                    db.SaveChanges();
+                }
+                string ticket = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.UbicacionImpresora;
+                long antes = File.Exists(ticket) ? new FileInfo(ticket).Length : 0;
 
-            using (var form = new FrmPrincipalVentas(Menu(usuario, Modulo.VENTAS)))
-            {
-                form.Show();
-                Application.DoEvents();
-                Ventanas.Buscar(form, c => c.GetType() == typeof(DevExpress.XtraEditors.TextEdit)).Text = comprobante;
-                // Reimprimir on the detail reprints through the sales list that opened it.
-                Ventanas.AlAbrirse<FrmDetalleVenta>(d => { Ventanas.Pulsar(d, "btnImprimir"); d.Close(); });
-                Ventanas.Pulsar(form, "Detalle");
-            }
-            string impreso = null;
-            for (int i = 0; i < 50 && (impreso == null || !impreso.Contains(comprobante)); i++)
-            {
-                Thread.Sleep(100);
-                Application.DoEvents();
-                impreso = File.Exists(ticket) && new FileInfo(ticket).Length > antes ? File.ReadAllText(ticket).Substring((int)antes) : null;
-            }
-            Assert.Contains(comprobante, impreso ?? "");
+                using (var form = new FrmPrincipalVentas(Menu(usuario, Modulo.VENTAS)))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Ventanas.Buscar(form, c => c.GetType() == typeof(DevExpress.XtraEditors.TextEdit)).Text = comprobante;
+                    // Reimprimir on the detail reprints through the sales list that opened it.
+                    Ventanas.AlAbrirse<FrmDetalleVenta>(d => { Ventanas.Pulsar(d, "btnImprimir"); d.Close(); });
+                    Ventanas.Pulsar(form, "Detalle");
+                }
+                string impreso = null;
+                for (int i = 0; i < 50 && (impreso == null || !impreso.Contains(comprobante)); i++)
+                {
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+                    impreso = File.Exists(ticket) && new FileInfo(ticket).Length > antes ? File.ReadAllText(ticket).Substring((int)antes) : null;
+                }
+                Assert.Contains(comprobante, impreso ?? "");
+            });
         }
     }
 }

@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PuntoVentas.Clientes.IU;
+using PuntoVentas.Common.Util;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Seguridad.Modelos;
+using PuntoVentas.Tests.UI;
+using Xunit;
+using static PuntoVentas.Tests.Compras.ComprasTests;
+
+namespace PuntoVentas.Tests.Clientes
+{
+    [Collection("BaseDatos")]
+    public class ClientesTests
+    {
+        /// <summary>Clientes > Nuevo, then Guardar: the list is loaded again, with its count.</summary>
+        [Fact]
+        public void SavingANewCustomerListsTheCustomersAgainWithTheirCount()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                string codigo = Unico(), cuenta = null;
+                var pantalla = new FrmClientesPrincipal(new Modulo { Codigo = Modulo.CLIENTES });
+                Mostrar(pantalla, () =>
+                {
+                    Ventanas.Pulsar(pantalla, "btnAgregarNuevoCliente");
+                    var cliente = (cli_cliente)((BindingSource)Campo(pantalla, "cliclienteBindingSource")).Current;
+                    cliente.cli_nombre_dsc = "Cliente " + codigo;
+                    cliente.cli_codigo_cod = codigo;
+                    using (var db = Contexto())
+                        cliente.tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt;
+                    Ventanas.Pulsar(pantalla, "btnGuardar");
+                    // The list is loaded on a worker thread; its count is shown once it is back.
+                    var fin = DateTime.Now.AddSeconds(60);
+                    while ((bool)Campo(pantalla, "ejecutandoFiltro") && DateTime.Now < fin) Application.DoEvents();
+                    cuenta = ((Control)Campo(pantalla, "lblCantidadRegistrosMostrados")).Text;
+                });
+                using (var db = Contexto())
+                {
+                    long total = db.cli_cliente.Count(c => c.cli_codigo_cod != "0");
+                    Assert.Equal(string.Format(StringFormsUtil._genLblCantidadRigistrosMostrando, Math.Min(total, 100), total), cuenta);
+                }
+            });
+        }
+    }
+}

@@ -90,8 +90,9 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e) { (mainView as ColumnView)?.SyncReadOnly(); base.OnMouseDown(e); mainView?.RaiseMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); mainView?.RaiseMouseUp(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); mainView?.RaiseGotFocus(e); }
-        /// <summary>Leaving the grid posts its editor and validates the focused row, as the control does.</summary>
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); if (mainView is ColumnView v && !v.UpdateCurrentRow()) e.Cancel = true; }
+        /// <summary>Leaving the grid posts its editor and validates the focused row, as the control does (only
+        /// the grid that has the focus: Mono validates every child of a closing form).</summary>
+        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); if (ContainsFocus && mainView is ColumnView v && !v.UpdateCurrentRow()) e.Cancel = true; }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); mainView?.RaiseLostFocus(e); }
         protected override bool ProcessDialogKey(Keys keyData)
         {

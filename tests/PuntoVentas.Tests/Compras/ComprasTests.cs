@@ -58,8 +58,10 @@ namespace PuntoVentas.Tests.Compras
             form.Shown += (s, e) => form.BeginInvoke((Action)(() =>
             {
                 try { accion(); } catch (Exception ex) { error = ex; }
-                // Mono validates every child on closing, and a screen's own checks may refuse it.
+                // Mono validates every child on closing (.NET only the active control), and a control
+                // the user never left may refuse it.
                 form.AutoValidate = AutoValidate.Disable;
+                form.FormClosing += (o, c) => c.Cancel = false;
                 if (!form.IsDisposed) form.Close();
             }));
             form.ShowDialog();

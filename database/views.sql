@@ -363,11 +363,11 @@ SELECT z."id", max(CASE WHEN a."zad_nivel_cte" = 1 THEN g."zge_codigo_cte"::text
 -- sale condition 01 cash / 02 credit, up to four payment means (TiposPago 1-4 as Hacienda's 01-04, others 99).
 CREATE OR REPLACE VIEW "view_fe_encabezados" AS
 SELECT d."Comprobante" AS "NumeroConsecutivo", d."clave" AS "ClaveNumerica", to_char(d."fecha", 'YYYY-MM-DD"T"HH24:MI:SS') || '-06:00' AS "FechaEmision",
-       n."neg_nombre_dsc" AS "EmisorNombre", lpad(ti."tdt_codigo_cod", 2, '0') AS "EmisorIdentificacionTipo", coalesce(fe."cfe_identificacion_nbr", n."neg_cedula_juridica") AS "EmisorIdentificacionNumero",
+       n."neg_nombre_dsc" AS "EmisorNombre", lpad(ti."tdt_codigo_cod", 2, '0') AS "EmisorIdentificacionTipo", coalesce(nullif(fe."cfe_identificacion_nbr", ''), n."neg_cedula_juridica") AS "EmisorIdentificacionNumero",
        t."tda_nombre_comercial_nbr" AS "NombreComercial", ut."provincia" AS "EmisorUbicacionProvincia", ut."canton" AS "EmisorUbicacionCanton",
        ut."distrito" AS "EmisorUbicacionDistrito", ut."barrio" AS "EmisorUbicacionBarrio", t."tda_direccion_dsl" AS "EmisorUbicacionOtrasSenas",
        CASE WHEN tt."tel" IS NOT NULL THEN '506' END AS "EmisorTelefonoCodigo", tt."tel" AS "EmisorTelefonoNumTelefono", NULL::text AS "EmisorFaxCodigo",
-       NULL::text AS "EmisorFaxNumTelefono", coalesce(n."neg_email", tt."correo", fe."cfe_correo_remitente_dsc") AS "EmisorCorreoElectronico",
+       NULL::text AS "EmisorFaxNumTelefono", coalesce(nullif(n."neg_email", ''), tt."correo", fe."cfe_correo_remitente_dsc") AS "EmisorCorreoElectronico",
        coalesce(nullif(d."a_nombre_de", ''), c."cli_nombre_dsc") AS "ReceptorNombre", ci."tipo" AS "ReceptorIdentificacionTipo", ci."numero" AS "ReceptorIdentificacionNumero",
        NULL::text AS "ReceptorIdentificacionExtranjero", NULL::text AS "ReceptorNombreComercial", uc."provincia" AS "ReceptorUbicacionProvincia",
        uc."canton" AS "ReceptorUbicacionCanton", uc."distrito" AS "ReceptorUbicacionDistrito", uc."barrio" AS "ReceptorUbicacionBarrio",

@@ -129,19 +129,20 @@ namespace PuntoVentas.FE.Servicio.Functions
                     var telefonoReceptor = _dbPvsfe.fae_telefono.Where(x => x.tel_id_idt == receptor.tel_id_idt1).SingleOrDefault();
                     var ubicacionReceptor = _dbPvsfe.fae_ubicacion.Where(x => x.ubic_id_idt == receptor.ubic_id_idt1).SingleOrDefault();
 
-                    Identificacion identificacionReceptorData = new Identificacion()
+                    // Its identification, phone and location become null when their rows are missing (as V3 has them).
+                    Identificacion identificacionReceptorData = identificacionReceptor == null ? null : new Identificacion()
                     {
                         Tipo = identificacionReceptor.idef_tipo_itf,
                         Numero = identificacionReceptor.idef_numero_vrh
                     };
 
-                    Telefono telefonoReceptorData = new Telefono()
+                    Telefono telefonoReceptorData = telefonoReceptor == null ? null : new Telefono()
                     {
                         CodigoPais = telefonoReceptor.tel_codigo_pais_ntg,
                         NumTelefono = telefonoReceptor.tel_numero_vrh
                     };
 
-                    Ubicacion ubicacionReceptorData = new Ubicacion()
+                    Ubicacion ubicacionReceptorData = ubicacionReceptor == null ? null : new Ubicacion()
                     {
                         Provincia = ubicacionReceptor.ubic_provincia_nbr,
                         Canton = ubicacionReceptor.ubic_canton_nbr,

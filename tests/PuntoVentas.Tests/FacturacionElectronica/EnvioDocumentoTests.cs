@@ -66,7 +66,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
         /// (EnvioDatosCliente, which also rewrites Parameters.config: Mono then reloads the test
         /// host's own settings in place of the test's).
         /// </summary>
-        static async Task Registrar(Cliente cliente)
+        internal static async Task Registrar(Cliente cliente)
         {
             var map = new ExeConfigurationFileMap { ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Parameters.config") };
             string url = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings["UrlApi"].Value;
@@ -90,7 +90,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
         /// A document of one line (type 01 invoice, 04 ticket) as the service copies it from the
         /// sales views, pending; its receiver identified or not, or none (null).
         /// </summary>
-        static Guid GuardarPendiente(string tipo, bool? receptorIdentificado)
+        internal static Guid GuardarPendiente(string tipo, bool? receptorIdentificado)
         {
             string numero = (DateTime.Now.Ticks % 1000000000).ToString("D9");
             string consecutivo = "001" + "00001" + tipo + "0" + numero;

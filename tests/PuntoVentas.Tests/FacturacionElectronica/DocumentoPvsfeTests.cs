@@ -27,6 +27,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
         {
             // The key: country, date, issuer, consecutive (branch, terminal, type 01, number), situation, code.
             string numero = (DateTime.Now.Ticks % 1000000000).ToString("D9");
+            var id = Guid.NewGuid();
             string clave = "506" + DateTime.Now.ToString("ddMMyy") + "003101123456" + "001" + "00001" + "01" + "0" + numero + "1" + "12345678";
             using (var db = new BaseDatos().ObtenerPVSFEDb())
             {
@@ -39,7 +40,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                 db.fae_documento.Add(documento);
                 db.fae_documento_principal.Add(new fae_documento_principal
                 {
-                    dcp_id_idt = Guid.NewGuid(), dcp_numero_factura_vrh = numero, dcp_clave_numerica_vrh = clave, dcp_consecutivo_vrh = clave.Substring(21, 20),
+                    dcp_id_idt = id, dcp_numero_factura_vrh = numero, dcp_clave_numerica_vrh = clave, dcp_consecutivo_vrh = clave.Substring(21, 20),
                     dcp_situacion_int = 1, tpd_id_idt = db.fae_tipo_documento.Single(x => x.tpd_codigo_cod == "01").tpd_id_idt,
                     tpe_id_idt = db.fae_tipo_estado.Single(x => x.tpe_codigo_cod == "02").tpe_id_idt, doc_id_idt = documento.doc_id_idt,
                     dcp_codigo_respuesta_hacienda_int = 1, dcp_descripcion_respuesta_hacienda_dsl = "Aceptado", dcp_fecha_descarga_tms = DateTime.Now
@@ -61,6 +62,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
             // type is stored yet.
             Assert.True(new FDocumento().validarDocumentoRepetido(numero, "FE"));
             Assert.False(new FDocumento().validarDocumentoRepetido(numero, "TE"));
+            Parametros.Quitar(id);
         }
     }
 }

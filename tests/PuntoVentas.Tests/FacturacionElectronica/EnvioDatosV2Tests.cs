@@ -32,6 +32,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
 
             using (var db = new BaseDatos().ObtenerPVSFEDb())
                 Assert.Equal(1, db.fae_documento_principal.Single(x => x.dcp_id_idt == tiquete).dcp_codigo_respuesta_hacienda_int);
+            Parametros.Quitar(tiquete);
         }
     }
 }

@@ -59,6 +59,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                 Assert.Contains("Receptor.Identificacion.Numero es requerido", rechazado.dcp_descripcion_respuesta_hacienda_dsl);
                 Assert.Equal(1, db.fae_documento_principal.Single(x => x.dcp_id_idt == tiquete).dcp_codigo_respuesta_hacienda_int);
             }
+            Parametros.Quitar(completo, incompleto, tiquete);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using PuntoVentas.FE.AdministradorDb.Functions;
 using PuntoVentas.FE.ConsumoWs;
 using PuntoVentas.FE.Servicio.Functions;
@@ -19,6 +20,19 @@ namespace PuntoVentas.Tests.FacturacionElectronica
             {
                 string destino = Path.Combine(Path.GetDirectoryName(libreria.Location), "Parameters.config");
                 if (destino != origen) File.Copy(origen, destino, true);
+            }
+        }
+
+        /// <summary>
+        /// Removes the documents a test stored: the service copies only the sales numbered above
+        /// the highest stored number (compared as text), which a test's number would hide.
+        /// </summary>
+        public static void Quitar(params Guid[] documentos)
+        {
+            using (var db = new BaseDatos().ObtenerPVSFEDb())
+            {
+                db.fae_documento_principal.RemoveRange(db.fae_documento_principal.Where(x => documentos.Contains(x.dcp_id_idt)));
+                db.SaveChanges();
             }
         }
     }

@@ -74,6 +74,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnView : BaseView
     {
         internal RepositoryItemGridLookUpEditBase lookupOwner;
+        /// <summary>The row chosen in a grid cell's drop-down that this view describes (no editor of its own).</summary>
+        internal int lookupRow = GridControl.InvalidRowHandle;
         int prevRow = GridControl.InvalidRowHandle;
         GridColumn prevCol;
         readonly HashSet<int> dirtyRows = new HashSet<int>();
@@ -149,7 +151,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (OnGrid) { var r = GridControl.CurrentCell?.RowIndex ?? -1; return r >= 0 && r < RowCount ? r : GridControl.InvalidRowHandle; }
                 var le = lookupOwner?.OwnerEdit as LookUpEditBase;
-                return le != null && le.ItemIndex >= 0 ? le.ItemIndex : GridControl.InvalidRowHandle;
+                return le != null && le.ItemIndex >= 0 ? le.ItemIndex : le == null && IsValidRowHandle(lookupRow) ? lookupRow : GridControl.InvalidRowHandle;
             }
             set
             {
@@ -622,8 +624,11 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             KeyEventHandler down = (s, e) => item.RaiseKeyDown(editor, e), up = (s, e) => item.RaiseKeyUp(editor, e);
             KeyPressEventHandler press = (s, e) => item.RaiseKeyPress(editor, e);
+            // A row chosen in a grid lookup's drop-down is the row clicked in its popup view.
+            EventHandler chosen = (s, e) => { if (item is RepositoryItemGridLookUpEditBase gl && ctl is ComboBox cb) gl.View.ClickLookupRow(cb.SelectedIndex); };
             ctl.TextChanged += changed; ctl.KeyDown += down; ctl.KeyUp += up; ctl.KeyPress += press;
-            unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; };
+            if (ctl is ComboBox box) box.SelectionChangeCommitted += chosen;
+            unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; if (ctl is ComboBox b) b.SelectionChangeCommitted -= chosen; };
         }
 
         /// <summary>Wires the DataGridView's events to the view's.</summary>
@@ -865,6 +870,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             CustomDrawColumnHeader(this, a);
             if (!a.Handled) ap.ApplyTo(e.CellStyle);
             return a.Handled;
+        }
+        internal void ClickLookupRow(int h)
+        {
+            lookupRow = h;
+            RowClick?.Invoke(this, new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), h) { HitInfo = CalcHitInfo(Point.Empty) });
         }
         internal void RaiseRowClicks(DataGridViewCellMouseEventArgs e, GridColumn c)
         {

@@ -64,10 +64,9 @@ namespace PuntoVentas.EntidadesAccesoDatos
 
             // Added entries now hold their generated keys, so their insert records can be built
             // from current values.
-            foreach (var item in agregados)
-            {
-                this.bit_bitacora_trazabilidad.Add(AgregaAgregado(item));
-            }
+            // One AddRange: an Add per record scanned the whole context each time, and saving a
+            // store user's thousands of permissions held the screen for minutes.
+            this.bit_bitacora_trazabilidad.AddRange(agregados.Select(AgregaAgregado).ToList());
             try
             {
                 // Saves the insert audit records. On failure the result becomes -1, even if the

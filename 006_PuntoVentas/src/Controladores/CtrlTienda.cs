@@ -295,10 +295,9 @@ namespace PuntoVentas.Controladores
 
         public void EliminaPermisosUsr(List<seg_permiso_usuario_tienda> listpusr)
         {
-            foreach (seg_permiso_usuario_tienda p in listpusr)
-            {
-                entidades.seg_permiso_usuario_tienda.Remove(p);
-            }
+            // One RemoveRange: a Remove per permission scanned the whole context each time, and a
+            // profile's thousands of permissions held the screen for minutes.
+            entidades.seg_permiso_usuario_tienda.RemoveRange(listpusr);
         }
 
         ///Bodega por usuario

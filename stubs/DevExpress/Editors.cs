@@ -38,6 +38,14 @@ namespace DevExpress.XtraEditors
             props.owner = this;
             SetStyle(ControlStyles.Selectable, true);
             Size = new Size(100, 20);
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += ToNullable; };
+        }
+        /// <summary>Mono's Binding converts no value into a Nullable field (InvalidCastException: the editor keeps
+        /// the focus and the value is lost); .NET converts it to the field's underlying type, as done here.</summary>
+        static void ToNullable(object sender, ConvertEventArgs e)
+        {
+            var t = Nullable.GetUnderlyingType(e.DesiredType);
+            if (t != null && !t.IsEnum && e.Value is IConvertible && !(e.Value is string text && text.Trim().Length == 0) && !t.IsInstanceOfType(e.Value)) e.Value = Convert.ChangeType(e.Value, t);
         }
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
         public virtual string EditorTypeName => GetType().Name;

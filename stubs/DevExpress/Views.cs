@@ -626,6 +626,13 @@ namespace DevExpress.XtraGrid.Views.Base
             unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; };
         }
 
+        /// <summary>A colour cell is picked from a colour dialog (F2 or a double click), shown as its swatch.</summary>
+        void PickColor(int h, GridColumn c)
+        {
+            using (var d = new ColorDialog { Color = GetRowCellValue(h, c) as Color? ?? Color.White })
+                if (d.ShowDialog(GridControl.FindForm()) == DialogResult.OK) SetRowCellValue(h, c, d.Color);
+        }
+
         /// <summary>Wires the DataGridView's events to the view's.</summary>
         void Hook(GridControl g)
         {
@@ -667,6 +674,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.MainView != this) return;
                 var c = ColumnOf(e.ColumnIndex);
                 if (c != null && (!c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly)) { e.Cancel = true; return; }
+                if (c?.ColumnEdit is RepositoryItemColorEdit) { e.Cancel = true; PickColor(e.RowIndex, c); return; }
                 var a = new CancelEventArgs();
                 ShowingEditor?.Invoke(this, a);
                 e.Cancel = a.Cancel;
@@ -715,6 +723,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 { e.Value = DisplayText(e.RowIndex, c, v); e.FormattingApplied = true; }
                 var ap = new AppearanceObject();
                 foreach (var r in FormatRules) if (r.Matches(GetRowCellValue(e.RowIndex, r.Column)) && (r.ApplyToRow || r.Column == c || r.ColumnApplyTo == c)) ap.Assign(r.Rule.Appearance);
+                if (c.ColumnEdit is RepositoryItemColorEdit && v is Color col) ap.BackColor = col;
                 (this as GridView)?.StyleCell(e.RowIndex, c, v, ap);
                 ap.ApplyTo(e.CellStyle);
             };
@@ -731,6 +740,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.MainView != this || e.RowIndex < 0) return;
                 (this as GridView)?.RaiseRowClicks(e, ColumnOf(e.ColumnIndex));
             };
+            g.CellDoubleClick += (s, e) => { if (g.MainView == this && e.RowIndex >= 0 && ColumnOf(e.ColumnIndex) is GridColumn c && c.ColumnEdit is RepositoryItemColorEdit) PickColor(e.RowIndex, c); };
             g.CellContentClick += (s, e) =>
             {
                 if (g.MainView != this || e.RowIndex < 0 || !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;

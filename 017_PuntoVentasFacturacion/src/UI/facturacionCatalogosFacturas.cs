@@ -106,10 +106,8 @@ namespace PuntoVentas.Facturacion.UI
                     where c.cmt_codigo_cod == entidad.cmt_codigo_cod
                     select c).FirstOrDefault();
 
-            if (dato == null)
-                return true;
-            else
-                return dato != entidad;
+            // The row found may be the entity itself (saved and edited again): that is no repeat.
+            return dato == null || dato == entidad;
         }
     }
 }

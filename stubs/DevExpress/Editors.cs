@@ -402,7 +402,7 @@ namespace DevExpress.XtraEditors
         {
             if (!HasCalendar || Properties.ReadOnly || IsPopupOpen) return;
             drop?.Dispose();
-            var grid = new MonthGrid(EditValue is DateTime v ? v : DateTime.Today, d => { Picked(d); drop.Close(); });
+            var grid = new MonthGrid(EditValue is DateTime v ? v : DateTime.Today, d => { Picked(d); ShowValue(); drop.Close(); });
             drop = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
             drop.Items.Add(new ToolStripControlHost(grid) { AutoSize = false, Size = grid.Size, Padding = Padding.Empty });
             drop.Closed += (s, e) => OnPopupClosed(EditValue);

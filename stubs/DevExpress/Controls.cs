@@ -195,7 +195,9 @@ namespace DevExpress.XtraEditors
         public HighlightStyle HighlightedItemStyle { get; set; }
         public new event ListBoxDrawItemEventHandler DrawItem { add { drawItem += value; DrawMode = DrawMode.OwnerDrawFixed; } remove { drawItem -= value; } }
         public object GetItemValue(int index) => index < 0 || index >= Items.Count ? null : Repository.RepositoryItemLookUpEditBase.Member(Items[index], ValueMember);
-        public string GetItemText(int index) => index < 0 || index >= Items.Count ? "" : GetItemText(Items[index]);
+        public string GetItemText(int index) => index < 0 || index >= Items.Count ? "" : ItemText(Items[index]);
+        // Mono's GetItemText gives the item's type name when its display member is null (a row just added); the control shows it blank.
+        string ItemText(object item) => item != null && TypeDescriptor.GetProperties(item).Find(DisplayMember, true) is PropertyDescriptor p && p.GetValue(item) == null ? "" : GetItemText(item);
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             if (drawItem == null || e.Index < 0) { base.OnDrawItem(e); return; }
@@ -204,7 +206,7 @@ namespace DevExpress.XtraEditors
             drawItem(this, a);
             if (a.Handled) return;
             ap.FillRectangle(a.Cache, e.Bounds);
-            TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), ap.Font, e.Bounds, ap.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            TextRenderer.DrawText(e.Graphics, ItemText(Items[e.Index]), ap.Font, e.Bounds, ap.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
         }
         /// <summary>The list shows with its first item selected when none is (as the control keeps one focused).</summary>
         protected override void OnHandleCreated(EventArgs e)

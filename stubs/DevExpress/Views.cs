@@ -323,8 +323,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
-        /// <summary>Saves the open editor's value to the row; the editor stays open.</summary>
-        public bool PostEditor() => !OnGrid || !GridControl.IsCurrentCellInEditMode || GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        /// <summary>Saves the open editor's changed value to the row (an unchanged one leaves the row as it is); the editor stays open.</summary>
+        public bool PostEditor() => !OnGrid || !GridControl.IsCurrentCellInEditMode || !GridControl.IsCurrentCellDirty || GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
         /// <summary>Posts the open editor (which stays open) and validates the focused row.</summary>
         public bool UpdateCurrentRow()
         {
@@ -601,6 +601,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         Action unhookEditor;
+        (int, int) edited = (-1, -1); object editedValue;
         /// <summary>The cell's editor raises its repository item's events as the user edits: EditValueChanging
         /// (with the typed value; Cancel puts the text back), EditValueChanged and the key events.</summary>
         void HookEditor(Control ctl)
@@ -649,6 +650,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var c = ColumnOf(e.ColumnIndex);
                 if (c == null) return;
                 var v = g.Rows[e.RowIndex].Cells[e.ColumnIndex] is CheckCell cc ? cc.Stored(e.RowIndex) : g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                // An editor closed with the value it opened with changes nothing (the row is not validated again).
+                if (edited == (e.RowIndex, e.ColumnIndex) && Equals(ToFieldValue(c, v), editedValue)) return;
                 if (c.IsUnbound) SetUnbound(GetRow(e.RowIndex), c, e.RowIndex, v);
                 else if (!GridBound(c)) SetMember(GetRow(e.RowIndex), c.FieldName, v, e.RowIndex, c);
                 else v = GetRowCellValue(e.RowIndex, c);
@@ -679,6 +682,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 ShowingEditor?.Invoke(this, a);
                 e.Cancel = a.Cancel;
                 if (!e.Cancel && g.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn cc) FillItems(c, cc);
+                if (!e.Cancel) (edited, editedValue) = ((e.RowIndex, e.ColumnIndex), GetRowCellValue(e.RowIndex, c));
             };
             g.EditingControlShowing += (s, e) => { if (g.MainView == this) { HookEditor(e.Control); ShownEditor?.Invoke(this, EventArgs.Empty); } };
             g.CellEndEdit += (s, e) => { if (g.MainView == this) { unhookEditor?.Invoke(); unhookEditor = null; HiddenEditor?.Invoke(this, EventArgs.Empty); } };

@@ -325,8 +325,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
-        /// <summary>Saves the open editor's value to the row; the editor stays open.</summary>
-        public bool PostEditor() => !OnGrid || !GridControl.IsCurrentCellInEditMode || GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        /// <summary>Saves the open editor's changed value to the row (an unchanged one leaves the row as it is); the editor stays open.</summary>
+        public bool PostEditor() => !OnGrid || !GridControl.IsCurrentCellInEditMode || !GridControl.IsCurrentCellDirty || GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
         /// <summary>Posts the open editor (which stays open) and validates the focused row.</summary>
         public bool UpdateCurrentRow()
         {
@@ -603,6 +603,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         Action unhookEditor;
+        (int, int) edited = (-1, -1); object editedValue;
         /// <summary>The cell's editor raises its repository item's events as the user edits: EditValueChanging
         /// (with the typed value; Cancel puts the text back), EditValueChanged and the key events.</summary>
         void HookEditor(Control ctl)
@@ -631,6 +632,13 @@ namespace DevExpress.XtraGrid.Views.Base
             unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; if (ctl is ComboBox b) b.SelectionChangeCommitted -= chosen; };
         }
 
+        /// <summary>A colour cell is picked from a colour dialog (F2 or a double click), shown as its swatch.</summary>
+        void PickColor(int h, GridColumn c)
+        {
+            using (var d = new ColorDialog { Color = GetRowCellValue(h, c) as Color? ?? Color.White })
+                if (d.ShowDialog(GridControl.FindForm()) == DialogResult.OK) SetRowCellValue(h, c, d.Color);
+        }
+
         /// <summary>Wires the DataGridView's events to the view's.</summary>
         void Hook(GridControl g)
         {
@@ -647,6 +655,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var c = ColumnOf(e.ColumnIndex);
                 if (c == null) return;
                 var v = g.Rows[e.RowIndex].Cells[e.ColumnIndex] is CheckCell cc ? cc.Stored(e.RowIndex) : g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                // An editor closed with the value it opened with changes nothing (the row is not validated again).
+                if (edited == (e.RowIndex, e.ColumnIndex) && Equals(ToFieldValue(c, v), editedValue)) return;
                 if (c.IsUnbound) SetUnbound(GetRow(e.RowIndex), c, e.RowIndex, v);
                 else if (!GridBound(c)) SetMember(GetRow(e.RowIndex), c.FieldName, v, e.RowIndex, c);
                 else v = GetRowCellValue(e.RowIndex, c);
@@ -672,10 +682,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.MainView != this) return;
                 var c = ColumnOf(e.ColumnIndex);
                 if (c != null && (!c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly)) { e.Cancel = true; return; }
+                if (c?.ColumnEdit is RepositoryItemColorEdit) { e.Cancel = true; PickColor(e.RowIndex, c); return; }
                 var a = new CancelEventArgs();
                 ShowingEditor?.Invoke(this, a);
                 e.Cancel = a.Cancel;
                 if (!e.Cancel && g.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn cc) FillItems(c, cc);
+                if (!e.Cancel) (edited, editedValue) = ((e.RowIndex, e.ColumnIndex), GetRowCellValue(e.RowIndex, c));
             };
             g.EditingControlShowing += (s, e) => { if (g.MainView == this) { HookEditor(e.Control); ShownEditor?.Invoke(this, EventArgs.Empty); } };
             g.CellEndEdit += (s, e) => { if (g.MainView == this) { unhookEditor?.Invoke(); unhookEditor = null; HiddenEditor?.Invoke(this, EventArgs.Empty); } };
@@ -720,6 +732,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 { e.Value = DisplayText(e.RowIndex, c, v); e.FormattingApplied = true; }
                 var ap = new AppearanceObject();
                 foreach (var r in FormatRules) if (r.Matches(GetRowCellValue(e.RowIndex, r.Column)) && (r.ApplyToRow || r.Column == c || r.ColumnApplyTo == c)) ap.Assign(r.Rule.Appearance);
+                if (c.ColumnEdit is RepositoryItemColorEdit && v is Color col) ap.BackColor = col;
                 (this as GridView)?.StyleCell(e.RowIndex, c, v, ap);
                 ap.ApplyTo(e.CellStyle);
             };
@@ -736,6 +749,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.MainView != this || e.RowIndex < 0) return;
                 (this as GridView)?.RaiseRowClicks(e, ColumnOf(e.ColumnIndex));
             };
+            g.CellDoubleClick += (s, e) => { if (g.MainView == this && e.RowIndex >= 0 && ColumnOf(e.ColumnIndex) is GridColumn c && c.ColumnEdit is RepositoryItemColorEdit) PickColor(e.RowIndex, c); };
             g.CellContentClick += (s, e) =>
             {
                 if (g.MainView != this || e.RowIndex < 0 || !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;

@@ -123,9 +123,10 @@ namespace PuntoVentas.FormaPago.UI
                 return;
             }
 
-            // The query is not materialized, so it is evaluated again each time the list rebinds.
+            // A list, not the query: Mono's BindingSource resets the enumerator it is given, which a
+            // LINQ iterator refuses (NotSupportedException).
             permisoTerminalBindingSource.DataSource = GestorUsuarios.UsuarioLogeado.PermisosTerminales
-                                      .Where(p => p.IdAfiliado == IdAfiliado && p.IdMoneda == _moneda.mon_id_idt);
+                                      .Where(p => p.IdAfiliado == IdAfiliado && p.IdMoneda == _moneda.mon_id_idt).ToList();
             
         }
         /// <summary>

@@ -254,7 +254,18 @@ namespace DevExpress.XtraGrid.Views.Base
             CustomColumnDisplayText(this, e);
             return e.DisplayText;
         }
-        void RaiseCellValueChanged(int h, GridColumn c, object v) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(h, c, v));
+        GridColumn raisingColumn; int raisingRow = -1;
+        /// <summary>Raises CellValueChanged once per change: a handler that moves the focus while the cell's
+        /// editor is open makes the DataGridView commit that editor again, which the control does not raise
+        /// twice (frmFormaPago's cash Monto moved to Paga Con and recursed until the stack overflowed).</summary>
+        void RaiseCellValueChanged(int h, GridColumn c, object v)
+        {
+            if (h == raisingRow && c == raisingColumn) return;
+            var (pr, pc) = (raisingRow, raisingColumn);
+            (raisingRow, raisingColumn) = (h, c);
+            try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(h, c, v)); }
+            finally { (raisingRow, raisingColumn) = (pr, pc); }
+        }
         /// <summary>A cell's edited value (text, a check box state, a picked text) as the column's field type:
         /// check boxes give ValueChecked/ValueUnchecked, lookups the key of the text picked. A text that
         /// does not convert stays as it is.</summary>

@@ -633,8 +633,11 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             KeyEventHandler down = (s, e) => item.RaiseKeyDown(editor, e), up = (s, e) => item.RaiseKeyUp(editor, e);
             KeyPressEventHandler press = (s, e) => item.RaiseKeyPress(editor, e);
+            // Mono's combo box editing control raises no TextChanged when an item is picked from its list.
+            var combo = ctl as ComboBox;
             ctl.TextChanged += changed; ctl.KeyDown += down; ctl.KeyUp += up; ctl.KeyPress += press;
-            unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; };
+            if (combo != null) combo.SelectedIndexChanged += changed;
+            unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; if (combo != null) combo.SelectedIndexChanged -= changed; };
         }
 
         /// <summary>Wires the DataGridView's events to the view's.</summary>

@@ -232,8 +232,11 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         object GetUnbound(object row, GridColumn c, int h)
         {
-            // A column whose field name is a field of the row stays bound to it, whatever its UnboundType.
-            if (!unbound.TryGetValue((row, c), out var v)) v = RepositoryItemLookUpEditBase.Member(row, c.FieldName);
+            // A column with an expression shows its value for the row; a column whose field name is a
+            // field of the row stays bound to it, whatever its UnboundType.
+            object v;
+            if (!string.IsNullOrEmpty(c.UnboundExpression)) v = Data.UnboundExpression.Evaluate(c.UnboundExpression, row);
+            else if (!unbound.TryGetValue((row, c), out v)) v = RepositoryItemLookUpEditBase.Member(row, c.FieldName);
             if (CustomUnboundColumnData == null) return v;
             var e = new CustomColumnDataEventArgs(c, GetDataSourceRowIndex(h), row, v, true);
             CustomUnboundColumnData(this, e);
@@ -320,7 +323,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal string EditingText => OnGrid ? Convert.ToString(GridControl.CurrentCell?.EditedFormattedValue) : null;
         /// <summary>Opens the focused cell's editor, with the grid focused as the editor takes the keys; a
         /// grid that is not shown opens none.</summary>
-        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
+        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible || GridControl.IsCurrentCellInEditMode) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
         /// <summary>Saves the open editor's value to the row; the editor stays open.</summary>

@@ -203,6 +203,9 @@ namespace PuntoVentas.Proveedores.UI
                 alerta.Mostrar();
                 //Actualiza lista con nuevos cambios
                 asignaListaDireccionesProveedor(obtieneProveedorSelecionado(), srhBuscaDireccion.Text);
+                // The list draws each supplier's name when painted and no change notice reaches it,
+                // so it is repainted to show the name just saved.
+                lstProveedores.Invalidate();
                 return true;
             }
             return false;

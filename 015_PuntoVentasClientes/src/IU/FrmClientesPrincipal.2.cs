@@ -96,6 +96,7 @@ namespace PuntoVentas.Clientes.IU
 
             // Paging is rebuilt after the query returns and before the grid is rebound.
             CargarPaginacion();
+            CargarLabelCantidadRegistros();
 
             cliclienteBindingSource.DataSource = resultadoLista;
 

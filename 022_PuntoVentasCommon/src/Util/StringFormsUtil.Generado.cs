@@ -1618,7 +1618,7 @@ namespace PuntoVentas.Common.Util
         _genGenerarPlanilla = "Generar planilla",
         _genImpExcelSobreEscribir = "Impuesto excel sobre escribir",
         _genIntroduccionError = "Error: introducción.",
-        _genLblCantidadRigistrosMostrando = "Cantidad rigistros mostrando",
+        _genLblCantidadRigistrosMostrando = "Mostrando {0} de {1} registros",
         _genLblCedulaJuridica = "Cédula jurídica",
         _genLblEmail = "Email",
         _genLblFecha = "Fecha",

@@ -626,7 +626,9 @@ namespace DevExpress.XtraGrid.Views.Base
             KeyEventHandler down = (s, e) => item.RaiseKeyDown(editor, e), up = (s, e) => item.RaiseKeyUp(editor, e);
             KeyPressEventHandler press = (s, e) => item.RaiseKeyPress(editor, e);
             ctl.TextChanged += changed; ctl.KeyDown += down; ctl.KeyUp += up; ctl.KeyPress += press;
-            unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; };
+            // Mono's drop-down list raises no TextChanged when an item is picked: its index change stands for it.
+            var list = ctl as ComboBox; if (list != null) list.SelectedIndexChanged += changed;
+            unhookEditor = () => { ctl.TextChanged -= changed; ctl.KeyDown -= down; ctl.KeyUp -= up; ctl.KeyPress -= press; if (list != null) list.SelectedIndexChanged -= changed; };
         }
 
         /// <summary>Wires the DataGridView's events to the view's.</summary>

@@ -334,6 +334,15 @@ BEGIN
 END
 $f$;
 CREATE OR REPLACE TRIGGER "pv_comprobante_movimiento" BEFORE INSERT ON "inv_movimiento_articulo" FOR EACH ROW EXECUTE FUNCTION "pv_comprobante_movimiento"();
+CREATE OR REPLACE FUNCTION "pv_abono_cuenta_pagar"() RETURNS trigger LANGUAGE plpgsql AS $f$
+BEGIN
+  -- A supplier receipt's payment on a payable lowers what it owes by its amount without interest (sp_anular_recibo_abono_proveedor
+  -- gives it back when the receipt is voided).
+  UPDATE "com_cuenta_pagar_proveedor" SET "cpp_saldo_imp" = "cpp_saldo_imp" - NEW."acp_subtotal_imp" WHERE "cpp_id_idt" = NEW."cpp_id_idt";
+  RETURN NULL;
+END
+$f$;
+CREATE OR REPLACE TRIGGER "pv_abono_cuenta_pagar" AFTER INSERT ON "com_abono_cuenta_pagar_proveedor" FOR EACH ROW EXECUTE FUNCTION "pv_abono_cuenta_pagar"();
 CREATE OR REPLACE FUNCTION "sp_CerrarInventario"("comprobanteCierre" text, "idBodega" uuid, "idUsuario" uuid) RETURNS void LANGUAGE sql AS $f$
   -- Inventory closing "comprobanteCierre" of warehouse "idBodega": a header and the stock of each article there at this moment.
   WITH c AS (INSERT INTO "inv_cierre_inventario" ("cin_id_idt", "cin_comprobante_cpb", "cin_fecha_fch", "usr_id_idt", "bod_id_idt")

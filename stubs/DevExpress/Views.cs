@@ -234,8 +234,11 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         object GetUnbound(object row, GridColumn c, int h)
         {
-            // A column whose field name is a field of the row stays bound to it, whatever its UnboundType.
-            if (!unbound.TryGetValue((row, c), out var v)) v = RepositoryItemLookUpEditBase.Member(row, c.FieldName);
+            // A column with an expression shows its value for the row; a column whose field name is a
+            // field of the row stays bound to it, whatever its UnboundType.
+            object v;
+            if (!string.IsNullOrEmpty(c.UnboundExpression)) v = Data.UnboundExpression.Evaluate(c.UnboundExpression, row);
+            else if (!unbound.TryGetValue((row, c), out v)) v = RepositoryItemLookUpEditBase.Member(row, c.FieldName);
             if (CustomUnboundColumnData == null) return v;
             var e = new CustomColumnDataEventArgs(c, GetDataSourceRowIndex(h), row, v, true);
             CustomUnboundColumnData(this, e);
@@ -333,7 +336,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal string EditingText => OnGrid ? Convert.ToString(GridControl.CurrentCell?.EditedFormattedValue) : null;
         /// <summary>Opens the focused cell's editor, with the grid focused as the editor takes the keys; a
         /// grid that is not shown opens none.</summary>
-        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
+        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible || GridControl.IsCurrentCellInEditMode) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
         /// <summary>Saves the open editor's changed value to the row (an unchanged one leaves the row as it is); the editor stays open.</summary>
@@ -545,7 +548,9 @@ namespace DevExpress.XtraGrid.Views.Base
         static DataGridViewColumn NewColumn(GridColumn c)
         {
             if (c.ColumnEdit is RepositoryItemCheckEdit ce) return new DataGridViewCheckBoxColumn { ThreeState = ce.AllowGrayed, CellTemplate = new CheckCell() };
-            if (c.ColumnEdit is RepositoryItemButtonEdit be && be.TextEditStyle == TextEditStyles.HideTextEditor && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
+            // A button editor with no text to show (hidden, or disabled over no field) is its button.
+            if (c.ColumnEdit is RepositoryItemButtonEdit be && (be.TextEditStyle == TextEditStyles.HideTextEditor || be.TextEditStyle == TextEditStyles.DisableTextEditor && string.IsNullOrEmpty(c.FieldName))
+                && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
                 return new DataGridViewButtonColumn { Text = be.Buttons[0].Image == null ? be.Buttons[0].Face : be.Buttons[0].Caption, UseColumnTextForButtonValue = true, FlatStyle = FlatStyle.Flat };
             if (c.ColumnEdit is RepositoryItemPictureEdit) return new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
             if (c.ColumnEdit is RepositoryItemLookUpEditBase || c.ColumnEdit is RepositoryItemComboBox) return new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat, CellTemplate = new ComboCell() };

@@ -620,6 +620,8 @@ namespace DevExpress.XtraEditors
             var c = NewCombo(false);
             c.SelectedIndexChanged += (s, e) => { if (!pushing) SetValue(c.SelectedIndex >= 0 && c.SelectedIndex < rows.Count ? RepositoryItemLookUpEditBase.Member(rows[c.SelectedIndex], Properties.ValueMember) : null, true); };
             c.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || (e.KeyCode == Keys.Back && c.DroppedDown == false)) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) { SetValue(null, true); e.Handled = true; } };
+            // A plain list raises no ListChanged: a row added to it after it was given shows when the list opens.
+            c.DropDown += (s, e) => { if (c.Items.Count != Properties.Rows.Count) { Reload(); ShowValue(); } };
             return c;
         }
         protected override RepositoryItem CreateProperties() => new RepositoryItemLookUpEditBase();
@@ -634,6 +636,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValueCore()
         {
             if (Combo == null) return;
+            if (Combo.Items.Count != Properties.Rows.Count) Reload();
             int i = ItemIndex;
             if (Combo.SelectedIndex != i) Combo.SelectedIndex = i;
         }

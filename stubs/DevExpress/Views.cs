@@ -266,6 +266,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 v = ce.GetValueByState(v is bool b ? (b ? CheckState.Checked : CheckState.Unchecked) : (CheckState)v);
             else if (c.ColumnEdit is RepositoryItemLookUpEditBase lk && v is string text && t != typeof(string))
                 v = lk.GetDataSourceRowByDisplayValue(text) is object r ? RepositoryItemLookUpEditBase.Member(r, lk.ValueMember) : v;
+            else if (c.ColumnEdit is RepositoryItemColorEdit && v is string name && name.Trim().Length > 0)
+                try { v = ColorTranslator.FromHtml(name.Trim()); } catch (Exception) { } // a colour cell takes a colour's name or #RRGGBB
             if (v == null || v is DBNull || t == typeof(object) || t.IsInstanceOfType(v)) return v;
             if (v is string s && s.Trim().Length == 0) return null;
             try

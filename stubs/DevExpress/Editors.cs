@@ -132,6 +132,9 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         public TextEdit() { SetInner(CreateInner()); }
+        /// <summary>A single-line editor keeps its height when its anchors stretch it (AutoHeight), as the control does.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+            => base.SetBoundsCore(x, y, width, specified == BoundsSpecified.None && props != null && props.AutoHeight && !(this is MemoEdit) ? Height : height, specified);
         protected virtual Control CreateInner()
         {
             var t = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
@@ -417,7 +420,7 @@ namespace DevExpress.XtraEditors
             SetValue(Pick(v), true);
             if (blank && EditValue != null) ShowValue();
         }
-        DateTime Pick(DateTime v) => Properties.CalendarTimeEditing == DefaultBoolean.True || Properties.VistaEditTime || Picker.Format == DateTimePickerFormat.Time ? v : v.Date;
+        DateTime Pick(DateTime v) => !HasCalendar || Properties.CalendarTimeEditing == DefaultBoolean.True || Properties.VistaEditTime || Picker.Format == DateTimePickerFormat.Time ? v : v.Date;
         protected DateTimePicker Picker => (DateTimePicker)Inner;
         protected override RepositoryItem CreateProperties() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)props;
@@ -447,7 +450,9 @@ namespace DevExpress.XtraEditors
     public class TimeEdit : DateEdit
     {
         protected override bool HasCalendar => false;
-        public TimeEdit() { Picker.ShowUpDown = true; }
+        // A blank time shows its fields once the editor is entered, so a time can be typed or spun into it.
+        public TimeEdit() { Picker.ShowUpDown = true; Picker.Enter += (s, e) => { if (EditValue == null) Picker.CustomFormat = TimeFormat; }; }
+        string TimeFormat => !string.IsNullOrEmpty(Properties.Mask.EditMask) && Properties.Mask.EditMask.Length > 1 ? Properties.Mask.EditMask : "HH:mm:ss";
         protected override RepositoryItem CreateProperties() => new RepositoryItemTimeEdit();
         public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)props;
         public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
@@ -458,7 +463,7 @@ namespace DevExpress.XtraEditors
             if (EditValue is DateTime d && d > DateTimePicker.MinimumDateTime) p.Value = d;
             else if (EditValue is TimeSpan ts) p.Value = DateTime.Today + ts;
             p.Format = DateTimePickerFormat.Custom;
-            p.CustomFormat = EditValue == null ? " " : !string.IsNullOrEmpty(Properties.Mask.EditMask) && Properties.Mask.EditMask.Length > 1 ? Properties.Mask.EditMask : "HH:mm:ss";
+            p.CustomFormat = EditValue == null && !p.Focused ? " " : TimeFormat;
         }
     }
 

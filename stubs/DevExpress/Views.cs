@@ -323,8 +323,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
         public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
         public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
-        /// <summary>Saves the open editor's changed value to the row (an unchanged one leaves the row as it is); the editor stays open.</summary>
-        public bool PostEditor() => !OnGrid || !GridControl.IsCurrentCellInEditMode || !GridControl.IsCurrentCellDirty || GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        /// <summary>Saves the open editor's value to the row; the editor stays open.</summary>
+        public bool PostEditor() => !OnGrid || !GridControl.IsCurrentCellInEditMode || GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
         /// <summary>Posts the open editor (which stays open) and validates the focused row.</summary>
         public bool UpdateCurrentRow()
         {

@@ -543,7 +543,9 @@ namespace DevExpress.XtraGrid.Views.Base
         static DataGridViewColumn NewColumn(GridColumn c)
         {
             if (c.ColumnEdit is RepositoryItemCheckEdit ce) return new DataGridViewCheckBoxColumn { ThreeState = ce.AllowGrayed, CellTemplate = new CheckCell() };
-            if (c.ColumnEdit is RepositoryItemButtonEdit be && be.TextEditStyle == TextEditStyles.HideTextEditor && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
+            // A button editor with no text to show (hidden, or disabled on a column bound to no field) is its button.
+            if (c.ColumnEdit is RepositoryItemButtonEdit be && (be.TextEditStyle == TextEditStyles.HideTextEditor || be.TextEditStyle == TextEditStyles.DisableTextEditor && string.IsNullOrEmpty(c.FieldName))
+                && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
                 return new DataGridViewButtonColumn { Text = be.Buttons[0].Image == null ? be.Buttons[0].Face : be.Buttons[0].Caption, UseColumnTextForButtonValue = true, FlatStyle = FlatStyle.Flat };
             if (c.ColumnEdit is RepositoryItemPictureEdit) return new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
             if (c.ColumnEdit is RepositoryItemLookUpEditBase || c.ColumnEdit is RepositoryItemComboBox) return new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat, CellTemplate = new ComboCell() };

@@ -550,7 +550,7 @@ namespace DevExpress.XtraGrid.Views.Base
         static DataGridViewColumn NewColumn(GridColumn c)
         {
             if (c.ColumnEdit is RepositoryItemCheckEdit ce) return new DataGridViewCheckBoxColumn { ThreeState = ce.AllowGrayed, CellTemplate = new CheckCell() };
-            // A button editor with no text to show (hidden, or disabled over no field) is its button.
+            // A button editor with no text to show (hidden, or disabled on a column bound to no field) is its button.
             if (c.ColumnEdit is RepositoryItemButtonEdit be && (be.TextEditStyle == TextEditStyles.HideTextEditor || be.TextEditStyle == TextEditStyles.DisableTextEditor && string.IsNullOrEmpty(c.FieldName))
                 && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
                 return new DataGridViewButtonColumn { Text = be.Buttons[0].Image == null ? be.Buttons[0].Face : be.Buttons[0].Caption, UseColumnTextForButtonValue = true, FlatStyle = FlatStyle.Flat };

@@ -482,10 +482,9 @@ namespace PuntoVentas.Common.Core
 
         public List<TEntity> obtieneListaMemoria()
         {
-            // The exact type match excludes proxy types, so proxy entities created with lazy
-            // loading on are not returned.
+            // EF's proxies (CrearEntrada's new rows, rows loaded with lazy loading on) count too.
             var result = db.ChangeTracker.Entries()
-                          .Where(e => e.Entity.GetType() == typeof(TEntity))
+                          .Where(e => e.Entity is TEntity)
                           .Select(e => e.Entity)
                           .Cast<TEntity>()
                           .ToList();
@@ -496,7 +495,7 @@ namespace PuntoVentas.Common.Core
         public List<TEntity> obtieneListaMemoriaModificados()
         {
             var result = db.ChangeTracker.Entries()
-                          .Where(e => (e.State == System.Data.Entity.EntityState.Added || e.State == System.Data.Entity.EntityState.Modified) && e.Entity.GetType() == typeof(TEntity))
+                          .Where(e => (e.State == System.Data.Entity.EntityState.Added || e.State == System.Data.Entity.EntityState.Modified) && e.Entity is TEntity)
                           .Select(e => e.Entity)
                           .Cast<TEntity>()
                           .ToList();

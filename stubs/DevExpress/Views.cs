@@ -682,9 +682,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 dirtyRows.Add(e.RowIndex);
                 RaiseCellValueChanged(e.RowIndex, c, v);
             };
-            g.CurrentCellDirtyStateChanged += (s, e) =>
+            g.CurrentCellDirtyStateChanged += (s, e) => { if (g.MainView == this && g.IsCurrentCellDirty) PostCheck(); };
+            void PostCheck()
             {
-                if (g.MainView != this || !g.IsCurrentCellDirty) return;
                 var c = ColumnOf(g.CurrentCell.ColumnIndex);
                 CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, c, g.CurrentCell.EditedFormattedValue));
                 if (!(g.CurrentCell is DataGridViewCheckBoxCell)) return;
@@ -695,7 +695,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (a.Cancel) { g.CancelEdit(); g.InvalidateCell(g.CurrentCell); return; }
                 g.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 ce?.RaiseEditValueChanged(editor, EventArgs.Empty); ce?.RaiseChecked(editor);
-            };
+            }
             g.CellBeginEdit += (s, e) =>
             {
                 if (g.MainView != this) return;
@@ -771,6 +771,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellDoubleClick += (s, e) => { if (g.MainView == this && e.RowIndex >= 0 && ColumnOf(e.ColumnIndex) is GridColumn c && c.ColumnEdit is RepositoryItemColorEdit) PickColor(e.RowIndex, c); };
             g.CellContentClick += (s, e) =>
             {
+                // Mono's check box cell is never marked dirty when clicked (nor by NotifyCurrentCellDirty): its tick posts here.
+                if (g.MainView == this && g.CurrentCell is DataGridViewCheckBoxCell && g.IsCurrentCellInEditMode && !g.IsCurrentCellDirty) PostCheck();
                 if (g.MainView != this || e.RowIndex < 0 || !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
                 var c = ColumnOf(e.ColumnIndex);
                 if (c?.ColumnEdit is RepositoryItemButtonEdit be && be.Buttons.Count > 0)

@@ -791,7 +791,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
                 DateTime fechaHasta = ((Convert.ToDateTime(dtpFin.EditValue)).Date).AddDays(1).AddMilliseconds(-1);
 
                 sp_info_MonedaTipoCambio_Result monedaCambiaria = (cmbMoneda.Properties.View.GetFocusedRow() as sp_info_MonedaTipoCambio_Result);
-                // If no currency row has focus, the multiplier is 1, so the amounts are reported
+                // If no currency row has focus, the rate is 1, so the amounts are reported
                 // unchanged.
                 Decimal paramValorCambiario = monedaCambiaria != null ? monedaCambiaria.tca_monto_cambiario_imp : 1;
                 try
@@ -805,11 +805,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
 
                         foreach (var item in dts)
                         {
-                            // Both the total and the balance are multiplied by the chosen exchange
-                            // amount before the data is bound to the report. For example, 100 at
-                            // an exchange amount of 3.5 becomes 350.
-                            item.NCMontoTotal = item.NCMontoTotal * paramValorCambiario;
-                            item.NCSaldo = item.NCSaldo * paramValorCambiario;
+                            // Both the total and the balance are converted into the chosen currency
+                            // by dividing by its exchange rate, as the other reports do. For example,
+                            // 350 at a rate of 3.5 becomes 100.
+                            item.NCMontoTotal = item.NCMontoTotal / paramValorCambiario;
+                            item.NCSaldo = item.NCSaldo / paramValorCambiario;
                         }
 
                         return dts;

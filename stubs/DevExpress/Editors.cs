@@ -631,7 +631,9 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var c = NewCombo(false);
-            c.SelectedIndexChanged += (s, e) => { if (!pushing) SetValue(c.SelectedIndex >= 0 && c.SelectedIndex < rows.Count ? RepositoryItemLookUpEditBase.Member(rows[c.SelectedIndex], Properties.ValueMember) : null, true); };
+            // A row picked from the list reaches a bound field at once: Mono's ComboBox can open its list and
+            // take the pick without taking the focus, so the editor is never validated and its binding never read.
+            c.SelectedIndexChanged += (s, e) => { if (pushing) return; SetValue(c.SelectedIndex >= 0 && c.SelectedIndex < rows.Count ? RepositoryItemLookUpEditBase.Member(rows[c.SelectedIndex], Properties.ValueMember) : null, true); foreach (Binding b in DataBindings) if (b.PropertyName == "EditValue") b.WriteValue(); };
             c.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || (e.KeyCode == Keys.Back && c.DroppedDown == false)) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) { SetValue(null, true); e.Handled = true; } };
             // A plain list raises no ListChanged: a row added to it after it was given shows when the list opens.
             c.DropDown += (s, e) => { if (c.Items.Count != Properties.Rows.Count) { Reload(); ShowValue(); } };

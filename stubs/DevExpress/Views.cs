@@ -658,6 +658,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (d.ShowDialog(GridControl.FindForm()) == DialogResult.OK) SetRowCellValue(h, c, d.Color);
         }
 
+        /// <summary>A ticked box is posted at once, raising its check editor's events.</summary>
+        internal void PostCheck(GridControl g, GridColumn c)
+        {
+            var ce = c?.ColumnEdit as RepositoryItemCheckEdit; var editor = new CellEditor(this);
+            var a = new ChangingEventArgs(GetRowCellValue(g.CurrentCell.RowIndex, c), ToFieldValue(c, g.CurrentCell.EditedFormattedValue));
+            ce?.RaiseEditValueChanging(editor, a);
+            if (a.Cancel) { g.CancelEdit(); g.InvalidateCell(g.CurrentCell); return; }
+            g.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            ce?.RaiseEditValueChanged(editor, EventArgs.Empty); ce?.RaiseChecked(editor);
+        }
+
         /// <summary>Wires the DataGridView's events to the view's.</summary>
         void Hook(GridControl g)
         {
@@ -687,14 +698,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.MainView != this || !g.IsCurrentCellDirty) return;
                 var c = ColumnOf(g.CurrentCell.ColumnIndex);
                 CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, c, g.CurrentCell.EditedFormattedValue));
-                if (!(g.CurrentCell is DataGridViewCheckBoxCell)) return;
-                // A ticked box is posted at once, raising its check editor's events.
-                var ce = c?.ColumnEdit as RepositoryItemCheckEdit; var editor = new CellEditor(this);
-                var a = new ChangingEventArgs(GetRowCellValue(g.CurrentCell.RowIndex, c), ToFieldValue(c, g.CurrentCell.EditedFormattedValue));
-                ce?.RaiseEditValueChanging(editor, a);
-                if (a.Cancel) { g.CancelEdit(); g.InvalidateCell(g.CurrentCell); return; }
-                g.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                ce?.RaiseEditValueChanged(editor, EventArgs.Empty); ce?.RaiseChecked(editor);
+                if (g.CurrentCell is DataGridViewCheckBoxCell) PostCheck(g, c);
             };
             g.CellBeginEdit += (s, e) =>
             {
@@ -806,6 +810,13 @@ namespace DevExpress.XtraGrid.Views.Base
             internal object Stored(int rowIndex) => base.GetValue(rowIndex);
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
                 => Parse(this, formattedValue, () => base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter));
+            // Mono's click toggles the box without marking the cell dirty, so the tick was posted
+            // (and its editor's events raised) only when the cell was left.
+            protected override void OnContentClick(DataGridViewCellEventArgs e)
+            {
+                base.OnContentClick(e);
+                if (EditingCellValueChanged && !DataGridView.IsCurrentCellDirty && Column?.View is ColumnView v) v.PostCheck(v.GridControl, Column);
+            }
         }
         sealed class TextCell : DataGridViewTextBoxCell
         {

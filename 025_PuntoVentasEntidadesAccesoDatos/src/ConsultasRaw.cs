@@ -213,7 +213,7 @@ left join fac_vendedor fv on fv.vnd_id_idt = fac.vnd_id_idt
 	from fac_forma_pago fp 
 	where fp.fpg_comprobante_idt = fac.fac_id_idt and fp.tpg_id_idt = '72A5F652-007F-4CE0-8927-9D3340039D73'
 	) fpTransferencia
-where fac.fac_fecha_hora_tmp<='" + fechaFin.ToString("yyyy-MM-dd 00:00:00") + @"' and fac.fac_fecha_hora_tmp>='" + fechaInicio.ToString("yyyy-MM-dd 00:00:00") + @"' order by fac.fac_fecha_hora_tmp desc 
+where fac.fac_fecha_hora_tmp<='" + fechaFin.ToString("yyyy-MM-dd HH:mm:ss") + @"' and fac.fac_fecha_hora_tmp>='" + fechaInicio.ToString("yyyy-MM-dd 00:00:00") + @"' order by fac.fac_fecha_hora_tmp desc 
 set language us_english
 end
 else 
@@ -281,7 +281,7 @@ left join fac_vendedor fv on fv.vnd_id_idt = fac.vnd_id_idt
 	from fac_forma_pago fp 
 	where fp.fpg_comprobante_idt = fac.fac_id_idt and fp.tpg_id_idt = '72A5F652-007F-4CE0-8927-9D3340039D73'
 	) fpTransferencia
-where fac.fac_fecha_hora_tmp<='" + fechaFin.ToString("yyyy-dd-MM 00:00:00") + @"' and fac.fac_fecha_hora_tmp>='" + fechaInicio.ToString("yyyy-dd-MM 00:00:00") + @"' order by fac.fac_fecha_hora_tmp desc 
+where fac.fac_fecha_hora_tmp<='" + fechaFin.ToString("yyyy-dd-MM HH:mm:ss") + @"' and fac.fac_fecha_hora_tmp>='" + fechaInicio.ToString("yyyy-dd-MM 00:00:00") + @"' order by fac.fac_fecha_hora_tmp desc 
 
 set language us_english
 

@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
+using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Tests.UI;
+using Xunit;
+
+namespace PuntoVentas.Tests.Reportes
+{
+    /// <summary>
+    /// The sales reports' filters as the user sets them: a finder's ticked rows, a period that
+    /// ends on a day.
+    /// </summary>
+    [Collection("BaseDatos")]
+    public class ReportesVentasFiltrosTests
+    {
+        [Fact]
+        public void SellerFinderReturnsTheSellerTickedWithAClick()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Guid[] elegidos = null;
+                Guid esperado = Guid.Empty;
+                var buscador = new BuscadorVendedor();
+                buscador.EventoResultadoBusqueda += (ids, textos) => elegidos = ids;
+
+                var timer = new Timer { Interval = 100 };
+                var inicio = DateTime.Now;
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.StartsWith("FormularioBusquedaGenerico"));
+                    if (form == null && (DateTime.Now - inicio).TotalSeconds < 20) return;
+                    timer.Stop();
+                    if (form == null) return;
+                    var grid = (DataGridView)Ventanas.Buscar(form, c => c is DataGridView);
+                    var check = grid.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible && c.CellTemplate is DataGridViewCheckBoxCell);
+                    var fila = grid.Rows[0];
+                    esperado = (Guid)fila.DataBoundItem.GetType().GetProperty("Id").GetValue(fila.DataBoundItem);
+                    // A click on the box, as the grid hands it to the cell.
+                    grid.CurrentCell = fila.Cells[check.Index];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(check.Index, 0) });
+                    Ventanas.Pulsar(form, "btnAceptar");
+                };
+                timer.Start();
+                buscador.Buscar();
+
+                Assert.Equal(new[] { esperado }, elegidos);
+            });
+        }
+    
+        [Fact]
+        public void DynamicSalesReportTakesTheSalesOfItsLastDay()
+        {
+            // The period's filter hands the end of its last day (23:59:59).
+            PuntoVentas.Seguridad.Modelos.Usuario usuario;
+            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+            string comprobante = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var dia = new DateTime(1960, 1, 1).AddDays(Math.Abs(Guid.NewGuid().GetHashCode()) % 9000);
+            using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
+            {
+                db.fac_factura.Add(new fac_factura { fac_id_idt = Guid.NewGuid(), fac_comprobante_cpb = comprobante, cli_id_idt = db.cli_cliente.First().cli_id_idt,
+                    usr_id_idt = usuario.Id, fac_fecha_hora_tmp = dia.AddHours(15), pas_id_idt = db.zon_pais.First().pas_id_idt, fac_subtotal_sin_descuento_imp = 100,
+                    fac_subtotal_con_descuento_imp = 100, fac_monto_total_imp = 100, vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, fac_tipo_cambio_imp = 1,
+                    mon_id_idt = db.par_moneda.First().mon_id_idt, fac_numero_caja_cte = 1 });
+                db.SaveChanges();
+                var filas = ConsultasRaw.ReporteDinamicoVentasTotales(dia, dia.AddDays(1).AddSeconds(-1), db).Result;
+                Assert.Single(filas, f => (string)f.GetType().GetProperty("Comprobante").GetValue(f) == comprobante);
+            }
+        }
+    }
+}

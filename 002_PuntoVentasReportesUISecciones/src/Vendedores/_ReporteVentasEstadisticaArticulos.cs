@@ -166,8 +166,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                         {
                             // Service rows are always kept when warehouses are chosen, so a
                             // warehouse filter never drops services; rows without a service flag
-                            // need a non-null bod_id_idt here or Value throws.
-                            return artVendidosXfecha.Where(d => bodegas.Contains(d.bod_id_idt.Value) || d.prd_servicio_boo == 1);
+                            // need a non-null bod_id_idt here or Value throws. Mono's BindingSource
+                            // resets the enumerator of a query it is given, which LINQ refuses: a list.
+                            return artVendidosXfecha.Where(d => bodegas.Contains(d.bod_id_idt.Value) || d.prd_servicio_boo == 1).ToList();
                         }
                         return artVendidosXfecha.ToList();
                     });

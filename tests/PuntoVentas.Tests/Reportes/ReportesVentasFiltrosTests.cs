@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
+using PuntoVentas.Reportes.UI.Secciones.Vendedores;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Tests.UI;
 using Xunit;
@@ -12,7 +13,7 @@ namespace PuntoVentas.Tests.Reportes
 {
     /// <summary>
     /// The sales reports' filters as the user sets them: a finder's ticked rows, a period that
-    /// ends on a day.
+    /// ends on a day, a warehouse.
     /// </summary>
     [Collection("BaseDatos")]
     public class ReportesVentasFiltrosTests
@@ -70,6 +71,47 @@ namespace PuntoVentas.Tests.Reportes
                 var filas = ConsultasRaw.ReporteDinamicoVentasTotales(dia, dia.AddDays(1).AddSeconds(-1), db).Result;
                 Assert.Single(filas, f => (string)f.GetType().GetProperty("Comprobante").GetValue(f) == comprobante);
             }
+        }
+
+        [Fact]
+        public void ArticleStatisticsReportListsTheChosenWarehousesSales()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                PuntoVentas.Seguridad.Modelos.Usuario usuario;
+                Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+                usuario.tienda = usuario.Perfiles.First().Tienda;
+                GestorUsuarios.UsuarioLogeado = usuario;
+                var dia = new DateTime(1960, 1, 1).AddDays(Math.Abs(Guid.NewGuid().GetHashCode()) % 9000);
+                Guid bodega;
+                using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
+                {
+                    var articulo = db.inv_articulo.First(a => a.art_sku_cod == "0");
+                    bodega = db.inv_bodega.First().bod_id_idt;
+                    var factura = new fac_factura { fac_id_idt = Guid.NewGuid(), fac_comprobante_cpb = "T" + Guid.NewGuid().ToString("N").Substring(0, 8), cli_id_idt = db.cli_cliente.First().cli_id_idt,
+                        usr_id_idt = usuario.Id, fac_fecha_hora_tmp = dia.AddHours(10), pas_id_idt = db.zon_pais.First().pas_id_idt, fac_subtotal_sin_descuento_imp = 20,
+                        fac_subtotal_con_descuento_imp = 20, fac_monto_total_imp = 20, vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, fac_tipo_cambio_imp = 1,
+                        mon_id_idt = db.par_moneda.First().mon_id_idt, fac_numero_caja_cte = 1 };
+                    factura.fac_factura_detalle.Add(new fac_factura_detalle { fad_id_idt = Guid.NewGuid(), art_id_idt = articulo.art_id_idt, bod_id_idt = bodega,
+                        fad_cantidad_ctd = 2, fad_precio_unitario_imp = 10, fad_monto_total_imp = 20, fad_numero_linea_cte = 1 });
+                    db.fac_factura.Add(factura);
+                    db.SaveChanges();
+                }
+
+                var formulario = new ReporteVentasEstadisticaArticulos();
+                var tablas = ReportesEjecucionTests.Ejecutar(formulario, "vent_ReporteVentasEstadisticaArticulos", () =>
+                {
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
+                    // The warehouse finder hands its ticked warehouse.
+                    var buscador = (Buscador)typeof(ReporteVentasEstadisticaArticulos).GetField("buscadorBodega", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(formulario);
+                    buscador.EventoResultadoBusqueda(new[] { bodega }, new[] { "0 - Bodega" });
+                });
+
+                Assert.NotNull(tablas);
+                var fila = tablas["bsVentaEstadisticaArticulos"].Rows.Cast<System.Data.DataRow>().Single();
+                Assert.Equal(2m, (decimal)fila["Cantidad"]);
+            });
         }
     }
 }

@@ -18,6 +18,17 @@ namespace PuntoVentas.Tests.Reportes
     [Collection("BaseDatos")]
     public class ReportesVentasFiltrosTests
     {
+        /// <summary>Signs in as the program's login does, with the user's store.</summary>
+        static PuntoVentas.Seguridad.Modelos.Usuario Entrar()
+        {
+            PuntoVentas.Seguridad.Modelos.Usuario usuario;
+            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+            usuario.tienda = usuario.Perfiles.First().Tienda;
+            return GestorUsuarios.UsuarioLogeado = usuario;
+        }
+
+        /// <summary>A day of its own for each run, far in the past.</summary>
+        static DateTime DiaUnico() => new DateTime(1960, 1, 1).AddDays(Math.Abs(Guid.NewGuid().GetHashCode()) % 9000);
         [Fact]
         public void SellerFinderReturnsTheSellerTickedWithAClick()
         {
@@ -57,10 +68,9 @@ namespace PuntoVentas.Tests.Reportes
         public void DynamicSalesReportTakesTheSalesOfItsLastDay()
         {
             // The period's filter hands the end of its last day (23:59:59).
-            PuntoVentas.Seguridad.Modelos.Usuario usuario;
-            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+            var usuario = Entrar();
             string comprobante = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var dia = new DateTime(1960, 1, 1).AddDays(Math.Abs(Guid.NewGuid().GetHashCode()) % 9000);
+            var dia = DiaUnico();
             using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
             {
                 db.fac_factura.Add(new fac_factura { fac_id_idt = Guid.NewGuid(), fac_comprobante_cpb = comprobante, cli_id_idt = db.cli_cliente.First().cli_id_idt,
@@ -78,11 +88,8 @@ namespace PuntoVentas.Tests.Reportes
         {
             Ventanas.EnHiloUI(() =>
             {
-                PuntoVentas.Seguridad.Modelos.Usuario usuario;
-                Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
-                usuario.tienda = usuario.Perfiles.First().Tienda;
-                GestorUsuarios.UsuarioLogeado = usuario;
-                var dia = new DateTime(1960, 1, 1).AddDays(Math.Abs(Guid.NewGuid().GetHashCode()) % 9000);
+                var usuario = Entrar();
+                var dia = DiaUnico();
                 Guid bodega;
                 using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
                 {

@@ -444,7 +444,9 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (PropertyDescriptor p in props) if (!typeof(IList).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(byte[])) yield return (p.Name, p.PropertyType);
         }
         protected override void OnGridChanged() { if (GridControl != null) Hook(GridControl); }
-        internal void ColumnsChanged() { columnsDirty = true; if (OnGrid && !binding && !IsLockUpdate) Bind(); ColumnChanged?.Invoke(this, EventArgs.Empty); }
+        // Columns the code changes (cleared too) are not populated again: only a data source does that.
+        internal void ColumnsChanged() { columnsDirty = true; if (OnGrid && !binding && !IsLockUpdate) { keepColumns = true; try { Bind(); } finally { keepColumns = false; } } ColumnChanged?.Invoke(this, EventArgs.Empty); }
+        bool keepColumns;
         /// <summary>One column's settings changed: its grid column takes them, or all are built again
         /// when its kind or place changed.</summary>
         internal void ColumnChangedInternal(GridColumn c)
@@ -464,7 +466,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 var src = Materializar(GridControl.DataSource);
-                if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && src != null) PopulateColumns(src);
+                if (Columns.Count == 0 && !keepColumns && OptionsBehavior.AutoPopulateColumns && src != null) PopulateColumns(src);
                 var types = Fields(src).ToDictionary(f => f.Item1, f => f.Item2, StringComparer.OrdinalIgnoreCase);
                 foreach (var c in Columns) if (types.TryGetValue(c.FieldName, out var t)) c.ColumnType = t;
                 int prev = FocusedRowHandle;

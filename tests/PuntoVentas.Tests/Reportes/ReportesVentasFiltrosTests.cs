@@ -65,6 +65,32 @@ namespace PuntoVentas.Tests.Reportes
         }
     
         [Fact]
+        public void SellerFinderShowsOnlyTheColumnsItBuilds()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                string[] columnas = null;
+                var timer = new Timer { Interval = 100 };
+                var inicio = DateTime.Now;
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.StartsWith("FormularioBusquedaGenerico"));
+                    if (form == null && (DateTime.Now - inicio).TotalSeconds < 20) return;
+                    timer.Stop();
+                    if (form == null) return;
+                    var grid = (DataGridView)Ventanas.Buscar(form, c => c is DataGridView);
+                    columnas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+                    Ventanas.Pulsar(form, "btnCancelar");
+                };
+                timer.Start();
+                new BuscadorVendedor().Buscar();
+
+                // The seller's name and the tick: the rows' own fields (Id, Texto, Seleccionado) are not shown.
+                Assert.Equal(new[] { "Vendedor", " " }, columnas);
+            });
+        }
+
+        [Fact]
         public void DynamicSalesReportTakesTheSalesOfItsLastDay()
         {
             // The period's filter hands the end of its last day (23:59:59).

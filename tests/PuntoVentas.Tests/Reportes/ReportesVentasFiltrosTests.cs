@@ -29,6 +29,22 @@ namespace PuntoVentas.Tests.Reportes
 
         /// <summary>A day of its own for each run, far in the past.</summary>
         static DateTime DiaUnico() => new DateTime(1960, 1, 1).AddDays(Math.Abs(Guid.NewGuid().GetHashCode()) % 9000);
+
+        /// <summary>Acts on a report finder's window and its grid once it shows.</summary>
+        static void AlAbrirseBuscador(Action<Form, DataGridView> accion)
+        {
+            var timer = new Timer { Interval = 100 };
+            var inicio = DateTime.Now;
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.StartsWith("FormularioBusquedaGenerico"));
+                if (form == null && (DateTime.Now - inicio).TotalSeconds < 20) return;
+                timer.Stop();
+                if (form != null) accion(form, (DataGridView)Ventanas.Buscar(form, c => c is DataGridView));
+            };
+            timer.Start();
+        }
+
         [Fact]
         public void SellerFinderReturnsTheSellerTickedWithAClick()
         {
@@ -39,15 +55,8 @@ namespace PuntoVentas.Tests.Reportes
                 var buscador = new BuscadorVendedor();
                 buscador.EventoResultadoBusqueda += (ids, textos) => elegidos = ids;
 
-                var timer = new Timer { Interval = 100 };
-                var inicio = DateTime.Now;
-                timer.Tick += (s, e) =>
+                AlAbrirseBuscador((form, grid) =>
                 {
-                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.StartsWith("FormularioBusquedaGenerico"));
-                    if (form == null && (DateTime.Now - inicio).TotalSeconds < 20) return;
-                    timer.Stop();
-                    if (form == null) return;
-                    var grid = (DataGridView)Ventanas.Buscar(form, c => c is DataGridView);
                     var check = grid.Columns.Cast<DataGridViewColumn>().Last(c => c.Visible && c.CellTemplate is DataGridViewCheckBoxCell);
                     var fila = grid.Rows[0];
                     esperado = (Guid)fila.DataBoundItem.GetType().GetProperty("Id").GetValue(fila.DataBoundItem);
@@ -56,33 +65,24 @@ namespace PuntoVentas.Tests.Reportes
                     typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(grid, new object[] { new DataGridViewCellEventArgs(check.Index, 0) });
                     Ventanas.Pulsar(form, "btnAceptar");
-                };
-                timer.Start();
+                });
                 buscador.Buscar();
 
                 Assert.Equal(new[] { esperado }, elegidos);
             });
         }
-    
+
         [Fact]
         public void SellerFinderShowsOnlyTheColumnsItBuilds()
         {
             Ventanas.EnHiloUI(() =>
             {
                 string[] columnas = null;
-                var timer = new Timer { Interval = 100 };
-                var inicio = DateTime.Now;
-                timer.Tick += (s, e) =>
+                AlAbrirseBuscador((form, grid) =>
                 {
-                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.StartsWith("FormularioBusquedaGenerico"));
-                    if (form == null && (DateTime.Now - inicio).TotalSeconds < 20) return;
-                    timer.Stop();
-                    if (form == null) return;
-                    var grid = (DataGridView)Ventanas.Buscar(form, c => c is DataGridView);
                     columnas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
                     Ventanas.Pulsar(form, "btnCancelar");
-                };
-                timer.Start();
+                });
                 new BuscadorVendedor().Buscar();
 
                 // The seller's name and the tick: the rows' own fields (Id, Texto, Seleccionado) are not shown.

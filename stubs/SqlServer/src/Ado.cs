@@ -320,6 +320,11 @@ namespace SqlServer.StandIn
             }
         }
 
+        /// <summary>Completes later, as SqlClient's does: a form that subscribes to a query's result after
+        /// starting it (Reportes dinámicos) is not answered before it has subscribed.</summary>
+        protected override System.Threading.Tasks.Task<DbDataReader> ExecuteDbDataReaderAsync(CommandBehavior behavior, System.Threading.CancellationToken cancellationToken)
+            => System.Threading.Tasks.Task.Run(() => ExecuteDbDataReader(behavior), cancellationToken);
+
         /// <summary>A procedure call reports the rows its function returns as the rows it affected
         /// (a function can't report its own changes); one returning void reports -1, as with NOCOUNT.</summary>
         public override int ExecuteNonQuery()

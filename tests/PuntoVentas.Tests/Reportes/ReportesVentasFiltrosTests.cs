@@ -3,6 +3,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Reportes.UI;
+using PuntoVentas.Reportes.UI.FiltrosReportesDinamicos;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
 using PuntoVentas.Reportes.UI.Secciones.Vendedores;
 using PuntoVentas.Seguridad.Core;
@@ -87,6 +89,33 @@ namespace PuntoVentas.Tests.Reportes
 
                 // The seller's name and the tick: the rows' own fields (Id, Texto, Seleccionado) are not shown.
                 Assert.Equal(new[] { "Vendedor", " " }, columnas);
+            });
+        }
+
+        [Fact]
+        public void DynamicClientsReportShowsItsFirstColumnsOnOpening()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                string[] columnas = null;
+                var form = new FrmReporteDinamicoGenerico(new FrmFiltrosCliente(), 2);
+                var timer = new Timer { Interval = 100 };
+                var inicio = DateTime.Now;
+                timer.Tick += (s, e) =>
+                {
+                    var grid = (DataGridView)Ventanas.Buscar(form, c => c is DataGridView);
+                    if (grid.Rows.Count == 0 && (DateTime.Now - inicio).TotalSeconds < 20) return;
+                    timer.Stop();
+                    columnas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+                    form.Close();
+                };
+                form.Shown += (s, e) => timer.Start();
+                form.ShowDialog();
+
+                // The report's first two columns, the others offered in its list: the columns are
+                // built when the clients arrive, which is after the form has asked for them.
+                Assert.Equal(2, columnas.Length);
             });
         }
 

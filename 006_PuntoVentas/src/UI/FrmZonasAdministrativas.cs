@@ -111,13 +111,16 @@ namespace PuntoVentas.UI
                 zonaAdminGrillaBindingSource.DataSource = datos;
                 // The parent lookup always holds every zone, whatever the filter, so a row's
                 // current parent can still be displayed when the parent itself is filtered out.
-                bsZonaAdminPadre.DataSource = controlador.GetFuenteDatos().OrderBy(f => f.zad_descripcion_dsc).ToList();
+                var padres = controlador.GetFuenteDatos().OrderBy(f => f.zad_descripcion_dsc).ToList();
                 // An extra entry with Guid.Empty as its id gives rows without a parent a value to
-                // match. The lookup shows its NullText "[No Posee]" for it.
-                bsZonaAdminPadre.Add(new zon_zona_administrativa()
+                // match. The lookup shows its NullText "[No Posee]" for it. It joins the list before
+                // the binding source takes it: Mono's BindingSource.Add refuses an item whose type
+                // differs from the loaded zones' (EF proxies).
+                padres.Add(new zon_zona_administrativa()
                 {
                     zad_id_idt = Guid.Empty
                 });
+                bsZonaAdminPadre.DataSource = padres;
                 // Only countries whose pas_estado_boo is 1 can be chosen. A row whose country is
                 // not active shows no country name.
                 bsZonaAdminPais.DataSource = paisController.GetFuenteDatos().Where(g => g.pas_estado_boo == 1).OrderBy(g => g.pas_nombre_nbr).ToList();

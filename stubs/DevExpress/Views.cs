@@ -550,6 +550,8 @@ namespace DevExpress.XtraGrid.Views.Base
         static DataGridViewColumn NewColumn(GridColumn c)
         {
             if (c.ColumnEdit is RepositoryItemCheckEdit ce) return new DataGridViewCheckBoxColumn { ThreeState = ce.AllowGrayed, CellTemplate = new CheckCell() };
+            // A Boolean unbound column with no editor of its own gets the grid's default one, a check box.
+            if (c.ColumnEdit == null && c.UnboundType == Data.UnboundColumnType.Boolean) return new DataGridViewCheckBoxColumn { CellTemplate = new CheckCell() };
             // A button editor with no text to show (hidden, or disabled on a column bound to no field) is its button.
             if (c.ColumnEdit is RepositoryItemButtonEdit be && (be.TextEditStyle == TextEditStyles.HideTextEditor || be.TextEditStyle == TextEditStyles.DisableTextEditor && string.IsNullOrEmpty(c.FieldName))
                 && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)

@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PuntoVentas.Common.UI;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Seguridad.Modelos;
+using PuntoVentas.Tests.UI;
+using PuntoVentas.UI;
+using Xunit;
+using static PuntoVentas.Tests.Compras.ComprasTests;
+
+namespace PuntoVentas.Tests.Seguridad
+{
+    [Collection("BaseDatos")]
+    public class TerminalUsuarioTests
+    {
+        /// <summary>Mantenimiento terminal usuario: the Autorizado tick of a terminal product, ticked for a
+        /// user and saved, gives the user that product.</summary>
+        [Fact]
+        public void TickingATerminalProductForAUserKeepsIt()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                string nombre = Unico();
+                var producto = new con_producto_terminal { cpt_id_idt = Guid.NewGuid(), cpt_descripcion_dsc = "Producto " + nombre, cpt_codigo_cte = 7, cpt_estado_boo = 1 };
+                using (var db = Contexto())
+                {
+                    db.con_producto_terminal.Add(producto);
+                    db.SaveChanges();
+                }
+                var usuario = new GestorUsuarios().RegistrarUsuario(new RegistroUsuario
+                {
+                    Nombre = "Cajero " + nombre, NombreUsuario = nombre, Password = "Cajero123", ValidacionPassword = "Cajero123", UsuarioActivo = true
+                });
+                var pantalla = new FrmTerminalUsuario();
+                Mostrar(pantalla, () =>
+                {
+                    var usuarios = (BindingSource)Campo(pantalla, "segusuarioBindingSource");
+                    usuarios.Position = usuarios.Cast<seg_usuario>().ToList().FindIndex(u => u.usr_id_idt == usuario.Id);
+                    var grid = (DataGridView)Campo(pantalla, "grdUsuarioTerminal");
+                    var columna = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Campo(pantalla, "clmActivo"));
+                    var fila = grid.Rows.Cast<DataGridViewRow>().Single(r => ((con_producto_terminal)r.DataBoundItem).cpt_id_idt == producto.cpt_id_idt);
+                    // A click on the tick, as the check box cell takes it.
+                    var celda = (DataGridViewCheckBoxCell)fila.Cells[columna.Index];
+                    grid.CurrentCell = celda;
+                    typeof(DataGridViewCell).GetMethod("OnContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(celda, new object[] { new DataGridViewCellEventArgs(columna.Index, fila.Index) });
+                    grid.EndEdit();
+                    Ventanas.AlAbrirse<FrmDialogo>(d => d.Close());
+                    Llamar(pantalla, "Guardar");
+                });
+                using (var db = Contexto())
+                    Assert.True(db.seg_usuario_terminal.Any(t => t.usr_id_idt == usuario.Id && t.cpt_id_idt == producto.cpt_id_idt));
+            });
+        }
+    }
+}

@@ -801,6 +801,8 @@ namespace DevExpress.XtraGrid.Views.Base
             // The grid draws and toggles a check box from a bool (or CheckState) value.
             protected override object GetValue(int rowIndex)
             {
+                // A Boolean unbound column with no editor of its own shows the view's value for the row.
+                if (rowIndex >= 0 && Column?.ColumnEdit == null && Column?.IsUnbound == true && Column.View != null) return Column.View.GetRowCellValue(rowIndex, Column);
                 if (rowIndex < 0 || !(Column?.ColumnEdit is RepositoryItemCheckEdit ce) || Column.View == null) return base.GetValue(rowIndex);
                 var st = ce.GetStateByValue(Column.IsUnbound ? base.GetValue(rowIndex) ?? Column.View.GetRowCellValue(rowIndex, Column) : Column.View.GetRowCellValue(rowIndex, Column));
                 return ThreeState ? (object)st : st == CheckState.Checked;

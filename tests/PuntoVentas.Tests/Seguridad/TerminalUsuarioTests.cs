@@ -16,7 +16,7 @@ namespace PuntoVentas.Tests.Seguridad
     public class TerminalUsuarioTests
     {
         /// <summary>Mantenimiento terminal usuario: the Autorizado tick of a terminal product, ticked for a
-        /// user and saved, gives the user that product.</summary>
+        /// user and saved, gives the user that product, and shows ticked when the screen is opened again.</summary>
         [Fact]
         public void TickingATerminalProductForAUserKeepsIt()
         {
@@ -53,6 +53,18 @@ namespace PuntoVentas.Tests.Seguridad
                 });
                 using (var db = Contexto())
                     Assert.True(db.seg_usuario_terminal.Any(t => t.usr_id_idt == usuario.Id && t.cpt_id_idt == producto.cpt_id_idt));
+                // Opened again, the user's product shows ticked.
+                object marcado = null;
+                var otra = new FrmTerminalUsuario();
+                Mostrar(otra, () =>
+                {
+                    var usuarios = (BindingSource)Campo(otra, "segusuarioBindingSource");
+                    usuarios.Position = usuarios.Cast<seg_usuario>().ToList().FindIndex(u => u.usr_id_idt == usuario.Id);
+                    var grid = (DataGridView)Campo(otra, "grdUsuarioTerminal");
+                    var columna = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Campo(otra, "clmActivo"));
+                    marcado = grid.Rows.Cast<DataGridViewRow>().Single(r => ((con_producto_terminal)r.DataBoundItem).cpt_id_idt == producto.cpt_id_idt).Cells[columna.Index].Value;
+                });
+                Assert.Equal(true, marcado);
             });
         }
     }

@@ -34,20 +34,24 @@ namespace PuntoVentas.Tests.Seguridad
                 {
                     Nombre = "Cajero " + nombre, NombreUsuario = nombre, Password = "Cajero123", ValidacionPassword = "Cajero123", UsuarioActivo = true
                 });
+                // The product's Autorizado cell for the user, on the screen as it opens.
+                Func<FrmTerminalUsuario, DataGridViewCheckBoxCell> Celda = f =>
+                {
+                    var usuarios = (BindingSource)Campo(f, "segusuarioBindingSource");
+                    usuarios.Position = usuarios.Cast<seg_usuario>().ToList().FindIndex(u => u.usr_id_idt == usuario.Id);
+                    var grid = (DataGridView)Campo(f, "grdUsuarioTerminal");
+                    var columna = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Campo(f, "clmActivo"));
+                    return (DataGridViewCheckBoxCell)grid.Rows.Cast<DataGridViewRow>().Single(r => ((con_producto_terminal)r.DataBoundItem).cpt_id_idt == producto.cpt_id_idt).Cells[columna.Index];
+                };
                 var pantalla = new FrmTerminalUsuario();
                 Mostrar(pantalla, () =>
                 {
-                    var usuarios = (BindingSource)Campo(pantalla, "segusuarioBindingSource");
-                    usuarios.Position = usuarios.Cast<seg_usuario>().ToList().FindIndex(u => u.usr_id_idt == usuario.Id);
-                    var grid = (DataGridView)Campo(pantalla, "grdUsuarioTerminal");
-                    var columna = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Campo(pantalla, "clmActivo"));
-                    var fila = grid.Rows.Cast<DataGridViewRow>().Single(r => ((con_producto_terminal)r.DataBoundItem).cpt_id_idt == producto.cpt_id_idt);
                     // A click on the tick, as the check box cell takes it.
-                    var celda = (DataGridViewCheckBoxCell)fila.Cells[columna.Index];
-                    grid.CurrentCell = celda;
+                    var celda = Celda(pantalla);
+                    celda.DataGridView.CurrentCell = celda;
                     typeof(DataGridViewCell).GetMethod("OnContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(celda, new object[] { new DataGridViewCellEventArgs(columna.Index, fila.Index) });
-                    grid.EndEdit();
+                        .Invoke(celda, new object[] { new DataGridViewCellEventArgs(celda.ColumnIndex, celda.RowIndex) });
+                    celda.DataGridView.EndEdit();
                     Ventanas.AlAbrirse<FrmDialogo>(d => d.Close());
                     Llamar(pantalla, "Guardar");
                 });
@@ -56,14 +60,7 @@ namespace PuntoVentas.Tests.Seguridad
                 // Opened again, the user's product shows ticked.
                 object marcado = null;
                 var otra = new FrmTerminalUsuario();
-                Mostrar(otra, () =>
-                {
-                    var usuarios = (BindingSource)Campo(otra, "segusuarioBindingSource");
-                    usuarios.Position = usuarios.Cast<seg_usuario>().ToList().FindIndex(u => u.usr_id_idt == usuario.Id);
-                    var grid = (DataGridView)Campo(otra, "grdUsuarioTerminal");
-                    var columna = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Campo(otra, "clmActivo"));
-                    marcado = grid.Rows.Cast<DataGridViewRow>().Single(r => ((con_producto_terminal)r.DataBoundItem).cpt_id_idt == producto.cpt_id_idt).Cells[columna.Index].Value;
-                });
+                Mostrar(otra, () => marcado = Celda(otra).Value);
                 Assert.Equal(true, marcado);
             });
         }

@@ -552,6 +552,8 @@ namespace DevExpress.XtraGrid.Views.Base
         static DataGridViewColumn NewColumn(GridColumn c)
         {
             if (c.ColumnEdit is RepositoryItemCheckEdit ce) return new DataGridViewCheckBoxColumn { ThreeState = ce.AllowGrayed, CellTemplate = new CheckCell() };
+            // A Boolean unbound column with no editor of its own gets the grid's default one, a check box.
+            if (c.ColumnEdit == null && c.UnboundType == Data.UnboundColumnType.Boolean) return new DataGridViewCheckBoxColumn { CellTemplate = new CheckCell() };
             // A button editor with no text to show (hidden, or disabled on a column bound to no field) is its button.
             if (c.ColumnEdit is RepositoryItemButtonEdit be && (be.TextEditStyle == TextEditStyles.HideTextEditor || be.TextEditStyle == TextEditStyles.DisableTextEditor && string.IsNullOrEmpty(c.FieldName))
                 && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
@@ -803,6 +805,8 @@ namespace DevExpress.XtraGrid.Views.Base
             // The grid draws and toggles a check box from a bool (or CheckState) value.
             protected override object GetValue(int rowIndex)
             {
+                // A Boolean unbound column with no editor of its own shows the view's value for the row.
+                if (rowIndex >= 0 && Column?.ColumnEdit == null && Column?.IsUnbound == true && Column.View != null) return Column.View.GetRowCellValue(rowIndex, Column);
                 if (rowIndex < 0 || !(Column?.ColumnEdit is RepositoryItemCheckEdit ce) || Column.View == null) return base.GetValue(rowIndex);
                 var st = ce.GetStateByValue(Column.IsUnbound ? base.GetValue(rowIndex) ?? Column.View.GetRowCellValue(rowIndex, Column) : Column.View.GetRowCellValue(rowIndex, Column));
                 return ThreeState ? (object)st : st == CheckState.Checked;

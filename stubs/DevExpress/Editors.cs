@@ -458,8 +458,9 @@ namespace DevExpress.XtraEditors
     public class TimeEdit : DateEdit
     {
         protected override bool HasCalendar => false;
-        // A blank time shows its fields once the editor is entered, so a time can be typed or spun into it.
-        public TimeEdit() { Picker.ShowUpDown = true; Picker.Enter += (s, e) => { if (EditValue == null) Picker.CustomFormat = TimeFormat; }; }
+        // A blank time shows its fields once the editor is entered, so a time can be typed or spun into it (Mono's
+        // DateTimePicker doesn't repaint when its CustomFormat changes).
+        public TimeEdit() { Picker.ShowUpDown = true; Picker.Enter += (s, e) => { if (EditValue == null) { Picker.CustomFormat = TimeFormat; Picker.Invalidate(); } }; }
         string TimeFormat => !string.IsNullOrEmpty(Properties.Mask.EditMask) && Properties.Mask.EditMask.Length > 1 ? Properties.Mask.EditMask : "HH:mm:ss";
         protected override RepositoryItem CreateProperties() => new RepositoryItemTimeEdit();
         public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)props;

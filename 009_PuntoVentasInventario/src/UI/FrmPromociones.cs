@@ -318,10 +318,12 @@ namespace PuntoVentas.Inventario.UI
         private void lstPromociones_SelectedValueChanged(object sender, EventArgs e)
         {
             // A null selection (empty list) leaves the fields as they are, and only the
-            // permissions are reapplied.
-            _Promocion = lstPromociones.SelectedItem as inv_promocion;
+            // permissions are reapplied. It keeps an unsaved promotion (the one RefrescaFromulario
+            // makes for an empty list), which otherwise stayed in the context with no type or store.
+            var elegida = lstPromociones.SelectedItem as inv_promocion;
+            _Promocion = elegida ?? (_Promocion?.prm_id_idt == Guid.Empty ? _Promocion : null);
             SeteaColoresCampos();
-            if (_Promocion != null)
+            if (elegida != null)
             {
                 // Detaching unsaved entities must happen before the selected promotion is loaded
                 // into the controls.

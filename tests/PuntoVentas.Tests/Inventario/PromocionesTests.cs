@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraEditors;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Inventario.Models;
+using PuntoVentas.Inventario.UI;
+using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Seguridad.Modelos;
+using PuntoVentas.Tests.UI;
+using Xunit;
+using static PuntoVentas.Tests.Compras.ComprasTests;
+
+namespace PuntoVentas.Tests.Inventario
+{
+    [Collection("BaseDatos")]
+    public class PromocionesTests
+    {
+        /// <summary>Promociones with no promotion stored yet (a fresh install): a general promotion with an article as its activator and a 10% discount is stored.</summary>
+        [Fact]
+        public void TheFirstPromotionIsStoredWithItsTypeActivatorAndBenefit()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                string nombre = "Promo " + Unico();
+                Guid articulo, pais;
+                using (var db = Contexto())
+                {
+                    db.inv_promocion_beneficio.RemoveRange(db.inv_promocion_beneficio);
+                    db.inv_promocion_detalle.RemoveRange(db.inv_promocion_detalle);
+                    db.inv_promocion_articulo_regalia.RemoveRange(db.inv_promocion_articulo_regalia);
+                    db.inv_promocion.RemoveRange(db.inv_promocion);
+                    db.SaveChanges();
+                    articulo = db.inv_articulo.Select(a => a.art_id_idt).First();
+                    Guid tienda = GestorUsuarios.UsuarioLogeado.tienda.Id;
+                    pais = db.seg_tienda.Single(t => t.tda_id_idt == tienda).pas_id_pais_idt;
+                }
+                var pantalla = new FrmPromociones(new Modulo { Codigo = Modulo.PROMOCIONES });
+                Mostrar(pantalla, () =>
+                {
+                    T Control<T>(string n) => (T)Campo(pantalla, n);
+                    Control<LookUpEditBase>("lkePais").EditValue = pais;
+                    Control<LookUpEditBase>("lkeTienda").EditValue = GestorUsuarios.UsuarioLogeado.tienda.Id;
+                    Control<TextEdit>("txtNombrePromocion").Text = nombre;
+                    Control<LookUpEditBase>("lkeTipoPromocion").EditValue = "1";
+                    Control<CheckedComboBoxEdit>("cmbDiasEfectivos").CheckAll();
+                    Control<DateEdit>("dtpfechaIni").EditValue = DateTime.Today;
+                    Control<DateEdit>("dtpFechaFin").EditValue = DateTime.Today.AddDays(7);
+                    Control<TimeEdit>("tmeIni").EditValue = DateTime.Today.AddHours(8);
+                    Control<TimeEdit>("tmeFin").EditValue = DateTime.Today.AddHours(20);
+                    pantalla.ElementosAgregados.Add(new Elemento { Id = "Z-" + articulo, Cantidad = 1 });
+                    Control<CheckEdit>("chkDescGen").Checked = true;
+                    Control<CheckEdit>("chkPorcentaje").Checked = true;
+                    Control<TextEdit>("txtDescuento").Text = "10";
+                    Responder("Aceptar", "No guardar");
+                    Ventanas.Pulsar(pantalla, "btnGuardar");
+                });
+                using (var db = Contexto())
+                {
+                    var guardada = db.inv_promocion.Single(p => p.prm_descripcion_dsc == nombre);
+                    Assert.Equal("1", guardada.inv_promocion_tipo.prm_codigo_cod);
+                    Assert.Equal(articulo, guardada.inv_promocion_detalle.Single().art_id_idt);
+                    Assert.Equal(10m, guardada.inv_promocion_beneficio.Single().pbe_descuento_prc);
+                }
+            });
+        }
+    }
+}

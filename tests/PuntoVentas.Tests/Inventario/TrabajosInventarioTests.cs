@@ -201,6 +201,33 @@ namespace PuntoVentas.Tests.Inventario
         }
 
         [Fact]
+        public void ComposingACompositeTakesItsPartsUnits()
+        {
+            InventarioCajaTests.Entrar();
+            Tuple<Guid, Guid> parte;
+            Guid kit;
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                parte = InventarioCajaTests.ArticuloEnBodega(db, 9);
+                var k = db.inv_articulo.AsNoTracking().Single(x => x.art_id_idt == parte.Item2);
+                k.art_sku_cod = InventarioCajaTests.Unico();
+                k.art_compuesto_boo = 1;
+                db.inv_articulo.Add(k);
+                db.inv_stock_articulo_bodega.Add(new inv_stock_articulo_bodega { sab_id_idt = Guid.NewGuid(), bod_id_idt = parte.Item1, inv_articulo = k, sab_cantidad_stock_ctd = 0 });
+                db.SaveChanges();
+                kit = k.art_id_idt;
+                db.inv_compuesto_detalle.Add(new inv_compuesto_detalle { cdt_id_idt = Guid.NewGuid(), sku_id_compuesto_idt = kit, sku_id_parte_compuesto_idt = parte.Item2, cdt_cantidad_ctd = 4 });
+                db.SaveChanges();
+            }
+
+            // Des composición: two kits asked for, as FrmComponeArticulos' Procesar sends each row.
+            new ControladorGenerico<inv_articulo>().ConexionDB.sp_comp_art(kit, parte.Item1, 2, GestorUsuarios.UsuarioLogeado.Id, GestorUsuarios.UsuarioLogeado.tienda.Id);
+
+            Assert.Equal(2m, InventarioCajaTests.Stock(parte.Item1, kit));
+            Assert.Equal(1m, InventarioCajaTests.Stock(parte.Item1, parte.Item2));
+        }
+
+        [Fact]
         public void AnExcelSheetWithoutExcelFailsToLoadAndTheProgramGoesOn()
         {
             var error = Assert.Throws<Exception>(() => new CargaDatosUtil<PlantillaConteoFisico>().LeerHoja("/tmp/no-hay-excel.xlsx"));

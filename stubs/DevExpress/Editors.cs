@@ -464,7 +464,7 @@ namespace DevExpress.XtraEditors
         string TimeFormat => !string.IsNullOrEmpty(Properties.Mask.EditMask) && Properties.Mask.EditMask.Length > 1 ? Properties.Mask.EditMask : "HH:mm:ss";
         protected override RepositoryItem CreateProperties() => new RepositoryItemTimeEdit();
         public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)props;
-        public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
+        public DateTime Time { get => EditValue is DateTime d ? d : EditValue is TimeSpan ts ? DateTime.MinValue + ts : DateTime.MinValue; set => EditValue = value; }
         public override string EditorTypeName => "TimeEdit";
         protected override void ShowValueCore()
         {

@@ -444,10 +444,10 @@ namespace DevExpress.XtraEditors.Repository
         public event ItemCheckEventHandler ItemCheck;
         internal bool RaiseItemChecking(object s, ItemCheckingEventArgs e) { ItemChecking?.Invoke(s, e); return !e.Cancel; }
         internal void RaiseItemCheck(object s, ItemCheckEventArgs e) => ItemCheck?.Invoke(s, e);
-        /// <summary>Fills Items from DataSource when one is set.</summary>
+        /// <summary>Fills Items from DataSource when one is set; items given in code redraw the editor when checked by code too.</summary>
         internal void LoadItems()
         {
-            if (dataSource == null) return;
+            if (dataSource == null) { foreach (var it in Items) it.checkChanged = () => (owner as CheckedComboBoxEdit)?.OnItemChecked(); return; }
             var src = dataSource is IListSource ls ? ls.GetList() : dataSource as IEnumerable;
             var old = new List<CheckedListBoxItem>(Items);
             Items.Clear();

@@ -228,6 +228,24 @@ namespace PuntoVentas.Tests.Inventario
         }
 
         [Fact]
+        public void AMassTaxChangeTaxesEveryArticleAtTheGivenRate()
+        {
+            InventarioCajaTests.Entrar();
+            Guid articulo;
+            using (var db = InventarioCajaTests.Contexto())
+                articulo = InventarioCajaTests.ArticuloEnBodega(db, 0).Item2;
+
+            // Cambio masivo impuesto with only the articles ticked, as the screen's Aceptar sends it.
+            new ControladorGenerico<inv_impuesto_articulo>(true, true).ConexionDB.sp_grava_articulos_servicios(true, false, 13, 0);
+
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                Assert.Equal(1, db.inv_articulo.Single(a => a.art_id_idt == articulo).art_gravado_boo);
+                Assert.Equal(13m, db.inv_impuesto_articulo.Single(i => i.art_id_idt == articulo).ima_porcentaje_por);
+            }
+        }
+
+        [Fact]
         public void AnExcelSheetWithoutExcelFailsToLoadAndTheProgramGoesOn()
         {
             var error = Assert.Throws<Exception>(() => new CargaDatosUtil<PlantillaConteoFisico>().LeerHoja("/tmp/no-hay-excel.xlsx"));

@@ -1,6 +1,6 @@
 // Stands in for DevExpress (DevExpress.XtraGrid): GridControl is a DataGridView; its MainView
 // (GridView) holds the columns and drives focus, cell values and the events forms subscribe to.
-// Row handles are the grid's row indices. Detail (master-detail) views are not shown.
+// Row handles are the grid's row indices. Detail (master-detail) rows are shown in a window of their own.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -94,6 +94,25 @@ namespace DevExpress.XtraGrid
         /// the grid that has the focus: Mono validates every child of a closing form).</summary>
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); if (ContainsFocus && mainView is ColumnView v && !v.UpdateCurrentRow()) e.Cancel = true; }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); mainView?.RaiseLostFocus(e); }
+        /// <summary>A click on a row's header (where the control draws its expand button) shows the row's detail rows,
+        /// the first level's view over the row's first list, in a window of their own.</summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            var hit = HitTest(e.X, e.Y);
+            var vista = LevelTree.Nodes.Select(n => n.LevelTemplate).OfType<ColumnView>().FirstOrDefault();
+            var fila = hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 ? Rows[hit.RowIndex].DataBoundItem : null;
+            var hijos = fila?.GetType().GetProperties().Where(p => typeof(IList).IsAssignableFrom(p.PropertyType)).Select(p => p.GetValue(fila)).FirstOrDefault();
+            if (vista == null || hijos == null) return;
+            using (var f = new Form { Text = vista.ViewCaption ?? vista.Name, Size = new Size(640, 320), StartPosition = FormStartPosition.CenterParent })
+            {
+                var detalle = new GridControl { Dock = DockStyle.Fill, DataSource = hijos };
+                f.Controls.Add(detalle);
+                detalle.MainView = vista;
+                f.ShowDialog(FindForm());
+                vista.GridControl = this;
+            }
+        }
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if ((keyData & Keys.KeyCode) == Keys.Tab && mainView is ColumnView v && v.OptionsBehavior.FocusLeaveOnTab && !IsCurrentCellInEditMode)

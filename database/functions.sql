@@ -158,9 +158,10 @@ CREATE OR REPLACE FUNCTION "sp_rep_ReporteMonedas"("filtroEstado" smallint) RETU
     FROM "par_moneda" WHERE $1 IS NULL OR "mon_estado_boo" = $1 ORDER BY 2
 $f$;
 CREATE OR REPLACE FUNCTION "sp_rep_ReporteTiposImpuestos"("filtro" text) RETURNS TABLE("Id" uuid, "Codigo" text, "Nombre" text, "Abreviatura" text, "Porcentaje" text) LANGUAGE sql AS $f$
-  -- Taxes whose name or code contains "filtro".
+  -- Taxes of the chosen countries ("filtro": their ids as StringUtil.FormatearIdsParaSP lists them; empty: all).
   SELECT "imp_id_idt", "imp_codigo_cod", "imp_nombre_dsc", "imp_abreviatura_abr", to_char("imp_porcentaje_por", 'FM990.00')
-    FROM "par_impuesto" WHERE coalesce($1, '') = '' OR "imp_nombre_dsc" ILIKE '%' || $1 || '%' OR "imp_codigo_cod" = $1 ORDER BY 2
+    FROM "par_impuesto" WHERE btrim(coalesce($1, ''), ''' ,') = ''
+       OR "pas_id_idt"::text IN (SELECT lower(btrim(x, ''' ')) FROM unnest(string_to_array($1, ',')) x) ORDER BY 2
 $f$;
 CREATE OR REPLACE FUNCTION "sp_consulta_articulos_facturacion"("IdBodega" uuid, "IdLista" uuid, "MuestraSoloVentaPeso" boolean, "ValidarActivoStock" boolean, "MuestraInactivos" boolean, "OcultaStockCero" boolean, "MuestraServicios" boolean, "Criterio" text) RETURNS TABLE("Id" uuid, "Nombre" text, "Codigo" text, "CodigoDos" text, "CodigoTres" text, "CodigoCuatro" text, "art_nombre_nbr" text, "art_sku_cod" text, "art_codigo_2_cod" text, "art_codigo_3_cod" text, "art_codigo_4_cod" text, "Activo" smallint, "Servicio" smallint, "VentaPeso" smallint, "Compuesto" smallint, "Presentacion" smallint, "Stock" numeric, "Ubicacion" text, "ListaPrecio" uuid, "PrecioConIV" numeric, "PrecioSinIV" numeric, "prv_porcentaje_ganancia_a_prc" numeric, "prv_porcentaje_ganancia_b_prc" numeric, "prv_redondeo_cte" integer, "prv_suma_fija_imp" numeric) LANGUAGE sql AS $f$
   -- Articles to sell from warehouse "IdBodega" at price book "IdLista" whose name or any code contains "Criterio"

@@ -885,7 +885,9 @@ namespace PuntoVentas.FormaPago.UI
                 (viewPagos.ActiveEditor as TextEdit).Text = "0";
                 (viewPagos.ActiveEditor as TextEdit).Text = pago.EsMonedaExtranjera ? pago.PagoOtraMoneda.ToString() : pago.PagaCon.ToString();
                 viewPagos.UpdateCurrentRow();
-                (viewPagos.ActiveEditor as TextEdit).SelectAll();
+                // A balance row added while this cell validates takes the focus, and Mono's DataGridView
+                // opens no editor on it from inside the validation (deleting a row left one to pay).
+                (viewPagos.ActiveEditor as TextEdit)?.SelectAll();
             }
         }
 

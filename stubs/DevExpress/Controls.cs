@@ -141,13 +141,15 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get => showCaption; set { showCaption = value; PerformLayout(); Invalidate(); } }
         public Locations CaptionLocation { get; set; }
         public GroupControl() { ResizeRedraw = true; }
-        int CaptionHeight => showCaption ? AppearanceCaption.GetFont().Height + 6 : 0;
+        // A group with no border has no caption either (the designers leave "groupControl1" there).
+        bool Titulo => showCaption && BorderStyle != BorderStyles.NoBorder;
+        int CaptionHeight => Titulo ? AppearanceCaption.GetFont().Height + 6 : 0;
         public override Rectangle DisplayRectangle { get { var r = base.DisplayRectangle; r.Y += CaptionHeight; r.Height -= CaptionHeight; return r; } }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (!showCaption) return;
+            if (!Titulo) return;
             var r = new Rectangle(2, 0, Width - 4, CaptionHeight);
             var h = AppearanceCaption.TextOptions.HAlignment;
             var f = h == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : h == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;

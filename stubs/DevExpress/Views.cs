@@ -775,8 +775,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellDoubleClick += (s, e) => { if (g.MainView == this && e.RowIndex >= 0 && ColumnOf(e.ColumnIndex) is GridColumn c && c.ColumnEdit is RepositoryItemColorEdit) PickColor(e.RowIndex, c); };
             g.CellContentClick += (s, e) =>
             {
-                // Mono's check box cell is never marked dirty when clicked (nor by NotifyCurrentCellDirty): its tick posts here.
-                if (g.MainView == this && g.CurrentCell is DataGridViewCheckBoxCell && g.IsCurrentCellInEditMode && !g.IsCurrentCellDirty) PostCheck();
+                // Mono's check box cell is never marked dirty when clicked (nor by NotifyCurrentCellDirty): a tick that changed the box posts here.
+                if (g.MainView == this && g.CurrentCell is DataGridViewCheckBoxCell && g.IsCurrentCellInEditMode && !g.IsCurrentCellDirty && !Equals(g.CurrentCell.EditedFormattedValue, g.CurrentCell.FormattedValue)) PostCheck();
                 if (g.MainView != this || e.RowIndex < 0 || !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
                 var c = ColumnOf(e.ColumnIndex);
                 if (c?.ColumnEdit is RepositoryItemButtonEdit be && be.Buttons.Count > 0)

@@ -687,15 +687,24 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.MainView != this || !g.IsCurrentCellDirty) return;
                 var c = ColumnOf(g.CurrentCell.ColumnIndex);
                 CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, c, g.CurrentCell.EditedFormattedValue));
-                if (!(g.CurrentCell is DataGridViewCheckBoxCell)) return;
-                // A ticked box is posted at once, raising its check editor's events.
+                if (g.CurrentCell is DataGridViewCheckBoxCell) PostCheck(c);
+            };
+            // Mono's check box cell toggles on a click without marking itself dirty: the click posts it.
+            g.CellContentClick += (s, e) =>
+            {
+                if (g.MainView == this && e.RowIndex >= 0 && g.CurrentCell is DataGridViewCheckBoxCell cb && !Equals(cb.EditedFormattedValue, cb.FormattedValue))
+                    PostCheck(ColumnOf(cb.ColumnIndex));
+            };
+            // A ticked box is posted at once, raising its check editor's events.
+            void PostCheck(GridColumn c)
+            {
                 var ce = c?.ColumnEdit as RepositoryItemCheckEdit; var editor = new CellEditor(this);
                 var a = new ChangingEventArgs(GetRowCellValue(g.CurrentCell.RowIndex, c), ToFieldValue(c, g.CurrentCell.EditedFormattedValue));
                 ce?.RaiseEditValueChanging(editor, a);
                 if (a.Cancel) { g.CancelEdit(); g.InvalidateCell(g.CurrentCell); return; }
                 g.CommitEdit(DataGridViewDataErrorContexts.Commit);
                 ce?.RaiseEditValueChanged(editor, EventArgs.Empty); ce?.RaiseChecked(editor);
-            };
+            }
             g.CellBeginEdit += (s, e) =>
             {
                 if (g.MainView != this) return;

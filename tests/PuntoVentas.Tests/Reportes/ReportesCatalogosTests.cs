@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Popup;
 using PuntoVentas.EntidadesAccesoDatos;
@@ -11,7 +13,7 @@ using Xunit;
 
 namespace PuntoVentas.Tests.Reportes
 {
-    /// <summary>Catalogue reports run with a filter checked as the user checks it.</summary>
+    /// <summary>Catalogue and inventory reports run with a filter chosen as the user chooses it.</summary>
     [Collection("BaseDatos")]
     public class ReportesCatalogosTests
     {
@@ -44,6 +46,43 @@ namespace PuntoVentas.Tests.Reportes
 
                 Assert.NotNull(tablas);
                 Assert.Equal(new[] { "Impuesto " + marca }, tablas["bindingSourceImpuestos"].Rows.Cast<DataRow>().Select(f => (string)f["Nombre"]));
+            });
+        }
+        [Fact]
+        public void WarehouseTickedInTheSearchDialogBecomesTheReplenishmentFilter()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                PuntoVentas.Seguridad.Modelos.Usuario usuario;
+                Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
+                GestorUsuarios.UsuarioLogeado = usuario;
+                var formulario = new ReporteReposicionArticulosBodega();
+                string texto = null;
+                formulario.Shown += (s, e) =>
+                {
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s2, e2) =>
+                    {
+                        var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.StartsWith("FormularioBusquedaGenerico"));
+                        if (dialogo == null) return;
+                        timer.Stop();
+                        // The user clicks the box of the main warehouse's row, then accepts.
+                        var grid = (DataGridView)Ventanas.Buscar(dialogo, c => c is DataGridView);
+                        var fila = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "Bodega principal")));
+                        var casilla = fila.Cells.OfType<DataGridViewCheckBoxCell>().Last();
+                        grid.CurrentCell = casilla;
+                        typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(casilla.ColumnIndex, casilla.RowIndex) });
+                        Ventanas.Pulsar(dialogo, "btnAceptar");
+                    };
+                    timer.Start();
+                    Ventanas.Pulsar(formulario, "btnBodegaBuscarDesde");
+                    texto = Ventanas.Buscar(formulario, c => c.Name == "edtBodega").Text;
+                    formulario.Close();
+                };
+                formulario.ShowDialog();
+
+                Assert.StartsWith("0 - Bodega principal", texto);
             });
         }
     }

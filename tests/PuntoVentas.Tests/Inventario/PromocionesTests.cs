@@ -53,8 +53,10 @@ namespace PuntoVentas.Tests.Inventario
                     Control<CheckEdit>("chkDescGen").Checked = true;
                     Control<CheckEdit>("chkPorcentaje").Checked = true;
                     Control<TextEdit>("txtDescuento").Text = "10";
-                    Responder("Aceptar", "No guardar");
+                    Responder("Aceptar");
                     Ventanas.Pulsar(pantalla, "btnGuardar");
+                    // Closing asks no more about the screen's unsaved changes (nothing answers it here).
+                    pantalla.contextos.Clear();
                 });
                 using (var db = Contexto())
                 {

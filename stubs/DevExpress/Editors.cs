@@ -637,7 +637,7 @@ namespace DevExpress.XtraEditors
             c.SelectedIndexChanged += (s, e) => { if (pushing) return; SetValue(c.SelectedIndex >= 0 && c.SelectedIndex < rows.Count ? RepositoryItemLookUpEditBase.Member(rows[c.SelectedIndex], Properties.ValueMember) : null, true); foreach (Binding b in DataBindings) if (b.PropertyName == "EditValue") b.WriteValue(); };
             c.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || (e.KeyCode == Keys.Back && c.DroppedDown == false)) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly) { SetValue(null, true); e.Handled = true; } };
             // A plain list raises no ListChanged: a row added to it after it was given shows when the list opens.
-            c.DropDown += (s, e) => { if (c.Items.Count != Properties.Rows.Count) { Reload(); ShowValue(); } };
+            c.DropDown += (s, e) => { if (c.Items.Count != Properties.Rows.Count) ShowValue(); };
             return c;
         }
         protected override RepositoryItem CreateProperties() => new RepositoryItemLookUpEditBase();
@@ -675,6 +675,8 @@ namespace DevExpress.XtraEditors
         {
             rows = Properties.Rows;
             if (Combo == null) return;
+            // Inside ShowValue the value being shown stays pushed: the index set after a reload writes nothing back.
+            bool pushed = pushing;
             pushing = true;
             try
             {
@@ -683,7 +685,7 @@ namespace DevExpress.XtraEditors
                 foreach (var r in rows) Combo.Items.Add(RowText(r) ?? "");
                 Combo.EndUpdate();
             }
-            finally { pushing = false; }
+            finally { pushing = pushed; }
         }
         protected override void Dispose(bool disposing) { if (disposing && watched != null) watched.ListChanged -= OnListChanged; base.Dispose(disposing); }
     }

@@ -100,8 +100,9 @@ namespace DevExpress.XtraGrid
         {
             base.OnMouseClick(e);
             var hit = HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0) return;
             var vista = LevelTree.Nodes.Select(n => n.LevelTemplate).OfType<ColumnView>().FirstOrDefault();
-            var fila = hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 ? Rows[hit.RowIndex].DataBoundItem : null;
+            var fila = Rows[hit.RowIndex].DataBoundItem;
             var hijos = fila?.GetType().GetProperties().Where(p => typeof(IList).IsAssignableFrom(p.PropertyType)).Select(p => p.GetValue(fila)).FirstOrDefault();
             if (vista == null || hijos == null) return;
             using (var f = new Form { Text = vista.ViewCaption ?? vista.Name, Size = new Size(640, 320), StartPosition = FormStartPosition.CenterParent })

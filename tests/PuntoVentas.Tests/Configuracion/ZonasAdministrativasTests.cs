@@ -32,8 +32,12 @@ namespace PuntoVentas.Tests.Configuracion
                     var zona = (zon_zona_administrativa)fuente[fuente.Count - 1];
                     zona.zad_descripcion_dsc = nombre;
                     using (var db = Contexto())
+                    {
+                        // A level no zone of that country holds yet: the program refuses a second zone at one level.
                         zona.pas_id_idt = db.zon_pais.Select(p => p.pas_id_idt).First();
-                    zona.zad_nivel_cte = 9;
+                        var pais = zona.pas_id_idt;
+                        zona.zad_nivel_cte = (short)((db.zon_zona_administrativa.Where(z => z.pas_id_idt == pais).Max(z => (int?)z.zad_nivel_cte) ?? 0) + 1);
+                    }
                     zona.zad_id_padre_idt = Guid.Empty;
                     Ventanas.AlAbrirse<PuntoVentas.Common.UI.FrmDialogo>(d => d.Close());
                     Ventanas.Pulsar(pantalla, "btnGuardarCambios");

@@ -397,8 +397,8 @@ namespace PuntoVentas.Clientes.IU
 		private void btnAnular_Click(object sender, EventArgs e) { AnularNotaCredito(); }
 
 		/// <summary>
-		/// Voids the current note after the user picks a method in a dialog. Only the cash
-		/// withdrawal option is offered.
+		/// Voids the current note after the user picks a method in a dialog: a cash withdrawal
+		/// or a debit note for its balance.
 		/// </summary>
 		void AnularNotaCredito()
 		{
@@ -430,6 +430,7 @@ namespace PuntoVentas.Clientes.IU
 				AnularNotaCredito anular = new AnularNotaCredito(nota, controlador.ConexionDB);
 				List<KeyValuePair<string, object>> opciones = new List<KeyValuePair<string, object>>();
 				opciones.Add(new KeyValuePair<string, object>("Retiro de Efectivo", 1));
+				opciones.Add(new KeyValuePair<string, object>("Nota de Débito", 2));
 				FrmSeleccionMultiple dialogo = new FrmSeleccionMultiple(opciones, 1, StringFormsUtil._cliNCCaptionBtnAnular);
 				if (dialogo.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 				{

@@ -292,6 +292,8 @@ namespace PuntoVentas.Common.Modelos
         public void AnularNotaCreditoConNotaDebito()
         {
             cli_nota_debito ND = _contexto.cli_nota_debito.Create();
+            // Debit notes carry keys made by the program (FrmNotaDebito sets them too).
+            ND.cnd_id_idt = Guid.NewGuid();
             // Throws if the credit note has no customer.
             ND.cli_id_idt = _NotaCredito.cli_id_idt.Value;
             ND.cnd_anulada_boo = 0;
@@ -312,6 +314,7 @@ namespace PuntoVentas.Common.Modelos
             ND.usr_id_idt = Seguridad.Core.GestorUsuarios.UsuarioLogeado.Id;
 
             cli_nota_debito_detalle NDD = _contexto.cli_nota_debito_detalle.Create();
+            NDD.ndd_id_idt = Guid.NewGuid();
             NDD.ndd_cantidad_ctd = 1;
             NDD.ndd_descripcion_dsc = StringFormsUtil._tcNCGenerado + StringUtil.RemoveWhitespace(_NotaCredito.nrc_comprobante_cpb);
             NDD.ndd_importe_imp = _NotaCredito.ncr_importe_saldo_imp;

@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using DevExpress.XtraEditors;
+using PuntoVentas.Clientes.IU;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Tests.UI;
+using Xunit;
+using static PuntoVentas.Tests.Compras.ComprasTests;
+
+namespace PuntoVentas.Tests.Clientes
+{
+    [Collection("BaseDatos")]
+    public class NotaCreditoAnuladaTests
+    {
+        /// <summary>
+        /// Clientes > Notas crédito facturas > Anular, second option (debit note): the credit note is
+        /// voided and a debit note of its balance is stored for it, each time with a key of its own.
+        /// </summary>
+        [Fact]
+        public void VoidingACreditNoteByDebitNoteStoresTheDebitNoteForItsBalance()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                cli_cliente cliente;
+                fac_nota_credito nota;
+                using (var db = Contexto())
+                {
+                    string codigo = Unico();
+                    cliente = new cli_cliente { cli_id_idt = Guid.NewGuid(), tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt, cli_nombre_dsc = "Cliente " + codigo,
+                                                cli_codigo_cod = codigo, cli_estado_boo = 1, cli_fecha_alta_fch = DateTime.Today };
+                    db.cli_cliente.Add(cliente);
+                    nota = new fac_nota_credito { cli_id_idt = cliente.cli_id_idt, usr_id_idt = db.Id_usuario, mon_id_idt = db.par_moneda.First().mon_id_idt, ncr_tipo_cambio_imp = 1,
+                                                  vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, ncr_numero_caja_cte = 1, ncr_fecha_hora_tmp = DateTime.Now, ncr_importe_subtotal_imp = 321.5m,
+                                                  ncr_importe_total_imp = 321.5m, ncr_importe_saldo_imp = 321.5m, nrc_comprobante_cpb = codigo };
+                    db.fac_nota_credito.Add(nota);
+                    db.SaveChanges();
+                }
+                var pantalla = new FrmNotasCredito();
+                Mostrar(pantalla, () =>
+                {
+                    pantalla.clienteSeleccionado = cliente;
+                    Ventanas.AlAbrirse<FrmSeleccionMultiple>(d =>
+                    {
+                        d.Controls.OfType<RadioGroup>().Single().SelectedIndex = 1;
+                        d.AcceptButton.PerformClick();
+                    });
+                    Ventanas.Pulsar(pantalla, "btnAnular");
+                });
+                using (var db = Contexto())
+                {
+                    Assert.Equal(1, db.fac_nota_credito.Single(n => n.ncr_id_idt == nota.ncr_id_idt).nrc_anulada_boo);
+                    var debito = db.cli_nota_debito.Include("cli_nota_debito_detalle").Single(n => n.ncr_id_idt == nota.ncr_id_idt);
+                    Assert.Equal(321.5m, debito.cnd_importe_imp);
+                    Assert.Equal(cliente.cli_id_idt, debito.cli_id_idt);
+                    Assert.NotEqual(Guid.Empty, debito.cnd_id_idt);
+                    Assert.Equal(321.5m, debito.cli_nota_debito_detalle.Single().ndd_importe_imp);
+                }
+            });
+        }
+    }
+}

@@ -187,9 +187,9 @@ namespace PuntoVentas.Common.Core
                     // The id comes from the focused row, not from the row whose checkbox raised
                     // the event. It relies on the click focusing that row first.
                     TEntidad entidad = GridviewSeleccion.GetFocusedRow() as TEntidad;
-                    // Every entity used with multi-select needs a public property named "Id" of
-                    // type Guid. Otherwise this throws (null reference or invalid cast).
-                    Guid id = (Guid)entidad.GetType().GetProperty("Id").GetValue(entidad);
+                    // Only a Guid "Id" is kept across searches: the promotion's Elemento carries
+                    // its id as text ("Z-" + article), and casting it threw on every tick.
+                    if (!(entidad.GetType().GetProperty("Id").GetValue(entidad) is Guid id)) return;
                     // Ticking toggles membership, so a second change on the same row removes the
                     // id again. This keeps IdsSeleccion in step with the checkbox state.
                     if (frm.IdsSeleccion.Contains(id))
@@ -206,7 +206,7 @@ namespace PuntoVentas.Common.Core
                 {
                     // An empty set can only gain the id, so the Contains check is skipped.
                     TEntidad entidad = GridviewSeleccion.GetFocusedRow() as TEntidad;
-                    Guid id = (Guid)entidad.GetType().GetProperty("Id").GetValue(entidad);
+                    if (!(entidad.GetType().GetProperty("Id").GetValue(entidad) is Guid id)) return;
                     frm.IdsSeleccion.Add(id);
                 }
 

@@ -128,6 +128,8 @@ INSERT INTO "con_consecutivo" ("csc_id_idt", "csc_consecutivo_ctg", "csc_codigo_
   ('00000000-0000-4000-8000-000000000523', 0, 23, 'Factura electrónica'),
   ('00000000-0000-4000-8000-000000000524', 0, 24, 'Nota de crédito electrónica'),
   ('00000000-0000-4000-8000-000000000525', 0, 25, 'Tiquete electrónico');
+-- No sequence has restarted yet (a Honduras install reads the repetition of 7, 12, 16, 20 and 21 at start).
+UPDATE "con_consecutivo" SET "csc_repeticion_cte" = 0;
 -- Bank movement types (FrmBancos): 1 credit adds to the balance, 2 debit takes from it.
 INSERT INTO "par_tipo_movimiento_bancos" ("tmb_id_idt", "tmb_descripción_dsc", "tmb_estado_boo", "tmb_codigo_cod", "tmb_suma_boo") VALUES
   ('00000000-0000-4000-8000-000000000601', 'Crédito', 1, 1, 1),

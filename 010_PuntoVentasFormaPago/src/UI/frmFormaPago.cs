@@ -1355,7 +1355,8 @@ namespace PuntoVentas.FormaPago.UI
 
         private bool EsPagoFacturaCliente()
         {
-            return TipoCompActual == TiposComprobante.Factura ||TipoCompActual == TiposComprobante.AbonoApartado || TipoCompActual == TiposComprobante.NotaCredito || TipoCompActual == TiposComprobante.NotaDebito;
+            return TipoCompActual == TiposComprobante.Factura ||TipoCompActual == TiposComprobante.AbonoApartado || TipoCompActual == TiposComprobante.NotaCredito || TipoCompActual == TiposComprobante.NotaDebito
+                || TipoCompActual == TiposComprobante.ReciboCliente;
         }
 
         private bool EsFormaPagoCompra()

@@ -19,8 +19,8 @@ namespace PuntoVentas.Clientes.IU
     /// <summary>
     /// Cobro de cuentas por cobrar de un cliente: lista sus cuentas abiertas (vencimiento entre
     /// las fechas, comprobante con el texto buscado), toma el monto a abonar de cada una, rebaja
-    /// las cuotas y crea un recibo con CuentasCobrarCalculos, pide la forma de pago y guarda todo
-    /// junto. Si el pago no se acepta, los cambios se deshacen.
+    /// las cuotas y crea un recibo con CuentasCobrarCalculos, pide la forma de pago (sus filas y
+    /// el movimiento de caja) y guarda todo junto. Si el pago no se acepta, los cambios se deshacen.
     /// </summary>
     public class FrmCancelarCuentasCobrar : XtraForm
     {
@@ -106,10 +106,15 @@ namespace PuntoVentas.Clientes.IU
             cli_recibo recibo = calculos.CreaRecibo(pagar, pagar.Sum(c => c.cli_cliente_cuota.Sum(q => q.ccu_saldo_cuota_imp)), saldoAnterior);
             calculos.LigarRecibosCuota(recibo);
             calculos.RecalcularCuenta(pagar);
-            var formaPago = new frmFormaPago(_controlador.ConexionDB, recibo.crc_importe_total_imp, TiposComprobante.ReciboCliente, _cliente.cli_id_idt, recibo.crc_comprobante_cpb);
+            // The payments are staged under a temporary id (the receipt's id is given by the
+            // database on saving) and moved to the receipt once it is saved, as a sale's are.
+            var idTemporal = Guid.NewGuid();
+            var formaPago = new frmFormaPago(_controlador.ConexionDB, recibo.crc_importe_total_imp, TiposComprobante.ReciboCliente, _cliente.cli_id_idt, idTemporal, recibo.mon_id_idt) { Comprobante = recibo.crc_comprobante_cpb };
             string mensaje;
             if (formaPago.ShowDialog() == DialogResult.OK && _controlador.AceptarCambios(out mensaje))
             {
+                ConsultasRaw.ActualizarIdentificadorFormasPago(idTemporal, recibo.crc_id_idt, _controlador.ConexionDB);
+                ConsultasRaw.ActualizarIdentificadorPagosNotaCredito(idTemporal, recibo.crc_id_idt, _controlador.ConexionDB);
                 if (SeleccionaTipoImpresion.SeleccionarTipo("") == TipoImpresion.Normal)
                     new DocumentoReciboCuentaCliente(recibo.crc_comprobante_cpb).ObtenerDatosRecibo(1, Configuracion.Core.Configuracion.Instancia().Localizacion.MonedaPrincipal.SimboloMoneda);
                 DialogResult = DialogResult.OK;

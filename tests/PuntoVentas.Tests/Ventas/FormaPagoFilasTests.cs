@@ -1,9 +1,12 @@
+using System;
+using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using PuntoVentas.Common;
+using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.FormaPago;
 using PuntoVentas.FormaPago.UI;
 using PuntoVentas.Tests.UI;
@@ -12,7 +15,7 @@ using static PuntoVentas.Tests.Compras.ComprasTests;
 
 namespace PuntoVentas.Tests.Ventas
 {
-    /// <summary>The invoice payment dialog's rows, through the dialog itself as the sale shows it.</summary>
+    /// <summary>The payment dialog's rows, through the dialog itself as the sale or the receipt shows it.</summary>
     [Collection("BaseDatos")]
     public class FormaPagoFilasTests
     {
@@ -53,6 +56,30 @@ namespace PuntoVentas.Tests.Ventas
                 Llamar(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 1));
                 Assert.Equal(2, vista.RowCount);
                 Assert.Equal(0, form.factura.TotalPorCancelar);
+            });
+        }
+
+        [Fact]
+        public void ReceiptPaymentStagesItsPaymentRowAndTillMovement()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                using (var db = Contexto())
+                {
+                    var id = Guid.NewGuid();
+                    var moneda = db.con_localizacion.First().lcl_moneda_principal_idt;
+                    var form = new frmFormaPago(db, 500, TiposComprobante.ReciboCliente, db.cli_cliente.Single(c => c.cli_codigo_cod == "0").cli_id_idt, id, moneda) { Comprobante = Unico() };
+                    Mostrar(form, () =>
+                    {
+                        // The cashier pays the whole receipt in cash and closes the change window.
+                        Ventanas.AlAbrirse<frmCambio>(f => f.Close());
+                        Llamar(form, "RealizarPago");
+                    });
+                    var nuevos = db.ChangeTracker.Entries().Where(e => e.State == EntityState.Added).Select(e => e.Entity).ToList();
+                    Assert.Equal(500, nuevos.OfType<fac_forma_pago>().Single(f => f.fpg_comprobante_idt == id).fpg_importe_imp, 3);
+                    Assert.Single(nuevos.OfType<caj_caja_diaria>(), c => c.cad_comprobante_cpb == form.Comprobante);
+                }
             });
         }
     }

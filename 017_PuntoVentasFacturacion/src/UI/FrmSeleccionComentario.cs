@@ -96,7 +96,8 @@ namespace PuntoVentas.Facturacion.UI
             // Every keystroke rebinds the grid, which resets the current item. The memo is then
             // replaced with the first match, or cleared, so manual edits are lost. The match is a
             // case-sensitive substring test, and an empty search shows every comment.
-            bsComentarios.DataSource = comentarios.Where(c => c.cmt_comentario_dsc.Contains(edtBusquedaComentario.Text));
+            // As a list: Mono's BindingSource resets the source's enumerator, which a query refuses.
+            bsComentarios.DataSource = comentarios.Where(c => c.cmt_comentario_dsc.Contains(edtBusquedaComentario.Text)).ToList();
         }
 
         /// <summary>

@@ -39,5 +39,28 @@ namespace PuntoVentas.Tests.Ventas
             proveedor.EliminarDato(comentario);
             Assert.True(proveedor.GuardarCambios());
         }
+
+        /// <summary>The invoice's comment dialog: typing in its search box keeps only the comments that hold the text.</summary>
+        [Fact]
+        public void CommentSearchKeepsTheMatchingComments()
+        {
+            PuntoVentas.Tests.UI.Ventanas.EnHiloUI(() =>
+            {
+                Compras.ComprasTests.Entrar();
+                string texto = "Comentario " + Compras.ComprasTests.Unico();
+                using (var db = Compras.ComprasTests.Contexto())
+                {
+                    db.fac_comentario.Add(new fac_comentario { cmt_id_idt = Guid.NewGuid(), cmt_codigo_cod = Compras.ComprasTests.Unico(), cmt_comentario_dsc = texto, cmt_estado_boo = 1 });
+                    db.SaveChanges();
+                    var pantalla = new FrmSeleccionComentario(db, "");
+                    Compras.ComprasTests.Mostrar(pantalla, () =>
+                    {
+                        ((DevExpress.XtraEditors.TextEdit)Compras.ComprasTests.Campo(pantalla, "edtBusquedaComentario")).Text = texto;
+                        var fuente = (System.Windows.Forms.BindingSource)Compras.ComprasTests.Campo(pantalla, "bsComentarios");
+                        Assert.Equal(texto, ((fac_comentario)fuente.Cast<object>().Single()).cmt_comentario_dsc);
+                    });
+                }
+            });
+        }
     }
 }

@@ -86,5 +86,40 @@ namespace PuntoVentas.Tests.Ventas
                 Assert.Equal(1, filas);
             });
         }
+
+        /// <summary>Bancos y pagos > Tarjetas: a card sale the pin-pad approves (only a test makes its stand-in approve) is stored and listed as pending.</summary>
+        [Fact]
+        public void ApprovedCardSaleIsListedInCardTransactions()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                var terminal = new con_terminal { ctr_id_idt = Guid.NewGuid(), ctr_terminal_cod = Unico(), ctr_estado_boo = 1 };
+                using (var db = Contexto())
+                {
+                    var afiliado = new con_afiliado { caf_id_idt = Guid.NewGuid(), caf_numero_afiliado_cpb = Unico(), caf_nombre_nbr = "Afiliado " + Unico(), caf_estado_boo = 1 };
+                    var producto = new con_producto_terminal { cpt_id_idt = Guid.NewGuid(), cpt_descripcion_dsc = "Pinpad", cpt_codigo_cte = 1, cpt_estado_boo = 1 };
+                    db.con_afiliado.Add(afiliado);
+                    db.con_producto_terminal.Add(producto);
+                    terminal.caf_id_idt = afiliado.caf_id_idt;
+                    terminal.cpt_id_idt = producto.cpt_id_idt;
+                    terminal.mon_id_idt = db.par_moneda.Select(m => m.mon_id_idt).First();
+                    db.con_terminal.Add(terminal);
+                    db.SaveChanges();
+                }
+                var pinpad = new PuntoVentas.FormaPago.ProcesamientoGarmevia(new PermisoTerminal { IdTerminal = terminal.ctr_id_idt, IdMoneda = terminal.mon_id_idt, IdAfiliado = terminal.caf_id_idt, CodigoTerminal = terminal.ctr_terminal_cod });
+                PELNODEX.EMV.InteropStream.EMVStreamRequest.Aprueba = true;
+                try { Assert.True(pinpad.ProcesarVenta(1130, 130)); }
+                finally { PELNODEX.EMV.InteropStream.EMVStreamRequest.Aprueba = false; }
+
+                var pantalla = new PuntoVentas.Ventas.UI.frmTransaccionesTarjetas();
+                Compras.ComprasTests.Mostrar(pantalla, () =>
+                {
+                    var fuente = (BindingSource)Compras.ComprasTests.Campo(pantalla, "factransaccionestarjetaBindingSource");
+                    var fila = fuente.Cast<fac_transacciones_tarjeta>().Single(t => t.trt_id_idt == pinpad.Transaccion.trt_id_idt);
+                    Assert.Equal(1130m, fila.trt_importe_imp);
+                });
+            });
+        }
     }
 }

@@ -98,6 +98,8 @@ namespace DevExpress.XtraTab
             strip.Selecting += (s, e) => { if (!syncing && !RaiseChanging(e.TabPage?.Tag as XtraTabPage)) e.Cancel = true; };
             strip.SelectedIndexChanged += (s, e) => { if (!syncing) Show(strip.SelectedTab?.Tag as XtraTabPage); };
             strip.MouseUp += (s, e) => OnHeaderMouseUp(e);
+            // Mono's TabControl has no ItemSize until its handle is made: lay the headers out again then.
+            strip.HandleCreated += (s, e) => PerformLayout();
             headerMenu.Items.Add("Close", null, (s, e) => { if (menuPage != null) RaiseClose(menuPage); });
         }
         public XtraTabPageCollection TabPages { get; }

@@ -30,7 +30,7 @@ namespace PuntoVentas.Clientes.IU
             rdgOpciones.EditValue = valorInicial;
             var btnAceptar = new SimpleButton { Text = textoAceptar, DialogResult = DialogResult.OK };
             var btnCancelar = new SimpleButton { Text = StringFormsUtil._genTextBtnCancelar, DialogResult = DialogResult.Cancel };
-            btnAceptar.SetBounds(112, ClientSize.Height - 36, 85, 25);
+            btnAceptar.SetBounds(12, ClientSize.Height - 36, 185, 25);
             btnCancelar.SetBounds(203, ClientSize.Height - 36, 85, 25);
             btnAceptar.Click += (s, e) => ValorEscogido = rdgOpciones.EditValue;
             Controls.AddRange(new Control[] { rdgOpciones, btnAceptar, btnCancelar });

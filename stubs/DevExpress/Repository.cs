@@ -378,7 +378,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (value == null || value is DBNull) return RaiseCustomDisplayText(value, NullText);
             var r = GetDataSourceRowByKeyValue(value);
-            return RaiseCustomDisplayText(value, r == null ? Convert.ToString(value) : DisplayFormat.GetDisplayText(Member(r, DisplayMember)));
+            return RaiseCustomDisplayText(value, r == null ? string.Empty : DisplayFormat.GetDisplayText(Member(r, DisplayMember)));
         }
         internal static bool KeyEquals(object a, object b)
         {

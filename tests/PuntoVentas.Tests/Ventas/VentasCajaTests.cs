@@ -92,7 +92,8 @@ namespace PuntoVentas.Tests.Ventas
                     db.SaveChanges();
                 }
                 string ticket = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.UbicacionImpresora;
-                long antes = File.Exists(ticket) ? new FileInfo(ticket).Length : 0;
+                // Counted in characters, as it is read back (the tickets hold accented letters).
+                int antes = File.Exists(ticket) ? File.ReadAllText(ticket).Length : 0;
 
                 using (var form = new FrmPrincipalVentas(Menu(usuario, Modulo.VENTAS)))
                 {
@@ -108,7 +109,8 @@ namespace PuntoVentas.Tests.Ventas
                 {
                     Thread.Sleep(100);
                     Application.DoEvents();
-                    impreso = File.Exists(ticket) && new FileInfo(ticket).Length > antes ? File.ReadAllText(ticket).Substring((int)antes) : null;
+                    string todo = File.Exists(ticket) ? File.ReadAllText(ticket) : "";
+                    impreso = todo.Length > antes ? todo.Substring(antes) : null;
                 }
                 Assert.Contains(comprobante, impreso ?? "");
             });

@@ -26,7 +26,7 @@ namespace PuntoVentas.Tests.Reportes
                 Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
                 GestorUsuarios.UsuarioLogeado = usuario;
                 string marca = Guid.NewGuid().ToString("N").Substring(0, 8);
-                using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
+                using (var db = Datos.InventarioCajaTests.Contexto())
                 {
                     var pais = new zon_pais { pas_id_idt = Guid.NewGuid(), pas_nombre_nbr = "País " + marca, pas_abreviatura_abr = "P", pas_estado_boo = 1 };
                     db.zon_pais.Add(pais);

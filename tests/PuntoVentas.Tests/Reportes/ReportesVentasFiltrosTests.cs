@@ -7,7 +7,6 @@ using PuntoVentas.Reportes.UI;
 using PuntoVentas.Reportes.UI.FiltrosReportesDinamicos;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores;
 using PuntoVentas.Reportes.UI.Secciones.Vendedores;
-using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Tests.UI;
 using Xunit;
 
@@ -21,13 +20,7 @@ namespace PuntoVentas.Tests.Reportes
     public class ReportesVentasFiltrosTests
     {
         /// <summary>Signs in as the program's login does, with the user's store.</summary>
-        static PuntoVentas.Seguridad.Modelos.Usuario Entrar()
-        {
-            PuntoVentas.Seguridad.Modelos.Usuario usuario;
-            Assert.True(new GestorUsuarios().Login("admin", "admin", out usuario));
-            usuario.tienda = usuario.Perfiles.First().Tienda;
-            return GestorUsuarios.UsuarioLogeado = usuario;
-        }
+        static PuntoVentas.Seguridad.Modelos.Usuario Entrar() => Datos.InventarioCajaTests.Entrar();
 
         /// <summary>A day of its own for each run, far in the past.</summary>
         static DateTime DiaUnico() => new DateTime(1960, 1, 1).AddDays(Math.Abs(Guid.NewGuid().GetHashCode()) % 9000);
@@ -124,9 +117,9 @@ namespace PuntoVentas.Tests.Reportes
         {
             // The period's filter hands the end of its last day (23:59:59).
             var usuario = Entrar();
-            string comprobante = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string comprobante = Datos.InventarioCajaTests.Unico();
             var dia = DiaUnico();
-            using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
+            using (var db = Datos.InventarioCajaTests.Contexto())
             {
                 db.fac_factura.Add(new fac_factura { fac_id_idt = Guid.NewGuid(), fac_comprobante_cpb = comprobante, cli_id_idt = db.cli_cliente.First().cli_id_idt,
                     usr_id_idt = usuario.Id, fac_fecha_hora_tmp = dia.AddHours(15), pas_id_idt = db.zon_pais.First().pas_id_idt, fac_subtotal_sin_descuento_imp = 100,
@@ -146,11 +139,11 @@ namespace PuntoVentas.Tests.Reportes
                 var usuario = Entrar();
                 var dia = DiaUnico();
                 Guid bodega;
-                using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
+                using (var db = Datos.InventarioCajaTests.Contexto())
                 {
                     var articulo = db.inv_articulo.First(a => a.art_sku_cod == "0");
                     bodega = db.inv_bodega.First().bod_id_idt;
-                    var factura = new fac_factura { fac_id_idt = Guid.NewGuid(), fac_comprobante_cpb = "T" + Guid.NewGuid().ToString("N").Substring(0, 8), cli_id_idt = db.cli_cliente.First().cli_id_idt,
+                    var factura = new fac_factura { fac_id_idt = Guid.NewGuid(), fac_comprobante_cpb = Datos.InventarioCajaTests.Unico(), cli_id_idt = db.cli_cliente.First().cli_id_idt,
                         usr_id_idt = usuario.Id, fac_fecha_hora_tmp = dia.AddHours(10), pas_id_idt = db.zon_pais.First().pas_id_idt, fac_subtotal_sin_descuento_imp = 20,
                         fac_subtotal_con_descuento_imp = 20, fac_monto_total_imp = 20, vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, fac_tipo_cambio_imp = 1,
                         mon_id_idt = db.par_moneda.First().mon_id_idt, fac_numero_caja_cte = 1 };

@@ -1,6 +1,8 @@
 // Stand-in for SQL Server: the ADO.NET factory, connection, command, parameters and transaction
 // registered for System.Data.SqlClient. They take SqlClient's connection keys and hand the work
 // to PostgreSQL through Npgsql; each reader is read whole into memory (the code relies on MARS).
+// As with SqlClient, a connection does one thing at a time: its Open, Close, transactions and
+// commands take the connection's lock, and an Open of an open connection is refused.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,6 +28,8 @@ namespace SqlServer.StandIn
     {
         string _cs = "";
         internal NpgsqlConnection Inner;
+        /// <summary>Held by each operation on the connection (forms query one context from several threads).</summary>
+        internal readonly object Sync = new object();
         string _database = "";
         string _source = "";
 
@@ -93,28 +97,35 @@ namespace SqlServer.StandIn
         public override int ConnectionTimeout => Inner?.ConnectionTimeout ?? 15;
         protected override DbProviderFactory DbProviderFactory => SqlServerStandInFactory.Instance;
 
-        public override void Open() { if (Inner == null) ConnectionString = _cs; Inner.Open(); }
+        public override void Open()
+        {
+            lock (Sync)
+            {
+                if (Inner == null) ConnectionString = _cs;
+                if (Inner.State != ConnectionState.Closed) throw new InvalidOperationException("The connection was not closed. The connection's current state is open.");
+                Inner.Open();
+            }
+        }
         public override System.Threading.Tasks.Task OpenAsync(System.Threading.CancellationToken token) { Open(); return System.Threading.Tasks.Task.CompletedTask; }
-        public override void Close() => Inner?.Close();
+        public override void Close() { lock (Sync) Inner?.Close(); }
         public override void ChangeDatabase(string databaseName)
         {
             // master is the same PostgreSQL database here
             if (string.Equals(databaseName, "master", StringComparison.OrdinalIgnoreCase)) return;
             var db = MapDatabase(databaseName);
-            if (db == Inner.Database) return;
-            Inner.ChangeDatabase(db);
+            lock (Sync) if (db != Inner.Database) Inner.ChangeDatabase(db);
         }
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
             if (isolationLevel == IsolationLevel.Snapshot) isolationLevel = IsolationLevel.RepeatableRead;
-            return new StandInTransaction(this, Inner.BeginTransaction(isolationLevel == IsolationLevel.Unspecified ? IsolationLevel.ReadCommitted : isolationLevel));
+            lock (Sync) return new StandInTransaction(this, Inner.BeginTransaction(isolationLevel == IsolationLevel.Unspecified ? IsolationLevel.ReadCommitted : isolationLevel));
         }
         public override void EnlistTransaction(System.Transactions.Transaction transaction) => Inner.EnlistTransaction(transaction);
         protected override DbCommand CreateDbCommand() => new StandInCommand { Connection = this };
         public override DataTable GetSchema() => Inner.GetSchema();
         public override DataTable GetSchema(string collectionName) => Inner.GetSchema(collectionName);
         public override DataTable GetSchema(string collectionName, string[] restrictionValues) => Inner.GetSchema(collectionName, restrictionValues);
-        protected override void Dispose(bool disposing) { if (disposing) Inner?.Dispose(); base.Dispose(disposing); }
+        protected override void Dispose(bool disposing) { if (disposing) lock (Sync) Inner?.Dispose(); base.Dispose(disposing); }
     }
 
     public sealed class StandInTransaction : DbTransaction
@@ -124,8 +135,8 @@ namespace SqlServer.StandIn
         internal StandInTransaction(StandInConnection conn, NpgsqlTransaction inner) { _conn = conn; Inner = inner; }
         protected override DbConnection DbConnection => _conn;
         public override IsolationLevel IsolationLevel => Inner.IsolationLevel;
-        public override void Commit() => Inner.Commit();
-        public override void Rollback() => Inner.Rollback();
+        public override void Commit() { lock (_conn.Sync) Inner.Commit(); }
+        public override void Rollback() { lock (_conn.Sync) Inner.Rollback(); }
         protected override void Dispose(bool disposing) { if (disposing) Inner.Dispose(); base.Dispose(disposing); }
     }
 
@@ -308,15 +319,21 @@ namespace SqlServer.StandIn
             return TSqlLote.Ejecutar(_conn.Inner, (DbTransaction as StandInTransaction)?.Inner, CommandText, ps, CommandTimeout);
         }
 
+        /// <summary>The connection's lock, held while the command runs.</summary>
+        object Sync => _conn?.Sync ?? throw new InvalidOperationException("The command has no connection.");
+
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            if (Lote() is BufferedReader lote) return lote;
-            using (var cmd = Build())
-            using (var r = cmd.ExecuteReader())
+            lock (Sync)
             {
-                var res = BufferedReader.Read(r);
-                if (HasOutputs) CopyOutputs(res);
-                return res;
+                if (Lote() is BufferedReader lote) return lote;
+                using (var cmd = Build())
+                using (var r = cmd.ExecuteReader())
+                {
+                    var res = BufferedReader.Read(r);
+                    if (HasOutputs) CopyOutputs(res);
+                    return res;
+                }
             }
         }
 
@@ -330,16 +347,19 @@ namespace SqlServer.StandIn
         public override int ExecuteNonQuery()
         {
             if (HasOutputs) using (var r = ExecuteDbDataReader(CommandBehavior.Default)) return r.RecordsAffected;
-            if (Lote() is BufferedReader lote) return lote.RecordsAffected;
-            using (var cmd = Build())
+            lock (Sync)
             {
-                if (!IsCall) return cmd.ExecuteNonQuery();
-                using (var r = cmd.ExecuteReader())
+                if (Lote() is BufferedReader lote) return lote.RecordsAffected;
+                using (var cmd = Build())
                 {
-                    if (r.FieldCount == 0 || r.GetDataTypeName(0) == "void") return -1;
-                    int n = 0;
-                    while (r.Read()) n++;
-                    return n;
+                    if (!IsCall) return cmd.ExecuteNonQuery();
+                    using (var r = cmd.ExecuteReader())
+                    {
+                        if (r.FieldCount == 0 || r.GetDataTypeName(0) == "void") return -1;
+                        int n = 0;
+                        while (r.Read()) n++;
+                        return n;
+                    }
                 }
             }
         }

@@ -59,7 +59,7 @@ namespace PuntoVentas.Common.Util
 
         public const string _invCargaNumeroSerie = "N° Serie";
 
-        public const string _invCargaPrecioManualSinImpuesto = "Precio manual sin impuesto inlcuido";
+        public const string _invCargaPrecioManualSinImpuesto = "Precio manual sin impuesto incluido";
         public const string _invCargaSinImpIncluido = "Sin Imp. incluido";
 
         public const string _invCargaVerManual = "Ver manual";
@@ -257,8 +257,8 @@ namespace PuntoVentas.Common.Util
 
 
     //falta correo y cedula
-    public const string _cliMsjCorreoFalta = "El usuario debe tener un correo electrónico asociado";
-    public const string _cliMsjCedulaFalta = "El usuario debe tener una identificación asociada";
+    public const string _cliMsjCorreoFalta = "El cliente debe tener un correo electrónico asociado.";
+    public const string _cliMsjCedulaFalta = "El cliente debe tener una identificación asociada.";
 
 
 

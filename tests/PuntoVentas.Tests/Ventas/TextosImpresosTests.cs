@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Facturacion.Core;
+using PuntoVentas.Facturacion.UI;
+using PuntoVentas.FormaPago.UI;
+using PuntoVentas.Tests.UI;
+using Xunit;
+using static PuntoVentas.Tests.Compras.ComprasTests;
+
+namespace PuntoVentas.Tests.Ventas
+{
+    /// <summary>The texts a sale stores and prints, through the program's own payment dialog and ticket.</summary>
+    [Collection("BaseDatos")]
+    public class TextosImpresosTests
+    {
+        [Fact]
+        public void LayawayPaymentAndCashTicketStoreAndPrintPlainSpanish()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                string comprobante = Unico();
+                Guid idApartado, idFactura;
+                using (var db = Contexto())
+                {
+                    var cliente = db.cli_cliente.Single(c => c.cli_codigo_cod == "0").cli_id_idt;
+                    var apartado = new fac_apartado { apa_id_idt = Guid.NewGuid(), apa_comprobante_cpb = comprobante, cli_id_idt = cliente, usr_id_idt = PuntoVentas.Seguridad.Core.GestorUsuarios.UsuarioLogeado.Id,
+                        vnd_id_idt = db.fac_vendedor.Select(v => v.vnd_id_idt).First(), pas_id_idt = db.zon_pais.Select(p => p.pas_id_idt).First(),
+                        lpv_id_idt = db.inv_libro_precio_venta.Select(l => l.lpv_id_idt).First(), mon_id_idt = db.con_localizacion.First().lcl_moneda_principal_idt,
+                        tda_id_idt = db.seg_tienda.Select(t => t.tda_id_idt).First(), apa_fecha_hora_tmp = DateTime.Now, apa_fecha_vencimineto_fch = DateTime.Now.AddDays(30),
+                        apa_subtotal_sin_descuento_imp = 100, apa_subtotal_con_descuento_imp = 100, apa_importe_exento_imp = 100, apa_importe_total_imp = 100, apa_saldo_imp = 100, apa_tipo_cambio_imp = 1 };
+                    db.fac_apartado.Add(apartado);
+                    var factura = new fac_factura { fac_comprobante_cpb = comprobante, cli_id_idt = cliente, usr_id_idt = apartado.usr_id_idt, fac_fecha_hora_tmp = DateTime.Now,
+                        pas_id_idt = apartado.pas_id_idt, vnd_id_idt = apartado.vnd_id_idt, mon_id_idt = apartado.mon_id_idt, fac_tipo_cambio_imp = 1, fac_numero_caja_cte = 1,
+                        fac_subtotal_sin_descuento_imp = 100, fac_subtotal_con_descuento_imp = 100, fac_monto_total_imp = 100, fac_importe_exento_imp = 100 };
+                    db.fac_factura.Add(factura);
+                    db.SaveChanges();
+                    idApartado = apartado.apa_id_idt;
+                    idFactura = factura.fac_id_idt;
+                }
+
+                // The cashier pays 40 of the layaway in cash, closes the change window and the confirmation.
+                using (var db = Contexto())
+                {
+                    var form = new FrmAbonoApartado(db, idApartado, "Cliente contado", 1);
+                    Mostrar(form, () =>
+                    {
+                        Ventanas.AlAbrirse<frmFormaPago>(p => { Ventanas.AlAbrirse<frmCambio>(c => c.Close()); Llamar(p, "RealizarPago"); });
+                        Responder((string)null);
+                        form.ProcesarAbono(40);
+                    });
+                }
+                using (var db = Contexto())
+                    Assert.StartsWith("Abono al apartado " + comprobante + " del ", db.fac_abono_apartado.Single(a => a.apa_id_idt == idApartado).aba_descripcion_dsc);
+
+                // The cash sale's ticket, as the sale prints it to the till's printer.
+                string ticket = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.UbicacionImpresora;
+                int antes = File.Exists(ticket) ? File.ReadAllText(ticket).Length : 0;
+                using (var db = Contexto())
+                {
+                    var impresion = AdministradorImpresion.CrearTicketFactura(db.fac_factura.Single(f => f.fac_id_idt == idFactura), db, 1).ImprimirAsync();
+                    for (int i = 0; i < 50 && !impresion.IsCompleted; i++) { Thread.Sleep(100); Application.DoEvents(); }
+                }
+                string impreso = "";
+                for (int i = 0; i < 50 && !impreso.Contains("Condición"); i++)
+                {
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+                    string todo = File.Exists(ticket) ? File.ReadAllText(ticket) : "";
+                    impreso = todo.Length > antes ? todo.Substring(antes) : "";
+                }
+                Assert.Contains("Condición de venta: Contado", impreso);
+            });
+        }
+    }
+}

@@ -11,15 +11,21 @@ here=$(cd "$(dirname "$0")" && pwd)
 export PGHOST="${PGHOST:-127.0.0.1}" PGPORT="${PGPORT:-5432}" PGUSER="${PGUSER:-postgres}"
 db="${PV_DATABASE:-CYLERIX}"
 # PVSFE beside it (PV_PVSFE_DATABASE): the electronic documents (031 ModeloPVSFE), made when absent
-# from compat.sql, pvsfe/schema.sql and pvsfe/seed.sql.
-fe="${PV_PVSFE_DATABASE:-PVSFE}"
-if [ -z "$(psql -d postgres -Atc "select 1 from pg_database where datname = '$fe'")" ]; then
-  psql -d postgres -v ON_ERROR_STOP=1 -qc "create database \"$fe\""
-  for f in compat pvsfe/schema pvsfe/seed; do
-    psql -d "$fe" -v ON_ERROR_STOP=1 -q -1 -f "$here/$f.sql" || { psql -d postgres -qc "drop database \"$fe\""; exit 1; }
+# from compat.sql, pvsfe/schema.sql and pvsfe/seed.sql; likewise the CRM database that 034 reads
+# (PV_CRM_DATABASE, CRM: crm/schema.sql) and the Firebird database's replacement that 035 reads
+# with TipoBaseDatos FRB (PV_FRB_DATABASE, PVFRB: frb/schema.sql).
+crear() {
+  db1=$1; shift
+  [ -z "$(psql -d postgres -Atc "select 1 from pg_database where datname = '$db1'")" ] || return 0
+  psql -d postgres -v ON_ERROR_STOP=1 -qc "create database \"$db1\""
+  for f in compat "$@"; do
+    psql -d "$db1" -v ON_ERROR_STOP=1 -q -1 -f "$here/$f.sql" || { psql -d postgres -qc "drop database \"$db1\""; exit 1; }
   done
-  echo "database $fe created"
-fi
+  echo "database $db1 created"
+}
+crear "${PV_PVSFE_DATABASE:-PVSFE}" pvsfe/schema pvsfe/seed
+crear "${PV_CRM_DATABASE:-CRM}" crm/schema
+crear "${PV_FRB_DATABASE:-PVFRB}" frb/schema
 if [ -n "$(psql -d postgres -Atc "select 1 from pg_database where datname = '$db'")" ]; then
   echo "database $db exists"; exit 0
 fi

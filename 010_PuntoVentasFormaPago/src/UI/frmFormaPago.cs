@@ -1524,10 +1524,10 @@ namespace PuntoVentas.FormaPago.UI
             // Only one instalment-credit row is allowed per document.
             if (pago.TipoPago.Tipo == TiposPago.Credito && ExisteTipoPago(TiposPago.Credito, pago))
             {
-                string compraFactura = StringFormsUtil._fpaMsjCompra;
+                string compraFactura = StringFormsUtil._fpaMsjFactura;
                 if (_Compra != null)
                 {
-                    compraFactura = StringFormsUtil._fpaMsjFactura;
+                    compraFactura = StringFormsUtil._fpaMsjCompra;
                 }
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX,
                     StringFormsUtil._fpaMsjAdvertenciaUnicoCredito + compraFactura,

@@ -109,8 +109,8 @@ namespace PuntoVentas.FE.ConsumoWs
                 //Ejecuta el request
                 try
                 {
-                    // GetResponse throws WebException for 4xx and 5xx statuses, so a 401 normally
-                    // ends up in the catch below, not in the status checks after it.
+                    // GetResponse throws WebException for 4xx and 5xx statuses: a 401 is handled in
+                    // the catch below, any other answer goes on to the status checks after it.
                     response = request.GetResponse() as HttpWebResponse;
                 }
                 catch (WebException ex)
@@ -139,6 +139,7 @@ namespace PuntoVentas.FE.ConsumoWs
                         // tuple is returned unchanged.
                         return DescagarDocumentos(CodCliente, clave, EsRecepcion, ++NumeroIntentos);
                     }
+                    response = httpWebResponse;
                 }
 
                 //Valida el codigo de respuesta de la api 

@@ -3,8 +3,9 @@
 // registering the client (Cliente/RegistrarCliente), its token (Seguridad/Token), document
 // generation (Documento/GenerarDocumento, v3|v4/Documentos), a document's state
 // (v2/Documento/ObtenerEstadoDocumento), the receiver's message on a supplier's document
-// ([v2|v3/]Documento/MensajeReceptor), the last consecutive (Documento/ObtenerConsecutivo) and the
-// pending-documents requests. Usage: mono FEApi.exe [port=5082] [state file]. It listens on
+// ([v2|v3/]Documento/MensajeReceptor), the last consecutive (Documento/ObtenerConsecutivo), the
+// pending-documents requests and a document's download (Documento/DescargarDocumentos: a zip of its
+// XML and Hacienda's answer). Usage: mono FEApi.exe [port=5082] [state file]. It listens on
 // 127.0.0.1 only; what it receives is kept in memory and, when a state file is given, written to it.
 // A document is received when its client and token are known: it keeps the key and consecutive it
 // brings (or gets the client's next ones), and the API checks it as Hacienda would (required fields,
@@ -14,9 +15,11 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Xml.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -28,6 +31,7 @@ namespace FEApi
     {
         public string Cliente, Clave, Consecutivo, NumeroComprobante, Tipo;
         public int CodigoFinal; public string Descripcion; public int Consultas;
+        public string Xml;
     }
 
     class Estado
@@ -72,11 +76,11 @@ namespace FEApi
                     codigo = 400;
                     respuesta = new { Message = ex.Message };
                 }
-                byte[] cuerpo = Encoding.UTF8.GetBytes(respuesta as string ?? JsonConvert.SerializeObject(respuesta));
+                byte[] cuerpo = respuesta as byte[] ?? Encoding.UTF8.GetBytes(respuesta as string ?? JsonConvert.SerializeObject(respuesta));
                 try
                 {
                     ctx.Response.StatusCode = codigo;
-                    ctx.Response.ContentType = respuesta is string ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
+                    ctx.Response.ContentType = respuesta is byte[] ? "application/zip" : respuesta is string ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
                     ctx.Response.OutputStream.Write(cuerpo, 0, cuerpo.Length);
                     ctx.Response.Close();
                 }
@@ -167,6 +171,15 @@ namespace FEApi
                 return new { CodigoHacienda = comprobante.CodigoFinal, DescripcionHacienda = comprobante.Descripcion };
             }
 
+            if (ruta == "documento/descargardocumentos")
+            {
+                if (string.IsNullOrWhiteSpace(q["CodigoCliente"]) || string.IsNullOrWhiteSpace(q["clave"]) || string.IsNullOrWhiteSpace(q["dia"]))
+                { codigo = 400; return new { Message = "CodigoCliente, clave y dia son requeridos" }; }
+                var comprobante = estado.Comprobantes.FirstOrDefault(c => c.Clave == q["clave"] && c.Cliente == q["CodigoCliente"]);
+                if (comprobante == null) { codigo = 404; return new { Message = "Comprobante no existe" }; }
+                return Zip(comprobante);
+            }
+
             if (ruta == "documento/obtenerestadodocumentospendientes" || ruta == "documento/reenviardocumentospendientes")
                 return new { Pendientes = estado.Comprobantes.Count(c => c.Cliente == clienteToken && c.Consultas == 0) };
 
@@ -193,7 +206,8 @@ namespace FEApi
             {
                 Cliente = cliente, Clave = clave, Consecutivo = consecutivo ?? clave.Substring(21, 20), NumeroComprobante = numero, Tipo = tipo,
                 CodigoFinal = errores.Count == 0 ? 1 : 3,
-                Descripcion = errores.Count == 0 ? "Aceptado" : "Rechazado: " + string.Join("; ", errores)
+                Descripcion = errores.Count == 0 ? "Aceptado" : "Rechazado: " + string.Join("; ", errores),
+                Xml = ComoXml(doc, new[] { "FacturaElectronica", "NotaDebitoElectronica", "NotaCreditoElectronica", "TiqueteElectronico" }[int.Parse(tipo ?? "01") - 1])
             };
             estado.Comprobantes.Add(comprobante);
             return comprobante;
@@ -250,11 +264,35 @@ namespace FEApi
             var comprobante = new Comprobante
             {
                 Cliente = cliente, Consecutivo = consecutivo, Clave = Clave(receptor, consecutivo, "1"), NumeroComprobante = clave, Tipo = tipo,
-                CodigoFinal = tipoMensaje > 1 && string.IsNullOrWhiteSpace((string)mensaje["DetalleMensaje"]) ? 3 : 1
+                CodigoFinal = tipoMensaje > 1 && string.IsNullOrWhiteSpace((string)mensaje["DetalleMensaje"]) ? 3 : 1,
+                Xml = ComoXml(mensaje, "MensajeReceptor")
             };
             comprobante.Descripcion = comprobante.CodigoFinal == 1 ? "Aceptado" : "Rechazado: DetalleMensaje es requerido";
             estado.Comprobantes.Add(comprobante);
             return comprobante;
+        }
+
+        /// <summary>A document as received, in XML under its kind's root element.</summary>
+        static string ComoXml(JObject documento, string raiz) => JsonConvert.DeserializeXNode(documento.ToString(), raiz).ToString();
+
+        /// <summary>
+        /// The download: a zip of the document's XML as received and the answer message Hacienda
+        /// gave on it (1 accepted, 3 rejected), each named by the key.
+        /// </summary>
+        static byte[] Zip(Comprobante comprobante)
+        {
+            var respuesta = new XElement("MensajeHacienda", new XElement("Clave", comprobante.Clave), new XElement("Mensaje", comprobante.CodigoFinal),
+                                         new XElement("DetalleMensaje", comprobante.Descripcion));
+            using (var memoria = new MemoryStream())
+            {
+                using (var zip = new ZipArchive(memoria, ZipArchiveMode.Create))
+                {
+                    foreach (var archivo in new[] { Tuple.Create(comprobante.Clave + ".xml", comprobante.Xml), Tuple.Create(comprobante.Clave + "_respuesta.xml", respuesta.ToString()) })
+                        using (var escritor = new StreamWriter(zip.CreateEntry(archivo.Item1).Open(), new UTF8Encoding(false)))
+                            escritor.Write(archivo.Item2);
+                }
+                return memoria.ToArray();
+            }
         }
 
         /// <summary>Branch (3), terminal (5), type (2) and the client's next number of that type (10).</summary>

@@ -4,10 +4,11 @@ using System.Linq;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
-using PuntoVentas.FE.AdministradorFb.Functions;
+using PuntoVentas.Common.Core;
+using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.FE.ConsumoWs;
 using PuntoVentas.FE.ConsumoWs.Models;
-using Configuracion = PuntoVentas.FE.AdministradorFb.Functions.Configuracion;
+using PuntoVentas.Seguridad.Core;
 using Mascara = FacturacionElectronica.Util.Mascara;
 using EnumTipoEstado = PuntoVentas.FE.ConsumoWs.Models.TipoEstado.EnumTipoEstado;
 using EnumTipoDocumento = PuntoVentas.FE.ConsumoWs.Models.TipoDocumento.EnumTipoDocumento;
@@ -23,7 +24,6 @@ namespace FacturacionElectronica.UI
         readonly List<EnumsEstados> ListaEstados = new List<EnumsEstados>();
          private  bool CargaInicial = false;
         LDocumento _objDocumento = new LDocumento();
-        private Configuracion CtrlConfiguracion = new Configuracion();
 
         public FrmEstadoComprasFE()
         {
@@ -288,11 +288,13 @@ namespace FacturacionElectronica.UI
                     if (documento == null)
                         return;
 
-                    var codigoCliente = CtrlConfiguracion.ObtenerCodigoCliente();
-                    if (string.IsNullOrWhiteSpace(codigoCliente))
+                    // This install's client number (the licence's, encrypted), as Consultas FE ventas
+                    // reads it and the reception form stored it with the document.
+                    var numeroCliente = new ControladorGenerico<SISTEMA>(false, true).ConexionDB.SISTEMA.FirstOrDefault().NUMERO_CLIENTE;
+                    if (string.IsNullOrWhiteSpace(numeroCliente))
                         return;
 
-                    Resultado = new LDocumento().DescagarDocumentos(codigoCliente, documento.ClaveNumerica, true, 1);
+                    Resultado = new LDocumento().DescagarDocumentos(new PasswordHash().DesencriptarTexto(numeroCliente), documento.ClaveNumerica, true, 1);
                 }).GetAwaiter().GetResult();
             }
             finally

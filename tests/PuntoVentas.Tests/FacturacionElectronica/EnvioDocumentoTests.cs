@@ -65,7 +65,8 @@ namespace PuntoVentas.Tests.FacturacionElectronica
         /// <summary>
         /// The client registered with the API and kept in PVSFE, as Configuración leaves it
         /// (EnvioDatosCliente, which also rewrites Parameters.config: Mono then reloads the test
-        /// host's own settings in place of the test's).
+        /// host's own settings in place of the test's), and the token of its credentials that the
+        /// first 401 would fetch (another test's client may hold the stored one).
         /// </summary>
         internal static async Task Registrar(Cliente cliente)
         {
@@ -85,6 +86,7 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                 fila.cli_pin_dsl = cliente.pin;
                 db.SaveChanges();
             }
+            new PuntoVentas.FE.ConsumoWs.CredencialesToken().SolicitarCredencialesToken();
         }
 
         /// <summary>

@@ -240,7 +240,12 @@ namespace PuntoVentas.Compras.UI
       // Empty remarks fall back to the selected response's description, so DetalleMensaje is never
       // left blank when a response is chosen.
       mensajeRecieptor.DetalleMensaje = string.IsNullOrEmpty(memConcepto.Text) ? cmbMotivo.Text : memConcepto.Text;
+      mensajeRecieptor.CodigoMoneda = _ObjDocumento.ResumenFactura.CodigoMoneda;
+      mensajeRecieptor.TipoCambio = _ObjDocumento.ResumenFactura.TipoCambio;
       mensajeRecieptor.MontoTotalImpuesto = _ObjDocumento.ResumenFactura.TotalImpuesto;
+      mensajeRecieptor.MontoTotalDescuento = _ObjDocumento.ResumenFactura.TotalDescuentos;
+      mensajeRecieptor.MontoTotalExento = _ObjDocumento.ResumenFactura.TotalExento;
+      mensajeRecieptor.MontoTotalGravado = _ObjDocumento.ResumenFactura.TotalGravado;
       mensajeRecieptor.TotalFactura = _ObjDocumento.ResumenFactura.TotalComprobante;
       mensajeRecieptor.NumeroCedulaReceptor = Configuracion.Core.Configuracion.Instancia(false).FacturaElectronica
           .Identificacion;

@@ -3,9 +3,11 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using FrmEstadoComprasFE = FacturacionElectronica.UI.FrmEstadoComprasFE;
 using PuntoVentas.Common.Util;
+using FrmMensajeReceptor = PuntoVentas.Compras.UI.FrmMensajeReceptor;
 using PuntoVentas.FE.AdministradorDb.Functions;
 using Cliente = PuntoVentas.FE.Common.Models.Cliente;
 using PuntoVentas.FE.ConsumoWs;
@@ -19,8 +21,9 @@ using Xunit;
 namespace PuntoVentas.Tests.FacturacionElectronica
 {
     /// <summary>
-    /// The receiver's message on a supplier's document, sent by the service to the FE API (its
-    /// stand-in), is downloaded from Consultas FE compras as a zip of its XML.
+    /// A supplier's electronic invoice received (Consultas FE compras > Nueva, 021's reception
+    /// form) keeps the amounts its XML gives, and the receiver's message the service sent to the FE
+    /// API (its stand-in) is downloaded from Consultas FE compras as a zip of its XML.
     /// </summary>
     [Collection("BaseDatos")]
     public class DocumentosRecibidosTests
@@ -29,6 +32,25 @@ namespace PuntoVentas.Tests.FacturacionElectronica
         {
             Parametros.JuntoALasLibrerias();
             ComprasTests.Entrar();
+        }
+
+        [Fact]
+        public void FacturaRecibidaGuardaMonedaTipoCambioEImportes()
+        {
+            string clave = Recibir();
+
+            using (var db = new BaseDatos().ObtenerPVSFEDb())
+            {
+                var recibida = db.fae_recepcion_compra_detalle.Single(x => x.rcd_clave_numerica_vrh == clave);
+                var guardada = new { recibida.rcd_codigo_moneda_vrh, recibida.rcd_tipo_cambio_ctd, recibida.rcd_importe_gravado_ctd, recibida.rcd_importe_exento_ctd,
+                                     recibida.rcd_importe_descuento_ctd, recibida.rcd_monto_total_impuesto_ctd };
+                // Not to be sent: this install has no receiver identification for the service.
+                db.fae_recepcion_compra_principal.Remove(recibida.fae_recepcion_compra_principal);
+                db.fae_recepcion_compra_detalle.Remove(recibida);
+                db.SaveChanges();
+                Assert.Equal(new { rcd_codigo_moneda_vrh = "CRC", rcd_tipo_cambio_ctd = (decimal?)1m, rcd_importe_gravado_ctd = (decimal?)10000m, rcd_importe_exento_ctd = (decimal?)0m,
+                                   rcd_importe_descuento_ctd = (decimal?)0m, rcd_monto_total_impuesto_ctd = (decimal?)1300m }, guardada);
+            }
         }
 
         [Fact]
@@ -91,6 +113,36 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                 }
                 Parametros.Quitar(sinDocumento);
             }
+        }
+
+        /// <summary>
+        /// A supplier's v4.2 invoice (CRC at 1, 10000 taxed, nothing exempt or discounted, 1300 tax)
+        /// loaded in the reception form and accepted; its key.
+        /// </summary>
+        static string Recibir()
+        {
+            string consecutivo = "00100001010" + (DateTime.Now.Ticks % 1000000000).ToString("D9");
+            string clave = "506" + DateTime.Now.ToString("ddMMyy") + "003101999999" + consecutivo + "1" + "12345678";
+            string archivo = Path.Combine(Path.GetTempPath(), clave + ".xml");
+            File.WriteAllText(archivo, "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
+                "<FacturaElectronica xmlns=\"https://tribunet.hacienda.go.cr/docs/esquemas/2017/v4.2/facturaElectronica\">" +
+                "<Clave>" + clave + "</Clave><NumeroConsecutivo>" + consecutivo + "</NumeroConsecutivo><FechaEmision>2024-03-01T14:05:09-06:00</FechaEmision>" +
+                "<Emisor><Nombre>Proveedor de prueba</Nombre><Identificacion><Tipo>02</Tipo><Numero>3101999999</Numero></Identificacion>" +
+                "<CorreoElectronico>ventas@proveedor.example</CorreoElectronico></Emisor>" +
+                "<ResumenFactura><CodigoMoneda>CRC</CodigoMoneda><TipoCambio>1</TipoCambio><TotalGravado>10000</TotalGravado><TotalExento>0</TotalExento>" +
+                "<TotalDescuentos>0</TotalDescuentos><TotalImpuesto>1300</TotalImpuesto><TotalComprobante>11300</TotalComprobante></ResumenFactura>" +
+                "</FacturaElectronica>");
+            Ventanas.EnHiloUI(() =>
+            {
+                var form = new FrmMensajeReceptor();
+                ComprasTests.Mostrar(form, () =>
+                {
+                    ((OpenFileDialog)ComprasTests.Campo(form, "xmlOFD")).FileName = archivo;
+                    ComprasTests.Llamar(form, "CargarDatosRecepcionFe");
+                    Ventanas.Pulsar(form, "btnAceptar");
+                });
+            });
+            return clave;
         }
     }
 }

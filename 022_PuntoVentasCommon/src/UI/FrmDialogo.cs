@@ -41,9 +41,9 @@ namespace PuntoVentas.Common.UI
         {
             Aceptar = 0, Ok = 0, ACEPTAR = 0, BOTON_ACEPTAR = 0, btnAceptar = 0, Cerrar = 0, Boton1 = 0, btnOk = 0,
             Aceptar2 = 0, btn_Ok = 0, OK = 0, unboton = 0, B_Ok = 0, ok = 0, btnOK = 0, aceptar = 0, CerrarImg = 0,
-            unBotonFlatAceptar = 0, cerrar = 0, SB_ACEPTAR = 0, Close = 0, Unlock = 0, Undefined = 0,
+            unBotonFlatAceptar = 0, cerrar = 0, SB_ACEPTAR = 0, Close = 0, Unlock = 0,
             AceptarCancelar = 1, ACEPTAR_CANCELAR = 1, OkCancel = 1, OKCancel = 1, aceptarCancelar = 1, OKCancelar = 1,
-            B_OkCancelar = 1, Aceptar_Cancelar = 1, Cancelar = 1,
+            B_OkCancelar = 1, Aceptar_Cancelar = 1, Cancelar = 1, Undefined = 1,
             SiNo = 2, YesNo = 2, Si_No = 2, siNo = 2, btnSiNo = 2, SiNO = 2, Si_No8 = 2, SI_NO = 2, BotonSiNo = 2,
             si_no = 2, btYesNo = 2, SIoNO = 2, SBSI_SBNO = 2, B_YesNo = 2,
             SiCancelar = 3, Yes_Cancel = 3, CANCELAR_ACEPTAR = 3,

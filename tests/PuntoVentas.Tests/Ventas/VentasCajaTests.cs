@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using PuntoVentas.CajaDiaria.Modelos;
 using PuntoVentas.CajaDiaria.UI;
 using PuntoVentas.Common.Core;
+using PuntoVentas.Common.UI;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
@@ -64,6 +65,48 @@ namespace PuntoVentas.Tests.Ventas
                     int fila = Enumerable.Range(0, vista.RowCount).Single(h => (string)vista.GetRowCellValue(h, "cdh_comprobante_cpb") == comprobante);
                     Assert.Equal("Apertura", vista.GetRowCellDisplayText(fila, vista.Columns["fac_tipo_comprobante.tco_nombre_nbr"]));
                     Assert.Equal(usuario.Nombre, vista.GetRowCellDisplayText(fila, vista.Columns["seg_usuario.usr_nombre_nbr"]));
+                }
+            });
+        }
+
+        /// <summary>Caja diaria > Cierre asks first: answered Cancelar, the till stays open as it was.</summary>
+        [Fact]
+        public void DecliningTheTillCloseLeavesTheTillOpen()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                var usuario = Entrar();
+                var apertura = new caj_caja_diaria { cad_id_idt = Guid.NewGuid(), cad_importe_imp = 500, cad_fecha_hora_tmp = DateTime.Now, cad_comprobante_cpb = Unico(),
+                    usr_id_idt = usuario.Id, cad_tipo_cambio_imp = 1, caj_id_cte = (short)usuario.NumeroCaja };
+                using (var db = Contexto())
+                {
+                    apertura.tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "16").tco_id_idt;
+                    apertura.tpg_id_idt = db.fac_tipo_pago.Single(t => t.tpg_codigo_cod == "1").tpg_id_idt;
+                    apertura.mon_id_idt = db.par_moneda.Select(m => m.mon_id_idt).First();
+                    db.caj_caja_diaria.Add(apertura);
+                    db.SaveChanges();
+                }
+                bool ofreceCancelar = false;
+                Ventanas.AlAbrirse<FrmDialogo>(d =>
+                {
+                    ofreceCancelar = Ventanas.Buscar(d, c => c is Button && c.Text == "Cancelar") != null;
+                    if (ofreceCancelar) { Ventanas.Pulsar(d, "Cancelar"); return; }
+                    // With no way to decline the close goes on: its report choice and message are closed so the test ends.
+                    Ventanas.AlAbrirse<FrmSeleccionaReporte>(r => r.Close());
+                    Compras.ComprasTests.Responder("Aceptar");
+                    Ventanas.Pulsar(d, "Aceptar");
+                });
+                using (var form = new FrmCajaDiariaPrincipal(Menu(usuario, Modulo.CAJA_DIARIA)))
+                {
+                    form.Show();
+                    Ventanas.Pulsar(form, "btnApertura");
+                }
+                using (var db = Contexto())
+                {
+                    Assert.True(ofreceCancelar);
+                    Assert.True(db.caj_caja_diaria.Any(c => c.cad_id_idt == apertura.cad_id_idt));
+                    db.caj_caja_diaria.Remove(db.caj_caja_diaria.Single(c => c.cad_id_idt == apertura.cad_id_idt));
+                    db.SaveChanges();
                 }
             });
         }

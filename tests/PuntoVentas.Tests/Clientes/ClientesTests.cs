@@ -44,5 +44,36 @@ namespace PuntoVentas.Tests.Clientes
                 }
             });
         }
+
+        /// <summary>
+        /// The Clientes tab closes (its close button closes the form) with a saved customer shown
+        /// whose contact and dates are empty.
+        /// </summary>
+        [Fact]
+        public void ScreenClosesWithASavedCustomerShown()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                string codigo = Unico();
+                bool cerrada = false;
+                var pantalla = new FrmClientesPrincipal(new Modulo { Codigo = Modulo.CLIENTES });
+                pantalla.FormClosed += (s, e) => cerrada = true;
+                Mostrar(pantalla, () =>
+                {
+                    Ventanas.Pulsar(pantalla, "btnAgregarNuevoCliente");
+                    var cliente = (cli_cliente)((BindingSource)Campo(pantalla, "cliclienteBindingSource")).Current;
+                    cliente.cli_nombre_dsc = "Cliente " + codigo;
+                    cliente.cli_codigo_cod = codigo;
+                    using (var db = Contexto())
+                        cliente.tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt;
+                    Ventanas.Pulsar(pantalla, "btnGuardar");
+                    var fin = DateTime.Now.AddSeconds(60);
+                    while ((bool)Campo(pantalla, "ejecutandoFiltro") && DateTime.Now < fin) Application.DoEvents();
+                    pantalla.Close();
+                    Assert.True(cerrada);
+                });
+            });
+        }
     }
 }

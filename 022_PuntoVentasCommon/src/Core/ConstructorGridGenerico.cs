@@ -14,23 +14,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using PuntoVentas.Common.Util;
 namespace PuntoVentas.Common.Core
 {
-    /// <summary>
-    /// Static state is per closed generic type: each TEntidad has its own GridviewSeleccion, shared
-    /// by every grid built for that entity type. The last grid built wins.
-    /// </summary>
     public static class ConstructorGridGenerico<TEntidad> where TEntidad:class
     {
-        /// <summary>
-        /// Set by ConstruirGrid and read by the checkbox handler to find the focused row and the
-        /// owning form.
-        /// </summary>
-        public static GridView GridviewSeleccion;
-
-
         public static void ConstruirGrid(GridView view, bool multiSeleccion = false, bool autowidth = false)
         {
 
-            GridviewSeleccion = view;
             // Existing columns are removed, so calling ConstruirGrid again rebuilds the grid from
             // the attributes instead of adding duplicates.
             view.Columns.Clear();
@@ -163,7 +151,9 @@ namespace PuntoVentas.Common.Core
                         var editor = new RepositoryItemCheckEdit();
                         editor.ValueChecked = true;
                         editor.ValueUnchecked = false;
-                        editor.CheckedChanged += editor_CheckedChanged;
+                        // Each tick acts on the grid this editor was built for (several search dialogs
+                        // of one entity type can be open at once, one per report tab).
+                        editor.CheckedChanged += (s, e) => editor_CheckedChanged(view);
 
                         colSeleccion.ColumnEdit = editor;
                         colSeleccion.MaxWidth = 40;
@@ -174,7 +164,7 @@ namespace PuntoVentas.Common.Core
             }
         }
 
-        private static void editor_CheckedChanged(object sender, EventArgs e)
+        private static void editor_CheckedChanged(GridView GridviewSeleccion)
         {
 
             // The form is found through the grid control's direct parent. If the grid sits inside

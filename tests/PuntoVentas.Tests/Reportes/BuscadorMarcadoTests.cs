@@ -31,6 +31,8 @@ namespace PuntoVentas.Tests.Reportes
                 Guid[] elegidos = null;
                 var buscador = new BuscadorVendedor();
                 buscador.EventoResultadoBusqueda += (ids, textos) => elegidos = ids;
+                // Another report tab builds its own seller search afterwards: the tick stays in this one.
+                new BuscadorVendedor();
                 Ventanas.AlAbrirse<Form>(form =>
                 {
                     var grid = (GridControl)Ventanas.Buscar(form, c => c is GridControl);

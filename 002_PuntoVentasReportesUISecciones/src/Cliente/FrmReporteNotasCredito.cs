@@ -23,7 +23,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             Normal,
             Detallado,
             NEGOCIADO = Normal,
-            NOTA_DEBITO = Detallado
+            NOTA_DEBITO = 2
         }
         private const string REPORTE = @".\reportes\cli_ReporteNotasCredito.frx";
         private const string REPORTEDETALLADO = @".\reportes\cli_ReporteNotasCreditoDetallado.frx";
@@ -51,10 +51,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                 grpPie.Location = grpEncabezado.Location;
                 grpEncabezado.Visible = false;
             }
-            else if (_TipoReporte == TipoReporteNotaCredito.Normal)
+            else
             {
-                // The normal variant hides the voided checkbox and moves both buttons up to its
-                // row.
+                // The normal and debit-note variants hide the voided checkbox and move both buttons
+                // up to its row.
                 this.btnImprimirReporte.Top = this.btnResetearFiltro.Top = this.chkIncluyeAnuladas.Top;
                 this.chkIncluyeAnuladas.Visible = false;
             }
@@ -165,7 +165,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 
         private String ConseguirFiltroAplicado()
         {
-            if (_TipoReporte == TipoReporteNotaCredito.Normal)
+            if (_TipoReporte != TipoReporteNotaCredito.Detallado)
                 
            
                 return string.Format("Fecha desde: {0}, Fecha hasta: {1}, Moneda Cambiaria: {2}, Estado: {3}, Clientes: {4}", this.dtpInicio.Text, this.dtpFin.Text, this.cmbMoneda.Text, this.cmbEstados.SelectedItem.ToString(), this.edtClientes.Text.Length > 0 ? this.edtClientes.Text : "Todos");
@@ -174,7 +174,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
         }
         private void btnImprimirReporte_Click(object sender, EventArgs e)
         {
-            if (_TipoReporte == TipoReporteNotaCredito.Normal)
+            if (_TipoReporte != TipoReporteNotaCredito.Detallado)
                 GenerarReporte();
             else if (_TipoReporte == TipoReporteNotaCredito.Detallado)
                 GenerarReporteDetallado();
@@ -251,7 +251,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                         // calls after the await run back on the form's thread.
                         List<sp_rep_ReporteNotasCreditoCliente_Result> res = await Task.Run(() =>
                                 {
-                                    List<sp_rep_ReporteNotasCreditoCliente_Result> results = DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteNotasCreditoCliente(FechD, FechH, filtroCliente, filtroEstado).ToList();
+                                    List<sp_rep_ReporteNotasCreditoCliente_Result> results = _TipoReporte == TipoReporteNotaCredito.NOTA_DEBITO ? NotasDebito(fechaDesde, fechaHasta, filtroEstado)
+                                        : DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteNotasCreditoCliente(FechD, FechH, filtroCliente, filtroEstado).ToList();
                                     foreach (var nota in results)
                                     {
                                         // Converts from the stored amount into the selected
@@ -268,7 +269,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
 
                         bsNotasCreditoCli.DataSource = res;
                         this.rptNotasCreditosCliente.Load(REPORTE);
-                        this.rptNotasCreditosCliente.CargarEncabezado(string.Format("Listado de notas de crédito entre el {0} y el {1}", fechaDesde.ToString("dd/MM/yyyy"), FechaFinal.ToString("dd/MM/yyyy")), this.ConseguirFiltroAplicado());
+                        this.rptNotasCreditosCliente.CargarEncabezado(string.Format(_TipoReporte == TipoReporteNotaCredito.NOTA_DEBITO ? "Listado de notas de débito entre el {0} y el {1}" : "Listado de notas de crédito entre el {0} y el {1}", fechaDesde.ToString("dd/MM/yyyy"), FechaFinal.ToString("dd/MM/yyyy")), this.ConseguirFiltroAplicado());
                         this.rptNotasCreditosCliente.SetParameterValue("simbolo", simboloMon);
                         this.rptNotasCreditosCliente.Prepare();
                         this.rptNotasCreditosCliente.Show();
@@ -286,6 +287,30 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             }
         }
 
-
+        /// <summary>
+        /// The debit-note variant: the customers' debit notes (cli_nota_debito) with the filters and
+        /// columns of the credit-note procedure. A debit note counts as applied once it is no longer
+        /// pending.
+        /// </summary>
+        private List<sp_rep_ReporteNotasCreditoCliente_Result> NotasDebito(DateTime fechaDesde, DateTime fechaHasta, string filtroEstado)
+        {
+            Guid[] idsClientes = clientes;
+            var notas = DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).cli_nota_debito
+                .Where(n => n.cnd_fecha_hora_tmp >= fechaDesde && n.cnd_fecha_hora_tmp <= fechaHasta);
+            if (idsClientes.Length > 0)
+                notas = notas.Where(n => idsClientes.Contains(n.cli_id_idt));
+            if (filtroEstado == "Anuladas")
+                notas = notas.Where(n => n.cnd_anulada_boo == 1);
+            else if (filtroEstado == "Aplicadas")
+                notas = notas.Where(n => n.cnd_anulada_boo == 0 && n.cnd_pendiente_boo == 0);
+            else if (filtroEstado == "Sin Aplicar")
+                notas = notas.Where(n => n.cnd_anulada_boo == 0 && n.cnd_pendiente_boo == 1);
+            return notas.OrderBy(n => n.cnd_fecha_hora_tmp)
+                .Select(n => new { n.cnd_fecha_hora_tmp, n.cnd_comprobante_cpb, n.cnd_pendiente_boo, n.cnd_anulada_boo, n.cnd_importe_imp, n.cnd_saldo_imp, n.cli_id_idt, n.cli_cliente.cli_nombre_dsc, n.cli_cliente.cli_codigo_cod })
+                .AsEnumerable()
+                .Select(n => new sp_rep_ReporteNotasCreditoCliente_Result { Fecha = n.cnd_fecha_hora_tmp, Comprobante = n.cnd_comprobante_cpb, Aplicada = (byte)(n.cnd_pendiente_boo == 0 ? 1 : 0),
+                    Anulada = n.cnd_anulada_boo, Total = n.cnd_importe_imp, Saldo = n.cnd_saldo_imp, IdCliente = n.cli_id_idt, NombreCliente = n.cli_nombre_dsc, CodigoCliente = n.cli_codigo_cod })
+                .ToList();
+        }
     }
 }

@@ -5,9 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Reportes.UI.Secciones.CajaDiaria;
+using PuntoVentas.Reportes.UI.Secciones.Cliente;
 using PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes;
 using PuntoVentas.Reportes.UI.Secciones.Vendedores;
 using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Seguridad.Modelos;
 using PuntoVentas.Tests.UI;
 using Xunit;
 
@@ -200,6 +202,41 @@ namespace PuntoVentas.Tests.Reportes
                 Assert.Equal(new[] { "Desde", "Hasta", "Imprimir" }, etiquetas);
                 Assert.NotNull(tablas);
                 Assert.Equal(new[] { comprobante }, tablas["viewHistoricoBindingSource"].Rows.Cast<DataRow>().Select(f => (string)f["cdh_comprobante_cpb"]));
+            });
+        }
+
+        /// <summary>Reportes > Nd negociada lists the day's debit notes, not its credit notes.</summary>
+        [Fact]
+        public void DebitNoteReportListsTheDaysDebitNotes()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                var dia = DiaUnico();
+                string codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                using (var db = Contexto())
+                {
+                    var cliente = new cli_cliente { cli_id_idt = Guid.NewGuid(), tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt, cli_nombre_dsc = "Cliente " + codigo,
+                                                    cli_codigo_cod = codigo, cli_estado_boo = 1, cli_fecha_alta_fch = dia };
+                    var nota = new fac_nota_credito { ncr_id_idt = Guid.NewGuid(), cli_id_idt = cliente.cli_id_idt, usr_id_idt = db.Id_usuario, mon_id_idt = db.par_moneda.First().mon_id_idt,
+                                                      ncr_tipo_cambio_imp = 1, vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, ncr_numero_caja_cte = 1, ncr_fecha_hora_tmp = dia.AddHours(9),
+                                                      ncr_importe_subtotal_imp = 40, ncr_importe_total_imp = 40, ncr_importe_saldo_imp = 0, nrc_anulada_boo = 1, nrc_comprobante_cpb = "NC" + codigo };
+                    db.cli_cliente.Add(cliente);
+                    db.fac_nota_credito.Add(nota);
+                    db.cli_nota_debito.Add(new cli_nota_debito { cnd_id_idt = Guid.NewGuid(), cnd_fecha_hora_tmp = dia.AddHours(10), cli_id_idt = cliente.cli_id_idt, ncr_id_idt = nota.ncr_id_idt,
+                                                                 cnd_comprobante_cpb = "ND" + codigo, cnd_importe_imp = 40, usr_id_idt = db.Id_usuario });
+                    db.SaveChanges();
+                }
+
+                var formulario = new FrmReporteNotasCredito(new Modulo { Codigo = Modulo.REP_ND_NEGOCIADA }, FrmReporteNotasCredito.TipoReporteNotaCredito.NOTA_DEBITO);
+                var tablas = Ejecutar(formulario, "cli_ReporteNotasCredito", () =>
+                {
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
+                });
+
+                Assert.NotNull(tablas);
+                Assert.Equal(new[] { "ND" + codigo }, tablas["bsNotasCreditoCli"].Rows.Cast<DataRow>().Select(f => (string)f["Comprobante"]));
             });
         }
     }

@@ -108,7 +108,21 @@ namespace DevExpress.XtraTreeList
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
         public string PreviewFieldName { get; set; }
-        public object DataSource { get => dataSource; set { dataSource = value; RefreshDataSource(); } }
+        /// <summary>A list that tells of its changes (a BindingSource given its rows later) builds the nodes again.</summary>
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (dataSource is IBindingList old) old.ListChanged -= OnListChanged;
+                dataSource = value;
+                if (value is IBindingList l) l.ListChanged += OnListChanged;
+                RefreshDataSource();
+            }
+        }
+        void OnListChanged(object sender, ListChangedEventArgs e) => RefreshDataSource();
+        /// <summary>The bound BindingSource's position (its Current) follows the focused node; built again, the tree focuses the current row's node.</summary>
+        CurrencyManager Currency => (dataSource as ICurrencyManagerProvider)?.CurrencyManager;
         public string DataMember { get; set; }
         public TreeListColumn FocusedColumn { get; set; }
         public XtraEditors.BaseEdit ActiveEditor => null;
@@ -127,6 +141,8 @@ namespace DevExpress.XtraTreeList
         {
             base.OnAfterSelect(e);
             focused = e.Node as TreeListNode;
+            var cm = Currency;
+            if (!loading && cm != null && RecordOf(focused) is object r && cm.List.IndexOf(r) is int i && i >= 0) cm.Position = i;
         }
         protected override void OnAfterCheck(TreeViewEventArgs e)
         {
@@ -224,6 +240,8 @@ namespace DevExpress.XtraTreeList
                     n.UpdateText();
                 }
                 CheckBoxes = OptionsView.ShowCheckBoxes;
+                var cm = Currency;
+                if (cm != null && cm.Position >= 0 && cm.Position < cm.Count) SelectedNode = made.FirstOrDefault(m => records[m.Item1] == cm.Current).Item1;
             }
             finally { EndUpdate(); loading = false; }
         }

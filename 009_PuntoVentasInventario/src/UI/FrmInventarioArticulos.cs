@@ -356,7 +356,7 @@ namespace PuntoVentas.Inventario.UI
             {
                 try
                 {
-                    var dataQuery = ((DbQuery<inv_articulo>)repoArticulo.GetFuenteDatos()).Include("inv_producto").Include("inv_color").Include("inv_stock_articulo_bodega");
+                    var dataQuery = ((DbQuery<inv_articulo>)repoArticulo.GetFuenteDatos()).Include("inv_producto").Include("inv_color").Include("inv_stock_articulo_bodega").Include("inv_precio_venta");
                     IQueryable<inv_articulo> consulta = null;
 
                     if (config.Inventario.OcultaArticuloStockCero)
@@ -381,7 +381,7 @@ namespace PuntoVentas.Inventario.UI
                     // replaces ultimaConsulta, so later paging also ignores them.
                     ultimaConsulta = consulta.OrderBy(a => a.art_sku_cod);
 
-                    return ultimaConsulta.GetDataByPage(PAGE_SIZE, 0).ToList();
+                    return ConPrecioVenta(ultimaConsulta.GetDataByPage(PAGE_SIZE, 0).ToList());
                 }
                 catch (Exception)
                 {
@@ -485,17 +485,7 @@ namespace PuntoVentas.Inventario.UI
 
                     // Only the first page is loaded here. Later pages come from PaginarDatosAsync
                     // through ultimaConsulta.
-                    var res = ultimaConsulta.GetDataByPage(PAGE_SIZE, 0).ToList();
-
-                    // The sale price column binds to PrecioVentaDefecto, so each loaded article
-                    // gets its price from the configured default price book after it is loaded.
-                    Guid libroPrecio = config.Inventario.LibroPrecioDefecto;
-                    foreach (inv_articulo item in res)
-                    {
-                        item.SetPrecioVentaDefecto(libroPrecio);
-                    }
-
-                    return res;
+                    return ConPrecioVenta(ultimaConsulta.GetDataByPage(PAGE_SIZE, 0).ToList());
                 }
                 catch (Exception)
                 {
@@ -506,6 +496,17 @@ namespace PuntoVentas.Inventario.UI
             // failed query returns null, which counts as 0.
             cantidadRegistrosPagina = datos != null ? datos.LongCount() : 0;
             return datos;
+        }
+
+        /// <summary>
+        /// The sale price column binds to PrecioVentaDefecto, so each article that reaches the grid
+        /// (a page, Ver todos, an article added from its record) gets its price from the configured
+        /// default price book.
+        /// </summary>
+        private List<inv_articulo> ConPrecioVenta(List<inv_articulo> articulos)
+        {
+            articulos.ForEach(a => a.SetPrecioVentaDefecto(config.Inventario.LibroPrecioDefecto));
+            return articulos;
         }
 
         private async void AplicarPaginarDatos(int pagina)
@@ -529,7 +530,7 @@ namespace PuntoVentas.Inventario.UI
                  {
                      // The page number is the zero-based combo index. The 300 per page matches
                      // PAGE_SIZE.
-                     return this.ultimaConsulta.GetDataByPage(300f, pagina).ToList<inv_articulo>();
+                     return ConPrecioVenta(this.ultimaConsulta.GetDataByPage(300f, pagina).ToList<inv_articulo>());
                  }
                  catch (Exception)
                  {
@@ -665,7 +666,7 @@ namespace PuntoVentas.Inventario.UI
             frm.ShowDialog();
             // Only articles with a non-empty id are appended. The counters are raised by hand so
             // the label stays consistent without running the query again.
-            foreach (var item in frm.articulos)
+            foreach (var item in ConPrecioVenta(frm.articulos))
             {
                 if (item.art_id_idt != Guid.Empty)
                 {
@@ -716,7 +717,7 @@ namespace PuntoVentas.Inventario.UI
 
             // The new articles are added to the current page without paging again. The page count
             // is not recalculated.
-            foreach (var item in agregados)
+            foreach (var item in ConPrecioVenta(agregados))
             {
                 if (item.art_id_idt != Guid.Empty)
                 {

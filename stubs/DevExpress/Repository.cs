@@ -321,6 +321,14 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowCustomColors { get; set; } = true;
         public bool StoreColorAsInteger { get; set; }
         public HorzAlignment ColorAlignment { get; set; }
+        /// <summary>A cell shows its colour as a swatch with no text: a Color, or a colour given as text (a name or #RRGGBB).</summary>
+        public override string GetDisplayText(object value) => ColorOf(value) != null ? RaiseCustomDisplayText(value, "") : base.GetDisplayText(value);
+        internal static Color? ColorOf(object value)
+        {
+            if (value is Color c) return c;
+            if (value is string s && s.Trim().Length > 0) try { return ColorTranslator.FromHtml(s.Trim()); } catch (Exception) { }
+            return null;
+        }
     }
 
     /// <summary>Lookup settings: the list (DataSource) and which members give value and text.</summary>

@@ -282,8 +282,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 v = ce.GetValueByState(v is bool b ? (b ? CheckState.Checked : CheckState.Unchecked) : (CheckState)v);
             else if (c.ColumnEdit is RepositoryItemLookUpEditBase lk && v is string text && t != typeof(string))
                 v = lk.GetDataSourceRowByDisplayValue(text) is object r ? RepositoryItemLookUpEditBase.Member(r, lk.ValueMember) : v;
-            else if (c.ColumnEdit is RepositoryItemColorEdit && v is string name && name.Trim().Length > 0)
-                try { v = ColorTranslator.FromHtml(name.Trim()); } catch (Exception) { } // a colour cell takes a colour's name or #RRGGBB
+            else if (c.ColumnEdit is RepositoryItemColorEdit && v is string && RepositoryItemColorEdit.ColorOf(v) is Color named)
+                v = named; // a colour cell takes a colour's name or #RRGGBB
             if (v == null || v is DBNull || t == typeof(object) || t.IsInstanceOfType(v)) return v;
             if (v is string s && s.Trim().Length == 0) return null;
             try
@@ -755,7 +755,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 { e.Value = DisplayText(e.RowIndex, c, v); e.FormattingApplied = true; }
                 var ap = new AppearanceObject();
                 foreach (var r in FormatRules) if (r.Matches(GetRowCellValue(e.RowIndex, r.Column)) && (r.ApplyToRow || r.Column == c || r.ColumnApplyTo == c)) ap.Assign(r.Rule.Appearance);
-                if (c.ColumnEdit is RepositoryItemColorEdit && v is Color col) ap.BackColor = col;
+                if (c.ColumnEdit is RepositoryItemColorEdit && RepositoryItemColorEdit.ColorOf(v) is Color col) ap.BackColor = col;
                 (this as GridView)?.StyleCell(e.RowIndex, c, v, ap);
                 ap.ApplyTo(e.CellStyle);
             };

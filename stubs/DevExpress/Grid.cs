@@ -90,9 +90,10 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e) { (mainView as ColumnView)?.SyncReadOnly(); base.OnMouseDown(e); mainView?.RaiseMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); mainView?.RaiseMouseUp(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); mainView?.RaiseGotFocus(e); }
-        /// <summary>Leaving the grid posts its editor and validates the focused row, as the control does (only
-        /// the grid that has the focus: Mono validates every child of a closing form).</summary>
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); if (ContainsFocus && mainView is ColumnView v && !v.UpdateCurrentRow()) e.Cancel = true; }
+        /// <summary>Leaving the grid for another control posts the open editor, as the control does; the row is
+        /// validated when another row takes the focus, not here (a new row's blank required cell refused the
+        /// focus, and the click that moved it did nothing: Mantenimiento zona administrativa's first Guardar).</summary>
+        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); (mainView as ColumnView)?.CloseEditor(); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); mainView?.RaiseLostFocus(e); }
         /// <summary>A click on a row's header (where the control draws its expand button) shows the row's detail rows,
         /// the first level's view over the row's first list, in a window of their own.</summary>

@@ -68,8 +68,9 @@ namespace PuntoVentas.Tests.Compras
             if (error != null) throw new Exception(error.Message, error);
         }
 
-        /// <summary>Answers the next program dialogs in turn: presses the button with that text, or closes the dialog for null.</summary>
-        internal static void Responder(params string[] botones)
+        /// <summary>Answers the next program dialogs in turn: presses the button with that text, or closes the dialog for null.
+        /// Gives its timer, for a caller whose dialog may not come to stop it.</summary>
+        internal static Timer Responder(params string[] botones)
         {
             var vistos = new System.Collections.Generic.HashSet<Form>();
             var timer = new Timer { Interval = 100 };
@@ -86,6 +87,7 @@ namespace PuntoVentas.Tests.Compras
                 if (vistos.Count == botones.Length || ++vueltas > 600) { timer.Stop(); timer.Dispose(); }
             };
             timer.Start();
+            return timer;
         }
 
         internal static Guid Proveedor()

@@ -676,7 +676,7 @@ namespace DevExpress.XtraBars.Alerter
         public void Show(Form owner, string caption, string text, string hotTrackedText, Image image, object tag) => Show(owner, new AlertInfo(caption, text, image) { HotTrackedText = hotTrackedText, Tag = tag });
         public void Show(Form owner, AlertInfo info)
         {
-            if (FormMaxCount > 0) while (open.Count >= FormMaxCount) Close(open[0]);
+            if (FormMaxCount > 0) while (open.Count >= FormMaxCount) open[0].Dispose();
             var f = new Form { FormBorderStyle = FormBorderStyle.FixedToolWindow, ShowInTaskbar = false, TopMost = true, StartPosition = FormStartPosition.Manual, Size = new Size(320, 110), Text = info.Caption ?? "", ControlBox = ShowCloseButton };
             var pic = new PictureBox { Image = info.Image, Dock = DockStyle.Left, Width = info.Image == null ? 0 : 56, SizeMode = PictureBoxSizeMode.CenterImage };
             var lbl = new Label { Text = info.Text, Dock = DockStyle.Fill, Padding = new Padding(6), Font = AppearanceText.Options.UseFont ? AppearanceText.Font : Control.DefaultFont };
@@ -687,14 +687,13 @@ namespace DevExpress.XtraBars.Alerter
             bool top = FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.TopRight;
             f.Location = new Point(right ? area.Right - f.Width - 8 : area.Left + 8, top ? area.Top + 8 + stack : area.Bottom - f.Height - 8 - stack);
             var t = new Timer { Interval = Math.Max(500, AutoFormDelay) };
-            t.Tick += (s, e) => { t.Stop(); Close(f); };
-            f.FormClosed += (s, e) => { t.Dispose(); open.Remove(f); };
+            // Mono ignores Close on a window while another window's modal dialog is active, or while the window is
+            // disabled (as a modal dialog leaves the others): the alert is disposed, which takes its window away.
+            t.Tick += (s, e) => f.Dispose();
+            f.Disposed += (s, e) => { t.Dispose(); open.Remove(f); };
             open.Add(f);
             f.Show();
             t.Start();
         }
-        /// <summary>Mono disables every other window while a modal dialog runs and ignores Close on a disabled
-        /// window: the alert is enabled first, or it stayed (and a full stack never made room).</summary>
-        static void Close(Form f) { f.Enabled = true; f.Close(); }
     }
 }

@@ -758,6 +758,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (c.ColumnEdit is RepositoryItemColorEdit && RepositoryItemColorEdit.ColorOf(v) is Color col) ap.BackColor = col;
                 (this as GridView)?.StyleCell(e.RowIndex, c, v, ap);
                 ap.ApplyTo(e.CellStyle);
+                if (c.ColumnEdit is RepositoryItemColorEdit && RepositoryItemColorEdit.ColorOf(v) is Color swatch) e.CellStyle.SelectionBackColor = swatch; // a selected row shows it too
             };
             g.CellPainting += (s, e) =>
             {

@@ -525,8 +525,9 @@ $f$;
 -- ---------------------------------------------------------------- inventory and stock
 CREATE OR REPLACE FUNCTION "sp_rep_GeneralInventario"("Departamento" text, "Articulo" text, "Producto" text, "FechaVencimientoDesde" timestamp, "FechaVencimientoHasta" timestamp, "UnidadMedida" text, "Talla" text, "Color" text, "FechaIngresoDesde" timestamp, "FechaIngresoHasta" timestamp, "ArticuloEnPromocion" boolean, "ArticuloEnConsignacion" boolean, "EstadoArticulo" boolean, "IdListaPrecio" uuid) RETURNS TABLE("id_articulo" uuid, "sku_articulo" text, "nombre_articulo" text, "id_proveedor" uuid, "id_color" uuid, "id_talla" uuid, "fecha_ingreso" timestamp, "estado_articulo" smallint, "codigo_2_articulo" text, "codigo_3_articulo" text, "codigo_4_articulo" text, "id_producto" uuid, "articulo_gravado" smallint, "id_unidad_medidad" uuid, "nombre_bodega" text, "codigo_bodega" text, "nombre_ubicacion" text, "color" text, "talla" text, "nombre_producto" text, "codigo_barras_producto" text, "nombre_familia" text, "codigo_familia" text, "nombre_libro_precio" text, "stock_articulo" numeric, "stock_prefacturas_articulo" numeric, "stock_articulos_articulo" numeric, "articulo_en_promocion" smallint, "activo" smallint, "precio_sin_iv" numeric, "precio_con_iv" numeric) LANGUAGE sql STABLE AS $f$
   -- Articles with their stock per warehouse and their price in book "IdListaPrecio", filtered by department, article, product, unit, size
-  -- and colour lists (empty: all), entry date, promotion and state (null: all). The expiry range filters articles kept by lot when it spans
-  -- more than one day (the form starts it at today..today). No column says consignment, so "ArticuloEnConsignacion" is not applied.
+  -- and colour lists (empty: all), entry date, promotion (true: only those on promotion, else all: the form's box is hidden) and state
+  -- (null: all). The expiry range filters articles kept by lot when it spans more than one day (the form starts it at today..today).
+  -- No column says consignment, so "ArticuloEnConsignacion" is not applied.
   SELECT a."art_id_idt", a."art_sku_cod", a."art_nombre_nbr", (SELECT x."pro_id_idt" FROM "inv_proveedor_articulo" x WHERE x."art_id_idt" = a."art_id_idt" LIMIT 1),
          a."clr_id_idt", a."tll_id_idt", a."art_fecha_ingreso_tmp", a."art_estado_boo", a."art_codigo_2_cod", a."art_codigo_3_cod", a."art_codigo_4_cod", a."prd_id_idt",
          a."art_gravado_boo", a."ume_id_idt", b."bod_descripcion_dsc", b."bod_codigo_cod", u."ubi_descripcion_dsc", c."clr_nombre_nbr", t."tll_nombre_nbr",
@@ -551,7 +552,7 @@ CREATE OR REPLACE FUNCTION "sp_rep_GeneralInventario"("Departamento" text, "Arti
      AND ("rep_lista"($7) IS NULL OR a."tll_id_idt"::text = ANY ("rep_lista"($7)))
      AND ("rep_lista"($8) IS NULL OR a."clr_id_idt"::text = ANY ("rep_lista"($8)))
      AND ($9 IS NULL OR a."art_fecha_ingreso_tmp" >= $9::date) AND ($10 IS NULL OR a."art_fecha_ingreso_tmp" < $10::date + 1)
-     AND ($11 IS NULL OR a."art_promocion_boo" = $11::int)
+     AND ($11 IS NOT TRUE OR a."art_promocion_boo" = 1)
      AND ($13 IS NULL OR a."art_estado_boo" = $13::int)
      AND ($4 IS NULL OR $5 IS NULL OR $4::date = $5::date OR coalesce(a."art_lote_vencimiento_boo", 0) = 0
           OR EXISTS (SELECT 1 FROM "inv_lote_vencimiento" x WHERE x."art_id_idt" = a."art_id_idt" AND x."lve_fecha_vencimiento_fch" >= $4::date AND x."lve_fecha_vencimiento_fch" < $5::date + 1))

@@ -197,7 +197,18 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                 });
                 
                 var Res = data;
-                BsReporteEstadoCuentas.DataSource = data.ToList();
+                // The statement is in the secondary currency (dollars) at its current rate, as the
+                // reports with a currency choice divide theirs; without one it stays as stored.
+                var dolar = DataBaseProvider.GetNewDBInstance().sp_info_MonedaTipoCambio().FirstOrDefault(m => !m.esPrincipal);
+                decimal tipoCambio = dolar != null ? dolar.tca_monto_cambiario_imp : 1;
+                var movimientos = data.ToList();
+                foreach (var movimiento in movimientos)
+                {
+                    movimiento.Debe /= tipoCambio;
+                    movimiento.Haber /= tipoCambio;
+                    movimiento.SaldoFactura /= tipoCambio;
+                }
+                BsReporteEstadoCuentas.DataSource = movimientos;
                 var fechaDesde = DateTime.Now;
                 if (Res.Count() > 0)
                 {
@@ -210,7 +221,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                 reportEstadoCuenta.SetParameterValue("fechaDesde", string.Format("{0}", fechaDesde.ToString("dd-MM-yyyy")));
                 reportEstadoCuenta.SetParameterValue("fechaHasta", string.Format("{0}", dtpFin.DateTime.ToString("dd-MM-yyyy")));
                 reportEstadoCuenta.SetParameterValue("clientePorLinea", chkMostrarClientePorPagina.Checked);
-                reportEstadoCuenta.SetParameterValue("Simbolo", config.Localizacion.MonedaPrincipal.SimboloMoneda);
+                reportEstadoCuenta.SetParameterValue("Simbolo", dolar != null ? dolar.mon_simbolo_chr : config.Localizacion.MonedaPrincipal.SimboloMoneda);
                 reportEstadoCuenta.Show();
                 emitiendoReporte = false;
             }

@@ -192,7 +192,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             string filtroVendedores = vendedores.Length != 0 ? StringUtil.FormatearIdsParaSP(vendedores) : null;
             string filtroZonas = zonas.Length != 0 ? StringUtil.FormatearIdsParaSP(zonas) : null;
 
-            string simbolo = Configuracion.Core.Configuracion.Instancia(false).Localizacion.MonedaPrincipal.SimboloMoneda;
+            // The balances are listed in the secondary currency (dollars) at its current rate, as
+            // the reports with a currency choice divide theirs; without one they stay as stored.
+            var dolar = DataBaseProvider.GetNewDBInstance().sp_info_MonedaTipoCambio().FirstOrDefault(m => !m.esPrincipal);
+            decimal tipoCambio = dolar != null ? dolar.tca_monto_cambiario_imp : 1;
+            string simbolo = dolar != null ? dolar.mon_simbolo_chr : Configuracion.Core.Configuracion.Instancia(false).Localizacion.MonedaPrincipal.SimboloMoneda;
             decimal monto = Convert.ToDecimal(txtMonto.Text);
 
             try
@@ -207,8 +211,13 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                 // The query and sort run on a worker thread; the result is assigned to the binding
                 // source after the await, back on the UI thread.
                 List<sp_cxc_saldos_resumen_cliente_Result> cuentasxcobrarConSaldos =
-                    await Task.Run(() => db.ConexionDB.sp_cxc_saldos_resumen_cliente(fechaHasta, filtroCliente, filtroVendedores, filtroZonas, monto)
+                    await Task.Run(() => db.ConexionDB.sp_cxc_saldos_resumen_cliente(fechaHasta, filtroCliente, filtroVendedores, filtroZonas, monto * tipoCambio)
                         .OrderBy(x => x.cli_codigo_cod).ToList());
+                foreach (var saldo in cuentasxcobrarConSaldos)
+                {
+                    saldo.SaldoCuenta /= tipoCambio;
+                    saldo.SaldoNC /= tipoCambio;
+                }
 
                 bindingSourceCxcSaldosResumen.DataSource = cuentasxcobrarConSaldos;
 

@@ -212,9 +212,9 @@ SELECT f."fac_id_idt", f."cli_id_idt", f."usr_id_idt", f."fac_a_nombre_de_dsc", 
 CREATE OR REPLACE VIEW "view_reporte_compras_resumido" AS
 SELECT m."com_fecha_hora_tmp" AS "FechaHora", p."pro_nombre_nbr" AS "ProveedorNombre", m."com_comprobante_cpb" AS "Comprobante", m."com_importe_gravado_imp" AS "SubttotalGravado",
        m."com_importe_excento_imp" AS "SubtotalExento", m."com_importe_descuento_imp" AS "Descuento",
-       m."com_importe_gravado_imp" - m."com_importe_descuento_imp" * CASE WHEN m."com_importe_gravado_imp" + m."com_importe_excento_imp" = 0 THEN 0 ELSE m."com_importe_gravado_imp" / (m."com_importe_gravado_imp" + m."com_importe_excento_imp") END AS "TotalGravado",
-       m."com_importe_excento_imp" - m."com_importe_descuento_imp" * CASE WHEN m."com_importe_gravado_imp" + m."com_importe_excento_imp" = 0 THEN 0 ELSE m."com_importe_excento_imp" / (m."com_importe_gravado_imp" + m."com_importe_excento_imp") END AS "TotalExento",
-       m."com_importe_impuesto_imp" AS "Impuestos", m."com_importe_total_imp" AS "ImporteTotal", m."pro_id_idt" AS "IdProveedor", m."com_anulada_boo" AS "Anulada", m."com_id_idt" AS "IdCompra"
+       round(m."com_importe_gravado_imp" - coalesce(m."com_importe_descuento_imp", 0) * CASE WHEN m."com_importe_gravado_imp" + m."com_importe_excento_imp" = 0 THEN 0 ELSE m."com_importe_gravado_imp" / (m."com_importe_gravado_imp" + m."com_importe_excento_imp") END, 4) AS "TotalGravado",
+       round(m."com_importe_excento_imp" - coalesce(m."com_importe_descuento_imp", 0) * CASE WHEN m."com_importe_gravado_imp" + m."com_importe_excento_imp" = 0 THEN 0 ELSE m."com_importe_excento_imp" / (m."com_importe_gravado_imp" + m."com_importe_excento_imp") END, 4) AS "TotalExento",
+       coalesce(m."com_importe_impuesto_imp", 0) AS "Impuestos", m."com_importe_total_imp" AS "ImporteTotal", m."pro_id_idt" AS "IdProveedor", m."com_anulada_boo" AS "Anulada", m."com_id_idt" AS "IdCompra"
   FROM "com_compra" m JOIN "com_proveedor" p ON p."pro_id_idt" = m."pro_id_idt";
 
 -- Net purchases: purchases less supplier credit notes.

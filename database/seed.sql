@@ -36,6 +36,8 @@ INSERT INTO "inv_libro_precio_venta" ("lpv_id_idt", "lpv_nombre_nbr", "lpv_estad
 INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('79572f00-9a6c-455c-8250-4405e0e0d956', 'Precio promedio', 1, 1, 0);
 INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('00000000-0000-4000-8000-000000000031', 'Manual', 2, 1, 1);
 INSERT INTO "inv_tipo_calculo_precio" ("tcp_id_idt", "tcp_nombre_nbr", "tcp_codigo_cte", "tcp_activo_boo", "tcp_manual_boo") VALUES ('a5942a7e-3bb7-4432-b7a3-83a2b6a7c38a', 'Último precio de compra', 3, 1, 0);
+-- The book's default price row (Configuración > Precios lists the books through it; the closing report prices with it)
+INSERT INTO "con_lista_precios_defecto" ("lpd_id_idt", "lpv_id_idt", "tcp_id_idt", "lpd_porcentaje_ganancia_a_prc", "lpd_porcentaje_ganancia_b_prc", "lpd_suma_fija_imp", "lpd_redondeo_cte") VALUES ('00000000-0000-4000-8000-000000000032', '787f38c0-0c68-45b7-b7bc-365e2123d8c5', '00000000-0000-4000-8000-000000000031', 0, 0, 0, 2);
 INSERT INTO "fac_vendedor" ("vnd_id_idt", "vnd_codigo_cod", "vnd_nombre_nbr", "vnd_comision_prc", "vnd_estado_boo", "vnd_max_desc_prc") VALUES ('00000000-0000-4000-8000-000000000007', '0', 'Sin vendedor', 0, 1, 0);
 -- The default zone: AgregarCliente (015 FrmClientesPrincipal) gives each new client the first zone there is.
 INSERT INTO "zon_zona" ("zon_id_idt", "zon_descripcion_dsc", "zon_color_clr") VALUES ('00000000-0000-4000-8000-000000000023', 'General', 'FFFFFF');

@@ -41,10 +41,14 @@ namespace DevExpress.XtraEditors
             DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b) b.Parse += ToNullable; };
         }
         /// <summary>Mono's Binding converts no value into a Nullable field (InvalidCastException: the editor keeps
-        /// the focus and the value is lost); .NET converts it to the field's underlying type, as done here.</summary>
+        /// the focus and the value is lost); .NET converts it to the field's underlying type, as done here. An empty
+        /// editor reaches a Nullable or reference field as null, as in .NET (Mono hands it DBNull, which the field
+        /// refuses; as Mono validates every child of a closing form, a screen showing a record with an empty
+        /// lookup, date or text could not be closed: Clientes).</summary>
         static void ToNullable(object sender, ConvertEventArgs e)
         {
             var t = Nullable.GetUnderlyingType(e.DesiredType);
+            if (e.Value is DBNull && (t != null || !e.DesiredType.IsValueType)) { e.Value = null; return; }
             if (t != null && !t.IsEnum && e.Value is IConvertible && !(e.Value is string text && text.Trim().Length == 0) && !t.IsInstanceOfType(e.Value)) e.Value = Convert.ChangeType(e.Value, t);
         }
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();

@@ -94,7 +94,13 @@ namespace DevExpress.XtraGrid
         /// validated when another row takes the focus, not here (a new row's blank required cell refused the
         /// focus, and the click that moved it did nothing: Mantenimiento zona administrativa's first Guardar).</summary>
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); (mainView as ColumnView)?.CloseEditor(); }
-        protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); mainView?.RaiseLostFocus(e); }
+        /// <summary>Mono's DataGridView repaints its current cell on losing the focus and throws when that cell's
+        /// row has gone meanwhile (.NET drops such a current cell): the sales screen closed after a line discount.</summary>
+        protected override void OnLostFocus(EventArgs e)
+        {
+            try { base.OnLostFocus(e); } catch (ArgumentException) when (CurrentCell != null && CurrentCell.DataGridView != this) { }
+            mainView?.RaiseLostFocus(e);
+        }
         /// <summary>A click on a row's header (where the control draws its expand button) shows the row's detail rows,
         /// the first level's view over the row's first list, in a window of their own.</summary>
         protected override void OnMouseClick(MouseEventArgs e)

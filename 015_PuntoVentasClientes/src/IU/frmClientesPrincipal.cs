@@ -262,14 +262,6 @@ namespace PuntoVentas.Clientes.IU
             // options.
             llamadoExterno = modulo.Codigo != 13;
             InitializeComponent();
-            // Mono validates every child of a closing form (.NET only the active control), and its
-            // Binding hands an empty field back as DBNull, which a text or date field refuses: with a
-            // customer lacking contact or dates shown, the tab could not be closed. Empty stays null.
-            foreach (Control editor in new Control[] { edtContactoCliente, dtpCumpleanos, dtpFechaProveedor })
-            {
-                editor.DataBindings[0].DataSourceNullValue = null;
-                editor.DataBindings[0].Parse += (s, e) => { if (e.Value is DBNull) e.Value = null; };
-            }
             // The EditValueChanging handler on chkVentasCredito is detached before the controls
             // are loaded and bound, so that filling the form does not run it; HabilitaEvento(true)
             // must attach it again once the form is set up.

@@ -14,6 +14,21 @@ namespace PuntoVentas.Tests.Clientes
     [Collection("BaseDatos")]
     public class ClientesTests
     {
+        /// <summary>Nuevo, the customer's name, code and person type, Guardar; returns once the list is loaded again
+        /// (on a worker thread).</summary>
+        static void GuardarNuevo(FrmClientesPrincipal pantalla, string codigo)
+        {
+            Ventanas.Pulsar(pantalla, "btnAgregarNuevoCliente");
+            var cliente = (cli_cliente)((BindingSource)Campo(pantalla, "cliclienteBindingSource")).Current;
+            cliente.cli_nombre_dsc = "Cliente " + codigo;
+            cliente.cli_codigo_cod = codigo;
+            using (var db = Contexto())
+                cliente.tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt;
+            Ventanas.Pulsar(pantalla, "btnGuardar");
+            var fin = DateTime.Now.AddSeconds(60);
+            while ((bool)Campo(pantalla, "ejecutandoFiltro") && DateTime.Now < fin) Application.DoEvents();
+        }
+
         /// <summary>Clientes > Nuevo, then Guardar: the list is loaded again, with its count.</summary>
         [Fact]
         public void SavingANewCustomerListsTheCustomersAgainWithTheirCount()
@@ -25,16 +40,7 @@ namespace PuntoVentas.Tests.Clientes
                 var pantalla = new FrmClientesPrincipal(new Modulo { Codigo = Modulo.CLIENTES });
                 Mostrar(pantalla, () =>
                 {
-                    Ventanas.Pulsar(pantalla, "btnAgregarNuevoCliente");
-                    var cliente = (cli_cliente)((BindingSource)Campo(pantalla, "cliclienteBindingSource")).Current;
-                    cliente.cli_nombre_dsc = "Cliente " + codigo;
-                    cliente.cli_codigo_cod = codigo;
-                    using (var db = Contexto())
-                        cliente.tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt;
-                    Ventanas.Pulsar(pantalla, "btnGuardar");
-                    // The list is loaded on a worker thread; its count is shown once it is back.
-                    var fin = DateTime.Now.AddSeconds(60);
-                    while ((bool)Campo(pantalla, "ejecutandoFiltro") && DateTime.Now < fin) Application.DoEvents();
+                    GuardarNuevo(pantalla, codigo);
                     cuenta = ((Control)Campo(pantalla, "lblCantidadRegistrosMostrados")).Text;
                 });
                 using (var db = Contexto())
@@ -61,15 +67,7 @@ namespace PuntoVentas.Tests.Clientes
                 pantalla.FormClosed += (s, e) => cerrada = true;
                 Mostrar(pantalla, () =>
                 {
-                    Ventanas.Pulsar(pantalla, "btnAgregarNuevoCliente");
-                    var cliente = (cli_cliente)((BindingSource)Campo(pantalla, "cliclienteBindingSource")).Current;
-                    cliente.cli_nombre_dsc = "Cliente " + codigo;
-                    cliente.cli_codigo_cod = codigo;
-                    using (var db = Contexto())
-                        cliente.tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt;
-                    Ventanas.Pulsar(pantalla, "btnGuardar");
-                    var fin = DateTime.Now.AddSeconds(60);
-                    while ((bool)Campo(pantalla, "ejecutandoFiltro") && DateTime.Now < fin) Application.DoEvents();
+                    GuardarNuevo(pantalla, codigo);
                     pantalla.Close();
                     Assert.True(cerrada);
                 });

@@ -68,6 +68,11 @@ namespace DevExpress.XtraEditors
                 }
             }
         }
+        /// <summary>A button whose image is centred (MiddleCenter) shows the image alone, as the control does:
+        /// its text (often the designer's placeholder) is kept but not drawn.</summary>
+        bool painting;
+        public override string Text { get => painting && imageLocation == ImageLocation.MiddleCenter && Image != null ? "" : base.Text; set => base.Text = value; }
+        protected override void OnPaint(PaintEventArgs e) { painting = true; try { base.OnPaint(e); } finally { painting = false; } }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
@@ -102,6 +107,19 @@ namespace DevExpress.XtraEditors
             TextAlign = (ContentAlignment)(1 << (row * 4 + col));
         }
         public override string Text { get => base.Text; set => base.Text = AllowHtmlString && value != null ? System.Text.RegularExpressions.Regex.Replace(value, "<[^>]+>", "") : value; }
+        /// <summary>An auto-sized label anchored right (not left) keeps the right edge it was given when its text or
+        /// font resizes it, and one anchored bottom (not top) its bottom edge, as .NET's layout grows it; Mono's Label
+        /// drops a size set while AutoSize and sizes itself from its left edge, so such a value was drawn outside its box.</summary>
+        Point? edges;
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            bool bySize = AutoSize && specified == BoundsSpecified.Size && new Size(width, height) == PreferredSize;
+            var edge = edges ?? new Point(Right, Bottom);
+            if (bySize && (Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == AnchorStyles.Right) x = edge.X - width;
+            if (bySize && (Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) == AnchorStyles.Bottom) y = edge.Y - height;
+            if (!bySize) edges = new Point(x + width, y + height);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
         /// <summary>A fixed-size label draws its text clipped to its bounds, as the control does (Mono's Label lays out
         /// only whole lines: a line taller than the label, as with the program's larger default font, was not drawn).</summary>
         protected override void OnPaint(PaintEventArgs e)
@@ -116,11 +134,17 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A panel; DevExpress border styles are kept, a border other than NoBorder is a plain line.</summary>
+    /// <summary>A panel; DevExpress border styles are kept, a border other than NoBorder is a plain line.
+    /// Mono makes the panel's window again when its border changes, and its children's windows come back
+    /// stacked in reverse (the first added, in front on .NET, ends behind the others): they are restacked.</summary>
     public class PanelControl : XtraPanel
     {
         BorderStyles border;
-        public new BorderStyles BorderStyle { get => border; set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
+        public new BorderStyles BorderStyle
+        {
+            get => border;
+            set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; foreach (var c in Controls.Cast<Control>().Reverse().ToArray()) c.BringToFront(); }
+        }
         public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
     }

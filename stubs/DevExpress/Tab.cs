@@ -100,6 +100,9 @@ namespace DevExpress.XtraTab
             strip.MouseUp += (s, e) => OnHeaderMouseUp(e);
             // Mono's TabControl has no ItemSize until its handle is made: lay the headers out again then.
             strip.HandleCreated += (s, e) => PerformLayout();
+            // Mono's window hands the strip back shorter than it was laid out (a move reported by X), which cut the
+            // headers in half under the pages (Registro CAI, Garmevia): the strip keeps its headers' height.
+            strip.SizeChanged += (s, e) => { if (strip.Height != HeaderHeight) strip.Height = HeaderHeight; };
             headerMenu.Items.Add("Close", null, (s, e) => { if (menuPage != null) RaiseClose(menuPage); });
         }
         public XtraTabPageCollection TabPages { get; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using PuntoVentas.Configuracion.UI;
 using PuntoVentas.Tests.UI;
@@ -9,7 +10,7 @@ namespace PuntoVentas.Tests.Configuracion
     [Collection("BaseDatos")]
     public class RegistroCaiTests
     {
-        /// <summary>Registro CAI: its document tabs (factura, nota crédito…) show headers above their page, so each can be picked.</summary>
+        /// <summary>Registro CAI: its document tabs (factura, nota crédito…) show whole headers above their page, so each can be picked.</summary>
         [Fact]
         public void TheDocumentTabsShowTheirHeaders()
         {
@@ -22,6 +23,8 @@ namespace PuntoVentas.Tests.Configuracion
                     Application.DoEvents();
                     var factura = (Control)Campo(pantalla, "tpFactura");
                     Assert.True(factura.Top >= 15, "the page covers its header: top " + factura.Top);
+                    var cabecera = (TabControl)factura.Parent.Controls.Cast<Control>().First(c => c is TabControl);
+                    Assert.True(cabecera.Height >= cabecera.GetTabRect(0).Bottom, "the headers are cut: strip " + cabecera.Height + " high");
                 });
             });
         }

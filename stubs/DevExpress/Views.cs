@@ -568,6 +568,8 @@ namespace DevExpress.XtraGrid.Views.Base
             dc.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : "";
             dc.ToolTipText = c.ToolTip;
             dc.Width = Math.Max(c.MinWidth > 0 ? c.MinWidth : 5, c.Width);
+            // ColumnAutoWidth shares the grid's width in proportion to the columns' widths (Fill alone gives each the same).
+            dc.FillWeight = Math.Max(1, c.Width);
             if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
             dc.Visible = c.Visible;
             dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || !Editable;

@@ -2056,7 +2056,7 @@ namespace PuntoVentas.Common.Util
         _invMsjArtGravadoSinImp = "El artículo {0} está gravado pero no tiene impuesto.",
         _invMsjArtSeries = "Hay artículos que manejan números de serie.",
         _invMsjBodegaAsignadaTienda = "La bodega está asignada a una tienda; no se puede cambiar su estado.",
-        _invMsjCambiosCancelados = "¿Desea cancelar los cambios?",
+        _invMsjCambiosCancelados = "Se descartaron los cambios. ¿Desea cerrar la ficha?",
         _invMsjCantDigitosBalanza = "El código {0} no tiene la cantidad de dígitos de la balanza.",
         _invMsjCantidadCaracteresMenorTres = "El nombre del artículo debe tener al menos 3 caracteres.",
         _invMsjCantidadInsuficiente = "La cantidad en existencia no alcanza.",

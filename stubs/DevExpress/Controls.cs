@@ -219,7 +219,8 @@ namespace DevExpress.XtraEditors
         public bool ShowFocusRect { get; set; } = true;
         public bool ItemAutoHeight { get; set; }
         public HighlightStyle HighlightedItemStyle { get; set; }
-        public new event ListBoxDrawItemEventHandler DrawItem { add { drawItem += value; DrawMode = DrawMode.OwnerDrawFixed; } remove { drawItem -= value; } }
+        // Rows are as high as the appearance's font (DevExpress's default font unless set), as the control sizes them.
+        public new event ListBoxDrawItemEventHandler DrawItem { add { drawItem += value; DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = Math.Max(ItemHeight, Appearance.GetFont().Height + 2); } remove { drawItem -= value; } }
         public object GetItemValue(int index) => index < 0 || index >= Items.Count ? null : Repository.RepositoryItemLookUpEditBase.Member(Items[index], ValueMember);
         public string GetItemText(int index) => index < 0 || index >= Items.Count ? "" : ItemText(Items[index]);
         // Mono's GetItemText gives the item's type name when its display member is null (a row just added); the control shows it blank.

@@ -115,5 +115,31 @@ namespace PuntoVentas.Tests.UI
                 });
             });
         }
+
+        /// <summary>Composición de artículos: the warehouse list's rows are as high as DevExpress's default font, which the
+        /// program enlarges with the screen and the selected row is drawn in bold (its rows kept the list's smaller font
+        /// and cut the selected warehouse's name at the bottom).</summary>
+        [Fact]
+        public void ListRowsFitTheSelectedRowsFont()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                var antes = DevExpress.Utils.AppearanceObject.DefaultFont;
+                // What Program.Main gives a 1280×1024 screen.
+                DevExpress.Utils.AppearanceObject.DefaultFont = new Font("Tahoma", 8.5f * 1024 / 768);
+                try
+                {
+                    Entrar();
+                    var pantalla = new FrmComponeArticulos(new Modulo { Codigo = Modulo.DES_COMPOSICION_ARTICULOS });
+                    Mostrar(pantalla, () =>
+                    {
+                        var lista = (ListBox)Campo(pantalla, "lstBodega");
+                        using (var negrita = new Font(DevExpress.Utils.AppearanceObject.DefaultFont, FontStyle.Bold))
+                            Assert.True(lista.ItemHeight >= negrita.Height, "rows " + lista.ItemHeight + " px high, the selected row's font " + negrita.Height);
+                    });
+                }
+                finally { DevExpress.Utils.AppearanceObject.DefaultFont = antes; }
+            });
+        }
     }
 }

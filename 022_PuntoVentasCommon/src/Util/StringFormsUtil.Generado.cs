@@ -2506,7 +2506,7 @@ namespace PuntoVentas.Common.Util
         _invTooltipBtnEliminServProdInvProd = "Elimina el producto",
         _invTooltipBtnEliminaArtInvArt = "Elimina el artículo",
         _invTooltipBtnEliminarPromo = "Elimina la promoción",
-        _invTooltipBtnExcel = "Excel",
+        _invTooltipBtnExcel = "Crea o importa la plantilla de Excel de departamentos",
         _invTooltipBtnFiltrarInvArt = "Filtra los artículos",
         _invTooltipBtnLimpMovBod = "Limpia el formulario",
         _invTooltipBtnLimpiaProveedorInvArt = "Quita el proveedor del filtro",

@@ -54,7 +54,7 @@ namespace PuntoVentas.Common.UI
         }
 
         private readonly PictureBox _imagen = new PictureBox { Size = new Size(48, 48), SizeMode = PictureBoxSizeMode.CenterImage, Location = new Point(12, 12) };
-        private readonly Label _mensaje = new Label { AutoSize = true, MaximumSize = new Size(420, 0), Location = new Point(72, 12) };
+        private readonly Label _mensaje = new Label { MaximumSize = new Size(420, 0), Location = new Point(72, 12) };
         private readonly TextBox _detalle = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Size = new Size(480, 90), Visible = false };
         private readonly FlowLayoutPanel _botones = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, WrapContents = false };
         private readonly ToolTip _tooltip = new ToolTip();
@@ -89,6 +89,9 @@ namespace PuntoVentas.Common.UI
         {
             Text = titulo;
             _mensaje.Text = mensaje;
+            // Medido a su ancho maximo, en lineas: la Label AutoSize de Mono no parte el texto en su
+            // MaximumSize y mostraba solo la primera linea (la clave de un documento no se veia).
+            _mensaje.Size = _mensaje.GetPreferredSize(_mensaje.MaximumSize);
             _imagen.Image = ElegirImagen(img);
             bool conImagen = _imagen.Image != null;
             _imagen.Visible = conImagen;
@@ -104,7 +107,7 @@ namespace PuntoVentas.Common.UI
             AcceptButton = primero;
             CancelButton = ultimo;
 
-            int alto = Math.Max(_mensaje.PreferredSize.Height, conImagen ? 48 : 0) + 24;
+            int alto = Math.Max(_mensaje.Height, conImagen ? 48 : 0) + 24;
             bool conDetalle = !string.IsNullOrEmpty(detalle);
             _detalle.Visible = conDetalle;
             if (conDetalle)
@@ -121,7 +124,7 @@ namespace PuntoVentas.Common.UI
                 altoBotones = Math.Max(altoBotones, b.Height + b.Margin.Vertical);
             }
             _botones.Size = new Size(anchoBotones, altoBotones);
-            int ancho = Math.Max(Math.Max(_mensaje.Left + _mensaje.PreferredSize.Width + 12, anchoBotones + 24), conDetalle ? 504 : 300);
+            int ancho = Math.Max(Math.Max(_mensaje.Left + _mensaje.Width + 12, anchoBotones + 24), conDetalle ? 504 : 300);
             _botones.Location = new Point(ancho - anchoBotones - 12, alto);
             ClientSize = new Size(ancho, alto + altoBotones + 12);
 

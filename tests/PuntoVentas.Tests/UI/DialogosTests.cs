@@ -5,6 +5,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.UI;
+using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
 using Xunit;
@@ -25,6 +26,29 @@ namespace PuntoVentas.Tests.UI
 
                 Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "Guardar"));
                 Assert.Equal(DialogResult.OK, new FrmDialogo().Show("Título", "Cambios", FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.GuardarNoGuardar));
+            });
+        }
+
+        [Fact]
+        public void LongMessageShowsAllItsLinesAboveTheButtons()
+        {
+            // A download of a key the FE API holds no document for (Consultas FE compras and ventas).
+            string mensaje = string.Format(StringFormsUtil._facCmpMsjClaveSinDocumento, "50614122600310112345600100001050000000009100000000");
+            Ventanas.EnHiloUI(() =>
+            {
+                int alto = 0, altoDelTexto = 0, fin = 0, botones = 0;
+                Ventanas.AlAbrirse<FrmDialogo>(f =>
+                {
+                    var etiqueta = Ventanas.Buscar(f, c => c is Label && c.Text == mensaje);
+                    alto = etiqueta.Height;
+                    altoDelTexto = etiqueta.GetPreferredSize(new System.Drawing.Size(etiqueta.Width, 0)).Height;
+                    fin = etiqueta.Bottom;
+                    botones = Ventanas.Buscar(f, c => c is Button).Parent.Top;
+                    Ventanas.Pulsar(f, "Aceptar");
+                });
+                new FrmDialogo().Show("Título", mensaje, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Aceptar);
+                Assert.True(alto >= altoDelTexto, $"the message is {alto} high, its lines {altoDelTexto}");
+                Assert.True(fin <= botones);
             });
         }
 

@@ -1667,7 +1667,7 @@ namespace PuntoVentas.Common.Util
         _genMsjTipoIdentificacionRtnRemisionHn = "El RTN del {0} debe tener 14 dígitos.",
         _genNombrePalntilla = "Plantilla",
         _genParametrosNoDisponibles = "Esta versión no tiene parámetros para este módulo.",
-        _genPlanillaExportada = "La planilla se exportó correctamente.",
+        _genPlanillaExportada = "La planilla se exportó correctamente. ¿Desea abrirla?",
         _genPlanillaGenerada = "La planilla se generó correctamente.",
         _genPlanillaVacia = "La planilla está vacía.",
         _genPrecioVenta = "Precio de venta",

@@ -149,9 +149,24 @@ namespace DevExpress.XtraEditors
             => base.SetBoundsCore(x, y, width, specified == BoundsSpecified.None && props != null && props.AutoHeight && !(this is MemoEdit) ? Height : height, specified);
         protected virtual Control CreateInner()
         {
-            var t = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            var t = new PromptBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Owner = this };
             t.TextChanged += (s, e) => { if (!pushing) SetValue(ParseText(t.Text), true); };
             return t;
+        }
+        /// <summary>The box draws Properties.NullValuePrompt in grey while it is empty and unfocused (also focused when
+        /// ShowNullValuePromptWhenFocused), as the control does.</summary>
+        sealed class PromptBox : TextBox
+        {
+            internal TextEdit Owner;
+            protected override void WndProc(ref Message m)
+            {
+                base.WndProc(ref m);
+                var p = Owner.Properties;
+                if (m.Msg == 0x000F && TextLength == 0 && p.NullValuePrompt.Length > 0 && (!Focused || p.ShowNullValuePromptWhenFocused))
+                    using (var g = CreateGraphics()) TextRenderer.DrawText(g, p.NullValuePrompt, Font, ClientRectangle, SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
+            protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
         }
         protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)props;

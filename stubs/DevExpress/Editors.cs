@@ -132,7 +132,7 @@ namespace DevExpress.XtraEditors
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); props.RaiseValidating(this, e); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); if (Inner != null) Inner.Enabled = Enabled && !(props.ReadOnly && !(Inner is TextBoxBase)); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); OnPropertiesChanged(); }
-        public void SelectAll() { if (Inner is TextBoxBase t) t.SelectAll(); else if (Inner is ComboBox c) c.SelectAll(); }
+        public void SelectAll() { if (Inner is TextBoxBase t) t.SelectAll(); else if (Inner is ComboBox c) c.SelectAll(); else if (Inner is UpDownBase u) u.Select(0, u.Text.Length); }
         public void DeselectAll() { if (Inner is TextBoxBase t) t.DeselectAll(); }
         public virtual void Reset() => EditValue = null;
         public void ForceInitialize() { }

@@ -132,7 +132,7 @@ namespace DevExpress.XtraEditors
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); props.RaiseValidating(this, e); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); if (Inner != null) Inner.Enabled = Enabled && !(props.ReadOnly && !(Inner is TextBoxBase)); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); OnPropertiesChanged(); }
-        public void SelectAll() { if (Inner is TextBoxBase t) t.SelectAll(); else if (Inner is ComboBox c) c.SelectAll(); }
+        public void SelectAll() { if (Inner is TextBoxBase t) t.SelectAll(); else if (Inner is ComboBox c) c.SelectAll(); else if (Inner is UpDownBase u) u.Select(0, u.Text.Length); }
         public void DeselectAll() { if (Inner is TextBoxBase t) t.DeselectAll(); }
         public virtual void Reset() => EditValue = null;
         public void ForceInitialize() { }
@@ -149,9 +149,24 @@ namespace DevExpress.XtraEditors
             => base.SetBoundsCore(x, y, width, specified == BoundsSpecified.None && props != null && props.AutoHeight && !(this is MemoEdit) ? Height : height, specified);
         protected virtual Control CreateInner()
         {
-            var t = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            var t = new PromptBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Owner = this };
             t.TextChanged += (s, e) => { if (!pushing) SetValue(ParseText(t.Text), true); };
             return t;
+        }
+        /// <summary>The box draws Properties.NullValuePrompt in grey while it is empty and unfocused (also focused when
+        /// ShowNullValuePromptWhenFocused), as the control does.</summary>
+        sealed class PromptBox : TextBox
+        {
+            internal TextEdit Owner;
+            protected override void WndProc(ref Message m)
+            {
+                base.WndProc(ref m);
+                var p = Owner.Properties;
+                if (m.Msg == 0x000F && TextLength == 0 && p.NullValuePrompt.Length > 0 && (!Focused || p.ShowNullValuePromptWhenFocused))
+                    using (var g = CreateGraphics()) TextRenderer.DrawText(g, p.NullValuePrompt, Font, ClientRectangle, SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
+            protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
         }
         protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)props;

@@ -86,7 +86,20 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); mainView?.RaiseKeyUp(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { (mainView as ColumnView)?.SyncReadOnly(); base.OnKeyPress(e); mainView?.RaiseKeyPress(e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); mainView?.RaiseClick(e); }
-        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); mainView?.RaiseDoubleClick(e); }
+        /// <summary>A double click on a cell the user may edit goes to that cell's editor, as the control's editor takes
+        /// the second click: the grid and its view raise no DoubleClick then (the sales screen opened its line dialog
+        /// over the discount being typed, and the discount was lost).</summary>
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            var hit = HitTest(PointToClient(MousePosition).X, PointToClient(MousePosition).Y);
+            if (hit.Type == DataGridViewHitTestType.Cell && !ReadOnly && !Columns[hit.ColumnIndex].ReadOnly && !Rows[hit.RowIndex].ReadOnly)
+            {
+                OnCellDoubleClick(new DataGridViewCellEventArgs(hit.ColumnIndex, hit.RowIndex));
+                return;
+            }
+            base.OnDoubleClick(e);
+            mainView?.RaiseDoubleClick(e);
+        }
         protected override void OnMouseDown(MouseEventArgs e) { (mainView as ColumnView)?.SyncReadOnly(); base.OnMouseDown(e); mainView?.RaiseMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); mainView?.RaiseMouseUp(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); mainView?.RaiseGotFocus(e); }

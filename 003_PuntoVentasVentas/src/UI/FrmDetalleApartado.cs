@@ -114,6 +114,11 @@ namespace PuntoVentas.Ventas.UI
             // The same binding source feeds the header labels, the comments memo and the one-row
             // summary grid, so all of them show this single record.
             facapartadoBindingSource.DataSource = _apartado;
+            // Mono's Binding doesn't follow a path through a navigation property ("cli_cliente.cli_nombre_dsc"):
+            // those labels kept their designer text "labelControl1"; they take the values here.
+            lblNombreCliente.Text = _apartado.cli_cliente?.cli_nombre_dsc;
+            lblNombreVendedor.Text = _apartado.fac_vendedor?.vnd_nombre_nbr;
+            lblComprobanteFactura.Text = _apartado.fac_factura?.fac_comprobante_cpb;
         }
         /// <summary>
         /// Asigna los nombres, textos, y nombres de los titulos de los componentes.

@@ -19,7 +19,9 @@ namespace PuntoVentas.Impresion.Modelos
 
         public TicketReintegroRetiro(Tipos tipo) : this((int)tipo) { }
 
-        public enum Tipos { Reintegro = 0, Retiro = 1 }
+        // As the program names them: ImpresionTicket calls type 1 (the manual movement's Retiro choice)
+        // Reintegro, and an identificaTipo of 1 prints the withdrawal title.
+        public enum Tipos { Reintegro = 1, Retiro = 0 }
         #endregion
 
         #region Atributos

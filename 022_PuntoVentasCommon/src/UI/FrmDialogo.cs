@@ -89,6 +89,9 @@ namespace PuntoVentas.Common.UI
         {
             Text = titulo;
             _mensaje.Text = mensaje;
+            // Mono's auto-sized Label cuts a text wider than its MaximumSize to one line: it gets the wrapped text's height.
+            _mensaje.MinimumSize = Size.Empty;
+            _mensaje.MinimumSize = new Size(0, _mensaje.GetPreferredSize(new Size(_mensaje.MaximumSize.Width, 0)).Height);
             _imagen.Image = ElegirImagen(img);
             bool conImagen = _imagen.Image != null;
             _imagen.Visible = conImagen;

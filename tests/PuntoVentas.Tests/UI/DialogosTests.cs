@@ -5,6 +5,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using PuntoVentas.Common.Modelos;
 using PuntoVentas.Common.UI;
+using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
 using Xunit;
@@ -25,6 +26,21 @@ namespace PuntoVentas.Tests.UI
 
                 Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "Guardar"));
                 Assert.Equal(DialogResult.OK, new FrmDialogo().Show("Título", "Cambios", FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.GuardarNoGuardar));
+            });
+        }
+
+        [Fact]
+        public void LongQuestionWrapsIntoLinesShownWhole()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Ventanas.AlAbrirse<FrmDialogo>(f =>
+                {
+                    var mensaje = Ventanas.Buscar(f, c => c is Label && c.Text == StringFormsUtil._fpaMsjMontoNoDisponibleCaja);
+                    Assert.True(mensaje.Height >= 2 * mensaje.Font.Height, "the question is cut to its first line");
+                    Ventanas.Pulsar(f, "No");
+                });
+                new FrmDialogo().Show("Título", StringFormsUtil._fpaMsjMontoNoDisponibleCaja, FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.SiNo);
             });
         }
 

@@ -1,13 +1,17 @@
 using System;
 using System.IO;
+using System.Data.Entity;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using PuntoVentas.Common.Core;
+using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Facturacion.Core;
 using PuntoVentas.Facturacion.UI;
 using PuntoVentas.FormaPago.UI;
 using PuntoVentas.Tests.UI;
+using PuntoVentas.Ventas.UI;
 using Xunit;
 using static PuntoVentas.Tests.Compras.ComprasTests;
 
@@ -57,6 +61,11 @@ namespace PuntoVentas.Tests.Ventas
                 using (var db = Contexto())
                     Assert.StartsWith("Abono al apartado " + comprobante + " del ", db.fac_abono_apartado.Single(a => a.apa_id_idt == idApartado).aba_descripcion_dsc);
 
+                // The layaway's detail window, opened from the list of layaways, names its customer (Mono's binding left the designer's "labelControl1").
+                var controlador = new ControladorGenerico<fac_apartado>(true, true);
+                using (var detalle = new FrmDetalleApartado(controlador.GetFuenteDatos().Include("cli_cliente").Include("fac_vendedor").Single(a => a.apa_id_idt == idApartado), controlador))
+                    Assert.Equal("Cliente contado", Ventanas.Buscar(detalle, c => c.Name == "lblNombreCliente").Text);
+
                 // The cash sale's ticket, as the sale prints it to the till's printer.
                 string ticket = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.UbicacionImpresora;
                 int antes = File.Exists(ticket) ? File.ReadAllText(ticket).Length : 0;
@@ -74,6 +83,22 @@ namespace PuntoVentas.Tests.Ventas
                     impreso = todo.Length > antes ? todo.Substring(antes) : "";
                 }
                 Assert.Contains("Condición de venta: Contado", impreso);
+            });
+        }
+
+        [Fact]
+        public void ManualRefundTicketIsTitledAsARefund()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                string ticket = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.UbicacionImpresora;
+                int antes = File.Exists(ticket) ? File.ReadAllText(ticket).Length : 0;
+                // 0 is the value of the manual movement's "Reintegro de dinero" choice, as FrmAgregaMovimientoManual hands it on.
+                PuntoVentas.FormaPago.ImpresionTicket.ImprimirTicketReintegro(new caj_caja_diaria { cad_descripcion_dsl = "Reintegro de prueba", cad_importe_imp = 10, caj_id_cte = 1 }, 0);
+                string impreso = File.ReadAllText(ticket).Substring(antes);
+                Assert.Contains(StringFormsUtil._impReintegroTitulo, impreso);
+                Assert.DoesNotContain(StringFormsUtil._impRetiroTitulo, impreso);
             });
         }
     }

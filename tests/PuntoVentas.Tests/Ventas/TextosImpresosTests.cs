@@ -64,7 +64,12 @@ namespace PuntoVentas.Tests.Ventas
                 // The layaway's detail window, opened from the list of layaways, names its customer (Mono's binding left the designer's "labelControl1").
                 var controlador = new ControladorGenerico<fac_apartado>(true, true);
                 using (var detalle = new FrmDetalleApartado(controlador.GetFuenteDatos().Include("cli_cliente").Include("fac_vendedor").Single(a => a.apa_id_idt == idApartado), controlador))
-                    Assert.Equal("Cliente contado", Ventanas.Buscar(detalle, c => c.Name == "lblNombreCliente").Text);
+                {
+                    string cliente = null;
+                    Ventanas.AlAbrirse<FrmDetalleApartado>(f => { cliente = Ventanas.Buscar(f, c => c.Name == "lblNombreCliente").Text; f.Close(); });
+                    detalle.ShowDialog();
+                    Assert.Equal("Cliente contado", cliente);
+                }
 
                 // The cash sale's ticket, as the sale prints it to the till's printer.
                 string ticket = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.UbicacionImpresora;

@@ -1,9 +1,5 @@
-using System.Drawing;
 using System.Windows.Forms;
-using PuntoVentas.Configuracion.UI;
-using PuntoVentas.Seguridad.Modelos;
 using Xunit;
-using static PuntoVentas.Tests.Compras.ComprasTests;
 
 namespace PuntoVentas.Tests.UI
 {
@@ -17,25 +13,13 @@ namespace PuntoVentas.Tests.UI
         [Fact]
         public void FilledGridKeepsTheDesignerProportions()
         {
-            Ventanas.EnHiloUI(() =>
+            EtiquetasTests.EnConfiguracion(4, pantalla =>
             {
-                Entrar();
-                var pantalla = new FrmConfiguracion(new Modulo { Codigo = Modulo.CONFIGURACION });
-                var ventana = new Form { Size = new Size(1200, 900) };
-                pantalla.TopLevel = false;
-                pantalla.Dock = DockStyle.Fill;
-                ventana.Controls.Add(pantalla);
-                pantalla.Show();
-                Mostrar(ventana, () =>
-                {
-                    ((DevExpress.XtraEditors.ImageListBoxControl)Campo(pantalla, "lstimgSecciones")).SelectedIndex = 4;
-                    Application.DoEvents();
-                    var grid = (DataGridView)Ventanas.Buscar(pantalla, c => c is DataGridView g && g.Columns.Contains("clmListaLibroPrecio"));
-                    var lista = grid.Columns["clmListaLibroPrecio"];
-                    var redondeo = grid.Columns["clmListaRedondeo"];
-                    Assert.True(lista.Width > redondeo.Width * 3 / 2, lista.Width + " against " + redondeo.Width);
-                    Assert.True(TextRenderer.MeasureText(lista.HeaderText, grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font).Width < lista.Width, "\"" + lista.HeaderText + "\" is cut at " + lista.Width);
-                });
+                var grid = (DataGridView)Ventanas.Buscar(pantalla, c => c is DataGridView g && g.Columns.Contains("clmListaLibroPrecio"));
+                var lista = grid.Columns["clmListaLibroPrecio"];
+                var redondeo = grid.Columns["clmListaRedondeo"];
+                Assert.True(lista.Width > redondeo.Width * 3 / 2, lista.Width + " against " + redondeo.Width);
+                Assert.True(TextRenderer.MeasureText(lista.HeaderText, grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font).Width < lista.Width, "\"" + lista.HeaderText + "\" is cut at " + lista.Width);
             });
         }
     }

@@ -48,6 +48,19 @@ namespace PuntoVentas.Tests.UI
         [Fact]
         public void GarmeviaCheckBoxStaysInFrontOfTheLabelUnderIt()
         {
+            EnConfiguracion(8, pantalla =>
+            {
+                var casilla = Ventanas.Buscar(pantalla, c => c.Name == "chkHabilita");
+                var etiqueta = Ventanas.Buscar(pantalla, c => c.Name == "lblParametrosNoDisponibles");
+                var display = XOpenDisplay(IntPtr.Zero);
+                try { Assert.True(Apilado(display, casilla) > Apilado(display, etiqueta), "the label covers the check box"); }
+                finally { XCloseDisplay(display); }
+            });
+        }
+
+        /// <summary>Shows Configuración, as its tab does, on the section at that place of its list.</summary>
+        internal static void EnConfiguracion(int seccion, Action<FrmConfiguracion> accion)
+        {
             Ventanas.EnHiloUI(() =>
             {
                 Entrar();
@@ -60,16 +73,12 @@ namespace PuntoVentas.Tests.UI
                     pantalla.Show();
                     Mostrar(ventana, () =>
                     {
-                        ((DevExpress.XtraEditors.ImageListBoxControl)Campo(pantalla, "lstimgSecciones")).SelectedIndex = 8;
+                        ((DevExpress.XtraEditors.ImageListBoxControl)Campo(pantalla, "lstimgSecciones")).SelectedIndex = seccion;
                         Application.DoEvents();
-                        var casilla = Ventanas.Buscar(pantalla, c => c.Name == "chkHabilita");
-                        var etiqueta = Ventanas.Buscar(pantalla, c => c.Name == "lblParametrosNoDisponibles");
-                        var display = XOpenDisplay(IntPtr.Zero);
-                        try { Assert.True(Apilado(display, casilla) > Apilado(display, etiqueta), "the label covers the check box"); }
-                        finally { XCloseDisplay(display); }
+                        accion(pantalla);
                     });
                     // The sections the screen showed stay among the open, visible forms (Mono keeps them): they are hidden with it.
-                    foreach (var seccion in Application.OpenForms.Cast<Form>().Where(f => !f.TopLevel).ToArray()) seccion.Hide();
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !f.TopLevel).ToArray()) f.Hide();
                 }
             });
         }

@@ -74,6 +74,7 @@ namespace PuntoVentas.Tests.Compras
         {
             var vistos = new System.Collections.Generic.HashSet<Form>();
             var timer = new Timer { Interval = 100 };
+            Ventanas.Esperas.Add(timer);
             int vueltas = 0;
             timer.Tick += (s, e) =>
             {

@@ -23,13 +23,21 @@ namespace PuntoVentas.Tests.UI
             Exception error = null;
             using (var fin = new System.Threading.ManualResetEventSlim())
             {
-                Cola.Add(() => { try { prueba(); } catch (Exception e) { error = e; } finally { fin.Set(); } });
+                Cola.Add(() =>
+                {
+                    try { prueba(); } catch (Exception e) { error = e; }
+                    // A window a test waited for and never saw is not answered in a later test.
+                    finally { foreach (var t in Esperas) t.Dispose(); Esperas.Clear(); fin.Set(); }
+                });
                 fin.Wait();
             }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         static readonly BlockingCollection<Action> Cola = IniciarHiloUI();
+
+        /// <summary>The timers that wait for windows during the running test.</summary>
+        internal static readonly System.Collections.Generic.List<Timer> Esperas = new System.Collections.Generic.List<Timer>();
 
         static BlockingCollection<Action> IniciarHiloUI()
         {
@@ -43,6 +51,7 @@ namespace PuntoVentas.Tests.UI
         public static void AlAbrirse<T>(Action<T> accion, int limiteMs = 20000) where T : Form
         {
             var timer = new Timer { Interval = 100 };
+            Esperas.Add(timer);
             var inicio = DateTime.Now;
             timer.Tick += (s, e) =>
             {

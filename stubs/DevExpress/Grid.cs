@@ -91,7 +91,8 @@ namespace DevExpress.XtraGrid
         /// over the discount being typed, and the discount was lost).</summary>
         protected override void OnDoubleClick(EventArgs e)
         {
-            var hit = HitTest(PointToClient(MousePosition).X, PointToClient(MousePosition).Y);
+            var at = PointToClient(MousePosition);
+            var hit = HitTest(at.X, at.Y);
             if (hit.Type == DataGridViewHitTestType.Cell && !ReadOnly && !Columns[hit.ColumnIndex].ReadOnly && !Rows[hit.RowIndex].ReadOnly)
             {
                 OnCellDoubleClick(new DataGridViewCellEventArgs(hit.ColumnIndex, hit.RowIndex));

@@ -70,7 +70,7 @@ namespace PuntoVentas.Tests.Compras
 
         /// <summary>Answers the next program dialogs in turn: presses the button with that text, or closes the dialog for null.
         /// Gives its timer, for a caller whose dialog may not come to stop it.</summary>
-        internal static Timer Responder(params string[] botones)
+        internal static void Responder(params string[] botones)
         {
             var vistos = new System.Collections.Generic.HashSet<Form>();
             var timer = new Timer { Interval = 100 };
@@ -88,7 +88,6 @@ namespace PuntoVentas.Tests.Compras
                 if (vistos.Count == botones.Length || ++vueltas > 600) { timer.Stop(); timer.Dispose(); }
             };
             timer.Start();
-            return timer;
         }
 
         internal static Guid Proveedor()

@@ -90,10 +90,9 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                         var vista = (GridView)ComprasTests.Campo(form, "viewEstadoDocumento");
                         vista.FocusedRowHandle = Enumerable.Range(0, vista.RowCount).Single(i => ((CompraEstado)vista.GetRow(i)).ClaveNumerica == clave);
                         // A failed download's message is closed; no zip is left then. A download that
-                        // worked shows an alert, not a dialog: the answer must not wait for the next test's.
-                        var respuesta = ComprasTests.Responder((string)null);
+                        // worked shows an alert, not a dialog (the answer ends with the test).
+                        ComprasTests.Responder((string)null);
                         ComprasTests.Llamar(form, "DescargarArchivos");
-                        respuesta.Stop();
                     });
                 });
                 using (var archivo = ZipFile.OpenRead(zip))

@@ -27,7 +27,7 @@ namespace PuntoVentas.Facturacion.UI
             var config = Configuracion.Core.Configuracion.Instancia();
             Agregar(StringFormsUtil._ApartadoCtextCliente, new LabelControl { Text = cliente });
             Agregar(StringFormsUtil._apaTextPrinTotal, new LabelControl { Text = montoTotal.ToMaskedString() });
-            spnDias = Agregar(StringFormsUtil._apaTextPrinFechaVencimiento, new SpinEdit());
+            spnDias = Agregar(StringFormsUtil._apaTextEmiDiasVencimiento, new SpinEdit());
             spnDias.Value = config.Facturacion.DiasPorDefectoApartado;
             spnMonto = Agregar(StringFormsUtil._apaTextPrinTotalAbono, new SpinEdit());
             edtComprobante = Agregar(StringFormsUtil._apaToolTipPriComprobanteAbono, new TextEdit());

@@ -69,7 +69,7 @@ namespace PuntoVentas.Tests.Compras
         }
 
         /// <summary>Answers the next program dialogs in turn: presses the button with that text, or closes the dialog for null.
-        /// Gives its timer, for a caller whose dialog may not come to stop it.</summary>
+        /// A dialog that never comes is not waited for past the test (Ventanas.Esperas).</summary>
         internal static void Responder(params string[] botones)
         {
             var vistos = new System.Collections.Generic.HashSet<Form>();

@@ -555,7 +555,7 @@ namespace DevExpress.XtraGrid.Views.Base
             // A Boolean unbound column with no editor of its own gets the grid's default one, a check box.
             if (c.ColumnEdit == null && c.UnboundType == Data.UnboundColumnType.Boolean) return new DataGridViewCheckBoxColumn { CellTemplate = new CheckCell() };
             // A button editor with no text to show (hidden, or disabled on a column bound to no field) is its button.
-            if (c.ColumnEdit is RepositoryItemButtonEdit be && (be.TextEditStyle == TextEditStyles.HideTextEditor || be.TextEditStyle == TextEditStyles.DisableTextEditor && string.IsNullOrEmpty(c.FieldName))
+            if (c.ColumnEdit is RepositoryItemButtonEdit be && (be.TextEditStyle == TextEditStyles.HideTextEditor || be.TextEditStyle == TextEditStyles.DisableTextEditor && string.IsNullOrWhiteSpace(c.FieldName))
                 && !(be is RepositoryItemPopupBase) && be.Buttons.Count > 0)
                 return new DataGridViewButtonColumn { Text = be.Buttons[0].Image == null ? be.Buttons[0].Face : be.Buttons[0].Caption, UseColumnTextForButtonValue = true, FlatStyle = FlatStyle.Flat };
             if (c.ColumnEdit is RepositoryItemPictureEdit) return new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };

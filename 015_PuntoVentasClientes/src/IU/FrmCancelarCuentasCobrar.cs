@@ -13,6 +13,7 @@ using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.FormaPago.UI;
 using PuntoVentas.Impresion.Documentos;
+using PuntoVentas.Impresion.Modelos;
 
 namespace PuntoVentas.Clientes.IU
 {
@@ -117,6 +118,8 @@ namespace PuntoVentas.Clientes.IU
                 ConsultasRaw.ActualizarIdentificadorPagosNotaCredito(idTemporal, recibo.crc_id_idt, _controlador.ConexionDB);
                 if (SeleccionaTipoImpresion.SeleccionarTipo("") == TipoImpresion.Normal)
                     new DocumentoReciboCuentaCliente(recibo.crc_comprobante_cpb).ObtenerDatosRecibo(1, Configuracion.Core.Configuracion.Instancia().Localizacion.MonedaPrincipal.SimboloMoneda);
+                else
+                    new TicketReciboCuentaCliente(recibo.crc_comprobante_cpb, 1).Imprimir();
                 DialogResult = DialogResult.OK;
             }
             else

@@ -101,13 +101,35 @@ namespace DevExpress.XtraGrid
             base.OnDoubleClick(e);
             mainView?.RaiseDoubleClick(e);
         }
-        protected override void OnMouseDown(MouseEventArgs e) { (mainView as ColumnView)?.SyncReadOnly(); base.OnMouseDown(e); mainView?.RaiseMouseDown(e); }
+        /// <summary>A click on another row's cell that the row left refuses does nothing more (Mono's grid went on to select
+        /// and click the row it could not move to).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            (mainView as ColumnView)?.SyncReadOnly();
+            var hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.Cell && !CanLeaveRow(hit.RowIndex)) return;
+            base.OnMouseDown(e); mainView?.RaiseMouseDown(e);
+        }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); mainView?.RaiseMouseUp(e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); mainView?.RaiseGotFocus(e); }
         /// <summary>Leaving the grid for another control posts the open editor, as the control does; the row is
         /// validated when another row takes the focus, not here (a new row's blank required cell refused the
         /// focus, and the click that moved it did nothing: Mantenimiento zona administrativa's first Guardar).</summary>
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); (mainView as ColumnView)?.CloseEditor(); }
+        /// <summary>Mono's DataGridView raises no RowValidating: a move to another row (a click, a key, CurrentCell) posts
+        /// the open editor and raises it for the row left, before the list's current item moves, and is refused while the
+        /// row is invalid. A move that follows the list's position (set by the program) is not checked.</summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            => CanLeaveRow(rowIndex) && base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        bool CanLeaveRow(int rowIndex)
+        {
+            int row = CurrentCellAddress.Y;
+            if (row < 0 || rowIndex < 0 || rowIndex == row || base.DataSource == null || BindingContext?[base.DataSource].Position != row) return true;
+            if (IsCurrentCellInEditMode && !EndEdit()) return false;
+            var e = new DataGridViewCellCancelEventArgs(CurrentCellAddress.X, row);
+            OnRowValidating(e);
+            return !e.Cancel;
+        }
         /// <summary>Mono's DataGridView repaints its current cell on losing the focus and throws when that cell's
         /// row has gone meanwhile (.NET drops such a current cell): the sales screen closed after a line discount.</summary>
         protected override void OnLostFocus(EventArgs e)

@@ -158,7 +158,9 @@ namespace DevExpress.XtraTab
             base.OnControlAdded(e);
             if (e.Control is XtraTabPage p && !TabPages.Contains(p)) TabPages.Add(p);
         }
-        void RaiseClose(XtraTabPage p) => CloseButtonClick?.Invoke(this, new ClosePageButtonEventArgs(p, selected));
+        /// <summary>A header's close selects its page first (as a click on it does), so handlers that close the
+        /// selected page close the clicked one; a page the SelectedPageChanging handlers keep out stays open.</summary>
+        void RaiseClose(XtraTabPage p) { var prev = selected; SelectedTabPage = p; if (selected == p) CloseButtonClick?.Invoke(this, new ClosePageButtonEventArgs(p, prev)); }
         void OnHeaderMouseUp(MouseEventArgs e)
         {
             XtraTabPage p = null;

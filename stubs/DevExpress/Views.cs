@@ -333,8 +333,9 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---------- editing ----------
         /// <summary>The editor of the focused cell while it is being edited.</summary>
         public BaseEdit ActiveEditor => OnGrid && GridControl.IsCurrentCellInEditMode ? new CellEditor(this) : null;
-        /// <summary>The value in the open cell editor, as the column's field type.</summary>
-        public object EditingValue { get => OnGrid && GridControl.CurrentCell != null ? ToFieldValue(FocusedColumn, GridControl.CurrentCell.EditedFormattedValue) : null; set { if (OnGrid && GridControl.CurrentCell != null) { if (GridControl.EditingControl != null) GridControl.EditingControl.Text = value is string t ? t : DisplayText(FocusedRowHandle, FocusedColumn, value); else SetFocusedValue(value); } } }
+        /// <summary>The value in the open cell editor, as the column's field type; a value the code gives it is an edit of the
+        /// row, which is validated when left (even a text equal to the cell's).</summary>
+        public object EditingValue { get => OnGrid && GridControl.CurrentCell != null ? ToFieldValue(FocusedColumn, GridControl.CurrentCell.EditedFormattedValue) : null; set { if (OnGrid && GridControl.CurrentCell != null) { if (GridControl.EditingControl != null) { GridControl.EditingControl.Text = value is string t ? t : DisplayText(FocusedRowHandle, FocusedColumn, value); dirtyRows.Add(FocusedRowHandle); } else SetFocusedValue(value); } } }
         internal string EditingText => OnGrid ? Convert.ToString(GridControl.CurrentCell?.EditedFormattedValue) : null;
         /// <summary>Opens the focused cell's editor, with the grid focused as the editor takes the keys; a
         /// grid that is not shown opens none.</summary>
@@ -483,7 +484,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             finally { binding = false; }
         }
-        /// <summary>With OptionsNavigation.AutoFocusNewRow, a row added to the bound list becomes the focused row.</summary>
+        /// <summary>With OptionsNavigation.AutoFocusNewRow, a row added to the bound list becomes the focused row; the edit of
+        /// the row left ends there unchecked, as that move is the view's for the program's add, not the user's row change.</summary>
         void Watch(object src)
         {
             if (watched != null) watched.ListChanged -= ListChanged;
@@ -505,7 +507,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (binding || !OnGrid) return;
             if (e.ListChangedType != ListChangedType.ItemChanged && e.ListChangedType != ListChangedType.ItemDeleted && FieldOrder() != boundFields) Bind();
             if (e.ListChangedType == ListChangedType.ItemAdded && (this as GridView)?.OptionsNavigation.AutoFocusNewRow == true && IsValidRowHandle(e.NewIndex))
-                FocusedRowHandle = e.NewIndex;
+            { CloseEditor(); dirtyRows.Remove(FocusedRowHandle); FocusedRowHandle = e.NewIndex; }
         }
         /// <summary>The options say whether a cell may be edited when the user starts typing or clicks
         /// (forms change them as the focused row changes).</summary>

@@ -28,6 +28,21 @@ namespace DevExpress.XtraEditors
         public FormBorderEffect FormBorderEffect { get; set; }
         public Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
         public ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
+        /// <summary>A CenterParent form shown with ShowDialog() and no owner is centred on the active window (the last one
+        /// opened and still shown), within the screen, as .NET does before Load (on the screen when there is none): Mono finds
+        /// no active window without a window manager and left it at its cascading default place (22,22, 44,44 …).</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Modal && Owner == null && StartPosition == FormStartPosition.CenterParent)
+            {
+                var active = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.TopLevel && f.Visible);
+                var area = Screen.FromControl(active ?? this).WorkingArea;
+                var over = active?.Bounds ?? area;
+                Location = new Point(Math.Max(area.X, Math.Min(over.X + (over.Width - Width) / 2, area.Right - Width)),
+                                     Math.Max(area.Y, Math.Min(over.Y + (over.Height - Height) / 2, area.Bottom - Height)));
+            }
+            base.OnLoad(e);
+        }
     }
 
 

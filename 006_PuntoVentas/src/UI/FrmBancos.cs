@@ -455,6 +455,8 @@ namespace PuntoVentas.UI
 
             banco.par_cuenta_bancaria.Add(cuenta);
             parcuentabancariaBindingSource.Add(cuenta);
+            // Mono: Add on an empty list moves Position to 0 without raising CurrentChanged.
+            if (parcuentabancariaBindingSource.Count == 1) parcuentabancariaBindingSource_CurrentChanged(parcuentabancariaBindingSource, EventArgs.Empty);
             
             viewCuentasBancarias.FocusedColumn = clmCuentaNombre;
             viewCuentasBancarias.ShowEditor();

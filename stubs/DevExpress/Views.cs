@@ -331,17 +331,19 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         // ---------- editing ----------
-        /// <summary>The editor of the focused cell while it is being edited.</summary>
-        public BaseEdit ActiveEditor => OnGrid && GridControl.IsCurrentCellInEditMode ? new CellEditor(this) : null;
+        /// <summary>The editor of the focused cell while it is being edited (a button cell's, which the grid edits in no
+        /// control, while ShowEditor has opened it: Caja diaria's add after a click on a row's "…").</summary>
+        public BaseEdit ActiveEditor => OnGrid && (GridControl.IsCurrentCellInEditMode || buttonEditor != null && buttonEditor == GridControl.CurrentCell) ? new CellEditor(this) : null;
+        DataGridViewCell buttonEditor;
         /// <summary>The value in the open cell editor, as the column's field type; a value the code gives it is an edit of the
         /// row, which is validated when left (even a text equal to the cell's).</summary>
-        public object EditingValue { get => OnGrid && GridControl.CurrentCell != null ? ToFieldValue(FocusedColumn, GridControl.CurrentCell.EditedFormattedValue) : null; set { if (OnGrid && GridControl.CurrentCell != null) { if (GridControl.EditingControl != null) { GridControl.EditingControl.Text = value is string t ? t : DisplayText(FocusedRowHandle, FocusedColumn, value); dirtyRows.Add(FocusedRowHandle); } else SetFocusedValue(value); } } }
+        public object EditingValue { get => OnGrid && GridControl.CurrentCell != null ? ToFieldValue(FocusedColumn, GridControl.CurrentCell.EditedFormattedValue) : null; set { if (OnGrid && GridControl.CurrentCell != null) { if (GridControl.EditingControl != null) GridControl.EditingControl.Text = value is string t ? t : DisplayText(FocusedRowHandle, FocusedColumn, value); else SetFocusedValue(value); dirtyRows.Add(FocusedRowHandle); } } }
         internal string EditingText => OnGrid ? Convert.ToString(GridControl.CurrentCell?.EditedFormattedValue) : null;
         /// <summary>Opens the focused cell's editor, with the grid focused as the editor takes the keys; a
         /// grid that is not shown opens none.</summary>
-        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible || GridControl.IsCurrentCellInEditMode) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); GridControl.BeginEdit(true); }
-        public void HideEditor() { if (OnGrid) GridControl.CancelEdit(); }
-        public void CloseEditor() { if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
+        public void ShowEditor() { if (!OnGrid || GridControl.CurrentCell == null || !GridControl.Visible || GridControl.IsCurrentCellInEditMode) return; SyncReadOnly(); if (!GridControl.ContainsFocus && GridControl.CanFocus) GridControl.Focus(); if (!GridControl.BeginEdit(true) && Editable && FocusedColumn?.OptionsColumn.AllowEdit == true) buttonEditor = GridControl.CurrentCell as DataGridViewButtonCell; }
+        public void HideEditor() { buttonEditor = null; if (OnGrid) GridControl.CancelEdit(); }
+        public void CloseEditor() { buttonEditor = null; if (OnGrid && GridControl.IsCurrentCellInEditMode) GridControl.EndEdit(); }
         /// <summary>Saves the open editor's value to the row; the editor stays open.</summary>
         public bool PostEditor() => !OnGrid || !GridControl.IsCurrentCellInEditMode || GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
         /// <summary>Posts the open editor (which stays open) and validates the focused row.</summary>
@@ -669,7 +671,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Wires the DataGridView's events to the view's.</summary>
         void Hook(GridControl g)
         {
-            g.CurrentCellChanged += (s, e) => { if (g.MainView == this) CheckFocusChange(); };
+            g.CurrentCellChanged += (s, e) => { buttonEditor = null; if (g.MainView == this) CheckFocusChange(); };
             g.RowValidating += (s, e) => { if (g.MainView == this && !binding && !ValidateRowCore(e.RowIndex)) e.Cancel = true; };
             g.RowLeave += (s, e) =>
             {

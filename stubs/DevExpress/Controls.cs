@@ -28,16 +28,19 @@ namespace DevExpress.XtraEditors
         public FormBorderEffect FormBorderEffect { get; set; }
         public Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
         public ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
-        /// <summary>A CenterParent form shown with ShowDialog() and no owner is centred on the active window (the last one
-        /// opened and still shown), within the screen, as .NET does before Load (on the screen when there is none): Mono finds
-        /// no active window without a window manager and left it at its cascading default place (22,22, 44,44 …).</summary>
+        /// <summary>A CenterParent dialog is centred, as .NET does before Load, on its owner's place on the screen, and with no
+        /// owner on the active window (the last one opened and still shown), within the screen (on the screen when there is
+        /// none): Mono centres it on an owner's Location, for a form inside a tab its place in the tab (Detalle del apartado
+        /// opened above the screen), and finds no active window without a window manager, leaving an ownerless dialog at its
+        /// cascading default place (22,22, 44,44 …).</summary>
         protected override void OnLoad(EventArgs e)
         {
-            if (Modal && Owner == null && StartPosition == FormStartPosition.CenterParent)
+            if (Modal && Owner?.TopLevel != true && StartPosition == FormStartPosition.CenterParent)
             {
-                var active = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.TopLevel && f.Visible);
+                var active = Owner ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f != this && f.TopLevel && f.Visible);
                 var area = Screen.FromControl(active ?? this).WorkingArea;
-                var over = active?.Bounds ?? area;
+                var over = active == null ? area : active.TopLevel ? active.Bounds : active.RectangleToScreen(active.ClientRectangle);
+                StartPosition = FormStartPosition.Manual;
                 Location = new Point(Math.Max(area.X, Math.Min(over.X + (over.Width - Width) / 2, area.Right - Width)),
                                      Math.Max(area.Y, Math.Min(over.Y + (over.Height - Height) / 2, area.Bottom - Height)));
             }

@@ -768,10 +768,6 @@ namespace PuntoVentas.Ventas.UI
                 CargarDatosAdicionales(apartado);
                 Form frmDetApartado = new FrmDetalleApartado(apartado, controlador);
                 frmDetApartado.Owner = this;
-                // Mono centres a CenterParent dialog on its owner's Location, which for this form inside a tab is not its place on
-                // the screen (the detail opened above the screen); .NET centres it on the owner's place on the screen, as here.
-                frmDetApartado.StartPosition = FormStartPosition.Manual;
-                frmDetApartado.Location = PointToScreen(new System.Drawing.Point((ClientSize.Width - frmDetApartado.Width) / 2, (ClientSize.Height - frmDetApartado.Height) / 2));
                 frmDetApartado.ShowDialog();
             }
         }

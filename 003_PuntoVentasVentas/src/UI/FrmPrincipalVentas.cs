@@ -123,12 +123,8 @@ namespace PuntoVentas.Ventas.UI
             var detalles = ctrl.GetFuenteDatos().Include(d => d.inv_articulo).Where(d => d.fac_id_idt == venta.fac_id_idt).ToList();
             var formasPago = ctrl.ConexionDB.view_formas_pago.Where(f => f.fpg_comprobante_idt == venta.fac_id_idt).ToList();
             // The detail's Devolver and Reimprimir reach this form as its owner; Mono's ShowDialog(this) would make the
-            // main window the owner of a dialog shown from a form inside a tab (.NET keeps this form). Mono centres a CenterParent
-            // dialog on its owner's Location, here inside the tab (the detail opened above the screen), so it is centred on this
-            // form's place on the screen, as .NET does.
-            var frmDetalle = new FrmDetalleVenta(venta, detalles, formasPago, PuedeDevolver(venta)) { Owner = this, StartPosition = FormStartPosition.Manual };
-            frmDetalle.Location = PointToScreen(new System.Drawing.Point((ClientSize.Width - frmDetalle.Width) / 2, (ClientSize.Height - frmDetalle.Height) / 2));
-            frmDetalle.ShowDialog();
+            // main window the owner of a dialog shown from a form inside a tab (.NET keeps this form).
+            new FrmDetalleVenta(venta, detalles, formasPago, PuedeDevolver(venta)) { Owner = this }.ShowDialog();
         }
 
         /// <summary>

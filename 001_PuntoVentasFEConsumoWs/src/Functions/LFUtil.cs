@@ -214,7 +214,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
 
                             // Value columns that allow NULL become Nullable<T> so that
                             // materialization does not fail on NULL; string can already hold null.
-                            if (type != typeof(string) && (bool)row.ItemArray[schema.Columns.IndexOf("AllowDbNull")])
+                            if (type.IsValueType && (bool)row.ItemArray[schema.Columns.IndexOf("AllowDbNull")])
                             {
                                 type = typeof(Nullable<>).MakeGenericType(type);
                             }

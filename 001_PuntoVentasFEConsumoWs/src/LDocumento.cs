@@ -845,8 +845,8 @@ namespace PuntoVentas.FE.ConsumoWs
 
         public Task<List<object>> ObtenerReporteDinamicoDocumentosRecibidos(DateTime FechaInicio, DateTime FechaFinal)
         {
-            // The dates are written into the SQL as text literals cut to midnight, so rows later
-            // on the final day are not included. Unlike the typed report, this one keeps
+            // The dates are written into the SQL as text literals, and the end bound is the
+            // midnight after the final day, so the whole final day is included. Unlike the typed report, this one keeps
             // acceptance code 3 and has no supplier filter.
             var sql = $@"Select 
                                 Fecha,
@@ -866,7 +866,7 @@ namespace PuntoVentas.FE.ConsumoWs
                                 CodigoRespuestaHacienda as [Código de la respuesta del Ministerio de Hacienda],
                                 RespuestaHacienda as [Detalle de la respuesta del Ministerio de Hacienda]
                                 from view_reporte_documentos_recibidos                                  
-                                where Fecha >= '{FechaInicio.ToString("yyyy-MM-dd 00:00:00")}' and Fecha <= '{FechaFinal.ToString("yyyy-MM-dd 00:00:00")}'";
+                                where Fecha >= '{FechaInicio.ToString("yyyy-MM-dd 00:00:00")}' and Fecha < '{FechaFinal.AddDays(1).ToString("yyyy-MM-dd 00:00:00")}'";
 
             // The column aliases become the property names of the dynamic rows that are returned.
             return Functions.LFUtil.DynamicSqlQuery(_dbPvsfe.Database, sql);

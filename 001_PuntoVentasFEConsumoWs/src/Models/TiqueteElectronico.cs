@@ -34,10 +34,10 @@ namespace PuntoVentas.FE.ConsumoWs.Models
         public string PlazoCredito { get; set; }
 
         /// <summary>
-        /// As an XmlArray, payment methods are read from child items inside one MedioPago wrapper
-        /// element, not from repeated MedioPago elements.
+        /// As an XmlElement, payment methods are read from repeated MedioPago elements, each
+        /// carrying one code as text.
         /// </summary>
-        [XmlArray("MedioPago")]
+        [XmlElement("MedioPago")]
         public List<string> MedioPago { get; set; }
 
         /// <summary>

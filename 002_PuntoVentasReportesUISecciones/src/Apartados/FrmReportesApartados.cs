@@ -145,6 +145,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Apartados
             int orden = cmbOrdenar.SelectedIndex;
             // The cast requires EditValue to hold a Guid. CargarMonedas sets it to the main
             // currency in the constructor, replacing the designer's empty string.
+            if (!(cmbMoneda.EditValue is Guid))
+            {
+                return;
+            }
             Guid idMoneda = (Guid)cmbMoneda.EditValue;
 
             int cantDecimalesMontos =

@@ -113,13 +113,13 @@ namespace PuntoVentas.Reportes.UI.Secciones.Bancos
             var desde = DateUtil.HoraMinima(dtpInicio.DateTime);
             // The upper bound is midnight after the chosen end day, so the whole end day is
             // included; e.g. an end of 10 March 15:40 gives 11 March 00:00. Because the comparison
-            // below is <=, a movement stamped exactly at that midnight is also included.
+            // below is <, a movement stamped exactly at that midnight is excluded.
             var hasta = DateUtil.HoraMinima(dtpFin.DateTime.AddDays(1));
 
             String rangofechas = String.Empty;
-            rangofechas = "Fecha desde: " + desde.ToString() + " Hasta: " + hasta.ToString();
+            rangofechas = "Fecha desde: " + desde.ToString() + " Hasta: " + hasta.AddDays(-1).ToString();
             var cuenta = controlador.GetFuenteDatos()
-                    .Where(d => d.Fecha >= desde && d.Fecha <= hasta);
+                    .Where(d => d.Fecha >= desde && d.Fecha < hasta);
 
             // Guid.Empty is the "all types" option added at start-up, so both it and null mean no
             // type filter.

@@ -144,9 +144,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.CajaDiaria
             var hasta = DateUtil.HoraMinima(dtpHasta.DateTime.AddDays(1));
             // The checked combo holds the selection as one comma-separated string; an empty
             // selection splits into a single empty string, which the check below treats as "no
-            // filter". Items are not trimmed here, unlike in the Leave handlers.
-            var comprobante = cmbComprobante.EditValue.ToString().Split(',');
-            var usuario = cmbUsuario.EditValue.ToString().Split(',');
+            // filter". Items are trimmed here, as in the Leave handlers.
+            var comprobante = cmbComprobante.EditValue.ToString().Split(',').Select(x => x.Trim()).ToArray();
+            var usuario = cmbUsuario.EditValue.ToString().Split(',').Select(x => x.Trim()).ToArray();
 
             List<view_historico_cierre_caja> Lista;
             ControladorGenerico<view_historico_cierre_caja> controlador = new ControladorGenerico<view_historico_cierre_caja>(true, true);

@@ -211,9 +211,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             }
             catch (Exception)
             {
-                // Any failure in the query or the report load is discarded without a message, and
-                // the flag is reset so the button works again.
+                // Any failure in the query or the report load is shown to the user, and the flag
+                // is reset so the button works again.
                 emitiendoReporte = false;
+                MessageBox.Show(this, "No se pudo generar el reporte.", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>

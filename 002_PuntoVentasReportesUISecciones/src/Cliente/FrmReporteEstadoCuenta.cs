@@ -168,6 +168,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             catch (Exception ex)
             {
                 emitiendoReporte = false; 
+                MessageBox.Show(this, "No se pudo generar el reporte.");
             }
         }
 
@@ -228,6 +229,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             catch (Exception ex)
             {
                 emitiendoReporte = false;
+                MessageBox.Show(this, "No se pudo generar el reporte.");
             }
         }
 

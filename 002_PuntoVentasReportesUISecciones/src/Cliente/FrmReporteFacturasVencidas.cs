@@ -275,10 +275,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             string idsVendedores = vendedores.Length > 0 ? StringUtil.FormatearIdsParaSP(vendedores) : null;
             string idsZonas = zonas.Length > 0 ? StringUtil.FormatearIdsParaSP(zonas) : null;
 
-            // The currency is read from the focused row of the lookup grid, not from
-            // cmbMoneda.EditValue. If no row is focused, the rate falls back to 1 and the symbol
-            // to the main currency's, so amounts stay unconverted.
-            sp_info_MonedaTipoCambio_Result monedaSeleccionada = grdMonedas.GetFocusedRow() as sp_info_MonedaTipoCambio_Result;
+            // The currency is read from the data row matching cmbMoneda.EditValue. If no row
+            // matches, the rate falls back to 1 and the symbol to the main currency's, so amounts
+            // stay unconverted.
+            sp_info_MonedaTipoCambio_Result monedaSeleccionada = cmbMoneda.GetSelectedDataRow() as sp_info_MonedaTipoCambio_Result;
 
             decimal tipoCambio = monedaSeleccionada != null ? monedaSeleccionada.tca_monto_cambiario_imp : 1m;
 

@@ -187,6 +187,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
         /// </summary>
         private async void GenerarReporteDetallado()
         {
+            if (emitiendoReporte || !ValidarFiltroFecha())
+                return;
             Configuracion.Core.Configuracion config = Configuracion.Core.Configuracion.Instancia();
 
 
@@ -196,18 +198,31 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             // Last millisecond of the chosen end day, passed to the procedure as a DateTime.
             DateTime fechaHasta = Convert.ToDateTime(this.dtpFin.EditValue).Date.AddDays(1).AddMilliseconds(-1);
 
-            List<sp_rep_ReporteNotasCreditoCliente_detallado_Result> res = await Task.Run(() =>
-           {
-               return DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteNotasCreditoCliente_detallado(fechaDesde, fechaHasta, chkIncluyeAnuladas.Checked).ToList();
-           });
+            bool incluyeAnuladas = chkIncluyeAnuladas.Checked;
+            emitiendoReporte = true;
+            try
+            {
+                List<sp_rep_ReporteNotasCreditoCliente_detallado_Result> res = await Task.Run(() =>
+               {
+                   return DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = 1, idPermiso = 1 }).sp_rep_ReporteNotasCreditoCliente_detallado(fechaDesde, fechaHasta, incluyeAnuladas).ToList();
+               });
 
-            bsNotaCreditoDetallado.DataSource = res;
-            this.rptNotaCreditoDetallado.Load(REPORTEDETALLADO);
+                bsNotaCreditoDetallado.DataSource = res;
+                this.rptNotaCreditoDetallado.Load(REPORTEDETALLADO);
 
-            this.rptNotaCreditoDetallado.CargarEncabezado(String.Format(StringFormsUtil._repClientesFiltroAplicado, fechaDesde.ToString("dd/MM/yyyy"), FechaFinal.ToString("dd/MM/yyyy")), this.ConseguirFiltroAplicado());
-            this.rptNotaCreditoDetallado.SetParameterValue("simbolo", config.Localizacion.MonedaPrincipal.SimboloMoneda);
-            this.rptNotaCreditoDetallado.Prepare();
-            this.rptNotaCreditoDetallado.Show();
+                this.rptNotaCreditoDetallado.CargarEncabezado(String.Format(StringFormsUtil._repClientesFiltroAplicado, fechaDesde.ToString("dd/MM/yyyy"), FechaFinal.ToString("dd/MM/yyyy")), this.ConseguirFiltroAplicado());
+                this.rptNotaCreditoDetallado.SetParameterValue("simbolo", config.Localizacion.MonedaPrincipal.SimboloMoneda);
+                this.rptNotaCreditoDetallado.Prepare();
+                this.rptNotaCreditoDetallado.Show();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+            finally
+            {
+                emitiendoReporte = false;
+            }
         }
         private async void GenerarReporte()
         {

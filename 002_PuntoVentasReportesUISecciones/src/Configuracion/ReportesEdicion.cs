@@ -141,11 +141,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Configuracion
                 // name; ExisteReporte and CustomOpenReport build it the same way, so all three
                 // must stay identical for the path comparison to match.
                 var path = String.Format(@"{0}\reportes\{1}", Directory.GetCurrentDirectory(), repSelecc.ree_nombre_archivo_dsl);
-                // When the designer already has this file, it is brought to the front, but the
-                // file is still loaded again below.
+                // When the designer already has this file, it is brought to the front and the
+                // file is not loaded again.
                 if (reportEditor.Designer != null && reportEditor.Designer.Report.FileName == path)
                 {
                     reportEditor.Designer.Focus();
+                    return;
                 }
 
                 reportEditor.Load(path);
@@ -232,6 +233,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Configuracion
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                FastReport.Utils.Config.DesignerSettings.CustomOpenDialog -= DesignerSettings_CustomOpenDialog;
+                FastReport.Utils.Config.DesignerSettings.CustomOpenReport -= DesignerSettings_CustomOpenReport;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();

@@ -81,9 +81,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores
             try
             {
                 var clientes = new ControladorGenerico<cli_cliente>(false, true);
-                // The stored name and code are upper-cased but the criterion is not, so a
-                // criterion containing lowercase letters matches nothing unless the caller
-                // upper-cases it first.
+                // The stored name and code are upper-cased, so the criterion is trimmed and
+                // upper-cased before comparing.
+                criterioBusqueda = criterioBusqueda.Trim().ToUpper();
                 return (from x in clientes.GetFuenteDatos()
                         where (x.cli_nombre_dsc.ToUpper().Contains(criterioBusqueda) ||
                                x.cli_codigo_cod.ToUpper().Contains(criterioBusqueda)) && (ExcluyeClienteContado ? !x.cli_codigo_cod.Equals("0") : true)

@@ -317,6 +317,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 emitiendoReporte = false;
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(this, "No se pudo generar el reporte.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

@@ -62,10 +62,14 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
 
                 //Cargar datos
                 var datos = await Task.Run(() => ObtenerDatosReporte());
-                // A null result means loading failed; the binding source then keeps its previous
-                // contents and the report is built from those.
-                if (datos != null)
-                    bsBasesCalculo.DataSource = datos;
+                // A null result means loading failed; the error is shown and no report is built.
+                if (datos == null)
+                {
+                    emitiendoReporte = false;
+                    MessageBox.Show("No se pudieron cargar los datos del reporte.", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                bsBasesCalculo.DataSource = datos;
 
                 rptBasesCalculos.Load(REPORTE);
                 rptBasesCalculos.CargarEncabezado("Reporte de bases de cálculo", "");

@@ -108,9 +108,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                     catch (Exception)
                     {
 
-                        // A query failure yields null, so the report still opens with whatever the
-                        // binding source already held.
-                        return null;
+                        // A query failure is passed on, so the report is not opened with whatever
+                        // the binding source already held.
+                        throw;
                     }
                 });
 

@@ -151,13 +151,14 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 emitiendoReporte = false;
                 Console.WriteLine(exc.Message);
+                MessageBox.Show(this, "No se pudo generar el reporte.");
             }
         }
 
         private string ConseguirFiltroAplicado()
         {
             var descPaises = new List<string>();
-            descPaises.Add((cmbDepeartamentos.EditValue.ToString().Length > 0 && !AllItemsAreChecked(cmbDepeartamentos)) ? cmbDepeartamentos.Properties.GetDisplayText(cmbDepeartamentos.EditValue) : "Todos");
+            descPaises.Add((Convert.ToString(cmbDepeartamentos.EditValue).Length > 0 && !AllItemsAreChecked(cmbDepeartamentos)) ? cmbDepeartamentos.Properties.GetDisplayText(cmbDepeartamentos.EditValue) : "Todos");
 
             var cadenaFiltros = "";
 
@@ -176,14 +177,14 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         private string ObtenerFiltroEstado()
         {
             var estadoArr = cmbEstado.EditValue.ToString().Split(',');
-            if (estadoArr.Length == 0 || estadoArr.Length == 2)
+            if (estadoArr.Length == 0 || estadoArr.Length == 2 || estadoArr[0].Trim().Length == 0)
             {
                 return "Todos";
             }
             else
             {
-                // Item values are 1 for Activos and 0 for Inactivos, so anything other than "0",
-                // including an empty selection, is labelled "Activos".
+                // Item values are 1 for Activos and 0 for Inactivos, so anything other than "0"
+                // is labelled "Activos".
                 if (estadoArr[0] == "0")
                 {
                     return "Inactivos";
@@ -207,7 +208,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             // items in InitializeComponent.
             var estado = (edoSel.ToString().Split(',').Length >= 2 || edoSel.ToString().Split(',').Length == 0) ? "" : edoSel.ToString();
 
-            string strIdDepartamentos = depSel.ToString();
+            string strIdDepartamentos = Convert.ToString(depSel);
             // EditValue holds the checked ValueMember ids joined by the separator set in
             // CargarDepartamentos, so each piece must parse as a Guid or Guid.Parse throws;
             // nothing checked sends "" and the procedure gets no department filter.

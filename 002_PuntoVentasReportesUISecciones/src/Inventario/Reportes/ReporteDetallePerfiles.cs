@@ -121,7 +121,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
 
                     var sp_db = DataBaseProvider.GetNewDBInstance(tracingData, true);
 
-                    var perfilesTexto = perfilesSeleccionados.ToString();
+                    var perfilesTexto = Convert.ToString(perfilesSeleccionados);
                     // An empty selection sends "" to the stored procedure; otherwise each id is
                     // parsed as a Guid, so a non-Guid value throws and ends up in the outer catch.
                     var perfilesFormateados = perfilesTexto.Length > 0 ? StringUtil.FormatearIdsParaSP(perfilesTexto.Split(',').Select(s => Guid.Parse(s)).ToArray()) : "";
@@ -147,6 +147,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 emitiendoReporte = false;
                 Console.WriteLine(ex.Message);
+                MessageBox.Show("No se pudo generar el reporte.");
             }
         }
 
@@ -154,7 +155,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         {
             var filtros = new List<string>();
 
-            filtros.Add("Perfiles: " + (ccbePerfil.EditValue.ToString().Length > 0 && AllItemsAreChecked(ccbePerfil) == false ? ccbePerfil.Properties.GetDisplayText(ccbePerfil.EditValue) : "Todos"));
+            filtros.Add("Perfiles: " + (Convert.ToString(ccbePerfil.EditValue).Length > 0 && AllItemsAreChecked(ccbePerfil) == false ? ccbePerfil.Properties.GetDisplayText(ccbePerfil.EditValue) : "Todos"));
 
             string filtro = String.Empty;
             // Joins the entries with " || "; with one entry the result is just "Perfiles: ...".

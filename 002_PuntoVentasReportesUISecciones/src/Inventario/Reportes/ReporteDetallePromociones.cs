@@ -531,7 +531,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 // The stored procedure runs on a worker thread so the form stays responsive. Only
                 // the finished list comes back to the UI thread, where the controls are touched.
                 List<sp_rep_DetallePromociones_Result> resultado = await Task.Run(() => {
-                            return DataBaseProvider.GetNewDBInstance(new TracingData { idFuncionabilidad =1, idPermiso = 1 }, true).sp_rep_DetallePromociones(filtrolkeTipoPromocion, filtroEstado, string.Format("'{0}'", fechaDesde.ToString("yyyy-MM-dd 00:00:00")), string.Format("'{0}'", fechaHasta.ToString("yyyy-MM-dd hh:MM:ss")), horaInicio, horaFin, filtroDiasEfectivos, filtroPromociones, filtroArticulos, filtroProductos, filtroDepartamentos, descuento, cupon, filtroArticulosRegalia).ToList();
+                            return DataBaseProvider.GetNewDBInstance(new TracingData { idFuncionabilidad =1, idPermiso = 1 }, true).sp_rep_DetallePromociones(filtrolkeTipoPromocion, filtroEstado, string.Format("'{0}'", fechaDesde.ToString("yyyy-MM-dd 00:00:00")), string.Format("'{0}'", fechaHasta.ToString("yyyy-MM-dd HH:mm:ss")), horaInicio, horaFin, filtroDiasEfectivos, filtroPromociones, filtroArticulos, filtroProductos, filtroDepartamentos, descuento, cupon, filtroArticulosRegalia).ToList();
                         });
 
                 // The designer registers this binding source with the report under the name

@@ -106,10 +106,13 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                            }
                        });
                 
-                // On null the binding source keeps its previous data, and the report is still
-                // built from it.
-                if (formasPago != null)
-                    bindingSourceFormasPago.DataSource = formasPago;
+                // On null the query failed, so no report is built from previous data.
+                if (formasPago == null)
+                {
+                    emitiendoReporte = false;
+                    return;
+                }
+                bindingSourceFormasPago.DataSource = formasPago;
 
                 // Load replaces the report definition, so the header must be set after it and
                 // before Prepare builds the pages.

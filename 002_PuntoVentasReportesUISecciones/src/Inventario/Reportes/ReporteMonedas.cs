@@ -156,7 +156,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             emitiendoReporte = true;
             try
             {
-                string[] filtros = checkedCmbCYLERIX1.EditValue.ToString().Split(',');
+                string[] filtros = checkedCmbCYLERIX1.EditValue.ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 // The query runs off the UI thread so the form stays responsive while the stored
                 // procedure executes.
                 var datosM = await Task.Run(() => CargarDatos());

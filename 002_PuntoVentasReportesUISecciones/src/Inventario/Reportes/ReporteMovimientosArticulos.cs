@@ -312,9 +312,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 // Debo bajar status
                 emitiendoReporte = false;
-                // Any failure in the query or the report only writes the message to the console;
-                // no dialog is shown.
+                // Any failure in the query or the report writes the message to the console and
+                // tells the user in a dialog.
                 Console.WriteLine(ex.Message);
+                FrmDialogo dialogo = new FrmDialogo();
+                dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, "No se pudo generar el reporte.", FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
             }
             
         }

@@ -86,9 +86,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                     }
                     catch (Exception)
                     {
-                        // A failed load yields null, and the binding source then keeps whatever
-                        // data it held before.
-                        return null;
+                        // A failed load is passed on, so no report is printed with the data the
+                        // binding source held before.
+                        throw;
                     }
                 });
 
@@ -114,6 +114,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 emitiendoReporte = false;
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(this, "No se pudo generar el reporte.", "Reporte Países", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

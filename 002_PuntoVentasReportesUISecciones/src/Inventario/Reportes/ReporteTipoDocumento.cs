@@ -78,7 +78,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 }
 
                 // The query runs on a thread-pool thread so the form stays responsive; any data
-                // error yields null, which leaves the previous binding source contents in place.
+                // error yields null, which is reported to the user and the report is not shown.
                 List<inv_tipo_moviento_articulo> documentoTipos = await Task.Run(() =>
                 {
                     try
@@ -105,6 +105,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 if (documentoTipos != null)
                 {
                     this.bindingSourceDoctipos.DataSource = documentoTipos;
+                }
+                else
+                {
+                    MessageBox.Show(this, "No se pudieron obtener los datos del reporte.", "Reporte de Tipos de Documentos", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
 
                 // The report definition is reloaded from disk on every run, so the relative path

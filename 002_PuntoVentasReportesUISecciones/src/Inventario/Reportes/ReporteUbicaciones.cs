@@ -72,8 +72,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 // nothing is checked, "1" or "0" for one item, and two entries when both are
                 // checked.
                 string[] filtros = this.checkedCmbCYLERIX1.EditValue.ToString().Split(',');
-                // The query runs on a worker thread. Exceptions inside it become null instead of
-                // reaching the outer catch.
+                // The query runs on a worker thread. Exceptions inside it are rethrown and
+                // reach the outer catch.
                 List<inv_ubicacion> q = await Task.Run(() => { 
                 try
                 {
@@ -92,11 +92,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 }
                 catch (Exception)
                 {
-                    return null;
+                    throw;
                 }
                 });
                     
-                // On null, the previous data stays bound and the report is still shown.
+                // A failed query reaches the catch below, so no report is shown with old data.
                 if(q != null)
                 {
                     this.bindingSourceUbicaciones.DataSource = q;

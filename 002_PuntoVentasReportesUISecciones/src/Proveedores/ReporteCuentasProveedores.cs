@@ -496,12 +496,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
                 // On the first row the slot is always empty and i is 0, so this branch runs once
                 // per call; from then on Nro points at the slot written for the previous row. This
                 // row starts its own running balance: purchase amount minus this payment.
-                // MontoCompra and MontoAbono are read with .Value, so a row missing either throws
-                // and the whole report is lost through the catch in the caller.
+                // MontoCompra is read with .Value, so a row missing it throws and the whole
+                // report is lost through the catch in the caller. A missing MontoAbono counts as 0.
                 if (compra[compraNro] == null && i == 0)
                 {
                     compra[compraNro] = fila.ComprobanteCompra;
-                    dato.SaldoCompraAbono = fila.MontoCompra.Value - fila.MontoAbono.Value;
+                    dato.SaldoCompraAbono = fila.MontoCompra.Value - fila.MontoAbono.GetValueOrDefault();
                     saldoAbono[compraNro] = dato.SaldoCompraAbono;
                     Nro = compraNro;
                     compraNro++;
@@ -517,7 +517,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
                     if (compra[Nro] == fila.ComprobanteCompra)
                     {
                         compra[compraNro] = fila.ComprobanteCompra;
-                        dato.SaldoCompraAbono = saldoAbono[Nro] - fila.MontoAbono.Value;
+                        dato.SaldoCompraAbono = saldoAbono[Nro] - fila.MontoAbono.GetValueOrDefault();
                         saldoAbono[compraNro] = dato.SaldoCompraAbono;
                         Nro = compraNro;
                         compraNro++;
@@ -529,7 +529,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
                     if (compra[Nro] != fila.ComprobanteCompra)
                     {
                         compra[compraNro] = fila.ComprobanteCompra;
-                        dato.SaldoCompraAbono = fila.MontoCompra.Value - fila.MontoAbono.Value;
+                        dato.SaldoCompraAbono = fila.MontoCompra.Value - fila.MontoAbono.GetValueOrDefault();
                         saldoAbono[compraNro] = dato.SaldoCompraAbono;
                         Nro = compraNro;
                         compraNro++;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PuntoVentas.Common.Util;
@@ -12,6 +13,8 @@ namespace PuntoVentas.Reportes.UI.FiltrosReportesDinamicos
 {
     public partial class FrmFiltrosInventario : FormFiltros
     {
+        private readonly SemaphoreSlim _semaforoConsulta = new SemaphoreSlim(1, 1);
+        private int _versionConsulta;
         public FrmFiltrosInventario()
         {
             InitializeComponent();
@@ -40,16 +43,32 @@ namespace PuntoVentas.Reportes.UI.FiltrosReportesDinamicos
 
         private async void FiltrarInventario()
         {
-            // Unboxing assumes the lookup holds a Guid; a cleared or null value would throw here.
-            Guid id = (Guid)cmbBodegas.EditValue;
+            int version = ++_versionConsulta;
+            // A cleared or null lookup value is treated as no warehouse picked.
+            Guid id = cmbBodegas.EditValue as Guid? ?? Guid.Empty;
             List<object> datanew = new List<object>();
             
             if (id != Guid.Empty)
-                datanew = await ConsultasRaw.ReporteDinamicoInventario(id, chkServicios.Checked, _conexion);
+            {
+                await _semaforoConsulta.WaitAsync();
+                try
+                {
+                    datanew = await ConsultasRaw.ReporteDinamicoInventario(id, chkServicios.Checked, _conexion);
+                }
+                finally
+                {
+                    _semaforoConsulta.Release();
+                }
+            }
             
-            // With no rows, or no warehouse picked, the previous rows stay shown and no event is
+            if (version != _versionConsulta)
+                return;
+            
+            // With no rows, or no warehouse picked, the display is cleared and no event is
             // raised.
-            if (datanew.Count > 0)
+            if (datanew.Count == 0)
+                _dataSource.DataSource = datanew;
+            else
             {
                 Type tipo = datanew.FirstOrDefault().GetType();
                 _dataSource.DataSource = tipo;

@@ -33,7 +33,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores.Buscadores
             Guid[] IdsSeleccionados = formularioBusqueda.IdsSeleccion.ToArray<Guid>();
             ControladorGenerico<fac_factura> contr = new ControladorGenerico<fac_factura>(false, true);
             //Busco los objetos
-            String[] Nombres = contr.GetFuenteDatos().Where(x => formularioBusqueda.IdsSeleccion.Contains(x.fac_id_idt)).Select(x => x.fac_comprobante_cpb).ToArray();
+            var NombresPorId = contr.GetFuenteDatos().Where(x => formularioBusqueda.IdsSeleccion.Contains(x.fac_id_idt)).ToDictionary(x => x.fac_id_idt, x => x.fac_comprobante_cpb);
+            String[] Nombres = IdsSeleccionados.Select(id => NombresPorId.ContainsKey(id) ? NombresPorId[id] : null).ToArray();
 
 
             // disparando los evento

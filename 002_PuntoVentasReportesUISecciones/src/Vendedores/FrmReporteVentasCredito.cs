@@ -251,8 +251,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                             // Each amount is divided by the exchange rate and then rounded to the
                             // configured decimals, with midpoints away from zero. Example: 1000.00
                             // at a rate of 3.00 with 2 decimals gives 333.33. Each .Value throws
-                            // if the procedure returns a null amount, and the catch below only
-                            // writes the message to the console.
+                            // if the procedure returns a null amount, and the catch below writes
+                            // the message to the console and tells the user.
                             decimal importeGravado = System.Math.Round((row.ImporteGravado.Value) / paramValorCambiario, cantDecimalesMontos, MidpointRounding.AwayFromZero);
                             decimal importeExento = System.Math.Round((row.ImporteExento.Value) / paramValorCambiario, cantDecimalesMontos, MidpointRounding.AwayFromZero);
                             decimal importeDescuento = System.Math.Round((row.ImporteDescuento.Value) / paramValorCambiario, cantDecimalesMontos, MidpointRounding.AwayFromZero);
@@ -306,6 +306,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 {
                     emitiendoReporte = false;
                     Console.WriteLine(e.Message);
+                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, "No se pudo generar el reporte.", FrmDialogo.ImagenDialogo.ADVERTENCIA, FrmDialogo.BotonDialogo.ACEPTAR);
                 }
             }
 
@@ -399,6 +400,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 {
                     emitiendoReporte = false;
                     Console.WriteLine(e.Message);
+                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, "No se pudo generar el reporte.", FrmDialogo.ImagenDialogo.ADVERTENCIA, FrmDialogo.BotonDialogo.ACEPTAR);
                 }
 
             }

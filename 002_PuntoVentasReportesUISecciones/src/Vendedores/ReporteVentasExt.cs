@@ -605,7 +605,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
 
                 bsVentaEmisorTarjeta.DataSource = datos;
                 rptVentasEmisorTarjeta.Load(REP_VENT_EMISORTARJ);
-                rptVentasEmisorTarjeta.CargarEncabezado(string.Format("Listado de ventas por emisor de tarjeta entre el {0} y el {1}", fechaDesde.ToString("dd/MM/yyyy"), fechaHasta.ToString("dd/MM/yyyy")), ConseguirFiltroAplicado());
+                rptVentasEmisorTarjeta.CargarEncabezado(string.Format("Listado de ventas por emisor de tarjeta entre el {0} y el {1}", fechaDesde.ToString("dd/MM/yyyy"), fechaHasta.AddDays(-1).ToString("dd/MM/yyyy")), ConseguirFiltroAplicado());
 
                 rptVentasEmisorTarjeta.Prepare();
                 rptVentasEmisorTarjeta.Show();

@@ -94,12 +94,11 @@ namespace PuntoVentas.Ventas.UI
             // the lines. This keeps rounding residue from earlier partial returns from being lost
             // or doubled. For example, an invoice of 100.00 with 33.33 already returned yields
             // 66.67, even if the lines sum to 66.66.
-            List<fac_devolucion> list = Enumerable.ToList(Queryable.Where(this.controladorPV.ConexionDB.fac_devolucion, (fac_devolucion x) => x.fac_id_idt == this.factura.fac_id_idt));
+            List<fac_devolucion> list = Enumerable.ToList(Queryable.Where(this.controladorPV.ConexionDB.fac_devolucion, (fac_devolucion x) => x.fac_id_idt == this.factura.fac_id_idt && x.dev_anulado_boo == 0));
             decimal MontoDevolucionTotal = default(decimal);
             if (list.Count != 0)
             {
-                // Earlier returns are summed whether voided or not, since no void filter is
-                // applied here.
+                // Only earlier returns that are not voided are summed.
                 MontoDevolucionTotal = Enumerable.Sum(Enumerable.DefaultIfEmpty(from x in list
                                                                                 select x.dev_importe_total_imp, decimal.Zero));
             }
@@ -385,8 +384,8 @@ namespace PuntoVentas.Ventas.UI
                         mad_cantidad_ctd = linea.CantidadDevolver
                     });
                     ctrl.inv_movimiento_articulo.Add(movimiento);
-                    // Serial lines must have their selected serials matched. If none match, the
-                    // method stops before anything is saved.
+                    // Serial lines must have their selected serials matched. If fewer match than
+                    // the units returned, the method stops before anything is saved.
                     if (linea.UtilizaSerie && !DevolverSerie(ctrl, linea.IdArticulo, linea.CantidadDevolver, movimiento))
                     {
                         new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._venMsjDevolucionSerieErroneas, FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
@@ -488,9 +487,8 @@ namespace PuntoVentas.Ventas.UI
                                          DetalleSerieFactura = d
                                      }).Take((int)CantidadDevolver)
                                 select x).ToList();
-            // Finding no matching serial is treated as failure. A partial match still counts as
-            // success.
-            if (devoluciones.Count == 0)
+            // Finding fewer matching serials than units to return is treated as failure.
+            if (devoluciones.Count == 0 || devoluciones.Count < (int)CantidadDevolver)
             {
                 return false;
             }

@@ -224,12 +224,14 @@ namespace PuntoVentas.Ventas.UI
         }
 
         /// <summary>
-        /// Keeps Desde no later than Hasta by bounding the opposite picker to the new value. The
-        /// cast needs NewValue to be a DateTime.
+        /// Keeps Desde no later than Hasta by bounding the opposite picker to the new value. A
+        /// value that is not a DateTime, as from a cleared editor, leaves the bounds as they are.
         /// </summary>
         private void Fechas_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             var dtp = sender as DevExpress.XtraEditors.CustomDateEdit;
+            if (!(e.NewValue is DateTime))
+                return;
             if (dtp == dtpDesde)
                 dtpHasta.Properties.MinValue = (DateTime)e.NewValue;
             else
@@ -284,7 +286,7 @@ namespace PuntoVentas.Ventas.UI
         /// </summary>
         private void ViewRemision_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            var remision = ViewRemision.GetFocusedRow() as inv_remision_hn;
+            var remision = ViewRemision.GetRow(e.RowHandle) as inv_remision_hn;
 
             if (remision != null)
             {

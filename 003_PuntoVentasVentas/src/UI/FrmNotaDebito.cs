@@ -312,7 +312,12 @@ namespace PuntoVentas.Ventas.UI
             // Changes tracked by the controller are accepted first, then the payment context is
             // saved. Both must succeed before the cash-register entry is relinked and the note is
             // printed.
-            _Ctrl.AceptarCambios(out Mensaje);
+            if (!_Ctrl.AceptarCambios(out Mensaje))
+            {
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, Mensaje,
+                    FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
+                return;
+            }
 
             _conexionDatos.SaveChanges();
 

@@ -737,7 +737,7 @@ namespace PuntoVentas.Ventas.UI
         /// </summary>
         private void viewApartados_MasterRowGetChildList(object sender, MasterRowGetChildListEventArgs e)
         {
-            fac_apartado apartado = ObtenerApartadoSeleccionado();
+            fac_apartado apartado = viewApartados.GetRow(e.RowHandle) as fac_apartado;
             if (apartado == null) { return; }
             controlador.CargarDetalle<fac_abono_apartado>(apartado, p => p.fac_abono_apartado, false);
             e.ChildList = apartado.fac_abono_apartado.ToList();

@@ -410,9 +410,9 @@ namespace PuntoVentas.Ventas.UI
 
         private void viewDevoluciones_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            // Uses the binding source's current row. The item lines and their articles are loaded
+            // Uses the row being expanded. The item lines and their articles are loaded
             // only when a row is expanded, because the detail columns read inv_articulo fields.
-            fac_devolucion c = this.facdevolucionBindingSource.Current as fac_devolucion;
+            fac_devolucion c = this.viewDevoluciones.GetRow(e.RowHandle) as fac_devolucion;
             if (c != null)
             {
                 this.controlador.CargarDetalle(c, d => d.fac_devolucion_detalle, false);

@@ -348,6 +348,8 @@ namespace PuntoVentas.Ventas.UI
         private void Fechas_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             var _edit = sender as DevExpress.XtraEditors.CustomDateEdit;
+            if (!(e.NewValue is DateTime))
+                return;
             if (_edit == dtpDesde)
                 dtpHasta.Properties.MinValue = (DateTime)e.NewValue;
             else if (_edit == dtpHasta)
@@ -387,12 +389,11 @@ namespace PuntoVentas.Ventas.UI
         #region Eventos repositoryGrid
         /// <summary>
         /// Line items are fetched from the database each time a row is expanded. The pre-invoice is
-        /// taken from the binding source's current item, not from the row handle in the event
-        /// arguments.
+        /// taken from the row handle in the event arguments.
         /// </summary>
         private void viewPrefacturas_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            var pre = facprefacturaBindingSource.Current as fac_prefactura;
+            var pre = viewPrefacturas.GetRow(e.RowHandle) as fac_prefactura;
             if (pre != null)
             {
                 e.ChildList = ObtienePrefacturaVenta(pre.pre_id_idt);

@@ -606,10 +606,10 @@ namespace PuntoVentas.Ventas.UI
         private void viewProformas_MasterRowGetChildList(object sender, MasterRowGetChildListEventArgs e)
         {
 
-            var current = facproformaBindingSource.Current as fac_proforma;
+            var current = viewProformas.GetRow(e.RowHandle) as fac_proforma;
             if (current != null)
             {
-                // The child rows come from the binding source's current quote and are queried from
+                // The child rows come from the quote of the expanded row and are queried from
                 // the database on each call.
                 e.ChildList = ObtieneDetalleProforma(current.prf_id_idt);
             }

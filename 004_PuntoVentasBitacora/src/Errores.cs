@@ -31,6 +31,7 @@ namespace PuntoVentas.Bitacora
             var version = System.Diagnostics.FileVersionInfo.GetVersionInfo(
                                 System.Reflection.Assembly.GetExecutingAssembly().Location
                                 ).FileVersion;
+            bool grabado = false;
             try
             {
                 var Numero_Cliente = contexto.SISTEMA.FirstOrDefault().NUMERO_CLIENTE;
@@ -50,6 +51,7 @@ namespace PuntoVentas.Bitacora
                 contexto.Cod_funcionalidad = 2;
                 contexto.bit_error.Add(registro);
                 contexto.SaveChanges();
+                grabado = true;
                 contexto.Dispose();
                 LogTxt.LogTxtRegistro(err_descripcion, err_id_usuario);
                 LogVW.LogVWRegistro(err_descripcion, err_id_usuario);
@@ -69,6 +71,12 @@ namespace PuntoVentas.Bitacora
             }
             catch
             {
+                    if (grabado)
+                    {
+                        return false;
+                    }
+                    try
+                    {
                     //esta parte del codigo es por si la base de datos falla, la solucion es llamar a los txt y logvw
                     LogVW.LogVWRegistro(err_descripcion, err_id_usuario);
                     LogTxt.LogTxtRegistro(err_descripcion, err_id_usuario);
@@ -83,6 +91,10 @@ namespace PuntoVentas.Bitacora
                         cadenaform = caller.Name.ToString();
                     }
                     Correo.EnviarEmail(err_descripcion, GestorUsuarios.UsuarioLogeado.NombreUsuario.ToString(), GestorUsuarios.UsuarioLogeado.tienda.Nombre.ToString(), cadenaform, null, GestorUsuarios.UsuarioLogeado.NumeroCaja.ToString(),version);
+                    }
+                    catch
+                    {
+                    }
 
                     return false;
                                 

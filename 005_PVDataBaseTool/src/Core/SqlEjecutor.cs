@@ -86,7 +86,7 @@ namespace PVDataBaseTool.Core
                         {
                             bloqueActual += bloque + "\n";
                         }
-                        if (bloque.Length > 0)
+                        if (bloqueActual.Trim().Length > 0)
                         {
                             bloquesDeResultado.Add(bloqueActual);
                         }
@@ -97,6 +97,10 @@ namespace PVDataBaseTool.Core
                         bloqueActual += bloque + "\n";
                     }
                 }
+            }
+            if (bloqueActual.Trim().Length > 0)
+            {
+                bloquesDeResultado.Add(bloqueActual);
             }
             return bloquesDeResultado.ToArray();
         }

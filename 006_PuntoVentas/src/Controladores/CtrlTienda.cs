@@ -324,7 +324,7 @@ namespace PuntoVentas.Controladores
         public void RevisaExisteBodTienda(seg_bodega_tienda sbt)
         {
             // A store warehouse link found in the database is removed through the tracked copy,
-            // and the object passed in is then detached so it is not saved as well.
+            // and the object passed in, when it is another instance, is then detached so it is not saved as well.
             seg_bodega_tienda temp = entidades.seg_bodega_tienda.Where(p => p.bti_id_idt == sbt.bti_id_idt).FirstOrDefault();
             if (temp != null)
             {
@@ -332,7 +332,10 @@ namespace PuntoVentas.Controladores
             }
             
 
-            entidades.Entry(sbt).State = System.Data.Entity.EntityState.Detached;
+            if (!ReferenceEquals(temp, sbt))
+            {
+                entidades.Entry(sbt).State = System.Data.Entity.EntityState.Detached;
+            }
         }
 
         //Desadjunta la tienda del objeto 

@@ -171,14 +171,14 @@ namespace PuntoVentas
         }
         /// <summary>
         /// Scales 8.5 points by the work area of the screen under the cursor. Width/1024 is integer
-        /// division, so a work area of 1280x984 gives 8.5 * 1 * (984/768) ≈ 10.9, and any width
-        /// under 1024 gives 0.
+        /// division, at least 1, so a work area of 1280x984 gives 8.5 * 1 * (984/768) ≈ 10.9, and
+        /// a width under 1024 scales by the height alone.
         /// </summary>
         private static float obtenerFont()
         {
             float sizeTotal  = 8.5f;
             Rectangle resolution = Screen.FromPoint(Cursor.Position).WorkingArea;
-            float sizeAxisX = resolution.Width/1024;
+            float sizeAxisX = Math.Max(1, resolution.Width / 1024);
             float sizeAxisY = resolution.Height / float.Parse("768");
             SizeF size = new SizeF(sizeAxisX, sizeAxisY);
             return sizeTotal * sizeAxisY * sizeAxisX;

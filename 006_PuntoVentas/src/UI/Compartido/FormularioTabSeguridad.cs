@@ -34,10 +34,12 @@ namespace PuntoVentas.UI.Compartido
 
         public FormularioTabSeguridad()
         {
+            InitializeComponent();
         }
 
         public FormularioTabSeguridad(FrmSeguridad seguridad)
         {
+            InitializeComponent();
             Seguridad = seguridad;
         }
 
@@ -57,15 +59,16 @@ namespace PuntoVentas.UI.Compartido
 
         /// <summary>
         /// Blocks any close, including one started from the tab, while the counter is positive;
-        /// _PermiteCerrar is cleared so the base form also treats the close as refused.
+        /// _PermiteCerrar is cleared so the base form also treats the close as refused. With the
+        /// counter at zero, a close refused by an earlier handler (unsaved changes) stays refused.
         /// </summary>
         private void FormularioTabSeguridad_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             if (_ContadorCierre > 0)
             {
                 _PermiteCerrar = false;
+                e.Cancel = true;
             }
-            e.Cancel = _ContadorCierre > 0;
         }
     }
 }

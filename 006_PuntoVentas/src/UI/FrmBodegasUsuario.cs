@@ -53,7 +53,7 @@ namespace PuntoVentas.UI
 
         private void AsignaPrincipal()
         {
-            var p = listaUsrBodegas.Where(x => x.bus_principal_boo == 1).FirstOrDefault();
+            var p = listaUsrBodegas.Where(x => x.bus_principal_boo == 1 && x.tda_id_idt == tienda.tda_id_idt).FirstOrDefault();
             if(p != null)
                 _IdPrincipal = p.bod_id_idt;
         }
@@ -195,7 +195,12 @@ namespace PuntoVentas.UI
             
 
             // Put the warehouse back into the list of available warehouses.
-            bodegas.Add(bodega.inv_bodega);
+            if (!bodegas.Any(x => x != null && x.bod_id_idt == bodega.bod_id_idt))
+            {
+                inv_bodega bodDisponible = FrmTiendas.controladorTienda.CargaBodegas().Where(p => p.bod_id_idt == bodega.bod_id_idt).FirstOrDefault();
+                if (bodDisponible != null)
+                    bodegas.Add(bodDisponible);
+            }
             grdViewBodUsr.RefreshData();
 
             FrmTiendas.controladorTienda.detachSegBodUsuario(bodega);
@@ -304,6 +309,14 @@ namespace PuntoVentas.UI
                 return;
             }
 
+            // The current main row cannot be unchecked; another row must be checked instead.
+            seg_bodega_usuario filaActual = grdViewBodUsr.GetFocusedRow() as seg_bodega_usuario;
+            if (filaActual != null && filaActual.bus_principal_boo == 1)
+            {
+                e.Cancel = true;
+                return;
+            }
+
             // This runs before the grid commits the new value. Clearing the old main row first
             // leaves only the clicked row flagged, so at most one row is main.
             DesSeleccionarPrincipal();
@@ -393,6 +406,9 @@ namespace PuntoVentas.UI
         {
             var obj = gridViewBodegasDisponibles.GetFocusedRow();
             inv_bodega bodega = obj as inv_bodega;
+
+            if (bodega == null || listaNuevaBodegasUsr.Any(x => x.bod_id_idt == bodega.bod_id_idt))
+                return;
 
             AsignarBodegaSelected(bodega);
         }

@@ -163,12 +163,21 @@ namespace PuntoVentas.UI
                     if (esNuevo)
                     {
                         miNegocio = new seg_negocio();
+                        CargarMiNegocio();
                     }
                     string msg;
                     // The electronic-invoice row, including the economic activity code bound to
-                    // edtActividadEconomica, is committed first. Its outcome does not affect
-                    // whether the business record is saved or what message is shown.
-                    ctrlFE.AceptarCambios(out msg);
+                    // edtActividadEconomica, is committed first. If it fails, the business record
+                    // is not saved (a new one is dropped, so the next save inserts it) and the error is
+                    // shown.
+                    if (!ctrlFE.AceptarCambios(out msg))
+                    {
+                        new FrmDialogo().Show(StringFormsUtil._genTitMsjError,
+                            string.IsNullOrEmpty(msg) ? StringFormsUtil._segMsjErrorGuardarInfoMiNeg : msg,
+                            FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
+                        if (esNuevo) miNegocio = null;
+                        return false;
+                    }
                     bool modificoMiNegocio = controladorMiNegocio.GuardarInformacion(miNegocio, esNuevo);
 
                     if (modificoMiNegocio)
@@ -202,6 +211,12 @@ namespace PuntoVentas.UI
 
         private bool CargarMiNegocio()
         {
+            // With no record yet, Guardar creates the entity and fills it itself.
+            if (miNegocio == null)
+            {
+                return true;
+            }
+
             byte[] imagen = ImageByteConverter.ImageToByteArray(img);
 
             // Each field is assigned only when it differs, so an unchanged value keeps its

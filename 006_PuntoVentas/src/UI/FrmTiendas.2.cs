@@ -446,13 +446,16 @@ namespace PuntoVentas.UI
         {
             seg_perfil_usuario_tienda perfilUsuario = gridViewUsertienda.GetFocusedRow() as seg_perfil_usuario_tienda;
 
+            if (perfilUsuario == null)
+                return;
+
             if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX,
                                       StringFormsUtil._segMsjPregEliminarUsrTienda,
                                       FrmDialogo.ImagenDialogo.Interrogacion,
                                       FrmDialogo.BotonDialogo.SiNo) != System.Windows.Forms.DialogResult.Yes)
                 return;
 
-            // The focused row is dereferenced with no null check, so a user row must be selected.
+            // The focused row was checked above, so a user row is selected here.
             if (controladorTienda.EliminarUsuario(perfilUsuario, perfilUsuario.seg_permiso_usuario_tienda.ToList()))
             {
                 grdUsuarios.DataSource = null;
@@ -472,13 +475,15 @@ namespace PuntoVentas.UI
             Guid idPerfilUsrTienda = Guid.Empty;
             var perfilUsuario = gridViewUsertienda.GetFocusedRow() as seg_perfil_usuario_tienda;
 
-            // Both casts assume a focused row; with an empty user grid the cell values are null
-            // and the unboxing throws.
+            // Both casts assume a focused row, so an empty user grid returns before them.
+            if (perfilUsuario == null)
+                return;
+
             idPerfil = (Guid)gridViewUsertienda.GetFocusedRowCellValue("pfl_id_idt");
             idPerfilUsrTienda = (Guid) gridViewUsertienda.GetFocusedRowCellValue("put_id_idt");
 
-            // The profile name is looked up in the loaded list of active profiles, so the focused
-            // profile must be among them for FirstOrDefault to yield a value.
+            // The profile name is looked up in the loaded list of active profiles; a profile not
+            // among them yields no name.
             var login = new FrmEditaPerfil(idPerfil,
                                            segTienda.tda_id_idt,
                                            idPerfilUsrTienda,
@@ -487,7 +492,7 @@ namespace PuntoVentas.UI
                 _usuario = controladorTienda.UsuarioPorID(perfilUsuario.usr_id_idt).usr_nombre_nbr,
                 _perfil =
                     (segperfilBindingSource.DataSource as List<seg_perfil>).Where(p => p.pfl_id_idt == idPerfil).
-                    FirstOrDefault().pfl_nombre_nbr
+                    Select(p => p.pfl_nombre_nbr).FirstOrDefault()
             };
 
             login.ShowDialog();

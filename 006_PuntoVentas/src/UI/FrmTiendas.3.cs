@@ -387,7 +387,7 @@ namespace PuntoVentas.UI
             // The first selected row is taken as the profile the user clicked; this assumes at
             // least one row is selected when the click fires.
             int[] selected = ((GridView)sender).GetSelectedRows();
-            int fila = selected[0];
+            int fila = ((GridView)sender).GetDataSourceRowIndex(selected[0]);
             segperfilBindingSource.Position = fila;
             seg_perfil _perfil = segperfilBindingSource.Current as seg_perfil;
 

@@ -42,8 +42,9 @@ namespace PuntoVentas.UI
     {
         void AsignaUsuariosTienda(seg_usuario usrSelected)
         {
-            // Adds a user to the current store; callers pass only a non-null user. No duplicate
-            // check is made here.
+            // Adds a user to the current store; callers pass only a non-null user. A user who
+            // already has a profile row in this store is not added again.
+            if (segTienda.seg_perfil_usuario_tienda.Any(x => x.usr_id_idt == usrSelected.usr_id_idt)) return;
             seg_perfil_usuario_tienda perfil = controladorTienda.CrearUsrTienda();
             seg_perfil defaultPerfil = controladorPerfil.obtenerPorDefecto();
 
@@ -200,8 +201,8 @@ namespace PuntoVentas.UI
 
        private void repositoryglkeBodega_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
        {
-           // NewValue is cast without a null check, so clearing the lookup throws here instead of
-           // cancelling.
+           // Clearing the lookup leaves NewValue null, which cancels the edit.
+           if (e.NewValue == null) { e.Cancel = true; return; }
            Guid idSeleccionado = (Guid)e.NewValue;
                    // Blocks a warehouse that is already linked to the store by cancelling the
                    // edit, so the store never holds the same warehouse twice.
@@ -216,6 +217,7 @@ namespace PuntoVentas.UI
 
        private void repositoryUserSeleccciona_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
        {
+           if (e.NewValue == null) { e.Cancel = true; return; }
            Guid idSeleccionado = (Guid)e.NewValue;
            List<Guid> listaUsr = segTienda.seg_perfil_usuario_tienda.Select(x => x.usr_id_idt).ToList();
 

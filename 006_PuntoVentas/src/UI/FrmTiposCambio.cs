@@ -313,14 +313,14 @@ namespace PuntoVentas.UI
                 if (Guid.Empty == tipo.tca_id_idt)
                 {
                     colMonedaPrincipal.OptionsColumn.AllowEdit = true;
-                    colMonedaPrincipal.OptionsColumn.AllowEdit = true;
+                    colMonedaCambiaria.OptionsColumn.AllowEdit = true;
                     colValor.OptionsColumn.AllowEdit = true;
                     colFechaRige.OptionsColumn.AllowEdit = true;
                 }
                 else
                 {
                     colMonedaPrincipal.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.ModificarTiposCambio();
-                    colMonedaPrincipal.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.ModificarTiposCambio();
+                    colMonedaCambiaria.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.ModificarTiposCambio();
                     colValor.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.ModificarTiposCambio();
                     colFechaRige.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.ModificarTiposCambio();
                 }

@@ -19,6 +19,7 @@ namespace PuntoVentas.UI
 
         private ControladorGenerico<par_tipo_comunicacion> controlador;
         private bool filtrandoDatos;
+        private bool filtroPendiente;
 
         #endregion
 
@@ -101,8 +102,8 @@ namespace PuntoVentas.UI
 
         private async void FiltrarDatosAsync(string criterio)
         {
-            // While a query is running, Agregar is ignored, and so is every change in the search
-            // box; text typed during a search is not filtered until the next change.
+            // While a query is running, Agregar is ignored; text typed in the search box during a
+            // search is filtered once that search ends.
             filtrandoDatos = true;
             var listado = await Task.Run(() =>
             {
@@ -131,6 +132,11 @@ namespace PuntoVentas.UI
                 bsTiposComunicacion.DataSource = listado;
             }
             filtrandoDatos = false;
+            if (filtroPendiente)
+            {
+                filtroPendiente = false;
+                FiltrarDatosAsync(srhFiltrar.Text);
+            }
         }
 
         private void btnAgregar_Click(object sender, EventArgs e)
@@ -357,6 +363,10 @@ namespace PuntoVentas.UI
             {
                 string criterio = srhFiltrar.Text;
                 FiltrarDatosAsync(criterio);
+            }
+            else
+            {
+                filtroPendiente = true;
             }
         }
 

@@ -446,6 +446,7 @@ namespace PuntoVentas.UI
             else
             {
                 string msjeliminardos = StringFormsUtil._segMsjInfoVendedorEliminadaCorrect;
+                ctrlVendedor.ConexionDB.fac_vendedor.Remove(vendedor);
                 bsVendedores.Remove(bsVendedores.Current);
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, msjeliminardos, FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
             }
@@ -455,6 +456,8 @@ namespace PuntoVentas.UI
         {
             // Deletion is refused if the salesperson is linked to a user or has sales. The
             // confirmation is only asked once both checks pass.
+            if (!(bsVendedores.Current is fac_vendedor))
+                return;
             if (!RevisaVendedorUsuarioBorrar(StringFormsUtil._segMsjVendedorAsociadoUsuario))
                 return;
             if (!RevisaVendedorVentasBorrar())

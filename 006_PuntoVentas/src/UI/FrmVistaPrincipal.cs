@@ -234,8 +234,8 @@ namespace PuntoVentas.UI
         {
             bsitUsuario.Caption = StringFormsUtil._segBsitPrincpUsr + UsuarioLogeado.NombreUsuario;
             Perfil perfil_select = UsuarioLogeado.Perfiles.Where(x => x.Tienda.Id == UsuarioLogeado.tienda.Id).FirstOrDefault();
-            // With no profiles the "no profile" text is used, so perfil_select is not read.
-            string mensaje_perfil = UsuarioLogeado.Perfiles.Count <= 0 ? StringFormsUtil._segBsitSinPerfilPrinc : StringFormsUtil._segBsitPerfilPrinc + perfil_select.Nombre;
+            // With no profiles, or none for the current store, the "no profile" text is used, so perfil_select is not read.
+            string mensaje_perfil = UsuarioLogeado.Perfiles.Count <= 0 || perfil_select == null ? StringFormsUtil._segBsitSinPerfilPrinc : StringFormsUtil._segBsitPerfilPrinc + perfil_select.Nombre;
             bsitPerfil.Caption = mensaje_perfil;
             bsitTienda.Caption = StringFormsUtil._segBsitTiendaPrinc + UsuarioLogeado.tienda.Nombre;
             bsitTelefono.Caption = StringFormsUtil._genTelefonoTorleto;
@@ -371,21 +371,32 @@ namespace PuntoVentas.UI
                             // The in-process flag is raised before the adjustment and cleared on
                             // both outcomes. It is marked verified only on success.
                             _controlFacturacion.ActualizarProcesoConsecutivo(true);
-                            if (await _controlFacturacion.AjustarConsecutivos())
+                            try
                             {
-                                await _controlFacturacion.ActualizarComprobantesSinClave();
-                                await _controlFacturacion.ActualizarFacturasSinClave();
-                                _controlFacturacion.ActualizarUrlFE();
-                                _controlFacturacion.ActualizarProcesoConsecutivo(false);
-                                _controlFacturacion.ActualizarConsecutivoVerficado(true);
+                                if (await _controlFacturacion.AjustarConsecutivos())
+                                {
+                                    await _controlFacturacion.ActualizarComprobantesSinClave();
+                                    await _controlFacturacion.ActualizarFacturasSinClave();
+                                    _controlFacturacion.ActualizarUrlFE();
+                                    _controlFacturacion.ActualizarProcesoConsecutivo(false);
+                                    _controlFacturacion.ActualizarConsecutivoVerficado(true);
 
+                                }
+                                else
+                                {
+                                    _controlFacturacion.ActualizarProcesoConsecutivo(false);
+                                }
                             }
-                            else
+                            catch
                             {
                                 _controlFacturacion.ActualizarProcesoConsecutivo(false);
+                                throw;
                             }
-                            prgpnlCargando.Visible = false;
-                            Enabled = true;
+                            finally
+                            {
+                                prgpnlCargando.Visible = false;
+                                Enabled = true;
+                            }
                         }
                         _controlFacturacion = null;
                     }
@@ -710,6 +721,7 @@ namespace PuntoVentas.UI
             frm.Show();
             item.Enabled = false;
 
+            Exception error = null;
             await Task.Run(() =>
             {
                 try
@@ -724,18 +736,24 @@ namespace PuntoVentas.UI
                 }
                 catch (Exception ex)
                 {
-                    item.Enabled = true;
-                    // Access-denied errors are recognised by their English text or by "DENEGADO"
-                    // in any case. Other errors are shown nothing.
-                    if (ex.InnerException != null && (ex.InnerException.Message == "Access is denied" || ex.InnerException.Message.ToUpper().Contains("DENEGADO")))
-                    {
-                        FrmDialogo mensaje = new FrmDialogo();
-                        mensaje.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genNtAccesoDenegado + " " + StringFormsUtil._genNtUrlAdmin, FrmDialogo.ImagenDialogo.imgInfomracion, FrmDialogo.BotonDialogo.btnOk);      
-                    }
+                    error = ex;
                 }
             });
                       
-            Alertar(StringFormsUtil._genNtServicioIniciadoCorrectamente);
+            if (error != null)
+            {
+                // Access-denied errors are recognised by their English text or by "DENEGADO"
+                // in any case. Other errors are shown nothing.
+                if (error.InnerException != null && (error.InnerException.Message == "Access is denied" || error.InnerException.Message.ToUpper().Contains("DENEGADO")))
+                {
+                    FrmDialogo mensaje = new FrmDialogo();
+                    mensaje.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genNtAccesoDenegado + " " + StringFormsUtil._genNtUrlAdmin, FrmDialogo.ImagenDialogo.imgInfomracion, FrmDialogo.BotonDialogo.btnOk);
+                }
+            }
+            else
+            {
+                Alertar(StringFormsUtil._genNtServicioIniciadoCorrectamente);
+            }
             item.Enabled = true;
             ConsultaEstado();
             frm.Close();
@@ -745,7 +763,7 @@ namespace PuntoVentas.UI
             FrmProcesando frm = new FrmProcesando(StringFormsUtil._genNtProcesando, StringFormsUtil._genNtIniciandoServicioFE);
             frm.Show();
             item.Enabled = false;
-            await Task.Run(() =>
+            bool iniciado = await Task.Run(() =>
             {
                 try
                 {
@@ -756,6 +774,7 @@ namespace PuntoVentas.UI
                     Thread.Sleep(10000);
                     TimeSpan timeout = new TimeSpan(0, 0, 10);
                     scDriver.WaitForStatus(ServiceControllerStatus.Running, timeout);
+                    return true;
                 }
                 catch (Exception ex)
                 {
@@ -765,9 +784,11 @@ namespace PuntoVentas.UI
                         FrmDialogo mensaje = new FrmDialogo();
                         mensaje.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genNtAccesoDenegado + " " + StringFormsUtil._genNtUrlAdmin, FrmDialogo.ImagenDialogo.imgInfomracion, FrmDialogo.BotonDialogo.btnOk); 
                     }
+                    return false;
                 }
             });
-            Alertar(StringFormsUtil._genNtServicioIniciadoCorrectamente);
+            if (iniciado)
+                Alertar(StringFormsUtil._genNtServicioIniciadoCorrectamente);
             item.Enabled = true;
             ConsultaEstado();
             frm.Close();

@@ -209,6 +209,11 @@ namespace PuntoVentas.UI
                         FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
                     this.srhFiltrar.Focus();
                 }
+                else
+                {
+                    new FrmDialogo().Show(StringFormsUtil._genTitMsjError, mensaje,
+                        FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
+                }
             }
         }
 

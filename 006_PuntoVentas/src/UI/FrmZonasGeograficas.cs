@@ -14,6 +14,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace PuntoVentas.UI
@@ -32,6 +33,8 @@ namespace PuntoVentas.UI
         /// </summary>
         bool _permisoModificar = PuntoVentas.Seguridad.Core.GestorUsuarios.UsuarioLogeado.ModificarZonasGeograficas();
         bool filtrandoDatos = false;
+        int versionFiltro = 0;
+        readonly SemaphoreSlim semaforoFiltro = new SemaphoreSlim(1, 1);
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.SearchControl srcBuscarZonaGeog;
@@ -141,9 +144,8 @@ namespace PuntoVentas.UI
             this.clmTreeNombre.OptionsColumn.AllowEdit = habilitarModificacionesTosdo;
             this.clmTreePais.OptionsColumn.AllowEdit = habilitarModificacionesTosdo;
             this.clmTreeZonaAdmin.OptionsColumn.AllowEdit = habilitarModificacionesTosdo;
-            // This can enable the tree delete column even for a user who lacks delete permission,
-            // since it depends on the modify rule, not the delete rule.
-            this.clmTreeEliminar.OptionsColumn.AllowEdit = habilitarModificacionesTosdo;
+            // The tree delete column also depends on the delete rule.
+            this.clmTreeEliminar.OptionsColumn.AllowEdit = habilitarModificacionesTosdo && GestorUsuarios.UsuarioLogeado.EliminarZonasGeograficas();
         }
 
         private void CargarDatos()
@@ -160,57 +162,70 @@ namespace PuntoVentas.UI
             // The flag is raised for the whole load so that Add is ignored while data is being
             // replaced; it is lowered even when the query fails.
             filtrandoDatos = true;
-
-            // The query runs on a worker thread; the code after await resumes on the UI thread,
-            // where the binding sources may be set.
-            List<zon_zona_geografica> listaZonasGeograficas = await Task.Run(() =>
+            int version = ++versionFiltro;
+            // Loads run one at a time; a load superseded by a newer request sets nothing.
+            await semaforoFiltro.WaitAsync();
+            try
             {
-                try
+                if (version != versionFiltro)
+                    return;
+
+                // The query runs on a worker thread; the code after await resumes on the UI thread,
+                // where the binding sources may be set.
+                List<zon_zona_geografica> listaZonasGeograficas = await Task.Run(() =>
                 {
-                    // Filtering uses Contains, which is case-sensitive for in-memory lists; an
-                    // empty criterio matches every zone.
-                    List<zon_zona_geografica> listaZonGeo =
-                        zonGeocontrolador.GetFuenteDatos()
-                            .Where(zonaGeo => zonaGeo.zge_descripcion_dsc.Contains(criterio))
-                            .OrderBy(zonaGeo => zonaGeo.zge_descripcion_dsc)
-                            .ThenBy(zonaGeo => zonaGeo.zon_pais.pas_nombre_nbr)
-                            .ThenBy(zonaGeo => zonaGeo.zon_pais.pas_nombre_nbr)
-                            .ThenBy(zonaGeo => zonaGeo.zon_zona_administrativa.zad_descripcion_dsc)
-                            .ThenBy(zonaGeo => zonaGeo.zge_descripcion_dsc)
-                            .ToList();
+                    try
+                    {
+                        // Filtering uses Contains, which is case-sensitive for in-memory lists; an
+                        // empty criterio matches every zone.
+                        List<zon_zona_geografica> listaZonGeo =
+                            zonGeocontrolador.GetFuenteDatos()
+                                .Where(zonaGeo => zonaGeo.zge_descripcion_dsc.Contains(criterio))
+                                .OrderBy(zonaGeo => zonaGeo.zge_descripcion_dsc)
+                                .ThenBy(zonaGeo => zonaGeo.zon_pais.pas_nombre_nbr)
+                                .ThenBy(zonaGeo => zonaGeo.zon_pais.pas_nombre_nbr)
+                                .ThenBy(zonaGeo => zonaGeo.zon_zona_administrativa.zad_descripcion_dsc)
+                                .ThenBy(zonaGeo => zonaGeo.zge_descripcion_dsc)
+                                .ToList();
 
-                    return listaZonGeo;
-                }
-                catch (Exception ex)
+                        return listaZonGeo;
+                    }
+                    catch (Exception ex)
+                    {
+                        // Any query failure yields null, and then no binding source is touched, so the
+                        // screen keeps showing the previous data.
+                        return null;
+                    }
+                });
+
+
+                if (listaZonasGeograficas != null && version == versionFiltro)
                 {
-                    // Any query failure yields null, and then no binding source is touched, so the
-                    // screen keeps showing the previous data.
-                    return null;
+                    bsZonasGeograficas.DataSource = listaZonasGeograficas;
+                    List<zon_pais> listaPaises = paisController.GetFuenteDatos()
+                        .Where(g => g.pas_estado_boo == 1)
+                        .OrderBy(g => g.pas_nombre_nbr)
+                        .ToList();
+                    bsPaises.DataSource = listaPaises;
+                    // Administrative zones are not filtered by state, unlike countries, which are
+                    // limited to pas_estado_boo == 1.
+                    bsZonasAdministrativas.DataSource = zonAdminController.GetFuenteDatos()
+                        .OrderBy(g => g.zad_descripcion_dsc)
+                        .ToList();
+
+                    //Por regla de accesibilidad al control ZonaGeograficaPadre se mostrara las zonas geograficas padre
+                    //con las mismas reglas de negocio en el tree list de zonas geograficas
+                    List<zon_zona_geografica> zonasGeografPadre = new List<zon_zona_geografica>();
+                    zonasGeografPadre.AddRange(listaZonasGeograficas);
+                    bsZonaGeoPadre.DataSource = zonasGeografPadre;
                 }
-            });
-
-
-            if (listaZonasGeograficas != null)
-            {
-                bsZonasGeograficas.DataSource = listaZonasGeograficas;
-                List<zon_pais> listaPaises = paisController.GetFuenteDatos()
-                    .Where(g => g.pas_estado_boo == 1)
-                    .OrderBy(g => g.pas_nombre_nbr)
-                    .ToList();
-                bsPaises.DataSource = listaPaises;
-                // Administrative zones are not filtered by state, unlike countries, which are
-                // limited to pas_estado_boo == 1.
-                bsZonasAdministrativas.DataSource = zonAdminController.GetFuenteDatos()
-                    .OrderBy(g => g.zad_descripcion_dsc)
-                    .ToList();
-
-                //Por regla de accesibilidad al control ZonaGeograficaPadre se mostrara las zonas geograficas padre
-                //con las mismas reglas de negocio en el tree list de zonas geograficas
-                List<zon_zona_geografica> zonasGeografPadre = new List<zon_zona_geografica>();
-                zonasGeografPadre.AddRange(listaZonasGeograficas);
-                bsZonaGeoPadre.DataSource = zonasGeografPadre;
             }
-            filtrandoDatos = false;
+            finally
+            {
+                semaforoFiltro.Release();
+            }
+            if (version == versionFiltro)
+                filtrandoDatos = false;
         }
 
         /// <summary>
@@ -220,8 +235,8 @@ namespace PuntoVentas.UI
         /// <param name="e">Parámetros del evento</param>
         private void srcBuscarZonasGeograficas_TextChanged(object sender, EventArgs e)
         {
-            // Each keystroke starts a new load; loads are not cancelled, so whichever finishes
-            // last sets the data shown.
+            // Each keystroke requests a new load; loads run one at a time and only the latest
+            // request sets the data shown.
             FiltrarDatosAsync(this.srcBuscarZonaGeog.Text);
         }
 
@@ -263,7 +278,7 @@ namespace PuntoVentas.UI
                 FrmDialogo dialogo = new FrmDialogo();
                 if (dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._confMsjPregNuevoPadreZonaGeog, FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.SiNo) == DialogResult.Yes)
                 {
-                    zonaGeog.zge_id_padre_idt = (bsZonasGeograficas.Current as zon_zona_geografica).zge_id_idt;
+                    zonaGeog.zge_id_padre_idt = (bsZonasGeograficas.Current as zon_zona_geografica)?.zge_id_idt;
                 }
                 trlArbolZonaGeo.RefreshDataSource();
             }
@@ -272,7 +287,9 @@ namespace PuntoVentas.UI
             bsZonasGeograficas.Add(zonaGeog);
             grdZonasGeo.FocusedColumn = grdZonasGeo.VisibleColumns[0];
             grdZonasGeo.ShowEditor();
-            (grdZonasGeo.ActiveEditor as TextEdit).EditValue = string.Empty;
+            TextEdit editorNombre = grdZonasGeo.ActiveEditor as TextEdit;
+            if (editorNombre != null)
+                editorNombre.EditValue = string.Empty;
         }
 
         /// <summary>
@@ -288,9 +305,11 @@ namespace PuntoVentas.UI
                 return;
 
             string error;
-            // verificaDuplicados runs first and short-circuits, so AceptarCambios is never called
+            // verificaDuplicados runs first and returns early, so AceptarCambios is never called
             // while a duplicate or parent error is showing.
-            if (verificaDuplicados() && zonGeocontrolador.AceptarCambios(out error))
+            if (!verificaDuplicados())
+                return;
+            if (zonGeocontrolador.AceptarCambios(out error))
             {
                 // Reloading after a save rebinds every source from the data, so rows and lookups
                 // reflect what was stored rather than the edited in-memory lists.
@@ -299,6 +318,8 @@ namespace PuntoVentas.UI
                 FrmDialogo dialogo = new FrmDialogo();
                 dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, (StringFormsUtil._genMsjInfoGuardadaCorrectamente), FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
             }
+            else
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjError, error, FrmDialogo.ImagenDialogo.Peligro, FrmDialogo.BotonDialogo.Aceptar);
         }
 
         /// <summary>
@@ -536,7 +557,7 @@ namespace PuntoVentas.UI
             {
                 // An empty or all-space name marks the row invalid and focuses the name column;
                 // InvalidRowException then shows the message.
-                if (item.zge_descripcion_dsc.Trim().Length <= 0)
+                if (string.IsNullOrWhiteSpace(item.zge_descripcion_dsc))
                 {
                     e.Valid = false;
                     grdZonasGeo.FocusedColumn = colNombre;

@@ -130,6 +130,7 @@ namespace PuntoVentas.UI.Util
             {
                 barra.SelectedPage = barra.Pages[1];
             }
+            mg.EndUpdate();
         }
 
         private void AgregarNotificaciones(Modulo modulo, RibbonControl barra)

@@ -125,12 +125,12 @@ namespace PuntoVentas.UI.Util
                 {
                     int totalNodosHoja = parent.Nodes.Count;
 
-                    // A parent that was checked by a view grant is overwritten here by the state
-                    // of its children.
+                    // A parent that was checked by a view grant stays marked, as Indeterminate,
+                    // when none of its children are checked.
                     if (parent.Nodes.Where(n => n.CheckState == System.Windows.Forms.CheckState.Checked).Count() == totalNodosHoja)
                         parent.CheckState = System.Windows.Forms.CheckState.Checked;
                     else if (parent.Nodes.Where(n => n.CheckState == System.Windows.Forms.CheckState.Unchecked).Count() == totalNodosHoja)
-                        parent.CheckState = System.Windows.Forms.CheckState.Unchecked;
+                        parent.CheckState = parent.CheckState == System.Windows.Forms.CheckState.Unchecked ? System.Windows.Forms.CheckState.Unchecked : System.Windows.Forms.CheckState.Indeterminate;
                     else
                         parent.CheckState = System.Windows.Forms.CheckState.Indeterminate;
                 }

@@ -125,7 +125,11 @@ namespace PuntoVentas.UI
 
         private void EdbuscaPerfil_EditValueChanged(object sender, EventArgs e)
         {
-            ObtieneLista(srhBuscaPerfil.Text);
+            AsignaValores();
+            if (modificaronPermisos())
+                segperfilBindingSource.DataSource = control.ObtenerDatos(srhBuscaPerfil.Text);
+            else
+                ObtieneLista(srhBuscaPerfil.Text);
         }
 
         private void LstlistaPerfil_SelectedValueChanged(object sender, EventArgs e)
@@ -178,6 +182,7 @@ namespace PuntoVentas.UI
             // place. Load, assignment and write-back then happen explicitly, in this order.
             agregando = true;
 
+            AsignaValores();
             seg_perfil nuevo = control.AgregaPerfil();
             segperfilBindingSource.Add(nuevo);
 

@@ -45,13 +45,15 @@ namespace PuntoVentas.Centralizacion.WS
         }
 
         /// <summary>
-        /// The flag skips a tick while an earlier run is still going; an exception before the reset
-        /// would leave it set and skip every later tick.
+        /// The flag skips a tick while an earlier run is still going; it is reset even when a run
+        /// fails, so later ticks still run.
         /// </summary>
         private async void OnTimer(object sender, ElapsedEventArgs e)
         {
             if (_executingTimer) return;
             _executingTimer = true;
+            try
+            {
             // The database's current change-tracking version is read before sending, so rows
             // changed during the send are picked up next time when the send returns no version.
             long lastVersion = _serviceConfiguration.GetLastVersion();
@@ -65,7 +67,15 @@ namespace PuntoVentas.Centralizacion.WS
             // this run.
             _serviceConfiguration.UpdateLastVersion(version is null ? lastVersionDB : version.Value);
             _serviceConfiguration.UpdateAPILastVersion(lastAPIVersionDB);
-            _executingTimer = false;
+            }
+            catch (Exception ex)
+            {
+                actionEventLog.WriteEntry(ex.ToString(), EventLogEntryType.Error);
+            }
+            finally
+            {
+                _executingTimer = false;
+            }
         }
         /// <summary>
         /// Runs start-up outside the service host.

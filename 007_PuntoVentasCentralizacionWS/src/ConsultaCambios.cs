@@ -94,7 +94,7 @@ namespace PuntoVentas.Centralizacion.WS
                     "'" + String.Join("', '", ids) + "'");
 
             // When no rows match, MIN gives NULL.
-            return _CYLERIXEntities.Database.SqlQuery<long>(sql, version).FirstOrDefault();
+            return _CYLERIXEntities.Database.SqlQuery<long?>(sql, version).FirstOrDefault().GetValueOrDefault();
         }
     }
 }

@@ -34,8 +34,8 @@ namespace PuntoVentas.Centralizacion.WS
 
         private static readonly HttpClient client = new HttpClient();
         /// <summary>
-        /// The count is never reset here, so it adds up over the life of the process until it
-        /// reaches 3.
+        /// The count is reset after a response that is not 401, so it only adds up over
+        /// consecutive 401s until it reaches 3.
         /// </summary>
         private int failsCount;
 
@@ -103,7 +103,8 @@ namespace PuntoVentas.Centralizacion.WS
                     failsCount++;
                     return await GetDataList<TEntity>(endpoint);
                 }
-                else if (httpResponse.StatusCode != System.Net.HttpStatusCode.OK)
+                failsCount = 0;
+                if (httpResponse.StatusCode != System.Net.HttpStatusCode.OK)
                 {
                     _eventLog.WriteEntry(httpResponse.ToString());
                     return null;
@@ -172,8 +173,7 @@ namespace PuntoVentas.Centralizacion.WS
                 client.DefaultRequestHeaders.Authorization =
                     new AuthenticationHeaderValue("Bearer", _passwordHash.DesencriptarTexto(_serviceConfiguration.centralizacion.cct_token_accesso_cre));
                 var body = new StringContent(serializedObject, Encoding.UTF8, "application/json");
-                var httpRequest = new HttpRequestMessage();
-                var httpResponse = await client.SendAsync(httpRequest);
+                HttpResponseMessage httpResponse = null;
 
                 switch (tipoRequest)
                 {
@@ -203,10 +203,11 @@ namespace PuntoVentas.Centralizacion.WS
                     _eventLog.WriteEntry(Resources.eventLogUnauthorized);
                     _serviceConfiguration.SaveAccessToken(await GetAccessToken());
                     failsCount++;
-                    // The retry is always sent as a post, whatever tipoRequest was.
-                    return await SendData(data, endpoint);
+                    // The retry is sent with the same tipoRequest.
+                    return await SendData(data, endpoint, tipoRequest);
                 }
-                else if (httpResponse.StatusCode != System.Net.HttpStatusCode.OK)
+                failsCount = 0;
+                if (httpResponse.StatusCode != System.Net.HttpStatusCode.OK)
                 {
                     _eventLog.WriteEntry(httpResponse.ToString(),EventLogEntryType.Error);
                     return null;

@@ -178,7 +178,7 @@ namespace PuntoVentas.Centralizacion.WS
                         // exception in UltimaExcepcion, not by throwing.
                         if (provider.ConexionDB.SaveChangesWitOutAudit() == -1)
                         {
-                            Error(provider.ConexionDB.UltimaExcepcion, entity, provider.ConexionDB);
+                            Error(provider.ConexionDB.UltimaExcepcion, dbEntry, provider.ConexionDB);
                         }
                     }
                     else

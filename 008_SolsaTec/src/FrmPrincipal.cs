@@ -89,7 +89,7 @@ namespace SolsaTec
             if (datosRecibidos.Length < 9)
             {
                 MessageBox.Show("El request no cumple con la cantidad minima de datos requerida", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                System.Threading.Thread.CurrentThread.Abort();
+                return;
             }
 
             String transactionType = datosRecibidos[2].ToUpper().Trim();
@@ -120,13 +120,13 @@ namespace SolsaTec
                 if (!Decimal.TryParse(datosRecibidos[5], out totalAmount))
                 {
                     MessageBox.Show("El monto para la venta no es valido", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    System.Threading.Thread.CurrentThread.Abort();
+                    return;
                 }
 
                 if (totalAmount <= 0)
                 {
                     MessageBox.Show("El monto para la venta no es valido", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    System.Threading.Thread.CurrentThread.Abort();
+                    return;
                 }
             }
 

@@ -141,7 +141,7 @@ namespace PuntoVentas.Inventario.Controladores
         {
             // Compares by entity key in the query; returns false when the family has not been
             // saved yet.
-            return entidades.inv_familia_color.Where(p => p == fam).FirstOrDefault() == null ? false : true;
+            return entidades.inv_familia_color.Where(p => p.fmc_id_idt == fam.fmc_id_idt).FirstOrDefault() == null ? false : true;
         }
 
         public void Dispose()

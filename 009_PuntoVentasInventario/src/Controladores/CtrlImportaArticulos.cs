@@ -34,8 +34,7 @@ namespace PuntoVentas.Inventario.Controladores
         }
         /// <summary>
         /// Runs the whole import in a stored procedure and returns the rows it reports back. Any
-        /// exception is swallowed and yields an empty list, so callers cannot tell a failure from a
-        /// clean load.
+        /// exception is passed on to the caller.
         /// </summary>
         public List<ImportarArticulos> realizaProceso(String ssxml, Boolean reemplaza, String codigoPrecio)
         {
@@ -63,6 +62,7 @@ namespace PuntoVentas.Inventario.Controladores
             catch (Exception ex)
             {
                 string ERR = ex.Message;
+                throw;
             }
             return errores;
 
@@ -93,6 +93,7 @@ namespace PuntoVentas.Inventario.Controladores
             catch (Exception ex)
             {
                 string ERR = ex.Message;
+                throw;
             }
             return errores;
 
@@ -117,7 +118,7 @@ namespace PuntoVentas.Inventario.Controladores
 
         }
         /// <summary>
-        /// Validation errors are only traced, not rethrown; other save exceptions still propagate.
+        /// Validation errors are traced and then rethrown; other save exceptions also propagate.
         /// </summary>
         public void Guardar()
         {
@@ -136,6 +137,7 @@ namespace PuntoVentas.Inventario.Controladores
                                                 validationError.ErrorMessage);
                     }
                 }
+                throw;
             }
         }
 
@@ -220,6 +222,10 @@ namespace PuntoVentas.Inventario.Controladores
                         if (VerificaStock(articuloExiste, ImporArticulo.CodBodega))
                         {
                             ActualizaStock(articuloExiste, reemplaza, ImporArticulo);
+                        }
+                        else if (RetornaBodega(ImporArticulo.CodBodega) == null)
+                        {
+                            _errorAgregar.Add(ImporArticulo);
                         }
                         else
                         {
@@ -361,7 +367,8 @@ namespace PuntoVentas.Inventario.Controladores
         /// </summary>
         public void RevisaImpuesto2(String CodigoImp, inv_articulo articulo, ImportarArticulos ia, decimal? porcentaje)
         {
-            inv_impuesto_articulo PrimerImpuesto = entidades.inv_impuesto_articulo.Where(c => c.inv_articulo.art_sku_cod == articulo.art_sku_cod).OrderBy(x => x.imp_id_idt).FirstOrDefault();
+            inv_impuesto_articulo PrimerImpuesto = entidades.inv_impuesto_articulo.Where(c => c.inv_articulo.art_sku_cod == articulo.art_sku_cod).OrderBy(x => x.imp_id_idt).FirstOrDefault()
+                ?? articulo.inv_impuesto_articulo.OrderBy(x => x.imp_id_idt).FirstOrDefault();
             if (PrimerImpuesto != null)
             {
                 inv_impuesto_articulo SegundoImpuesto = entidades.inv_impuesto_articulo.Where(p => p.inv_articulo.art_sku_cod == articulo.art_sku_cod && p.imp_id_idt != PrimerImpuesto.imp_id_idt).OrderBy(x => x.imp_id_idt).FirstOrDefault();
@@ -379,10 +386,16 @@ namespace PuntoVentas.Inventario.Controladores
 
                 else
                 {
+                    var tipoImpuesto = entidades.par_impuesto.Where(t => t.imp_codigo_cod == CodigoImp).FirstOrDefault();
+                    if (tipoImpuesto == null)
+                    {
+                        _errorAgregar.Add(ia);
+                        return;
+                    }
                     inv_impuesto_articulo nuevoImpuesto = entidades.inv_impuesto_articulo.Create();
-                    // As with the first tax, the added second tax takes the first tax type
-                    // returned, ignoring CodigoImp.
-                    nuevoImpuesto.imp_id_idt = entidades.par_impuesto.FirstOrDefault().imp_id_idt;
+                    // Unlike the first tax, the added second tax takes the tax type whose code
+                    // is CodigoImp.
+                    nuevoImpuesto.imp_id_idt = tipoImpuesto.imp_id_idt;
                     articulo.inv_impuesto_articulo.Add(nuevoImpuesto);
                     nuevoImpuesto.ima_porcentaje_por = Convert.ToDecimal(porcentaje);
                     entidades.inv_impuesto_articulo.Add(nuevoImpuesto);
@@ -532,7 +545,7 @@ namespace PuntoVentas.Inventario.Controladores
         }
         /// <summary>
         /// creado true means the article already exists and its first stored price is edited in
-        /// place; false builds a new price in the first price book.
+        /// place; false, or an article with no stored price, builds a new price in the first price book.
         /// </summary>
         public void RevisaPrecio(inv_articulo articulo, Boolean creado, ImportarArticulos ia)
         {
@@ -548,9 +561,9 @@ namespace PuntoVentas.Inventario.Controladores
                 libro.lpv_nombre_nbr = "Libro de precio 1";
             }
 
-            if (creado)
+            if (creado && entidades.inv_precio_venta.Any(p => p.art_id_idt == articulo.art_id_idt))
             {
-                // Assumes the existing article already has a price row; the lookup is by article
+                // Reached only when the existing article already has a price row; the lookup is by article
                 // id, not by price book.
                 inv_precio_venta nuevoPrecio = entidades.inv_precio_venta.Where(p => p.art_id_idt == articulo.art_id_idt).FirstOrDefault();
                 // A default calculation type is set only when BaseCalculo is absent; a given

@@ -302,8 +302,8 @@ namespace PuntoVentas.Inventario.Controladores
             {
                 foreach (var detalle in Mov.inv_movimiento_articulo_detalle)
                 {
-                    // n is reset for every detail line and read when ToList runs on the lambda
-                    // below, so the serial numbering is taken from its current value.
+                    // n is reset for every detail line and counted up as ToList runs the lambda
+                    // below, so the line's serials are numbered 1, 2, 3...
                     int n = 1;
 
                     // The warehouse names are looked up once per line, so each line costs two
@@ -330,7 +330,7 @@ namespace PuntoVentas.Inventario.Controladores
                         Series = Mov.inv_movimiento_serie != null ? Mov.inv_movimiento_serie.Where(x => x.inv_serie_articulo.art_id_idt == detalle.art_id_idt).Select(x =>
                                                                         new Impresion.Modelos.ListadoMovimientos.SerieLigada()
                                                                         {
-                                                                            Enumeracion = n.ToString(),
+                                                                            Enumeracion = (n++).ToString(),
                                                                             Codigo = x.inv_serie_articulo.ser_numero_serie_nbr
                                                                         }).ToList() : serials
                     };

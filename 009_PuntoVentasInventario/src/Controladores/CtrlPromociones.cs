@@ -409,7 +409,9 @@ namespace PuntoVentas.Inventario.Controladores
                     if (pmdNuevo != null)
                     {
                         entidades.inv_promocion_detalle.Remove(pmdNuevo);
-                        entidades.Entry(pmdNuevo).State = System.Data.Entity.EntityState.Deleted;
+                        promo.inv_promocion_detalle.Remove(pmdNuevo);
+                        if (entidades.Entry(pmdNuevo).State != System.Data.Entity.EntityState.Detached)
+                            entidades.Entry(pmdNuevo).State = System.Data.Entity.EntityState.Deleted;
                     }
                 }
             }
@@ -435,7 +437,9 @@ namespace PuntoVentas.Inventario.Controladores
                     if (nuevaRegalia != null)
                     {
                         entidades.inv_promocion_articulo_regalia.Remove(nuevaRegalia);
-                        entidades.Entry(nuevaRegalia).State = System.Data.Entity.EntityState.Deleted;
+                        promo.inv_promocion_articulo_regalia.Remove(nuevaRegalia);
+                        if (entidades.Entry(nuevaRegalia).State != System.Data.Entity.EntityState.Detached)
+                            entidades.Entry(nuevaRegalia).State = System.Data.Entity.EntityState.Deleted;
                     }
                 }
             }

@@ -25,9 +25,8 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                // The name is limited to 200 characters. value.ToString() fails if the name is set
-                // to null.
-                _nombrearticulo = Common.Util.MascarasUtil.TextFormateado(200, value.ToString(), false);
+                // The name is limited to 200 characters. A null name is stored as an empty name.
+                _nombrearticulo = Common.Util.MascarasUtil.TextFormateado(200, value ?? String.Empty, false);
             }
         }
         private String _nombrearticulo { get; set; }

@@ -30,9 +30,9 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                // Limited to 100 characters through TextFormateado. The setter calls
-                // value.ToString(), so it fails on null.
-                _codProducto = Common.Util.MascarasUtil.TextFormateado(100, value.ToString(), true);
+                // Limited to 100 characters through TextFormateado. A null code is stored as
+                // null.
+                _codProducto = value == null ? null : Common.Util.MascarasUtil.TextFormateado(100, value, true);
             }
         }
         private String _codProducto { get; set; }
@@ -47,7 +47,7 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                _nombreproducto = Common.Util.MascarasUtil.TextFormateado(200, value.ToString(), true);
+                _nombreproducto = value == null ? null : Common.Util.MascarasUtil.TextFormateado(200, value, true);
             }
         }
         private String _nombreproducto { get; set; }
@@ -66,7 +66,7 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                _coddepartamento = Common.Util.MascarasUtil.TextFormateado(100, value.ToString(), true);
+                _coddepartamento = value == null ? null : Common.Util.MascarasUtil.TextFormateado(100, value, true);
             }
         }
         private String _coddepartamento { get; set; }
@@ -81,7 +81,7 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                _codarticulo = Common.Util.MascarasUtil.TextFormateado(100, value.ToString(), true);
+                _codarticulo = value == null ? null : Common.Util.MascarasUtil.TextFormateado(100, value, true);
             }
         }
         private String _codarticulo { get; set; }
@@ -96,7 +96,7 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                _nombrearticulo = Common.Util.MascarasUtil.TextFormateado(200, value.ToString(), true);
+                _nombrearticulo = value == null ? null : Common.Util.MascarasUtil.TextFormateado(200, value, true);
             }
         }
         private String _nombrearticulo { get; set; }
@@ -144,7 +144,7 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                _codimp2 = Common.Util.MascarasUtil.TextFormateado(100, value.ToString(), true);
+                _codimp2 = value == null ? null : Common.Util.MascarasUtil.TextFormateado(100, value, true);
             }
         }
         private String _codimp2 { get; set; }
@@ -179,7 +179,7 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                _codproveedor = Common.Util.MascarasUtil.TextFormateado(100, value.ToString(), true);
+                _codproveedor = value == null ? null : Common.Util.MascarasUtil.TextFormateado(100, value, true);
             }
         }
         private String _codproveedor { get; set; }
@@ -194,7 +194,7 @@ namespace PuntoVentas.Inventario.Models
             }
             set
             {
-                _codbodega = Common.Util.MascarasUtil.TextFormateado(100, value.ToString(), true);
+                _codbodega = value == null ? null : Common.Util.MascarasUtil.TextFormateado(100, value, true);
             }
         }
         private String _codbodega { get; set; }
@@ -231,7 +231,7 @@ namespace PuntoVentas.Inventario.Models
                 // Only "1", "2" or "3" are kept. Anything else clears the base, and a null base
                 // then yields a price of 0.
                 int tmp = 0;
-                Int32.TryParse(value.ToString(), out tmp);
+                Int32.TryParse(value, out tmp);
                 if (tmp >= 1 && tmp <= 3)
                 {
                     // The original text is stored, not the parsed number. CalcularPrecio compares
@@ -424,7 +424,7 @@ namespace PuntoVentas.Inventario.Models
             set
             {
                 // Unlike the other codes, this passes false as the third TextFormateado argument.
-                _codigo2 = Common.Util.MascarasUtil.TextFormateado(100, value.ToString(), false);
+                _codigo2 = value == null ? null : Common.Util.MascarasUtil.TextFormateado(100, value, false);
             }
         }
         private String _codigo2 { get; set; }
@@ -440,7 +440,7 @@ namespace PuntoVentas.Inventario.Models
             set
             {
                 // Unit of measure is limited to 4 characters.
-                _umedida = Common.Util.MascarasUtil.TextFormateado(4, value.ToString(), true);
+                _umedida = value == null ? null : Common.Util.MascarasUtil.TextFormateado(4, value, true);
             }
         }
         private String _umedida { get; set; }
@@ -456,7 +456,7 @@ namespace PuntoVentas.Inventario.Models
             set
             {
                 // Serial number is limited to 40 characters.
-                _nserie = Common.Util.MascarasUtil.TextFormateado(40, value.ToString(), true);
+                _nserie = value == null ? null : Common.Util.MascarasUtil.TextFormateado(40, value, true);
             }
         }
         private String _nserie { get; set; }

@@ -27,8 +27,8 @@ namespace PuntoVentas.Inventario.Models
         {
             get { return _codigo2; }
             // Unlike the other code columns this passes false as the third argument to
-            // TextFormateado; value.ToString() throws if the cell is null.
-            set { _codigo2 = MascarasUtil.TextFormateado(100, value.ToString(), false); }
+            // TextFormateado; a null cell is stored as null.
+            set { _codigo2 = value == null ? null : MascarasUtil.TextFormateado(100, value.ToString(), false); }
         }
 
         private string _codigo2 { get; set; }
@@ -38,7 +38,7 @@ namespace PuntoVentas.Inventario.Models
         public string Codigo3
         {
             get { return _codProducto3; }
-            set { _codProducto3 = MascarasUtil.TextFormateado(100, value.ToString(), true); }
+            set { _codProducto3 = value == null ? null : MascarasUtil.TextFormateado(100, value.ToString(), true); }
         }
 
         private string _codProducto3 { get; set; }
@@ -48,7 +48,7 @@ namespace PuntoVentas.Inventario.Models
         public string Codigo4
         {
             get { return _codProducto4; }
-            set { _codProducto4 = MascarasUtil.TextFormateado(100, value.ToString(), true); }
+            set { _codProducto4 = value == null ? null : MascarasUtil.TextFormateado(100, value.ToString(), true); }
         }
 
         private string _codProducto4 { get; set; }
@@ -58,7 +58,7 @@ namespace PuntoVentas.Inventario.Models
         public string CodDepartamento
         {
             get { return _coddepartamento; }
-            set { _coddepartamento = MascarasUtil.TextFormateado(100, value.ToString(), true); }
+            set { _coddepartamento = value == null ? null : MascarasUtil.TextFormateado(100, value.ToString(), true); }
         }
 
         private string _coddepartamento { get; set; }
@@ -67,7 +67,7 @@ namespace PuntoVentas.Inventario.Models
         public string CodArticulo
         {
             get { return _codarticulo; }
-            set { _codarticulo = MascarasUtil.TextFormateado(100, value.ToString(), true); }
+            set { _codarticulo = value == null ? null : MascarasUtil.TextFormateado(100, value.ToString(), true); }
         }
 
         private string _codarticulo { get; set; }
@@ -78,7 +78,7 @@ namespace PuntoVentas.Inventario.Models
             // The name is always built from style, colour and size, so the value assigned to
             // NombreArticulo is stored but never returned.
             get { return Codigo2 + " " + Codigo3 + " " + Codigo4; }
-            set { _nombrearticulo = MascarasUtil.TextFormateado(200, value.ToString(), true); }
+            set { _nombrearticulo = value == null ? null : MascarasUtil.TextFormateado(200, value.ToString(), true); }
         }
 
         private string _nombrearticulo { get; set; }
@@ -119,7 +119,7 @@ namespace PuntoVentas.Inventario.Models
         public string CodImp2
         {
             get { return _codimp2; }
-            set { _codimp2 = MascarasUtil.TextFormateado(100, value.ToString(), true); }
+            set { _codimp2 = value == null ? null : MascarasUtil.TextFormateado(100, value.ToString(), true); }
         }
 
         private string _codimp2 { get; set; }
@@ -151,7 +151,7 @@ namespace PuntoVentas.Inventario.Models
         public string CodProveedor
         {
             get { return _codproveedor; }
-            set { _codproveedor = MascarasUtil.TextFormateado(100, value.ToString(), true); }
+            set { _codproveedor = value == null ? null : MascarasUtil.TextFormateado(100, value.ToString(), true); }
         }
 
         private string _codproveedor { get; set; }
@@ -161,7 +161,7 @@ namespace PuntoVentas.Inventario.Models
         public string CodBodega
         {
             get { return _codbodega; }
-            set { _codbodega = MascarasUtil.TextFormateado(100, value.ToString(), true); }
+            set { _codbodega = value == null ? null : MascarasUtil.TextFormateado(100, value.ToString(), true); }
         }
 
         private string _codbodega { get; set; }
@@ -193,7 +193,7 @@ namespace PuntoVentas.Inventario.Models
                 int valor;
                 // Only "1", "2" or "3" are kept; anything else sets null, which makes
                 // CalcularPrecio return 0.
-                int.TryParse(value.ToString(), out valor);
+                int.TryParse(value, out valor);
                 if (valor >= 1 && valor <= 3)
                 {
                     _basecalculo = value;
@@ -374,7 +374,7 @@ namespace PuntoVentas.Inventario.Models
         public string UMedida
         {
             get { return _umedida; }
-            set { _umedida = MascarasUtil.TextFormateado(4, value.ToString(), true); }
+            set { _umedida = value == null ? null : MascarasUtil.TextFormateado(4, value.ToString(), true); }
         }
 
         private string _umedida { get; set; }
@@ -384,7 +384,7 @@ namespace PuntoVentas.Inventario.Models
         public string NSerie
         {
             get { return _nserie; }
-            set { _nserie = MascarasUtil.TextFormateado(40, value.ToString(), true); }
+            set { _nserie = value == null ? null : MascarasUtil.TextFormateado(40, value.ToString(), true); }
         }
 
         private string _nserie { get; set; }

@@ -13,7 +13,7 @@ namespace PuntoVentas.Inventario.Models
         public string CodArticulo
         {
             get { return _codarticulo; }
-            set { _codarticulo = PuntoVentas.Common.Util.MascarasUtil.TextFormateado(100, value.ToString(), false); }
+            set { _codarticulo = PuntoVentas.Common.Util.MascarasUtil.TextFormateado(100, value ?? string.Empty, false); }
         }
 
         private string _codarticulo { get; set; }

@@ -234,6 +234,8 @@ namespace PuntoVentas.Inventario.UI
                     // EsNuevaBodega once the row has been added.
                     nuevobodega.bod_descripcion_dsc = StringFormsUtil._invValDefaultNuevaBodg + " " + (invbodegaBindingSource.Count + 1).ToString();
                     invbodegaBindingSource.Add(nuevobodega);
+                    grdviewBodegas.FocusedRowHandle = grdviewBodegas.GetRowHandle(invbodegaBindingSource.IndexOf(nuevobodega));
+                    AsignarPermisos();
                     // The code cell gets focus and its editor is cleared, so the user starts
                     // typing the code into an empty cell.
                     grdviewBodegas.FocusedColumn = colBodCodigo;

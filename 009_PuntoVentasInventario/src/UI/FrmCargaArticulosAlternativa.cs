@@ -60,7 +60,10 @@ namespace PuntoVentas.Inventario.UI
             // The list with the lowest code becomes the default. Setting EditValue raises
             // EditValueChanged, which fills codigoPrecio.
             lista = lista.OrderBy(c => c.lpv_codigo_cte).ToList();
-            glkTipoPrecio.EditValue = lista.FirstOrDefault().lpv_codigo_cte;
+            if (lista.Count > 0)
+                {
+                glkTipoPrecio.EditValue = lista.FirstOrDefault().lpv_codigo_cte;
+                }
             }
 
         private void AsignarTextosAControles()
@@ -213,24 +216,28 @@ namespace PuntoVentas.Inventario.UI
                             Enabled = false;
                             FrmProcesando frmAlmacenando = new FrmProcesando();
                             frmAlmacenando.Show();
-                            await RealizaMovimientos(resultado);
-
-                            //Actualiza Precio Promedio
                             try
                                 {
-                                // Must run after RealizaMovimientos so listaImportar already holds
-                                // only the rows left unsaved.
-                                ActualizaPrecioPromedio();
+                                await RealizaMovimientos(resultado);
+
+                                //Actualiza Precio Promedio
+                                try
+                                    {
+                                    // Must run after RealizaMovimientos so listaImportar already holds
+                                    // only the rows left unsaved.
+                                    ActualizaPrecioPromedio();
+                                    }
+                                catch (Exception)
+                                    {
+                                    throw;
+                                    }
                                 }
-                            catch (Exception ex)
+                            finally
                                 {
-                                throw ex;
+                                Enabled = true;
+                                frmAlmacenando.Close();
+                                frmAlmacenando = null;
                                 }
-
-
-                            Enabled = true;
-                            frmAlmacenando.Close();
-                            frmAlmacenando = null;
                             }
                         else
                             {
@@ -325,6 +332,7 @@ namespace PuntoVentas.Inventario.UI
             // One commit for every article touched in the loop. Nothing is persisted before this
             // call.
             ctrlArticulo.AceptarCambios(out mensajeAll);
+            ListaActualizaPreioPromedio = listaImportar;
 
             }
 
@@ -489,7 +497,7 @@ namespace PuntoVentas.Inventario.UI
                     // highlight and false the green one.
                     item.NuevoDato = true;
                     int t = 2;
-                    if (item.Codigo4.Length < 8)
+                    if (item.Codigo4 != null && item.Codigo4.Length < 8)
                         {
                         t = item.Codigo4.Length;
                         }

@@ -410,6 +410,15 @@ namespace PuntoVentas.Inventario.UI
         private void srhColor_EditValueChanged(object sender, EventArgs e)
         {
             CargarFamiliasColores(srhColor.Text);
+            // Families added but not yet saved are kept in the list so they can still be saved.
+            var lista = invfamiliacolorBindingSource.DataSource as List<inv_familia_color>;
+            if (lista == null) return;
+            foreach (var pendiente in _controlador.ConexionDB.inv_familia_color.Local
+                .Where(f => _controlador.ConexionDB.Entry(f).State == EntityState.Added && !lista.Contains(f))
+                .ToList())
+            {
+                invfamiliacolorBindingSource.Add(pendiente);
+            }
         }
 
         private void btnEliminar_Click(object sender, EventArgs e)

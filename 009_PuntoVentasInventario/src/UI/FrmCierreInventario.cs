@@ -332,14 +332,14 @@ namespace PuntoVentas.Inventario.UI
 
         private void eddtFechaDesde_EditValueChanged(object sender, EventArgs e)
         {
-            eddtFechaHasta.Properties.MinValue = (DateTime)eddtFechaDesde.EditValue;
+            eddtFechaHasta.Properties.MinValue = eddtFechaDesde.DateTime;
             RefrescarFiltro();
         }//eddtFechaDesde_EditValueChanged
 
         private void eddtFechaHasta_EditValueChanged(object sender, EventArgs e)
         {
 
-            eddtFechaDesde.Properties.MaxValue = (DateTime)eddtFechaHasta.EditValue;
+            eddtFechaDesde.Properties.MaxValue = eddtFechaHasta.DateTime;
             RefrescarFiltro();
         }//eddtFechaHasta_EditValueChanged
 

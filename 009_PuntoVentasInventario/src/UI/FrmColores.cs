@@ -141,7 +141,8 @@ namespace PuntoVentas.Inventario.UI
             grdViewColor.FocusedRowHandle = n;
             
             grdViewColor.ShowEditor();
-            (grdViewColor.ActiveEditor as TextEdit).EditValue = string.Empty;
+            if (grdViewColor.ActiveEditor is TextEdit)
+                (grdViewColor.ActiveEditor as TextEdit).EditValue = string.Empty;
         }
 
         private bool EsNuevoColor()
@@ -422,6 +423,8 @@ namespace PuntoVentas.Inventario.UI
             if (CreandoFamilia)
             {
                 LimpiarValores();
+                _controladorColor = new CtrlColores();
+                btnAgregarNuevo_Click(sender, e);
                 return;
             }
             EliminarFamilia();

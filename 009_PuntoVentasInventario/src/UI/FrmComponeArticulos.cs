@@ -50,9 +50,10 @@ namespace PuntoVentas.Inventario.UI
             if (controlaBodegaSeleccionada != null)
             {
                 // Looks the warehouse up in the list's own objects so SelectedItem matches by
-                // reference. If it is inactive and not in the list, null is assigned.
+                // reference. If it is inactive and not in the list, the current selection is kept.
                 inv_bodega bodegaSeleccionada = (lstBodega.DataSource as List<inv_bodega>).Where(x => x.bod_id_idt == controlaBodegaSeleccionada.bod_id_idt).FirstOrDefault();
-                lstBodega.SelectedItem = bodegaSeleccionada;
+                if (bodegaSeleccionada != null)
+                    lstBodega.SelectedItem = bodegaSeleccionada;
             }
         }
 
@@ -234,9 +235,8 @@ namespace PuntoVentas.Inventario.UI
                 // require 10. A ratio of stock to demand below 1 counts the part as short.
                 decimal cantidadRequerida = Convert.ToDecimal(br.CantidadRequerida) * Convert.ToDecimal(art.quant);
                 decimal? cantidadPersistida = art.stock;
-                // If stock is null the division yields null and the comparison is false, so a part
-                // without stock is never counted as short here.
-                if (cantidadPersistida / cantidadRequerida < cantMinima)
+                // A part with null stock has no stock record and is counted as short.
+                if (cantidadPersistida == null || cantidadPersistida / cantidadRequerida < cantMinima)
                 {
                     cantidadInsuficiente++;
                 }
@@ -286,6 +286,7 @@ namespace PuntoVentas.Inventario.UI
                         _idsNoPermitidos.Add(item.ArtId);
                     }
                 }
+                CargaArticulos();
             }
 
         }
@@ -410,10 +411,13 @@ namespace PuntoVentas.Inventario.UI
         }
 
         /// <summary>
-        /// Refilters active warehouses by description on each edit, replacing the list data source.
+        /// Refilters active warehouses by description on each edit while the list is unlocked,
+        /// replacing the list data source.
         /// </summary>
         private void srhBodega_EditValueChanged(object sender, EventArgs e)
         {
+            if (!lstBodega.Enabled)
+                return;
             List<inv_bodega> InvBodegatabla = new ControladorGenerico<inv_bodega>().GetFuenteDatos().Where(b => b.bod_estado_boo == 1 && b.bod_descripcion_dsc.Contains(srhBodega.Text)).OrderBy(x => x.bod_descripcion_dsc).ToList();
             lstBodega.DataSource = InvBodegatabla;
         }

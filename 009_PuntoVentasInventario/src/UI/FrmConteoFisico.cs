@@ -115,12 +115,12 @@ namespace PuntoVentas.Inventario.UI
         }
 
         /// <summary>
-        /// Conteo, ExistenciaActual and CostoUnitario must all have values here, because .Value on
-        /// an empty nullable throws.
+        /// ExistenciaActual and CostoUnitario must have values here, because .Value on an empty
+        /// nullable throws. An empty Conteo is taken as zero.
         /// </summary>
         private void RecalcularCampos(ConteoFisicoArt articulo)
         {
-            articulo.Diferencia = _ctrl.ObtenerDiferencia(articulo.Conteo.Value, articulo.ExistenciaActual.Value);
+            articulo.Diferencia = _ctrl.ObtenerDiferencia(articulo.Conteo.GetValueOrDefault(), articulo.ExistenciaActual.Value);
             articulo.CostoTotal = Math.Round(_ctrl.ObtenerCostoTotalDiferencia(articulo.Diferencia.Value
                 , articulo.CostoUnitario.Value), DecimalesMostrar);
         }
@@ -476,11 +476,17 @@ namespace PuntoVentas.Inventario.UI
 
                 // Posting runs on a pool thread, but GetResult makes the UI thread wait for it.
                 // The form is disabled and the saving window is shown only for that span.
-                var respuesta = Task.Run(() => _ctrl.RealizarConteo(lista, (Guid)glkBodega.EditValue, (short)glkTipoPrecio.EditValue))
-                    .GetAwaiter().GetResult();
-
-                Enabled = true;
-                frmAlmacenando.Close();
+                bool respuesta;
+                try
+                {
+                    respuesta = Task.Run(() => _ctrl.RealizarConteo(lista, (Guid)glkBodega.EditValue, (short)glkTipoPrecio.EditValue))
+                        .GetAwaiter().GetResult();
+                }
+                finally
+                {
+                    Enabled = true;
+                    frmAlmacenando.Close();
+                }
                 // The grid is cleared and the combos reset whether posting succeeds or fails, so a
                 // failed count has to be imported again.
                 this.Limpiar();

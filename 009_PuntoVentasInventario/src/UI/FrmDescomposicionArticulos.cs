@@ -253,11 +253,11 @@ namespace PuntoVentas.Inventario.UI
         private void gridViewContenidoEn_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
-            // Only edits to the required-quantity column are checked. The editor mask allows at
-            // most five digits, so values are whole numbers from 0 to 99999.
-            if (view.FocusedColumn.FieldName == "artCantidadRequerida")
+            // The required quantity is checked whichever cell of the row is focused. The editor
+            // mask allows at most five digits, so values are whole numbers from 0 to 99999.
+            if (e.Row is sp_obtiene_und_art_descomp_Result)
             {
-                sp_obtiene_und_art_descomp_Result data = view.GetFocusedRow() as sp_obtiene_und_art_descomp_Result;
+                sp_obtiene_und_art_descomp_Result data = e.Row as sp_obtiene_und_art_descomp_Result;
                 // If stock is 3 and the contained quantity is 12, the available amount is 36. A
                 // required value of 40 is rejected and 36 is kept for the message. If any operand
                 // is null the product is null, the comparison is false, and the row passes.
@@ -325,6 +325,10 @@ namespace PuntoVentas.Inventario.UI
         }
         private void srhBodega_EditValueChanged(object sender, EventArgs e)
         {
+            if (!lstBodega.Enabled)
+            {
+                return;
+            }
             if (srhBodega.Text != string.Empty)
             {
                 // Replacing the DataSource changes the selection. That raises

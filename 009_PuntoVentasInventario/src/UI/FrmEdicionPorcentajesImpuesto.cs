@@ -81,9 +81,14 @@ namespace PuntoVentas.Inventario.UI
             }
             catch (Exception ex)
             {
-                // Any failure is only written to the console, so the user sees neither the
-                // confirmation nor an error, and the entered values stay in place.
+                // Any failure is written to the console and shown to the user, and the entered
+                // values stay in place.
                 Console.WriteLine(ex.Message);
+                new FrmDialogo().Show(
+                    StringFormsUtil._genTitMsjCYLERIX,
+                    StringFormsUtil._genMsjErrorInfoGuardadaIncorrectamente,
+                    FrmDialogo.ImagenDialogo.Exclamacion,
+                    FrmDialogo.BotonDialogo.Aceptar);
             }
         }
 
@@ -160,6 +165,8 @@ namespace PuntoVentas.Inventario.UI
             // A group is applied only when its box is ticked and its text is non-empty; the text
             // editors already reject anything but whole numbers of at least 1, and MaxLength 2
             // limits values to 1 through 99.
+            actualizaArticulo = false;
+            actualizaServicio = false;
             if (chkGravadosArticulos.CheckState == CheckState.Checked &&
                 !string.IsNullOrEmpty(txtPorcentajeArticulos.Text))
             {

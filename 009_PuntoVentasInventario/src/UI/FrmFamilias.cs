@@ -930,9 +930,9 @@ namespace PuntoVentas.Inventario.UI
                 if (productoPadre != null || productoHijo != null)
                 {
                     PermiteDescativar = false;
-                    // The parent is looked up in the active-only list. FirstOrDefault returns null
-                    // if the parent is not in that list.
-                    inv_familia familiaPadre = (invfamiliaBindingSource.DataSource as List<inv_familia>).Where(f => f.fam_id_idt == familiaHijo.fam_id_padre_idt).FirstOrDefault();
+                    // The parent is looked up among all families, so a parent that was inactive at
+                    // load time is still found.
+                    inv_familia familiaPadre = _controlFamilias.GetFuenteDatos().Where(f => f.fam_id_idt == familiaHijo.fam_id_padre_idt).FirstOrDefault();
                     ActivarElementos(familiaPadre);
                     familiaPadre.fam_estado_boo = (byte)Estado.Activo;
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjFamProductosAsociados,
@@ -1281,7 +1281,7 @@ namespace PuntoVentas.Inventario.UI
             this.clmTreeColor.Name = "clmTreeColor";
             this.clmTreeColor.OptionsColumn.AllowMove = false;
             this.clmTreeColor.OptionsColumn.AllowSort = false;
-            this.clmTreeColor.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Bound;
+            this.clmTreeColor.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Object;
             this.clmTreeColor.Visible = true;
             this.clmTreeColor.VisibleIndex = 2;
             this.clmTreeColor.Width = 77;

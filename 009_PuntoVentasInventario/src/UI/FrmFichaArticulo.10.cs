@@ -165,18 +165,19 @@ namespace PuntoVentas.Inventario.UI
 
             // The default tax cannot be removed while the item is marked as taxed; the user is
             // warned and nothing changes.
-            if (chkGravado.Checked && imp.imp_id_idt == Configuracion.Core.Configuracion.Instancia().Localizacion.ImpuestoPorDefecto.Id)
+            if (chkGravado.Checked && Configuracion.Core.Configuracion.Instancia().Localizacion.ImpuestoPorDefecto != null && imp.imp_id_idt == Configuracion.Core.Configuracion.Instancia().Localizacion.ImpuestoPorDefecto.Id)
             {
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjEliminarImpuestoGravado, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Cerrar);
                 return;
             }
 
             // A saved tax row under centralization forces the item back to taxed and shows a
-            // warning, but the row is still removed below.
+            // warning, and the row is kept.
             if (imp.ima_id_idt != Guid.Empty && Configuracion.Core.Configuracion.Instancia().Centralizacion.Centraliza)
             {
                 chkGravado.Checked = true;
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjErrorEliminarConCentralizacion, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Cerrar);
+                return;
             }
 
             controladorArticulo.EliminarEntradaListaDetalle(imp);

@@ -208,7 +208,7 @@ namespace PuntoVentas.Inventario.UI
                 precio.prv_precio_final_imp = MathRoundNegative.RoundTo(valor + precioA + precioB + sumaFija + impuesto, (int)precio.prv_redondeo_cte);
 
                 // Se pregunta si existe algún impuesto aplicado
-                if (impuestosArticulo != decimal.Zero)
+                if (chkGravado.Checked && impuestosArticulo != decimal.Zero)
                     //Se guardan los valores de los campos de precio base e impuesto
                     precio.prv_precio_base_imp = precio.prv_precio_final_imp / ((decimal)1.0 + (impuestosArticulo / new decimal(100)));
                 else

@@ -213,8 +213,16 @@ namespace PuntoVentas.Inventario.UI
             articulos = null;
             articulosComposicion = null;
 
+            // Managed objects are released only on an explicit dispose, and only the first time.
+            if (!disposing || this.controladorArticulo == null)
+            {
+                contextos = null;
+                base.Dispose(disposing);
+                return;
+            }
+
             // Controllers and binding sources are disposed directly and would throw if already
-            // null, so Dispose must run only once.
+            // null, so the check above lets them run only once.
             this.controladorArticulo.Dispose();
             this.controladorArticulo = null;
 

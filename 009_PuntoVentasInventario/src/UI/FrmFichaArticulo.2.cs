@@ -175,10 +175,12 @@ namespace PuntoVentas.Inventario.UI
             // GuardaValores is assigned as the step to run beforehand, so pending edits are stored
             // first.
             EjecutaFuncionPrevia = GuardaValores;
-            // This overrides the permission-based Enabled values set earlier in this method. When
-            // UtilizaSKU is false, article delete, duplicate, name and SKU are disabled whatever
-            // the user's permissions are.
-            btnEliminar.Enabled = edtNombreArticulo.Enabled = edtSKU.Enabled = btnDuplicar.Enabled = UtilizaSKU;
+            // This combines SKU use with the permission-based Enabled values set earlier in this
+            // method. When UtilizaSKU is false, article delete, duplicate, name and SKU are
+            // disabled whatever the user's permissions are.
+            edtNombreArticulo.Enabled = edtSKU.Enabled = UtilizaSKU;
+            btnEliminar.Enabled = UtilizaSKU && _permisoEliminarArticulo;
+            btnDuplicar.Enabled = UtilizaSKU && _permisoAgregarArticulo;
             // Adding an article needs both SKU use and the add permission. This line must stay
             // after the assignment above, which would otherwise leave btnAgregar governed by
             // permissions alone.

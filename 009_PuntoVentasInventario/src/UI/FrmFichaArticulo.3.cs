@@ -470,7 +470,7 @@ namespace PuntoVentas.Inventario.UI
                 {
                     if (_articulo.inv_stock_articulo_bodega.Sum(s => s.sab_cantidad_stock_ctd) <= 0)
                     {
-                        return EliminaObjeto.EliminarObjeto("inv_articulo", articulo.art_id_idt.ToString(), "art_id_idt");
+                        return EliminaObjeto.EliminarObjeto("inv_articulo", _articulo.art_id_idt.ToString(), "art_id_idt");
                     }
                     else
                     {
@@ -571,7 +571,7 @@ namespace PuntoVentas.Inventario.UI
 
             for (int i = 0; i < compCount; i++)
             {
-                inv_compuesto_detalle comp = articulo.inv_compuesto_detalle1.FirstOrDefault();
+                inv_compuesto_detalle comp = _articulo.inv_compuesto_detalle1.FirstOrDefault();
                 if (comp != null)
                 {
                     controladorArticulo.ConexionDB.Entry(comp).State = EntityState.Detached;

@@ -171,7 +171,9 @@ namespace PuntoVentas.Inventario.UI
                     // written right after it.
                     agregarParteCompuesto(inv);
 
-                    articuloParteCompuesto(inv).cdt_cantidad_ctd = a.cdt_cantidad_ctd;
+                    inv_compuesto_detalle parte = inv == null ? null : articuloParteCompuesto(inv);
+                    if (parte != null)
+                        parte.cdt_cantidad_ctd = a.cdt_cantidad_ctd;
                 }
 
                 articulo.art_campo_adicional_dsc = artTemp.art_campo_adicional_dsc;

@@ -102,6 +102,7 @@ namespace PuntoVentas.Inventario.UI
                                 if (detCompuesto.inv_articulo1.art_sku_cod == art.art_sku_cod)
                                 {
                                     detCompuesto.PrecioCompra = art.art_precio_compra_imp.Value;
+                                    break;
                                 }
                                 else
                                 {

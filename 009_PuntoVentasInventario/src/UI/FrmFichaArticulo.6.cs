@@ -116,8 +116,9 @@ namespace PuntoVentas.Inventario.UI
                         // matches the code 1 book. Other editions get every active book, ordered
                         // by name.
                         var listaModelo = VersionPV7.VersionLic == Versiones.Moda ?
+                                          (precioPrincipal == null ? new List<inv_libro_precio_venta>() :
                                           controlador.GetFuenteDatos().Where(p => p.lpv_estado_boo == 1 && p.lpv_id_idt == precioPrincipal.lpv_id_idt)
-                                                                      .OrderBy(p => p.lpv_nombre_nbr).ToList() :
+                                                                      .OrderBy(p => p.lpv_nombre_nbr).ToList()) :
                                           controlador.GetFuenteDatos().Where(p => p.lpv_estado_boo == 1).OrderBy(p => p.lpv_nombre_nbr).ToList();
                         controlador.Dispose();
                         return listaModelo;

@@ -433,9 +433,9 @@ namespace PuntoVentas.Inventario.UI
                 controladorArticulo.ConexionDB.sp_reserva_stock_compuestos(art.art_id_idt, GestorUsuarios.UsuarioLogeado.Id, GestorUsuarios.UsuarioLogeado.tienda.Id);
             }
 
-            // Only the return list is cleared after processing. reservarStock is left as it is, so
-            // any entry still in it is reserved again on the next save.
+            // Both lists are cleared after processing.
             listaArtDevolverStock = new List<inv_articulo>();
+            reservarStock = new List<inv_articulo>();
         }
     }
 }

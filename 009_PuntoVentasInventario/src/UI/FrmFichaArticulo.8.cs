@@ -37,7 +37,7 @@ namespace PuntoVentas.Inventario.UI
                         return true;
                     }
                     //Buscar si no se repite entre lo que esta agregado en la DB 
-                    else if (controladorArticulo.ConexionDB.inv_articulo.Where(a => a.art_nombre_nbr == art.art_nombre_nbr).Count() > 1)
+                    else if (controladorArticulo.ConexionDB.inv_articulo.Where(a => a.art_nombre_nbr == art.art_nombre_nbr && a.art_id_idt != art.art_id_idt).Count() > 0)
                     {
                         lstArticulos.SelectedValue = art.art_id_idt;
                         new FrmDialogo().Show(StringFormsUtil._genTitMsjError, string.Format(StringFormsUtil._invMsjErrorNombreRepeFichArt, this._ArticuloServicio),
@@ -62,7 +62,7 @@ namespace PuntoVentas.Inventario.UI
                     return true;
                 }
                 //Buscar si no se repite entre lo que esta agregado en la DB 
-                else if (controladorArticulo.ConexionDB.inv_articulo.Where(a => a.art_sku_cod == art.art_sku_cod).Count() > 1)
+                else if (controladorArticulo.ConexionDB.inv_articulo.Where(a => a.art_sku_cod == art.art_sku_cod && a.art_id_idt != art.art_id_idt).Count() > 0)
                 {
                     lstArticulos.SelectedValue = art.art_id_idt;
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjError, string.Format(StringFormsUtil._invMsjErrorCodsRepetFichArt, this._ArticuloServicio),

@@ -406,16 +406,15 @@ namespace PuntoVentas.Inventario.UI
 
 			InitializeComponent();
 
-            // The three price-calculation ids are filled on a worker thread and stay Guid.Empty
-            // until it finishes; code that compares against them right after construction may see
-            // empty ids. The task shares controladorArticulo.ConexionDB with the UI thread, so
-            // both can use the same context at once.
+            // The three price-calculation ids are filled on a worker thread, and the constructor
+            // waits for it to finish before going on. The task uses controladorArticulo.ConexionDB,
+            // so waiting keeps the UI thread off that context meanwhile.
             Task.Run(() =>
             {
                 tipoCalManual = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.Manual, controladorArticulo.ConexionDB);
                 tipoCalPrecioPorm = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.PrecioPorMayor, controladorArticulo.ConexionDB);
                 tipoCalUltPrecioCompra = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.UltimoPrecioCompra, controladorArticulo.ConexionDB);
-            });
+            }).Wait();
 
 			// Permissions are loaded before anything else touches the data; without the add
 			// permission the constructor stops here and leaves the form only flagged to close.
@@ -471,7 +470,7 @@ namespace PuntoVentas.Inventario.UI
                 tipoCalManual = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.Manual, controladorArticulo.ConexionDB);
                 tipoCalPrecioPorm = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.PrecioPorMayor, controladorArticulo.ConexionDB);
                 tipoCalUltPrecioCompra = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.UltimoPrecioCompra, controladorArticulo.ConexionDB);
-            });
+            }).Wait();
 
             // An empty id cannot name a stored record, so the form closes and a
             // KeyNotFoundException reaches the caller instead of a half-built form.
@@ -484,8 +483,8 @@ namespace PuntoVentas.Inventario.UI
                 cargarPermisos();
                 if (EsProducto)
                 {                    
-                    // FirstOrDefault gives null for an unknown product id, and the next step
-                    // dereferences producto without a check.
+                    // FirstOrDefault gives null for an unknown product id; the check below closes
+                    // the form in that case.
                     producto = controladorArticulo.ConexionDB.inv_producto.Where(p => p.prd_id_idt == id).FirstOrDefault();
                 }
                 else
@@ -493,6 +492,11 @@ namespace PuntoVentas.Inventario.UI
                     // The parent product is loaded eagerly so it is ready on the next line; an
                     // unknown item id gives a null articulo here.
                     articulo = controladorArticulo.GetFuenteDatos().Where(a => a.art_id_idt == id).Include(a => a.inv_producto).FirstOrDefault();
+                    if (articulo == null)
+                    {
+                        Close();
+                        throw new System.Collections.Generic.KeyNotFoundException();
+                    }
                     producto = articulo.inv_producto;
                     // Remembers which item was opened, so that one can be chosen among the
                     // product's items.
@@ -501,6 +505,11 @@ namespace PuntoVentas.Inventario.UI
 
                 // The mode comes from the stored product, not from the caller, so a saved service
                 // always opens in service mode.
+                if (producto == null)
+                {
+                    Close();
+                    throw new System.Collections.Generic.KeyNotFoundException();
+                }
                 formularioModoServicio(producto.prd_servicio_boo == 1);
                 AsignarTextosAControles();
                 cargaValoresGenerales();				

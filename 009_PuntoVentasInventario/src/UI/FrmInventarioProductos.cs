@@ -130,6 +130,9 @@ namespace PuntoVentas.Inventario.UI
             // The flag is cleared before CargarPaginacion, which would return early otherwise.
             ejecutandoFiltro = false;
 
+            if (data == null)
+                return;
+
             CargarPaginacion();
 
             invproductoBindingSource.DataSource = data;
@@ -282,8 +285,8 @@ namespace PuntoVentas.Inventario.UI
 
             var dlgRespuesta = new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, string.Format(StringFormsUtil._invMsjPregEliminarDep + " {0}?", familiaEliminar.fam_nombre_nbr), FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.btnSiNo);
 
-            // Only an explicit No cancels here.
-            if (dlgRespuesta == DialogResult.No)
+            // Any answer other than Yes, including closing the dialog, cancels the deletion.
+            if (dlgRespuesta != DialogResult.Yes)
                 return;
 
             string error = StringFormsUtil._genVacio;
@@ -325,6 +328,10 @@ namespace PuntoVentas.Inventario.UI
                     // refiltered with the current search text.
                     FiltrarDepartamentos("");
                     FiltrarDatosAsync(srhBuscaProducto.Text);
+                }
+                else
+                {
+                    new FrmDialogo().Show(StringFormsUtil._genTitMsjError, StringFormsUtil._invMsjErrorServProdEliminadoIncorrect, FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.btnOK);
                 }
     
             }

@@ -63,10 +63,9 @@ namespace PuntoVentas.Inventario.UI
                 this.lstBodOrigen.Enabled = true;
                 return;
             }
-            // Both stock lookups are keyed by the article id read from the destination row, so
-            // they return null and the next lines fail when the article has no stock record in the
-            // destination warehouse.
-            var ArticuloSeleccionado = _ctrlMovArt.Existencia(this._ArticuloSeleccionado.articulo.art_id_idt, idbodD.Id);
+            // Both stock lookups use the origin warehouse, so the article row and its origin stock
+            // come from the same record.
+            var ArticuloSeleccionado = _ctrlMovArt.Existencia(this._ArticuloSeleccionado.articulo.art_id_idt, idbodO.Id);
             var ArticuloSeleccionadoBodOrigen = _ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, idbodO.Id);
             List<decimal> cantidadMovArt = listaArtMov.Where(p => p.art_id_idt == ArticuloSeleccionado.art_id_idt).Select(p => p.mad_cantidad_ctd).ToList();
             var cantidadBodDestino = _ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, idbodD.Id);
@@ -123,6 +122,7 @@ namespace PuntoVentas.Inventario.UI
                     {
                         inv_movimiento_articulo_detalle artMov = _ctrlMovArt.CrearMov();
                         artMov.inv_movimiento_articulo = invMovimientoEncabezadoActual.inv_movimiento_articulo;
+                        artMov.mad_cantidad_inicial_ctd = cantidadBodDestino != null ? cantidadBodDestino.sab_cantidad_stock_ctd : 0;
                         if (disponible < 1)
                         {
                             artMov.mad_cantidad_ctd = disponible;
@@ -163,8 +163,7 @@ namespace PuntoVentas.Inventario.UI
                         {
                             artMov.mad_cantidad_ctd = 1;
                         }
-                        // The destination stock before the move is recorded only when a new header
-                        // is created. Lines added to an existing header keep their default initial
+                        // The destination stock before the move is recorded as the initial
                         // quantity.
                         artMov.mad_cantidad_inicial_ctd = cantidadBodDestino != null ? cantidadBodDestino.sab_cantidad_stock_ctd : 0;
                         artMov.art_id_idt = ArticuloSeleccionado.art_id_idt;
@@ -305,10 +304,10 @@ namespace PuntoVentas.Inventario.UI
                     , PuntoVentas.Common.UI.FrmDialogo.BotonDialogo.ok);
                 return;
             }
-            // This stock row supplies the article entity. A null result, meaning no stock record
-            // in that warehouse, makes the next line fail.
+            // This stock row supplies the article entity. With no stock record in that warehouse,
+            // the article is loaded from the catalogue.
             var dato = _ctrlMovArt.Existencia(_ArticuloSeleccionado.Id, bodegaDestino.Id);
-            inv_articulo art = dato.inv_articulo;
+            inv_articulo art = dato != null ? dato.inv_articulo : _ctrlMovArt.ArticuloSeleccionado(_ArticuloSeleccionado.Id);
             var cantidadBod = _ctrlMovArt.Existencia(art.art_id_idt, bodegaDestino.Id);
             var invMovimientoEncabezadoActual = FiltraEncabezado(bodegaDestino.Id);
             if (IDBodExistente(bodegaDestino.Id, id))
@@ -333,6 +332,7 @@ namespace PuntoVentas.Inventario.UI
                     idEnc = _ctrlMovArt.CrearMov();
                     idEnc.inv_movimiento_articulo = invMovimientoEncabezadoActual.inv_movimiento_articulo;
                     idEnc.mad_cantidad_ctd = 1;
+                    idEnc.mad_cantidad_inicial_ctd = cantidadBod != null ? cantidadBod.sab_cantidad_stock_ctd : 0;
                     idEnc.art_id_idt = art.art_id_idt;
                     idEnc.inv_articulo = art;
                     listaArtMov.Add(idEnc);

@@ -183,7 +183,13 @@ namespace PuntoVentas.Inventario.UI
                 }
                 else
                 {
-                    // When the stock check is off, lines are added the same way as above.
+                    // When the stock check is off, lines are added the same way as above. With no
+                    // stock left, one unit is added.
+                    if (CantDisp <= 0)
+                    {
+                        CantDisp = 1;
+                    }
+
                     if (listaArtMov.Count == 0)
                     {
                         inv_movimiento_articulo _nuevoEncabezado = this._ctrlMovArt.CrearEncabezado();

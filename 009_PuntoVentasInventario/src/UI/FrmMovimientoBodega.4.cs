@@ -316,6 +316,7 @@ namespace PuntoVentas.Inventario.UI
             // No line exists yet for this article at the new destination. The old header is
             // detached only if no other line still uses it, and a fresh header is built for this
             // line alone.
+            Guid? origen = art.inv_movimiento_articulo.mar_bodega_origen_idt;
             if (listaArtMov.Where(p => p.inv_movimiento_articulo == art.inv_movimiento_articulo).ToList().Count == 1)
             {
                 _ctrlMovArt.DetachOneEnc(art.inv_movimiento_articulo);// se le elimina el encabezado antiguo que ya no sede cota con ningun movimiento
@@ -325,7 +326,8 @@ namespace PuntoVentas.Inventario.UI
 
             enc.ctm_id_idt = (Guid)lkeClasificacion.EditValue;
 
-            // Any form other than Movimiento gets a Salida header here, including Entrada.
+            // A Movimiento form gets a Movimiento header, an Entrada form an Entrada header, and
+            // any other form a Salida header.
             if (IdForm == TiposMovimiento.Movimiento)
             {
                 enc.mar_descripcion_dsc = "Movimiento entre bodega";
@@ -333,14 +335,16 @@ namespace PuntoVentas.Inventario.UI
             }
             else
             {
-                enc.mar_descripcion_dsc = "Salida";
-                enc.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(TiposMovimiento.Salida);
+                enc.mar_descripcion_dsc = IdForm == TiposMovimiento.Entrada ? "Entrada" : "Salida";
+                enc.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(
+                    IdForm == TiposMovimiento.Entrada ? TiposMovimiento.Entrada : TiposMovimiento.Salida);
             }
 
             enc.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
             enc.mar_fecha_hora_tmp = DateTime.Now;
-            // Only the destination is set on the new header. The origin warehouse is not copied
-            // from the old header.
+            // The destination is set on the new header. The origin warehouse is copied from the
+            // old header, read before it was detached.
+            enc.mar_bodega_origen_idt = origen;
             enc.mar_bodega_destino_idt = IDn;
             enc.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
 

@@ -132,7 +132,7 @@ namespace PuntoVentas.Inventario.UI
                         else
                         {
                             // A serial already in the database is reused and only gets its
-                            // movement and sold flag changed, so no duplicate record is created.
+                            // movement, warehouse and sold flag changed, so no duplicate record is created.
                             movSerie.inv_serie_articulo = serietotal;
                             if (IdForm == TiposMovimiento.TransferenciaRecibida)                            
                                  serietotal.inv_movimiento_articulo = serieart;                            
@@ -140,6 +140,7 @@ namespace PuntoVentas.Inventario.UI
                             {
                                  serietotal.inv_movimiento_articulo = listaArtMov.FirstOrDefault().inv_movimiento_articulo;
                             }
+                            serietotal.bod_id_idt = BodCodigo;
                             serietotal.ser_serie_vendida_boo = serieVendidaBit;
                         }
                            

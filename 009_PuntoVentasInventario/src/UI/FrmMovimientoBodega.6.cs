@@ -223,7 +223,7 @@ namespace PuntoVentas.Inventario.UI
             try
             {
                 // The casts below throw when a filter has no value or no origin warehouse is
-                // selected; the empty catch then leaves the previous search form in place.
+                // selected; the catch then drops the previous search form and tells the user.
                 string texto = srhInvOrigen.Text;
                 var idtal = (Guid)lkeTalla.EditValue;
                 var idcol = (Guid)lkeColor.EditValue;
@@ -238,7 +238,9 @@ namespace PuntoVentas.Inventario.UI
             }
             catch
             {
-
+                _BusquedaArticulos = null;
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjAlertCompletarCamposRequeridos,
+                FrmDialogo.ImagenDialogo.info, FrmDialogo.BotonDialogo.Aceptar);
             }
 
         }
@@ -248,9 +250,9 @@ namespace PuntoVentas.Inventario.UI
             try
             {
                 MostrarBusqueda();
-                // If building the search form failed, this shows the previous form, or nothing
-                // when none exists.
-                _BusquedaArticulos.Show();
+                // If building the search form failed, nothing is shown.
+                if (_BusquedaArticulos != null)
+                    _BusquedaArticulos.Show();
 
             }
             catch

@@ -29,9 +29,9 @@ namespace PuntoVentas.Inventario.UI
         {
 
             AsignaCamposRequeridos();
-            // The type is compared by reference to string.Empty, so a null or boxed empty value
-            // does not match this check.
-            if (lkeClasificacion.EditValue == string.Empty)
+            // The type is converted to text, so a null or boxed empty value also matches this
+            // check.
+            if (string.IsNullOrEmpty(Convert.ToString(lkeClasificacion.EditValue)))
             {
                 var frm = new FrmDialogo();
                 frm.Show(StringFormsUtil._genTitMsjCYLERIX,

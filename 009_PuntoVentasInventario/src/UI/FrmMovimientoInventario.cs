@@ -305,10 +305,10 @@ namespace PuntoVentas.Inventario.UI
             var tipomov = this.lkeTipoMov.EditValue;
             Nullable<Guid> color = (this.lkeColor.EditValue != null) ? (Guid)this.lkeColor.EditValue : Guid.Empty;
             Nullable<Guid> little = (this.lkeTalla.EditValue != null) ? (Guid)this.lkeTalla.EditValue : Guid.Empty;
-            // This casts the focused row to inv_bodega, while the warehouse lookup is bound to
-            // seg_bodega_usuario. When the cast gives null, the logged-in user's main warehouse is
+            // This casts the focused row to seg_bodega_usuario, which matches the warehouse
+            // lookup's data source. When the cast gives null, the logged-in user's main warehouse is
             // used.
-            var bod = (this.grdViewBodegas.GetFocusedRow() as inv_bodega);
+            var bod = (this.grdViewBodegas.GetFocusedRow() as seg_bodega_usuario);
 
             Nullable<Guid> id_color;
             if (color != Guid.Parse("11111111-1111-1111-1111-111111111111"))
@@ -792,8 +792,9 @@ namespace PuntoVentas.Inventario.UI
             dtpFin.EditValue = DateTime.Now;    //fecha con valor final default
             this.lkeTipoMov.EditValue = null;
             this.lkeBodega.EditValue = GestorUsuarios.UsuarioLogeado.BodegaPrincipal.Id;
-            // This clears the color list's data source; CargaColor is not called again here.
+            // This clears the color list's data source; CargaColor then loads it again.
             this.invcolorBindingSource.DataSource = null;
+            CargaColor();
             this.lkeTalla.EditValue = Guid.Empty;
             this.lkeColor.EditValue = Guid.Empty;
             this.srhArticulo.Text = string.Empty;

@@ -206,7 +206,8 @@ namespace PuntoVentas.FormaPago {
                 // The tax discount has two implied decimals, e.g. "1250" becomes 12.50. A value
                 // that cannot be parsed leaves 0.
                 if (!String.IsNullOrEmpty(response.taxDiscount)) {                    
-                    Decimal.TryParse(response.taxDiscount.Insert(response.taxDiscount.Length - 2, "."), out d);
+                    string taxDiscount = response.taxDiscount.PadLeft(3, '0');
+                    Decimal.TryParse(taxDiscount.Insert(taxDiscount.Length - 2, "."), out d);
                 }
 
                 Entrada.trt_descuento_impuesto_imp = d;

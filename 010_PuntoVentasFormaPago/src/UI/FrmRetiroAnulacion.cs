@@ -580,7 +580,7 @@ namespace PuntoVentas.FormaPago.UI
 
             pago.fac_nota_credito = NotaCredito;
             pago.ncr_id_idt = NotaCredito.ncr_id_idt;
-            pago.ncp_importe_total_imp = retiro.Monto - saldocuentaactual;
+            pago.ncp_importe_total_imp = retiro.Monto - NotaCredito.ncr_importe_saldo_imp;
             pago.usr_id_idt = NotaCredito.usr_id_idt;
             pago.tco_id_idt = conexion.fac_tipo_comprobante.Where(x => x.tco_codigo_cod == "13").FirstOrDefault().tco_id_idt;
             pago.ncp_comprobante_idt = cuentacobrar.ccl_id_idt;

@@ -184,7 +184,10 @@ namespace PuntoVentas.FormaPago.UI
                             SaldoCreditoCliente = saldoCredito;
                         }
 
-                        valor = Convert.ToDecimal(txtMonto.Text) > saldoCredito;
+                        decimal montoPrincipal = Convert.ToDecimal(txtMonto.Text);
+                        if (pago.EsMonedaExtranjera)
+                            montoPrincipal = pago.CalcularMontoPrincipal(montoPrincipal);
+                        valor = montoPrincipal > saldoCredito;
                         return valor;
                     }
                 }
@@ -399,7 +402,7 @@ namespace PuntoVentas.FormaPago.UI
 
            
             //debe tener cuotas y vencimiento
-            if (this.spnCuotas.Text.Trim() == string.Empty || this.dtpVencimiento.EditValue == string.Empty)
+            if (this.spnCuotas.Text.Trim() == string.Empty || this.dtpVencimiento.EditValue == null || this.dtpVencimiento.Text.Trim() == string.Empty)
             {
                 FrmDialogo dialogo = new FrmDialogo();
                 dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjAlertCompletarCamposRequeridos,
@@ -730,7 +733,7 @@ namespace PuntoVentas.FormaPago.UI
         private void spnDias_EditValueChanging(object sender, ChangingEventArgs e)
         {
             // An empty value is let through without checking the days.
-            if (e.NewValue.ToString() == "")
+            if (e.NewValue == null || e.NewValue.ToString() == "")
                 return;
 
             if (ValidaDias(Convert.ToInt32(e.NewValue)))

@@ -202,6 +202,7 @@ namespace PuntoVentas.FormaPago.UI
         {
             if (new FrmDialogo().Show(PuntoVentas.Common.Util.StringFormsUtil._genTitMsjCYLERIX, PuntoVentas.Common.Util.StringFormsUtil._fpaMsjConfVolver, FrmDialogo.ImagenDialogo.Exclamation, PuntoVentas.Common.UI.FrmDialogo.BotonDialogo.OKCancel) == DialogResult.OK)
             {
+                pago.IdMoneda = IdMonedaInicial;
                 this.DialogResult = DialogResult.Cancel;
             }
             else

@@ -241,10 +241,12 @@ namespace PuntoVentas.FormaPago.UI
 
                 if (glkCuenta.EditValue != null)
                 {
-                    Detalle.IdCUenta = (Guid)glkCuenta.EditValue;
+                    Guid idCuenta = (Guid)glkCuenta.EditValue;
                     // The bank is taken from the chosen account row rather than from cmbBancos,
                     // which is hidden.
-                    Detalle.IdBanco = parcuentabancariaBindingSource.Cast<par_cuenta_bancaria>().Where(x => x.cub_id_idt == Detalle.IdCUenta).FirstOrDefault().ban_id_idt;
+                    par_cuenta_bancaria cuenta = parcuentabancariaBindingSource.Cast<par_cuenta_bancaria>().Where(x => x.cub_id_idt == idCuenta).FirstOrDefault();
+                    Detalle.IdCUenta = cuenta == null ? default(Guid?) : idCuenta;
+                    Detalle.IdBanco = cuenta == null ? default(Guid?) : cuenta.ban_id_idt;
                 }
                 else
                 {
@@ -375,8 +377,14 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         private void cmbMonedas_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
-            // The direct cast assumes NewValue is always a Guid; a null or the designer's empty
-            // string would throw here.
+            // A value that is not a Guid, such as a cleared editor, is rejected so the previous
+            // currency stays selected.
+            if (!(e.NewValue is Guid))
+            {
+                e.Cancel = true;
+                return;
+            }
+
             if ((Guid)e.NewValue != Configuracion.Core.Configuracion.Instancia(false).Localizacion.MonedaPrincipal.Id)
             {
                 e.Cancel = !pago.MonedaTienetipoCambio((Guid)e.NewValue);

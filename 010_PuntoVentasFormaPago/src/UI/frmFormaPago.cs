@@ -36,7 +36,7 @@ namespace PuntoVentas.FormaPago.UI
         private CYLERIXEntities conexcionDB;
         private List<par_moneda> listaMonedas;
         public cli_cliente_cuenta FacturaCredito { get; set; }
-        private List<NotaCredito> listaNotasCreditoProveedor;
+        private volatile List<NotaCredito> listaNotasCreditoProveedor;
         private Guid IdMonedaPrincipal;
         public string Comprobante;
         public string _ComprobanteIdentificador;
@@ -490,6 +490,7 @@ namespace PuntoVentas.FormaPago.UI
                             else if (p.TipoPago.Tipo == TiposPago.Cheque)
                             {
                                 p.TipoPago = ObtenerTipoPagoPermitido(TiposPago.Efectivo);
+                                p.Detalles = ObtenerDetalleEfectivoDefecto(p.Monto);
                                 p.IdMoneda = Configuracion.Instancia().Localizacion.MonedaPrincipal.Id;
                             }
                         }
@@ -499,7 +500,7 @@ namespace PuntoVentas.FormaPago.UI
                     SeleccionarColumnaPagaCon();                    
                     break;
                 case Keys.F3:
-                    if (ObtenerTipoPagoPermitido(TiposPago.Efectivo) != null && habilitaMonedas)
+                    if (ObtenerTipoPagoPermitido(TiposPago.Efectivo) != null && habilitaMonedas && (Configuracion.Instancia().Facturacion.PermitePagoMultimonedas || EsFormaPagoCompra()))
                     {
                         if (p.TipoPago.Tipo == TiposPago.Efectivo)
                         {
@@ -515,6 +516,7 @@ namespace PuntoVentas.FormaPago.UI
                         else if (p.TipoPago.Tipo == TiposPago.Cheque)
                         {
                             p.TipoPago = factura.TiposPagosPermitido.Where(x => x.Tipo == TiposPago.Efectivo).FirstOrDefault();
+                            p.Detalles = ObtenerDetalleEfectivoDefecto(p.Monto);
                             p.IdMoneda = Configuracion.Instancia().Localizacion.MonedaSecundaria.Id;
                         }
                     }
@@ -1455,7 +1457,8 @@ namespace PuntoVentas.FormaPago.UI
                     cont += (pago.Detalles as DetallePagoNotaCreditoProveedor).NotasCredito.Count;
                 }
             }
-            if (cont == listaNotasCreditoProveedor.Count)
+            List<NotaCredito> notasCargadas = listaNotasCreditoProveedor;
+            if (notasCargadas == null || cont == notasCargadas.Count)
             {
                 return false;
             }
@@ -1483,12 +1486,10 @@ namespace PuntoVentas.FormaPago.UI
 
             Pago pago = pagoBindingSource.Current as Pago;
             TipoPago tpOldNC = factura.TiposPagosPermitido.Where(x=>x.Tipo == TiposPago.NotaCredito).FirstOrDefault();
-            // Leaving the credit-note type frees the notes held by this row, so other rows can use
-            // them again.
-            if (tpOldNC != null && tpOldNC.ID == idTPOld && ObtenerTipoPagoPermitido((Guid)e.NewValue).ID != tpOldNC.ID)
-            {
-                LiberarNotas(pago);
-            }
+            // Leaving the credit-note type frees the notes held by this row once the change is
+            // confirmed, so other rows can use them again.
+            bool liberaNotas = tpOldNC != null && tpOldNC.ID == idTPOld && ObtenerTipoPagoPermitido((Guid)e.NewValue).ID != tpOldNC.ID;
+            DetallePagoNotaCreditoProveedor notasAnteriores = pago.Detalles as DetallePagoNotaCreditoProveedor;
             TipoPago tipoPagoAnterior = pago.TipoPago;
             pago.TipoPago = ObtenerTipoPagoPermitido((Guid)e.NewValue);
             // Instalment credit is only allowed in the invoice currency. The currency lookup
@@ -1554,6 +1555,13 @@ namespace PuntoVentas.FormaPago.UI
             if (e.Cancel)
             {
                 pago.TipoPago = tipoPagoAnterior;
+            }
+            else if (liberaNotas && notasAnteriores != null)
+            {
+                foreach (NotaCredito nota in notasAnteriores.NotasCredito)
+                {
+                    nota.ImporteUtilizado = 0;
+                }
             }
         }
 

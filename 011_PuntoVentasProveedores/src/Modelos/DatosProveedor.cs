@@ -19,8 +19,7 @@ namespace PuntoVentas.Proveedores.Modelos
 
         public int CompareTo(DatosProveedor that)
         {
-            if (this.IdProveedor == that.IdProveedor) return 1;
-            else return 0;
+            return this.IdProveedor.CompareTo(that.IdProveedor);
         }
     }
 }

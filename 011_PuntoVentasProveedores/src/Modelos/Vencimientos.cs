@@ -21,8 +21,7 @@ namespace PuntoVentas.Proveedores.Modelos
 
         public int CompareTo(Vencimientos that)
         {
-            if (this.IdCompra == that.IdCompra) return 1;
-            else return 0;
+            return this.IdCompra.CompareTo(that.IdCompra);
         }
 
         /// <summary>

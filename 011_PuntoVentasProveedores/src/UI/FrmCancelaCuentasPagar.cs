@@ -247,12 +247,12 @@ namespace PuntoVentas.Proveedores.UI
         /// <summary>
         /// Before checking, this stamps the selected supplier on the receipt and zeroes both
         /// balance fields. The check passes only when the total is positive, the receipt number is
-        /// not blank, the date is set and the supplier id is not empty. It dereferences
-        /// `proveedorSeleccionado`, so a supplier must be chosen before it is called.
+        /// not blank, the date is set and the supplier id is not empty. With no supplier chosen,
+        /// the supplier id stays empty and the check fails.
         /// </summary>
         private bool VerificaRecibo()
         {
-            recibo.pro_id_idt = proveedorSeleccionado.pro_id_idt;
+            recibo.pro_id_idt = proveedorSeleccionado != null ? proveedorSeleccionado.pro_id_idt : Guid.Empty;
             recibo.rab_monto_saldo_actual_imp = 0;
             recibo.rab_monto_saldo_anterior_imp = 0;
             if (recibo.rab_total_imp > 0)

@@ -265,9 +265,9 @@ namespace PuntoVentas.Proveedores.UI
 
             lblMonto.Text = Monto.ToString().ToMaskedString("", "C5");
             lblCambio.Text = ObtenerCambio().ToString().ToMaskedString("", "C5");
-            // This label shows what is still owed, Monto minus entered payments. Example: Monto
-            // 100 and 60 entered gives 40. It goes negative when cash overpays.
-            lblTotalPagado.Text = (Monto - ObtenerTotal()).ToString().ToMaskedString("", "C5");
+            // This label shows the total of the entered payments. Example: Monto 100 and 60
+            // entered gives 60. It exceeds Monto when cash overpays.
+            lblTotalPagado.Text = ObtenerTotal().ToString().ToMaskedString("", "C5");
         }
 
         private decimal ObtenerTotal()

@@ -466,6 +466,8 @@ namespace PuntoVentas.Proveedores.UI
         private void Fechas_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             CustomDateEdit tipofecha = sender as CustomDateEdit;
+            if (!(e.NewValue is DateTime))
+                return;
 
             if (tipofecha == dtpDesde)
             {
@@ -506,7 +508,7 @@ namespace PuntoVentas.Proveedores.UI
         /// </summary>
         private void viewNotas_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            com_nota_credito_proveedor nota = comnotacreditoproveedorBindingSource.Current as com_nota_credito_proveedor;
+            com_nota_credito_proveedor nota = viewNotas.GetRow(e.RowHandle) as com_nota_credito_proveedor;
             if (nota != null)
             {
                 e.ChildList = ObternerListaDetalle(nota.ncp_id_idt);

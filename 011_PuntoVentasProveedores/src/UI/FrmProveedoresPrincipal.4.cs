@@ -393,9 +393,9 @@ namespace PuntoVentas.Proveedores.UI
 
         private void viewBancos_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
         {
-            // The first selected row is used to move the bank list, so the current bank is the one
-            // that was clicked.
-            var x = (sender as DevExpress.XtraGrid.Views.Grid.GridView).GetSelectedRows()[0];
+            // The clicked row's list index is used to move the bank list, so the current bank is
+            // the one that was clicked.
+            var x = (sender as DevExpress.XtraGrid.Views.Grid.GridView).GetDataSourceRowIndex(e.RowHandle);
             parbancoBindingSource.Position = x;
             sp_bancos_en_uso_proveedores_Result banco = (sp_bancos_en_uso_proveedores_Result)parbancoBindingSource.Current;
             // A disabled bank cannot be assigned, so the account keeps its bank, or gets the first

@@ -203,14 +203,25 @@ namespace PuntoVentas.Proveedores.UI
             // Loads every matching row without paging, so cantidadRegistrosPagina gets the full
             // count. This call also stores ultimaConsulta, which CargarPaginacion and later page
             // loads read after the await.
-            List<com_compra> listaModelo = await CargaModelo(srhProveedor.Text, srhBuscaComprobanteNotas.Text, dtpDesde.DateTime, dtpHasta.DateTime);
-            cantidadRegistrosPagina = listaModelo.Count;
-            CargarPaginacion();
-            CargarLabelCantidadRegistros();
+            try
+            {
+                // The upper bound is the start of the day after the chosen 'to' day.
+                DateTime fechaHasta = dtpHasta.DateTime == DateTime.MinValue ? DateTime.MinValue : dtpHasta.DateTime.Date.AddDays(1);
+                List<com_compra> listaModelo = await CargaModelo(srhProveedor.Text, srhBuscaComprobanteNotas.Text, dtpDesde.DateTime.Date, fechaHasta);
+                cantidadRegistrosPagina = listaModelo.Count;
+                CargarPaginacion();
+                CargarLabelCantidadRegistros();
 
-            Trasnforma(listaModelo);
-
-            ejecutandoFiltro = false;
+                Trasnforma(listaModelo);
+            }
+            catch (Exception ex)
+            {
+                Console.Write(ex.Message);
+            }
+            finally
+            {
+                ejecutandoFiltro = false;
+            }
         }
 
         /// <summary>
@@ -233,7 +244,7 @@ namespace PuntoVentas.Proveedores.UI
                     x.com_activo_hijo_bit == false &&
                     x.com_activo_bit == true &&
                     (fechaDesde != DateTime.MinValue ? x.com_fecha_hora_ingreso_tmp >= fechaDesde : true) &&
-                    (fechaHasta != DateTime.MinValue ? x.com_fecha_hora_ingreso_tmp <= fechaHasta : true) &&
+                    (fechaHasta != DateTime.MinValue ? x.com_fecha_hora_ingreso_tmp < fechaHasta : true) &&
                     (proveedorNombre.Trim().Length > 0 ? x.com_prv_comercial_text_tmp.ToUpper().Contains(proveedorNombre.ToUpper()) : true) &&
                     (comprobante.Trim().Length > 0 ? x.com_comprobante_visual_nbr.ToUpper().Contains(comprobante.ToUpper()) : true)
 
@@ -492,12 +503,22 @@ namespace PuntoVentas.Proveedores.UI
             // page meanwhile.
             cbbPaginas.Enabled = false;
 
-            List<com_compra> listaModelo = await CargaModeloPaginado(srhProveedor.Text, srhBuscaComprobanteNotas.Text, dtpDesde.DateTime, dtpHasta.DateTime, pagina);
-            cantidadRegistrosPagina = listaModelo.Count;
-            Trasnforma(listaModelo);
-            CargarLabelCantidadRegistros();
-            ejecutandoFiltro = false;
-            cbbPaginas.Enabled = true;
+            try
+            {
+                List<com_compra> listaModelo = await CargaModeloPaginado(srhProveedor.Text, srhBuscaComprobanteNotas.Text, dtpDesde.DateTime, dtpHasta.DateTime, pagina);
+                cantidadRegistrosPagina = listaModelo.Count;
+                Trasnforma(listaModelo);
+                CargarLabelCantidadRegistros();
+            }
+            catch (Exception ex)
+            {
+                Console.Write(ex.Message);
+            }
+            finally
+            {
+                ejecutandoFiltro = false;
+                cbbPaginas.Enabled = true;
+            }
         }
 
         #endregion

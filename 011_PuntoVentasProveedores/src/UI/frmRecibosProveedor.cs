@@ -422,6 +422,8 @@ namespace PuntoVentas.Proveedores.UI
         {
             var dtpknDate = (sender as DevExpress.XtraEditors.CustomDateEdit);
 
+            if (!(e.NewValue is DateTime))
+                return;
             if (dtpknDate == this.dtpDesde)
                 this.dtpHasta.Properties.MinValue = (DateTime)e.NewValue;
             else if (dtpknDate == this.dtpHasta)
@@ -449,12 +451,12 @@ namespace PuntoVentas.Proveedores.UI
         }
 
         /// <summary>
-        /// Invoice rows are loaded each time a receipt is expanded, using the binding source's
-        /// current receipt rather than the expanded row handle.
+        /// Invoice rows are loaded each time a receipt is expanded, using the receipt of the
+        /// expanded row handle.
         /// </summary>
         private void viewRecibos_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            com_recibo_abono recibo = comreciboabonoBindingSource.Current as com_recibo_abono;
+            com_recibo_abono recibo = ((DevExpress.XtraGrid.Views.Grid.GridView)sender).GetRow(e.RowHandle) as com_recibo_abono;
             if (recibo != null)
                 e.ChildList = ObternerListaAbonos(recibo.rab_id_idt);
         }

@@ -26,11 +26,12 @@ namespace PELNODEX.Authorizer.Framework.RegistryOperator
             try
             {
                 // CreateSubKey opens or creates the key; any failure, such as lacking rights to
-                // LocalMachine, is swallowed.
+                // LocalMachine, is passed on to the caller.
                 Registry.LocalMachine.CreateSubKey(@"Software\" + key + @"\").SetValue(attribute, value);
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }

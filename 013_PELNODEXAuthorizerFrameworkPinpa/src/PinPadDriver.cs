@@ -307,7 +307,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                     i++;
                     if(i == headerLength)
                     {
-                        this.dataLen = getShortLen(bytes[7], bytes[8]);                        
+                        this.dataLen = getShortLen(bytes[headerLength - 2], bytes[headerLength - 1]);                        
                     }
                     // Stops after the header, the payload and two trailing bytes. With
                     // headerLength 6 and dataLen 10 it stops at the 18th byte.

@@ -308,7 +308,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                     // checks it and then ACKs the reply. The key text is sent as given, in clear.
                     StringBuilder data = new StringBuilder();
                     data.Append("02");
-                    data.Append(position.ToString());
+                    data.Append(position.ToString("X"));
                     data.Append(masterKey);
 
                     this.writePort(this.formatStringToSend(data));
@@ -674,6 +674,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
             catch (Exception e)
             {
                 this.error = e.Message;
+                this.closePort();
             }
             return resultado;
         }

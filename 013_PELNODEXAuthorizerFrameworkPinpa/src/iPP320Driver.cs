@@ -315,7 +315,11 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                         if (waitDataToByte())
                         {
                             sendACK();
-                            result = stringFunctions.bytesToString(readedBytes, 6, dataLen);
+                            if (readedBytes[6] == 0x00)
+                            {
+                                result = stringFunctions.bytesToString(readedBytes, 7, (readedBytes.Length - 9));
+                                returnValue = true;
+                            }
                         }
                         else
                         {
@@ -664,6 +668,15 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                                 if (_errorCode == "00" || _errorCode == "06")
                                 {
                                     len = 0;
+                                    _cardBin = "";
+                                    _cardNumber = "";
+                                    _cardExpDate = "";
+                                    _cardServiceCode = "";
+                                    _cardHolderName = "";
+                                    _pinBlock = "";
+                                    _track1 = "";
+                                    _track2 = "";
+                                    _track3 = "";
                                     // Each field is a BCD length byte followed by its data, with
                                     // one more byte after the data, hence the steps of len + 2.
                                     pos += 2;
@@ -738,8 +751,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                                         }
                                         data2 = null;
                                     }
-                                    // Track 3 is never parsed here, so track3 keeps its earlier
-                                    // value.
+                                    // Track 3 is never parsed here, so track3 stays empty.
                                     returnValue = true;
                                 }
                             }

@@ -37,10 +37,10 @@ namespace PuntoVentas.Centralizacion
 
                 HttpResponseMessage response = await client.GetAsync(endpoint);
 
-                // A 401 resends the same request with the token reread. Any status but 200, even
-                // another 2xx, throws.
+                // A 401 throws without resending. Any other status but 200, even another 2xx,
+                // throws too.
                 if (response.StatusCode == HttpStatusCode.Unauthorized)
-                    return await GetData<TEntity>(endpoint);
+                    throw new UnauthorizedAccessException();
 
                 else if (response.StatusCode != HttpStatusCode.OK)
                     throw new Exception();
@@ -69,7 +69,7 @@ namespace PuntoVentas.Centralizacion
                 var response = await client.PostAsync(endpoint, content);
 
                 if (response.StatusCode == HttpStatusCode.Unauthorized)
-                    return await SendData<TEntity, XEntity>(endpoint, dato);
+                    throw new UnauthorizedAccessException();
 
                 else if (response.StatusCode != HttpStatusCode.OK)
                     throw new Exception();
@@ -98,7 +98,7 @@ namespace PuntoVentas.Centralizacion
                 var response = await client.PostAsync(endpoint, content);
 
                 if (response.StatusCode == HttpStatusCode.Unauthorized)
-                    return await SendData<TEntity>(endpoint, dato);
+                    throw new UnauthorizedAccessException();
 
                 else if (response.StatusCode != HttpStatusCode.OK)
                     throw new Exception();

@@ -100,7 +100,10 @@ namespace PuntoVentas.Centralizacion.UI
                 .Where(x => x.usr_id_idt == UsuarioId && x.inv_bodega.bod_estado_boo == 1 ).OrderBy(x => x.inv_bodega.bod_descripcion_dsc)
                 .Select(x => x.inv_bodega).ToList();
 
-            glkeBodegasPrinc.EditValue = _bodegaPrincipal.bod_id_idt;
+            if (_bodegaPrincipal != null)
+            {
+                glkeBodegasPrinc.EditValue = _bodegaPrincipal.bod_id_idt;
+            }
 
             invlibroprecioventaBindingSource.DataSource = _ctrlArticulos.ConexionDB.inv_libro_precio_venta
                 .Where(l => l.lpv_estado_boo == 1).ToList();
@@ -505,13 +508,18 @@ namespace PuntoVentas.Centralizacion.UI
 
         private void agregarDatosImportados(List<cen_movimiento_articulo_tienda_detalle> listaImportarMovimientos)
         {
+            StoreModel tiendaSeleccionada = _tiendaDestino;
             foreach (var item in listaImportarMovimientos)
             {
                 // This sets the destination per row, because ValidarArticuloCargado matches
-                // against _tiendaDestino. The last imported store stays as destination afterwards.
+                // against _tiendaDestino. The selected destination is restored afterwards.
                 _tiendaDestino = _listaTiendas.Where(x => x.storeId == item.storeId).FirstOrDefault();
-                AgregarDetalle(item.inv_articulo, item.mda_cantidad_movimiento_ctd, item);
+                if (ValidarStockDisponible(item.mda_cantidad_movimiento_ctd, item.art_id_idt, item.bod_id_idt))
+                {
+                    AgregarDetalle(item.inv_articulo, item.mda_cantidad_movimiento_ctd, item);
+                }
             }
+            _tiendaDestino = tiendaSeleccionada;
         }
 
         /// <summary>
@@ -682,6 +690,13 @@ namespace PuntoVentas.Centralizacion.UI
                                 LimpiarEncabezadosNoUtilizados();
                                 LimpiarDatosGrid(item.IdTargetStore);
                             }
+                            else
+                            {
+                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil.MdtErrorAgregandoDetalleEndPoint,
+                                    FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
+                                gridViewArticulos.HideLoadingPanel();
+                                return false;
+                            }
                         }
                         catch
                         {
@@ -784,7 +799,7 @@ namespace PuntoVentas.Centralizacion.UI
         private void CalcularCostosArticulos(int tipoMovimiento)
         {
             
-            // One cost calculation per article. It uses the first line of that article.
+            // One cost calculation per article. Its price comes from the first line of that article.
             var detallesMovimientos = _detalles.GroupBy(x => x.art_id_idt).ToList();
 
             foreach (var item in detallesMovimientos)
@@ -799,11 +814,11 @@ namespace PuntoVentas.Centralizacion.UI
                 // 5 gives 15; receive 5 gives 25.
                 if (tipoMovimiento != 1)
                 {
-                    stock += itemDetalle.mda_cantidad_movimiento_ctd;
+                    stock += item.Sum(x => Convert.ToDecimal(x.mda_cantidad_recibida_ctd));
                 }
                 else
                 {
-                    stock -= itemDetalle.mda_cantidad_movimiento_ctd;
+                    stock -= item.Sum(x => x.mda_cantidad_movimiento_ctd);
                 }
 
                 decimal precio = Convert.ToDecimal(itemDetalle.inv_articulo.art_precio_compra_imp == null ? 0 : itemDetalle.inv_articulo.art_precio_compra_imp);
@@ -1211,6 +1226,12 @@ namespace PuntoVentas.Centralizacion.UI
                         // The form closes only when the local save succeeded.
                         Close();
                     }
+                    else
+                    {
+                        new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil.MdtErrorProcesadoRecepcion,
+                            FrmDialogo.ImagenDialogo.Alerta, FrmDialogo.BotonDialogo.Aceptar);
+                        return;
+                    }
                 }
                 
             }
@@ -1571,7 +1592,7 @@ namespace PuntoVentas.Centralizacion.UI
         private void spnCantidad_EditValueChanging(object sender, ChangingEventArgs e)
         {
             // Empty input is rejected.
-            if (string.IsNullOrEmpty(e.NewValue.ToString()))
+            if (e.NewValue == null || string.IsNullOrEmpty(e.NewValue.ToString()))
             {
                 e.Cancel = true;
             }

@@ -155,12 +155,11 @@ namespace PuntoVentas.Centralizacion.UI
         }
 
         /// <summary>
-        /// The focused row is used rather than the row being expanded, so the details shown come
-        /// from whichever movement has focus.
+        /// The row being expanded is used, so the details shown come from that movement.
         /// </summary>
         private void gridviewMovimientos_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            var view = gridviewMovimientos.GetFocusedRow() as cen_movimiento_articulo_tienda;
+            var view = gridviewMovimientos.GetRow(e.RowHandle) as cen_movimiento_articulo_tienda;
             if (view == null) return;
 
             // Details are read from the database on each expansion, ordered by article name, with

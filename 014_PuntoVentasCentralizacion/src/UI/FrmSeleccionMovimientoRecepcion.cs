@@ -94,7 +94,8 @@ namespace PuntoVentas.Centralizacion.UI
             }
             catch
             {
-                // On failure this returns early, so HideLoadingPanel is not called on this path.
+                // On failure this hides the loading panel and returns early.
+                grdComprobantes.HideLoadingPanel();
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil.MdtAvisoErrorConexionEndpoint, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Aceptar);
                 return;
             }

@@ -122,9 +122,22 @@ namespace PuntoVentas.Clientes.IU
             Enabled = false;
             // The form is disabled while the save runs off the UI thread, so the grid and buttons
             // cannot change listaClientes during the parallel loop.
-            await Task.Run(() => CrearClientes());
+            bool guardadoCompleto = true;
+            try
+            {
+                await Task.Run(() => CrearClientes());
+            }
+            catch (Exception)
+            {
+                guardadoCompleto = false;
+            }
             Enabled = true;
             frmProcesando.Close();
+            if (!guardadoCompleto)
+            {
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._cliImpMsjDatosSinImportar, FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.unBotonFlatAceptar);
+                return;
+            }
             // This runs after the await, back on the UI thread, so it can rebind the grid safely.
             InformarInformarDetalles();
         }

@@ -64,7 +64,7 @@ namespace PuntoVentas.Clientes.IU
             GridLookUpUtil.AgregaOpcionNula<fac_vendedor>(cmbVendedor);
             //Obtenemos el vendedor 0 de la lista y lo establecemos en el combo
             cmbVendedor.EditValue = controladorClientes.ConexionDB.fac_vendedor.Where(
-                x => x.vnd_codigo_cod == "0").FirstOrDefault().vnd_id_idt;
+                x => x.vnd_codigo_cod == "0").FirstOrDefault()?.vnd_id_idt;
 
             // Price book and zone get a null option, so they can be left empty.
             GridLookUpUtil.AgregaOpcionNula<inv_libro_precio_venta>(cmbLibroPrecio);

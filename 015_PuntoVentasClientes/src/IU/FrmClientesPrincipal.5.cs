@@ -104,6 +104,7 @@ namespace PuntoVentas.Clientes.IU
             if (cliente == null) return;
             var datoCredito = cliente.cli_cliente_dato_financiero.FirstOrDefault();
             if (datoCredito == null) return;
+            if (!datoCredito.dfc_vencimiento_saldo_inicial_fch.HasValue) return;
             // An account is created only for a new client, or when the initial balance of an
             // existing one was edited. Without this check, every later save would add another
             // account for the same balance.
@@ -115,7 +116,7 @@ namespace PuntoVentas.Clientes.IU
             // The whole initial balance is one account with a single instalment. That is why the
             // total, the pending balance and the next payment all equal saldoInicial.
             clienteSaldo.ccl_cantidad_coutas_cte = 1;
-            // dfc_vencimiento_saldo_inicial_fch must hold a value here, or .Value throws.
+            // dfc_vencimiento_saldo_inicial_fch holds a value here: without a due date no account is made.
             clienteSaldo.ccl_fecha_proximo_pago_fch = datoCredito.dfc_vencimiento_saldo_inicial_fch.Value;
             clienteSaldo.ccl_fecha_vencimiento_fch = datoCredito.dfc_vencimiento_saldo_inicial_fch.Value;
             clienteSaldo.ccl_importe_saldo_imp = saldoInicial;
@@ -402,7 +403,7 @@ namespace PuntoVentas.Clientes.IU
             {
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._cliPrinMsjCodigoCero, FrmDialogo.ImagenDialogo.Alerta, FrmDialogo.BotonDialogo.Aceptar);
                 edtCodigoCliente.Focus();
-                return false;
+                return true;
             }
             // Verificar las identificaciones de cliente que no aparezcan registradas más de una vez.
             var identificaciones = cliente.cli_cliente_identificacion.Select(i => i.cid_identificacion_cod).ToArray();
@@ -412,7 +413,7 @@ namespace PuntoVentas.Clientes.IU
             {
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._cliPrinMsjCedulaUnica, FrmDialogo.ImagenDialogo.Alerta, FrmDialogo.BotonDialogo.Aceptar);
                 grdIdentificacionCliente.Focus();
-                return false;
+                return true;
             }
             // The result is the negation of ValidaFacturaElectronica.
             return !ValidaFacturaElectronica();

@@ -267,7 +267,7 @@ namespace PuntoVentas.Clientes.IU
                 Guid result;
                 // An unparsable or empty exemption value counts as unset and is replaced with the
                 // first exemption type in the list.
-                Guid.TryParse(glkExencion.EditValue.ToString(), out result);
+                Guid.TryParse(Convert.ToString(glkExencion.EditValue), out result);
                 if (result == Guid.Empty)
                 {
                     glkExencion.EditValue = parexencionimpuestoBindingSource.Cast<par_exencion_impuesto>().FirstOrDefault()

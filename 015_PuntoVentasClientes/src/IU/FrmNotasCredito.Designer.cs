@@ -270,8 +270,8 @@ namespace PuntoVentas.Clientes.IU
 			this.clmNotaSaldo.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
 			this.clmNotaSaldo.OptionsColumn.AllowMove = false;
 			this.clmNotaSaldo.OptionsFilter.AllowFilter = false;
-			this.clmNotaSaldo.UnboundExpression = "[crc_interes_corriente_imp] + [crc_interes_mora_imp]";
-			this.clmNotaSaldo.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
+			this.clmNotaSaldo.UnboundExpression = "";
+			this.clmNotaSaldo.UnboundType = DevExpress.Data.UnboundColumnType.Bound;
 			this.clmNotaSaldo.Visible = true;
 			this.clmNotaSaldo.VisibleIndex = 5;
 			this.clmNotaSaldo.Width = 99;

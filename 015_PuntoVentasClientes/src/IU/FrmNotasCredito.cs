@@ -327,7 +327,7 @@ namespace PuntoVentas.Clientes.IU
 		/// </summary>
 		private void viewNotasCredito_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
 		{
-			fac_nota_credito nota = facnotacreditoBindingSource.Current as fac_nota_credito;
+			fac_nota_credito nota = viewNotasCredito.GetRow(e.RowHandle) as fac_nota_credito;
 			if (nota != null)
 			{
 				controlador.CargarDetalle<fac_nota_credito_pagos>(nota, n => n.fac_nota_credito_pagos, false);
@@ -464,6 +464,8 @@ namespace PuntoVentas.Clientes.IU
 			}
 			catch
 			{
+				new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjErrorInfoGuardadaIncorrectamente,
+					FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
 			}
 		}
 

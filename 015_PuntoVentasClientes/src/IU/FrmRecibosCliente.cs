@@ -329,7 +329,7 @@ namespace PuntoVentas.Clientes.IU
 
                     string mensaje = string.Empty;
                     // Credit notes are printed and the success message is shown only when the save
-                    // succeeds. When it fails, mensaje is not displayed.
+                    // succeeds. When it fails, mensaje is displayed.
                     if (controladorRecibos.AceptarCambios(out mensaje))
                     {
                         if (frm.NotasAgregadas.Count > 0)
@@ -346,6 +346,7 @@ namespace PuntoVentas.Clientes.IU
 
                         new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._cliRCLMsjReciboAnulado, FrmDialogo.ImagenDialogo.Exito, FrmDialogo.BotonDialogo.Aceptar);
                     }
+                    else new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, mensaje, FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
                 }
             }
             else new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, mensajeError, FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
@@ -359,12 +360,12 @@ namespace PuntoVentas.Clientes.IU
             if (VersionLic > 10)
             {
                 Configuracion.Core.Configuracion Config = Configuracion.Core.Configuracion.Instancia();
-                // When the user is asked for the print type, choosing Documento prints tickets and
-                // any other choice prints full documents. Without the prompt, the ticket-printer
-                // setting decides.
+                // When the user is asked for the print type, choosing Documento prints full
+                // documents and any other choice prints tickets. Without the prompt, the
+                // ticket-printer setting decides.
                 if (Config.Impresion.SeleccionaTipoImpresion)
                 {
-                    if (TipoImpresion.Documento == SeleccionaTipoImpresion.SeleccionarTipo(""))
+                    if (TipoImpresion.Documento != SeleccionaTipoImpresion.SeleccionarTipo(""))
                     {
                         foreach (fac_nota_credito Nc in ListaNcs)
                         {
@@ -490,9 +491,9 @@ namespace PuntoVentas.Clientes.IU
         
         private void viewRecibos_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            // The child list is built from the binding source's current row, not from the row
-            // handle in the event arguments.
-            var recibo = clireciboBindingSource.Current as cli_recibo;
+            // The child list is built from the row handle in the event arguments, not from the
+            // binding source's current row.
+            var recibo = viewRecibos.GetRow(e.RowHandle) as cli_recibo;
             
             if (recibo != null)
                 e.ChildList = ObternerListaAbonos(recibo);

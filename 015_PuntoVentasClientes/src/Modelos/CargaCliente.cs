@@ -277,12 +277,19 @@ namespace PuntoVentas.Clientes.Modelos
 
         private void AgregarZonaGeografica(cli_cliente cliente)
         {
-            // First zone whose description contains the text, ignoring case. Every call adds a new
-            // address, even on update, and no match adds none. A null ZonaGeografica throws
+            // First zone whose description contains the text, ignoring case. An address the client
+            // already has in the database with that zone and text is not added again; otherwise a
+            // new one is added, and no match adds none. A null ZonaGeografica throws
             // NullReferenceException.
             var zonaGeografica = db.zon_zona_geografica.Where(z => z.zge_descripcion_dsc.ToUpper().Contains(ZonaGeografica.ToUpper())).FirstOrDefault();
             if (zonaGeografica != null)
             {
+                var existeDir = db.cli_cliente_direccion.Where(d => d.cli_id_cliente_idt == cliente.cli_id_idt
+                                && d.zge_id_zona_geografica_idt == zonaGeografica.zge_id_idt && d.dcl_direccion_dsl == OtraSena).FirstOrDefault();
+                if (existeDir != null)
+                {
+                    return;
+                }
                 var dir = new cli_cliente_direccion();
                 dir.dcl_direccion_dsl = OtraSena;
                 dir.zge_id_zona_geografica_idt = zonaGeografica.zge_id_idt;

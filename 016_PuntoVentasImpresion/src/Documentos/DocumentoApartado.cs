@@ -112,9 +112,8 @@ namespace PuntoVentas.Impresion.Documentos
             // This overwrites the name taken from seg_usuario above, so the ticket always shows
             // the logged-in user.
             ticket.NombreUsuario = GestorUsuarios.UsuarioLogeado.Nombre;
-            // Only the unit price is divided by the rate, while Total keeps the stored amount.
-            // With a rate of 500, a price of 10000 prints as 20, but the line total prints as
-            // stored.
+            // The unit price and the line total are both divided by the rate, for printing only.
+            // With a rate of 500, a price of 10000 prints as 20, and the line total likewise.
             ticket.Detalle = apartado.fac_apartado_detalle.Select(d => new DetalleArticulosFactura()
             {
                 Cantidad = d.apa_cantidad_ctd,
@@ -124,7 +123,7 @@ namespace PuntoVentas.Impresion.Documentos
                 Ubicacion = Configuracion.Core.Configuracion.Instancia(false).Impresion.ImprimeUbicacionArtTicket ? ConsultaImpresion.ObtenerUbicacionArticulo(d.art_id_idt, d.bod_id_idt) : string.Empty,
                 PorcentajeDescuento = d.apa_porcentaje_descuento_prc,
                 Gravado = Convert.ToBoolean(d.inv_articulo.art_gravado_boo),
-                Total = d.apa_importe_total_imp
+                Total = d.apa_importe_total_imp / valorCambioActual //Es solo para imprimir, evitar100292
             }).ToList();
 
             // Example: a stored total of 10000 at a rate of 500 prints as 20. The stored amount is

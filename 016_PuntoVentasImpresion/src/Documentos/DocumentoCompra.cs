@@ -74,8 +74,8 @@ namespace PuntoVentas.Impresion.Documentos
         }
 
         /// <summary>
-        /// Any failure is only written to the console, so the caller never learns that the invoice
-        /// was not shown.
+        /// Any failure is written to the console and then passed on, so the caller learns that the
+        /// invoice was not shown.
         /// </summary>
         private void ImprimirFacturaCompra(com_compra compra, decimal importeEfectivo, decimal importeCredito, short? diasCredito, decimal importeCheque, string numeroCheque, string telefonos)
         {
@@ -123,6 +123,7 @@ namespace PuntoVentas.Impresion.Documentos
             catch (Exception e)
             {
                 Console.Write(e.Message);
+                throw;
             }
         }
     }

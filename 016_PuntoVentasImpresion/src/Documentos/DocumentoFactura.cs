@@ -50,7 +50,7 @@ namespace PuntoVentas.Impresion.Documentos
 
             foreach (view_transacciones_factura tFactura in Transacciones)
             {
-                if (tFactura.PrintTagsTitulo != null && tFactura.PrintTagsTitulo != string.Empty)
+                if (tFactura.PrintTagsTitulo != null && tFactura.PrintTagsTitulo != string.Empty && tFactura.PrintTagsTitulo.IndexOf(',') >= 0)
                 {
                     // PrintTagsTitulo holds a title and its tags separated by the first comma.
                     // PrintTags gets everything after that comma, then the title is cut to the
@@ -104,7 +104,7 @@ namespace PuntoVentas.Impresion.Documentos
             // The rate shown is whichever unit count is not the 1 side of the pair. If the
             // exchange-currency unit is 1, the principal-currency unit is used, and the reverse
             // otherwise.
-            decimal TipoCambioFac = TipoCambio.tca_moneda_cambiaria_unidad_ctd == 1 ? TipoCambio.tca_moneda_principal_unidad_ctd : TipoCambio.tca_moneda_cambiaria_unidad_ctd;
+            decimal TipoCambioFac = TipoCambio == null ? 1 : TipoCambio.tca_moneda_cambiaria_unidad_ctd == 1 ? TipoCambio.tca_moneda_principal_unidad_ctd : TipoCambio.tca_moneda_cambiaria_unidad_ctd;
 
             var MontoGravado = DatosFactura.FirstOrDefault().fac_importe_gravado_imp;
 
@@ -166,7 +166,7 @@ namespace PuntoVentas.Impresion.Documentos
                     if (DatosFactura.FirstOrDefault().mon_id_idt == _config.Localizacion.MonedaPrincipal.Id)
                     {
 
-                        _montoSMoneda = Convert.ToDecimal(DatosFactura.FirstOrDefault().fac_monto_total_imp / TipoCambio.tca_monto_cambiario_imp);
+                        _montoSMoneda = Convert.ToDecimal(DatosFactura.FirstOrDefault().fac_monto_total_imp / (TipoCambio != null ? TipoCambio.tca_monto_cambiario_imp : 1));
                     }
                     else if (DatosFactura.FirstOrDefault().mon_id_idt == _config.Localizacion.MonedaSecundaria.Id)
                     {
@@ -290,7 +290,7 @@ namespace PuntoVentas.Impresion.Documentos
             reporte.SetParameterValue("MontoLetras", _config.Impresion.ImprimeMontoLetras);
             // The secondary symbol is the opposite of the one being printed. If the invoice prints
             // in the principal symbol it shows the secondary one, and otherwise the principal one.
-            reporte.SetParameterValue("SimboloSMoneda", simboloMoneda == _config.Localizacion.MonedaPrincipal.SimboloMoneda ? _config.Localizacion.MonedaSecundaria.SimboloMoneda : _config.Localizacion.MonedaPrincipal.SimboloMoneda);
+            reporte.SetParameterValue("SimboloSMoneda", (simboloMoneda == string.Empty || simboloMoneda == _config.Localizacion.MonedaPrincipal.SimboloMoneda) ? _config.Localizacion.MonedaSecundaria.SimboloMoneda : _config.Localizacion.MonedaPrincipal.SimboloMoneda);
             reporte.SetParameterValue("AbreviaturaMoneda", ObtenerAbreviaturaMonedaFactura(DatosFactura2.mon_id_idt));
             reporte.SetParameterValue("MedioPago", ObtenerMediosPagos(DatosFactura2.fac_id_idt));
             reporte.SetParameterValue("RegimenSimplificado", _config.General.RegimenSimplificado);

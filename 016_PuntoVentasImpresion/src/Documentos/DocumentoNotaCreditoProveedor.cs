@@ -21,7 +21,7 @@ namespace PuntoVentas.Impresion.Documentos
 
         /// <summary>
         /// async void: the caller cannot await this call or observe its failures. Any exception is
-        /// written to the console and never reaches the user.
+        /// written to the console and shown to the user in a message box.
         /// </summary>
         public async void ImprimirDocumento(com_nota_credito_proveedor nota)
         {
@@ -59,6 +59,7 @@ namespace PuntoVentas.Impresion.Documentos
             catch(Exception e)
             {
                 Console.Write(e.Message);
+                MessageBox.Show(StringFormsUtil._genMsjErrorImprimirDocumento, StringFormsUtil._genTitMsjCYLERIX, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

@@ -140,8 +140,8 @@ namespace PuntoVentas.Impresion.Documentos
 
 
         /// <summary>
-        /// Builds the ticket model, dividing all amounts by valorCambiario; unlike the graphic
-        /// overload, a zero rate is not replaced here.
+        /// Builds the ticket model, dividing all amounts by valorCambiario; as in the graphic
+        /// overload, a zero rate is treated as 1.
         /// </summary>
         public TicketProforma ObtenerTicketProforma(fac_proforma nuevaEntrada, decimal valorCambiario, string Moneda = "")
         {
@@ -191,6 +191,11 @@ namespace PuntoVentas.Impresion.Documentos
             if (nuevaEntrada.cli_cliente.cli_cliente_identificacion != null && nuevaEntrada.cli_cliente.cli_cliente_identificacion.Count > 0)
             {
                 cedulaCliente = nuevaEntrada.cli_cliente.cli_cliente_identificacion.FirstOrDefault().cid_identificacion_cod;
+            }
+
+            if (valorCambiario == 0)
+            {
+                valorCambiario = 1;
             }
 
             var moneda = Configuracion.Core.Configuracion.Instancia().Localizacion.MonedaPrincipal;

@@ -40,7 +40,7 @@ namespace PuntoVentas.Impresion.Modelos
             // and invoice header fields as well.
             ListaDatos = controlAdapter.ConexionDB.sp_documento_devolucion_venta(_Comprobante).ToList();
             var datoUno = ListaDatos.FirstOrDefault();
-            ticket.AgregaLineaTicket(ticket.TextoCentro(StringFormsUtil._impDevolucionNro + datoUno.dev_comprobante_cpb));
+            ticket.AgregaLineaTicket(ticket.TextoCentro(StringFormsUtil._impDevolucionNro + (datoUno == null ? String.Empty : datoUno.dev_comprobante_cpb)));
             ticket.AgregaEncabezadoTicket();
             // Subtotal is the sum of each row's total minus its tax, so the amounts already
             // include tax; a row with total 115 and tax 15 adds 100 here and 15 to iva.
@@ -59,11 +59,11 @@ namespace PuntoVentas.Impresion.Modelos
                 fecPedido = factura.fac_fecha_hora_tmp;
             }
             ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impFacVendedor + ": " + datoEmpleado));
-            ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impFacCliente + ": " + datoUno.cli_nombre_dsc));
-            ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impfactelefono + ": " + datoUno.cmc_comunicacion_dsl));
-            ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impDevolucionFecha + ": " + datoUno.dev_fecha_hora_tmp));
+            ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impFacCliente + ": " + (datoUno == null ? String.Empty : datoUno.cli_nombre_dsc)));
+            ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impfactelefono + ": " + (datoUno == null ? String.Empty : datoUno.cmc_comunicacion_dsl)));
+            ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impDevolucionFecha + ": " + (datoUno == null ? String.Empty : datoUno.dev_fecha_hora_tmp.ToString())));
             ticket.AgregaLineaTicket(StringFormsUtil._impDevolucionPor);
-            ticket.AgregaLineaTicket(StringFormsUtil._impPorDFactura + " " + datoUno.fac_comprobante_cpb.RemoveWhitespace());
+            ticket.AgregaLineaTicket(StringFormsUtil._impPorDFactura + " " + (datoUno == null ? String.Empty : datoUno.fac_comprobante_cpb.RemoveWhitespace()));
             ticket.AgregaLineaTicket(StringFormsUtil._impFacturaDel + " " + fecPedido);
             ticket.AgregaLineaTicket(ticket.LineaCarateres('-'));
             ticket.AgregaLineaTicket(String.Format(FORMATO_DETALLE, StringFormsUtil._impFacCant, StringFormsUtil._impFacProducto, StringFormsUtil._impPrecio));

@@ -627,9 +627,8 @@ namespace PuntoVentas.Impresion.Modelos
                     ticket.AgregaLineaTicket(ticket.TextoIzquierda(string.Format(StringFormsUtil._impCarnetExoneradoHonduras, string.Empty)));
                 }
             }
-            // "hh" is a 12-hour clock with no AM/PM marker, so morning and afternoon times print
-            // alike.
-            ticket.AgregaLineaTicket(ticket.TextoIzquierda(this.Fecha.ToString("dd/MM/yyyy hh:mm:ss")));
+            // "HH" is a 24-hour clock, so morning and afternoon times print differently.
+            ticket.AgregaLineaTicket(ticket.TextoIzquierda(this.Fecha.ToString("dd/MM/yyyy HH:mm:ss")));
             ticket.AgregaLineaTicket(ticket.LineaCarateres('-'));
             // The column header uses the same format as item lines so the headings line up with
             // the values.

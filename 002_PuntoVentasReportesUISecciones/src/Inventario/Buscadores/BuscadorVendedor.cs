@@ -57,8 +57,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores
             {
                 var controlador = new ControladorGenerico<fac_vendedor>(false, true);
 
-                // Stored values are upper-cased but the criterion is not, so a lower-case
-                // criterion only matches characters that have no upper-case form.
+                // Stored values are upper-cased, so the criterion is trimmed and upper-cased too.
+                criterioBusqueda = criterioBusqueda.ToUpper().Trim();
                 return controlador.GetFuenteDatos()
                     .Where(d => d.vnd_codigo_cod.ToUpper().Contains(criterioBusqueda) || d.vnd_nombre_nbr.ToUpper().Contains(criterioBusqueda))
                     .OrderBy(d => d.vnd_nombre_nbr)

@@ -57,8 +57,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores
             {
                 var controlador = new ControladorGenerico<zon_zona>(false, true);
 
-                // Descriptions are upper-cased before matching, so the criterion has to arrive in
-                // upper case to match letters.
+                // Descriptions are upper-cased before matching, so the criterion is too.
+                criterioBusqueda = criterioBusqueda.ToUpper().Trim();
                 return controlador.GetFuenteDatos()
                     .Where(d => d.zon_descripcion_dsc.ToUpper().Contains(criterioBusqueda))
                     .OrderBy(d => d.zon_descripcion_dsc)

@@ -205,6 +205,42 @@ namespace PuntoVentas.Tests.Reportes
             });
         }
 
+        /// <summary>Two closings checked in the receipt filter list the movements of both.</summary>
+        [Fact]
+        public void CashHistoryReportListsEveryCheckedClosing()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                var dia = DiaUnico();
+                var comprobantes = new[] { "T" + Guid.NewGuid().ToString("N").Substring(0, 8), "T" + Guid.NewGuid().ToString("N").Substring(0, 8) };
+                using (var db = Contexto())
+                {
+                    foreach (var comprobante in comprobantes)
+                    {
+                        var cierre = new caj_caja_diaria_historico_encabezado { che_id_idt = Guid.NewGuid(), che_fecha_hora_tmp = dia.AddHours(18), che_numero_caja_cte = 1,
+                                                                                usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, che_comprobante_cpb = "C" + comprobante };
+                        cierre.caj_caja_diaria_historico.Add(new caj_caja_diaria_historico { cdh_id_idt = Guid.NewGuid(), cdh_importe_imp = 5000, cdh_fecha_hora_tmp = dia.AddHours(8),
+                            cdh_comprobante_cpb = comprobante, cdh_descripcion_dsl = "Apertura", tco_id_idt = db.fac_tipo_comprobante.Single(t => t.tco_codigo_cod == "16").tco_id_idt,
+                            mon_id_idt = db.con_localizacion.First().lcl_moneda_principal_idt, usr_id_idt = GestorUsuarios.UsuarioLogeado.Id, cdh_tipo_cambio_imp = 1, caj_id_cte = 1 });
+                        db.caj_caja_diaria_historico_encabezado.Add(cierre);
+                    }
+                    db.SaveChanges();
+                }
+
+                var formulario = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.CONTADO);
+                var tablas = Ejecutar(formulario, "caj_HistoricoDetallado", () =>
+                {
+                    ((DevExpress.XtraEditors.CheckedComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cmbComprobante")).EditValue = "C" + comprobantes[0] + ", C" + comprobantes[1];
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpDesde")).EditValue = dia;
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpHasta")).EditValue = dia;
+                });
+
+                Assert.NotNull(tablas);
+                Assert.Equal(comprobantes.OrderBy(c => c), tablas["viewHistoricoBindingSource"].Rows.Cast<DataRow>().Select(f => (string)f["cdh_comprobante_cpb"]).OrderBy(c => c));
+            });
+        }
+
         /// <summary>Reportes > Nd negociada lists the day's debit notes, not its credit notes.</summary>
         [Fact]
         public void DebitNoteReportListsTheDaysDebitNotes()

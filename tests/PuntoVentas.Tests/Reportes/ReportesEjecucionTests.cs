@@ -241,6 +241,40 @@ namespace PuntoVentas.Tests.Reportes
             });
         }
 
+        /// <summary>A movement stamped at the midnight after the end day belongs to the next day.</summary>
+        [Fact]
+        public void BankMovementsReportLeavesOutTheNextDaysMidnight()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                var dia = DiaUnico();
+                string codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                using (var db = Contexto())
+                {
+                    var banco = new par_banco { ban_id_idt = Guid.NewGuid(), ban_nombre_nbr = "Banco " + codigo, ban_estado_boo = 1 };
+                    var cuenta = new par_cuenta_bancaria { cub_id_idt = Guid.NewGuid(), cub_numero_cuenta_dsc = codigo, ban_id_idt = banco.ban_id_idt, cub_estado_boo = 1,
+                                                           mon_id_idt = db.con_localizacion.First().lcl_moneda_principal_idt };
+                    db.par_banco.Add(banco);
+                    db.par_cuenta_bancaria.Add(cuenta);
+                    foreach (var hora in new[] { 10, 24 })
+                        db.par_movimiento_cuenta_bancaria.Add(new par_movimiento_cuenta_bancaria { mcb_id_idt = Guid.NewGuid(), mcb_fecha_hora_tmp = dia.AddHours(hora), cub_id_idt = cuenta.cub_id_idt,
+                                                                                                  tmb_id_idt = db.par_tipo_movimiento_bancos.First().tmb_id_idt, mcb_comprobante_dsc = codigo + hora, mcb_importe_imp = 100 });
+                    db.SaveChanges();
+                }
+
+                var formulario = new PuntoVentas.Reportes.UI.Secciones.Bancos.FrmReporteMovimientosCuenta();
+                var tablas = Ejecutar(formulario, "ban_MovimientosCuenta", () =>
+                {
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpInicio")).EditValue = dia;
+                    ((DevExpress.XtraEditors.DateEdit)Ventanas.Buscar(formulario, c => c.Name == "dtpFin")).EditValue = dia;
+                });
+
+                Assert.NotNull(tablas);
+                Assert.Equal(new[] { codigo + 10 }, tablas["bsDatosReporte"].Rows.Cast<DataRow>().Select(f => (string)f["Comprobante"]));
+            });
+        }
+
         /// <summary>Reportes > Nd negociada lists the day's debit notes, not its credit notes.</summary>
         [Fact]
         public void DebitNoteReportListsTheDaysDebitNotes()

@@ -47,5 +47,33 @@ namespace PuntoVentas.Tests.Reportes
                 Assert.Single(elegidos);
             });
         }
+
+        [Fact]
+        public void ClientSearchFindsTheClientByItsCodeTypedWithASpace()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                PuntoVentas.Seguridad.Modelos.Usuario usuario;
+                Assert.True(new PuntoVentas.Seguridad.Core.GestorUsuarios().Login("admin", "admin", out usuario));
+                string codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+                using (var db = new PuntoVentas.EntidadesAccesoDatos.CYLERIXEntities(new PuntoVentas.Seguridad.Core.GestorCadenaConexion().CrearCadenaConexion()) { Id_usuario = usuario.Id })
+                {
+                    db.cli_cliente.Add(new PuntoVentas.EntidadesAccesoDatos.cli_cliente { cli_id_idt = Guid.NewGuid(), tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt,
+                                                                                        cli_nombre_dsc = "CLIENTE " + codigo, cli_codigo_cod = codigo, cli_estado_boo = 1, cli_fecha_alta_fch = DateTime.Today });
+                    db.SaveChanges();
+                }
+                int? hallados = null;
+                var buscador = new BuscadorCliente();
+                Ventanas.AlAbrirse<Form>(form =>
+                {
+                    // The user types the code in lower case, with a space after it.
+                    Ventanas.Buscar(form, c => c.Name == "srhBusquedaGenerica").Text = codigo.ToLower() + " ";
+                    hallados = ((System.Collections.IList)((GridControl)Ventanas.Buscar(form, c => c is GridControl)).DataSource)?.Count;
+                    form.Close();
+                });
+                buscador.Buscar();
+                Assert.Equal(1, hallados);
+            });
+        }
     }
 }

@@ -136,10 +136,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.CajaDiaria
 
         private void CargarInformacion()
         {
-            // The range runs from midnight of the start day to midnight after the end day,
-            // inclusive, so the whole end day is covered. Example: 5 to 7 March gives 5 March
-            // 00:00 through 8 March 00:00, and a row stamped exactly 8 March 00:00 is also
-            // included.
+            // The range runs from midnight of the start day up to, not including, midnight after
+            // the end day, so the whole end day is covered. Example: 5 to 7 March gives 5 March
+            // 00:00 up to 8 March 00:00, and a row stamped exactly 8 March 00:00 is left out.
             var desde = DateUtil.HoraMinima(dtpDesde.DateTime);
             var hasta = DateUtil.HoraMinima(dtpHasta.DateTime.AddDays(1));
             // The checked combo holds the selection as one comma-separated string; an empty
@@ -150,7 +149,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.CajaDiaria
 
             List<view_historico_cierre_caja> Lista;
             ControladorGenerico<view_historico_cierre_caja> controlador = new ControladorGenerico<view_historico_cierre_caja>(true, true);
-            var datos = controlador.GetFuenteDatos().Where(h => h.cdh_fecha_hora_tmp >= desde && h.cdh_fecha_hora_tmp <= hasta);
+            var datos = controlador.GetFuenteDatos().Where(h => h.cdh_fecha_hora_tmp >= desde && h.cdh_fecha_hora_tmp < hasta);
 
             // An empty first item means no receipt type was chosen, so every type is kept.
             if (comprobante.Length > 0 && comprobante[0] != String.Empty)

@@ -127,7 +127,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Compras
                 DateTime fechaDesde = DateUtil.HoraMinima(Convert.ToDateTime(this.dtpInicio.EditValue).Date);
                 // Upper bound is midnight of the day after the chosen end date, e.g. end
                 // 2024-03-05 gives 2024-03-06 00:00, so every purchase on the end date is
-                // included.
+                // included; the summary leaves out a purchase stamped at that midnight.
                 DateTime fechaHasta = DateUtil.HoraMinima(Convert.ToDateTime(this.dtpFin.EditValue).Date.AddDays(1));
                 // The displayed end date stays the chosen day, not the exclusive next-day bound
                 // used by the query.
@@ -155,7 +155,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Compras
                             var query = DataBaseProvider.GetNewDBInstance().view_reporte_compras_resumido
                                                         .Where(v =>
                                                                 v.FechaHora >= fechaDesde
-                                                             && v.FechaHora <= fechaHasta);
+                                                             && v.FechaHora < fechaHasta);
                             // With no suppliers selected, every supplier is included.
                             if (proveedores.Count() > 0)
                             {

@@ -137,7 +137,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Compras
                 var fechaDesde = DateUtil.HoraMinima(Convert.ToDateTime(dtpInicio.EditValue).Date);
                 // The upper bound is midnight after the chosen end day, so a purchase at 23:59 on
                 // that day is still included. Picking 10-03 to 10-03 gives 10-03 00:00 through
-                // 10-04 00:00, inclusive at both ends.
+                // 10-04 00:00, excluding that last midnight.
                 var fechaHasta = DateUtil.HoraMinima(Convert.ToDateTime(dtpFin.EditValue).Date.AddDays(1));
                 // The header shows the end day as picked, not the shifted bound, so a one-day
                 // range prints the same date twice.
@@ -167,7 +167,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Compras
                         var contexto = DataBaseProvider.GetNewDBInstance();
                         var linq = contexto.view_reporte_compras_netas
                                            .Where(v => v.FechaHora >= fechaDesde
-                                                    && v.FechaHora <= fechaHasta);
+                                                    && v.FechaHora < fechaHasta);
                         // Without suppliers picked, no supplier filter is added and every supplier
                         // inside the date range is reported.
                         if (proveedores.Count() > 0)

@@ -113,6 +113,55 @@ namespace PuntoVentas.Tests.Reportes
         }
 
         [Fact]
+        public void DynamicInventoryReportShowsNothingForAnEmptyWarehouse()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                Guid llena;
+                var vacia = new inv_bodega { bod_id_idt = Guid.NewGuid(), bod_codigo_cod = Datos.InventarioCajaTests.Unico(), bod_descripcion_dsc = "Bodega vacía", bod_estado_boo = 1 };
+                using (var db = Datos.InventarioCajaTests.Contexto())
+                {
+                    llena = Datos.InventarioCajaTests.ArticuloEnBodega(db, 5).Item1;
+                    db.inv_bodega.Add(vacia);
+                    db.SaveChanges();
+                }
+                int? filas = null;
+                var form = new FrmReporteDinamicoGenerico(new FrmFiltrosInventario(), 2);
+                var timer = new Timer { Interval = 100 };
+                var inicio = DateTime.Now;
+                timer.Tick += (s, e) =>
+                {
+                    var grid = (DataGridView)Ventanas.Buscar(form, c => c is DataGridView);
+                    var bodegas = (DevExpress.XtraEditors.GridLookUpEdit)Ventanas.Buscar(form, c => c.Name == "cmbBodegas");
+                    int mostradas = grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                    // The user picks the warehouse with an article, sees it, then picks the empty warehouse.
+                    if (!Equals(bodegas.EditValue, llena) && !Equals(bodegas.EditValue, vacia.bod_id_idt))
+                    {
+                        if ((DateTime.Now - inicio).TotalSeconds < 2) return;
+                        bodegas.EditValue = llena;
+                    }
+                    else if (Equals(bodegas.EditValue, llena))
+                    {
+                        if (mostradas == 0 && (DateTime.Now - inicio).TotalSeconds < 20) return;
+                        bodegas.EditValue = vacia.bod_id_idt;
+                        inicio = DateTime.Now;
+                    }
+                    else if ((DateTime.Now - inicio).TotalSeconds >= 3)
+                    {
+                        timer.Stop();
+                        filas = mostradas;
+                        form.Close();
+                    }
+                };
+                form.Shown += (s, e) => timer.Start();
+                form.ShowDialog();
+
+                Assert.Equal(0, filas);
+            });
+        }
+
+        [Fact]
         public void DynamicSalesReportTakesTheSalesOfItsLastDay()
         {
             // The period's filter hands the end of its last day (23:59:59).

@@ -121,7 +121,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                         var proveedores = this.ccbePais.EditValue;
 
                         CYLERIXEntities instancia = DataBaseProvider.GetNewDBInstance(tracingData, true);
-                        string ids = proveedores.ToString();
+                        string ids = Convert.ToString(proveedores);
                         // With nothing checked the procedure receives "". Otherwise every token
                         // must parse as a Guid: two checked countries give two comma-separated ids
                         // and two Guids. A bad token throws and ends in the catch below.
@@ -160,7 +160,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         private string ConseguirFiltroAplicado()
         {
             List<string> list = new List<string>();
-            list.Add("Perfiles: " + ((this.ccbePais.EditValue.ToString().Length > 0 && !this.TodosCheckeados(this.ccbePais)) ? this.ccbePais.Properties.GetDisplayText(this.ccbePais.EditValue) : "Todos"));
+            list.Add("Perfiles: " + ((Convert.ToString(this.ccbePais.EditValue).Length > 0 && !this.TodosCheckeados(this.ccbePais)) ? this.ccbePais.Properties.GetDisplayText(this.ccbePais.EditValue) : "Todos"));
             string text = "";
             for (int i = 0; i < list.Count; i++)
             {

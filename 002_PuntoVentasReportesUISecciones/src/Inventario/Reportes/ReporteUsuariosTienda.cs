@@ -161,9 +161,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                     // comma-separated value must be a GUID, so two checked stores give a
                     // two-element array. A value that is not a GUID makes Guid.Parse throw. The
                     // exception reaches the outer catch and no report is shown.
-                    var stringPerfiles = arrayPerfiles.ToString();
-                    var stringTiendas = arrayTiendas.ToString();
-                    var stringUsuarios = arrayUsuarios.ToString();
+                    var stringPerfiles = Convert.ToString(arrayPerfiles);
+                    var stringTiendas = Convert.ToString(arrayTiendas);
+                    var stringUsuarios = Convert.ToString(arrayUsuarios);
 
                     string identidadesPerfil = stringPerfiles.Length > 0 ? StringUtil.FormatearIdsParaSP(stringPerfiles.Split(',').Select(s => Guid.Parse(s)).ToArray()) : "";
                     string identidadesUsuario = stringUsuarios.Length > 0 ? StringUtil.FormatearIdsParaSP(stringUsuarios.Split(',').Select(s => Guid.Parse(s)).ToArray()) : "";
@@ -198,7 +198,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         {
             List<String> filtros = new List<String>();
 
-            filtros.Add(ccbe.EditValue.ToString().Length > 0 && !AllItemsAreChecked(ccbe) ? ccbe.Properties.GetDisplayText(ccbe.EditValue) : "Todos");
+            filtros.Add(Convert.ToString(ccbe.EditValue).Length > 0 && !AllItemsAreChecked(ccbe) ? ccbe.Properties.GetDisplayText(ccbe.EditValue) : "Todos");
 
             String informacion = "";
 

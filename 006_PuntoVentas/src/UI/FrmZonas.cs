@@ -25,6 +25,7 @@ namespace PuntoVentas.UI
         #region Variables
         private ControladorGenerico<zon_zona> controlador;
         private bool filtrandoDatos;
+        private bool filtroPendiente;
         #endregion //Variables
 
         #region Constructor
@@ -120,6 +121,11 @@ namespace PuntoVentas.UI
             }
 
             filtrandoDatos = false;
+            if (filtroPendiente)
+            {
+                filtroPendiente = false;
+                this.FiltrarDatosAsync(this.srhFiltrar.Text);
+            }
         }
 
         /// <summary>
@@ -305,6 +311,10 @@ namespace PuntoVentas.UI
             {
                 String criterio = this.srhFiltrar.Text;
                 this.FiltrarDatosAsync(criterio);
+            }
+            else
+            {
+                filtroPendiente = true;
             }
         }
 

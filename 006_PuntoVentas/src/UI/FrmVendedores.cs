@@ -39,6 +39,7 @@ namespace PuntoVentas.UI
         /// Indica si los datos están siendo filtrados al escribir en el nombre de filtrado
         /// </summary>
         private bool filtrandoDatos;
+        private bool filtroPendiente;
 
         private bool _permisoModificar;
 
@@ -277,9 +278,9 @@ namespace PuntoVentas.UI
 
         private async void FiltrarDatosAsync(string criterio)
         {
-            // While a query is running, changes to the search text are ignored (see
-            // srhFiltrar_EditValueChanged). Text typed during that time is not re-applied when the
-            // query finishes.
+            // While a query is running, changes to the search text start no other query (see
+            // srhFiltrar_EditValueChanged). Text typed during that time is filtered when the query
+            // finishes.
             filtrandoDatos = true;
             List<fac_vendedor> lista = await Task.Run(() =>
             {
@@ -305,6 +306,11 @@ namespace PuntoVentas.UI
             // is only touched on the UI thread.
             if (lista != null) bsVendedores.DataSource = lista;
             filtrandoDatos = false;
+            if (filtroPendiente)
+            {
+                filtroPendiente = false;
+                FiltrarDatosAsync(srhFiltrar.Text);
+            }
         }
 
         private void btnAgregar_Click(object sender, EventArgs e)
@@ -476,6 +482,10 @@ namespace PuntoVentas.UI
             {
                 string criterio = srhFiltrar.Text;
                 FiltrarDatosAsync(criterio);
+            }
+            else
+            {
+                filtroPendiente = true;
             }
         }
 

@@ -20,6 +20,7 @@ namespace PuntoVentas.UI
         ControladorGenerico<zon_zona_administrativa> controlador;
         ControladorGenerico<zon_pais> paisController;
         bool filtrandoDatos = false;
+        bool filtroPendiente;
 
 
         public FrmZonasAdministrativas()
@@ -126,6 +127,11 @@ namespace PuntoVentas.UI
                 bsZonaAdminPais.DataSource = paisController.GetFuenteDatos().Where(g => g.pas_estado_boo == 1).OrderBy(g => g.pas_nombre_nbr).ToList();
             }
             filtrandoDatos = false;
+            if (filtroPendiente)
+            {
+                filtroPendiente = false;
+                FiltrarDatosAsync(srhFiltrar.Text);
+            }
         }
 
         private void btnAgregar_Click(object sender, EventArgs e)
@@ -444,12 +450,16 @@ namespace PuntoVentas.UI
 
         private void srhFiltrar_EditValueChanged(object sender, EventArgs e)
         {
-            // Changing the filter text while a load is running is ignored. The grid may then not
-            // match the search box until the text changes again.
+            // Changing the filter text while a load is running starts no second load; the text is
+            // filtered when that load ends.
             if (!filtrandoDatos)
             {
                 string contenidoFiltrado = srhFiltrar.Text;
                 FiltrarDatosAsync(contenidoFiltrado);
+            }
+            else
+            {
+                filtroPendiente = true;
             }
         }
 

@@ -21,6 +21,7 @@ namespace PuntoVentas.UI
         private ControladorGenerico<par_impuesto> controlador;
         private ControladorGenerico<zon_pais> paisController;
         private bool filtrandoDatos;
+        private bool filtroPendiente;
         private bool _permiteModificar;
 
         /// <summary>
@@ -101,8 +102,8 @@ namespace PuntoVentas.UI
 
         private async void FiltrarDatosAsync(string criterio)
         {
-            // While a load is running, changes in the search box are ignored, so a keystroke typed
-            // during a load does not start a second one.
+            // While a load is running, a keystroke in the search box does not start a second load;
+            // the text typed is filtered when this one ends.
             filtrandoDatos = true;
             List<par_impuesto> datos = await Task<List<par_impuesto>>.Run(() =>
             {
@@ -131,6 +132,11 @@ namespace PuntoVentas.UI
                 segImpuestosPaisesbindingSource.DataSource = paisController.GetFuenteDatos().Where(g => g.pas_estado_boo == 1).OrderBy(g => g.pas_nombre_nbr).ToList();
             }
             filtrandoDatos = false;
+            if (filtroPendiente)
+            {
+                filtroPendiente = false;
+                FiltrarDatosAsync(srhFiltrar.Text);
+            }
         }
 
         private void btnAgregar_Click(object sender, EventArgs e)
@@ -322,6 +328,10 @@ namespace PuntoVentas.UI
             {
                 string filtro = srhFiltrar.Text;
                 FiltrarDatosAsync(filtro);
+            }
+            else
+            {
+                filtroPendiente = true;
             }
         }
 

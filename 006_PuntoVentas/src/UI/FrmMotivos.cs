@@ -21,6 +21,7 @@ namespace PuntoVentas.UI
         #region Campos
         private ControladorGenerico<caj_motivo> controlador;
         private bool filtrandoDatos = false;
+        private bool filtroPendiente;
         private bool _permisoModificar;
         #endregion
 
@@ -118,8 +119,13 @@ namespace PuntoVentas.UI
                 bindingSource1.DataSource = lista;
             }
             // Cleared only after the grid has its new source. Search edits made while the query
-            // ran are dropped rather than queued.
+            // ran are filtered next.
             filtrandoDatos = false;
+            if (filtroPendiente)
+            {
+                filtroPendiente = false;
+                FiltrarDatosAsync(srhFiltrar.Text);
+            }
         }
 
         private void btnAgregar_Click(object sender, EventArgs e)
@@ -235,6 +241,10 @@ namespace PuntoVentas.UI
             {
                 string criterio = srhFiltrar.Text;
                 FiltrarDatosAsync(criterio);
+            }
+            else
+            {
+                filtroPendiente = true;
             }
         }
 

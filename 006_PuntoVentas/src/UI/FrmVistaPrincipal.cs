@@ -763,7 +763,8 @@ namespace PuntoVentas.UI
             FrmProcesando frm = new FrmProcesando(StringFormsUtil._genNtProcesando, StringFormsUtil._genNtIniciandoServicioFE);
             frm.Show();
             item.Enabled = false;
-            bool iniciado = await Task.Run(() =>
+            Exception error = null;
+            await Task.Run(() =>
             {
                 try
                 {
@@ -774,21 +775,24 @@ namespace PuntoVentas.UI
                     Thread.Sleep(10000);
                     TimeSpan timeout = new TimeSpan(0, 0, 10);
                     scDriver.WaitForStatus(ServiceControllerStatus.Running, timeout);
-                    return true;
                 }
                 catch (Exception ex)
                 {
-                    item.Enabled = true;
-                    if (ex.InnerException != null && (ex.InnerException.Message == "Access is denied" || ex.InnerException.Message.ToUpper().Contains("DENEGADO")))
-                    {
-                        FrmDialogo mensaje = new FrmDialogo();
-                        mensaje.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genNtAccesoDenegado + " " + StringFormsUtil._genNtUrlAdmin, FrmDialogo.ImagenDialogo.imgInfomracion, FrmDialogo.BotonDialogo.btnOk); 
-                    }
-                    return false;
+                    error = ex;
                 }
             });
-            if (iniciado)
+            if (error != null)
+            {
+                if (error.InnerException != null && (error.InnerException.Message == "Access is denied" || error.InnerException.Message.ToUpper().Contains("DENEGADO")))
+                {
+                    FrmDialogo mensaje = new FrmDialogo();
+                    mensaje.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genNtAccesoDenegado + " " + StringFormsUtil._genNtUrlAdmin, FrmDialogo.ImagenDialogo.imgInfomracion, FrmDialogo.BotonDialogo.btnOk); 
+                }
+            }
+            else
+            {
                 Alertar(StringFormsUtil._genNtServicioIniciadoCorrectamente);
+            }
             item.Enabled = true;
             ConsultaEstado();
             frm.Close();

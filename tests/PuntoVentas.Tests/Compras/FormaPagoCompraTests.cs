@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using PuntoVentas.Common;
@@ -31,6 +32,28 @@ namespace PuntoVentas.Tests.Compras
                 });
                 Assert.Equal(fila.Monto, Convert.ToDecimal(monto));
                 Assert.True(fila.Monto >= 250m);
+            });
+        }
+
+        /// <summary>F2 on a cheque row turns it into a cash row, with a cash detail instead of the cheque's.</summary>
+        [Fact]
+        public void F2OnAChequeRowGivesACashRowWithACashDetail()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                var pago = new frmFormaPago(Contexto(), 250m, TiposComprobante.PagoAbonoProveedor, Proveedor(), Unico(), "");
+                Pago fila = null;
+                Mostrar(pago, () =>
+                {
+                    fila = (Pago)((BindingSource)Campo(pago, "pagoBindingSource")).Current;
+                    fila.TipoPago = pago.factura.TiposPagosPermitido.First(t => t.Tipo == TiposPago.Cheque);
+                    fila.Detalles = new DetallePagoCheque();
+                    ((Control)Campo(pago, "grdFormasPago")).Focus();
+                    Llamar(pago, "AtajosTeclado", Keys.F2);
+                });
+                Assert.Equal(TiposPago.Efectivo, fila.TipoPago.Tipo);
+                Assert.IsType<DetallePagoEfectivo>(fila.Detalles);
             });
         }
     }

@@ -121,5 +121,41 @@ namespace PuntoVentas.Tests.Ventas
                 });
             });
         }
+
+        /// <summary>Guatemala: the pin-pad host answers an approved sale with a one-digit tax discount ("0"); the sale is stored.</summary>
+        [Fact]
+        public void ApprovedSaleWithAOneDigitTaxDiscountIsStored()
+        {
+            Entrar();
+            var terminal = new con_terminal { ctr_id_idt = Guid.NewGuid(), ctr_terminal_cod = Unico(), ctr_estado_boo = 1 };
+            using (var db = Contexto())
+            {
+                var afiliado = new con_afiliado { caf_id_idt = Guid.NewGuid(), caf_numero_afiliado_cpb = Unico(), caf_nombre_nbr = "Afiliado " + Unico(), caf_estado_boo = 1 };
+                var producto = new con_producto_terminal { cpt_id_idt = Guid.NewGuid(), cpt_descripcion_dsc = "Pinpad", cpt_codigo_cte = 1, cpt_estado_boo = 1 };
+                db.con_afiliado.Add(afiliado);
+                db.con_producto_terminal.Add(producto);
+                terminal.caf_id_idt = afiliado.caf_id_idt;
+                terminal.cpt_id_idt = producto.cpt_id_idt;
+                terminal.mon_id_idt = db.par_moneda.Select(m => m.mon_id_idt).First();
+                db.con_terminal.Add(terminal);
+                db.SaveChanges();
+            }
+            var pinpad = new PuntoVentas.FormaPago.ProcesamientoGarmevia(new PermisoTerminal { IdTerminal = terminal.ctr_id_idt, IdMoneda = terminal.mon_id_idt, IdAfiliado = terminal.caf_id_idt, CodigoTerminal = terminal.ctr_terminal_cod });
+            var respuesta = new PELNODEX.EMV.InteropStream.EMVStreamResponse
+            {
+                responseCode = "00", hostDate = DateTime.Now.ToString("MMddyyyy"), hostTime = DateTime.Now.ToString("HHmmss"), invoice = Unico(),
+                authorizationNumber = "123456", referenceNumber = Unico(), systemTraceNumber = "654321", maskedCardNumber = "************0000", taxDiscount = "0"
+            };
+            var pais = PaisSistema.Pais;
+            PaisSistema.Pais = PaisEjecutando.Guatemala;
+            try
+            {
+                var guardar = typeof(PuntoVentas.FormaPago.ProcesamientoGarmevia).GetMethod("GuardarTransaccion", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Assert.True((bool)guardar.Invoke(pinpad, new object[] { respuesta, 1130m, 130m }));
+            }
+            finally { PaisSistema.Pais = pais; }
+            using (var db = Contexto())
+                Assert.Equal(0m, db.fac_transacciones_tarjeta.Single(t => t.trt_invoice_cod == respuesta.invoice).trt_descuento_impuesto_imp);
+        }
     }
 }

@@ -415,6 +415,7 @@ namespace PuntoVentas.UI
 
         private void repositoryCmbBodegasUsr_EditValueChanging(object sender, ChangingEventArgs e)
         {
+            if (e.NewValue == null) { e.Cancel = true; return; }
             Guid newBodId = (Guid)e.NewValue;
             List<Guid> bodUsrNombre = (segbodegausuarioBindingSource.DataSource as List<seg_bodega_usuario>).Select(x => x.bod_id_idt).ToList();
             // Stops the grid's warehouse column from selecting a warehouse the user already has,

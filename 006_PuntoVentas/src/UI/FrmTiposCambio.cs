@@ -465,6 +465,7 @@ namespace PuntoVentas.UI
         /// </summary>
         private void gridLookUpEditMonedaCambiaria_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
+            if (e.NewValue == null) { e.Cancel = true; return; }
             if ((Guid)e.NewValue == _monedaPrincipal.mon_id_idt)
             {
                 e.Cancel = true;

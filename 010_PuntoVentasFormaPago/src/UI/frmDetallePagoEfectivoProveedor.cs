@@ -274,6 +274,7 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         private void cmbMonedas_EditValueChanging(object sender, ChangingEventArgs e)
         {
+            if (e.NewValue == null) { e.Cancel = true; return; }
             // On the first assignment the old value is the designer's empty string rather than a
             // Guid, and the cast below would throw. This test skips conversion in that case.
             if (e.OldValue != string.Empty)

@@ -1471,6 +1471,7 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         private void cmbTiposPagos_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
+            if (e.NewValue == null) { e.Cancel = true; return; }
             // A card row can never be changed to another type once it exists.
             Guid idTPOld = (Guid)e.OldValue;
             TipoPago tpOld = factura.TiposPagosPermitido.Where(x => x.Tipo == TiposPago.Tarjeta).FirstOrDefault();
@@ -1840,6 +1841,7 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         private void glkMoneda_EditValueChanging(object sender, ChangingEventArgs e)
         {
+            if (e.NewValue == null) { e.Cancel = true; return; }
             Pago pago = pagoBindingSource.Current as Pago;
             if ((Guid)e.NewValue != IdMonedaPrincipal && pago.TipoPago.Tipo == TiposPago.Credito)
             {

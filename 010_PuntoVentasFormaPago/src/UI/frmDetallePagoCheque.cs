@@ -253,6 +253,7 @@ namespace PuntoVentas.FormaPago.UI
         /// </summary>
         private void cmbMonedas_EditValueChanging(object sender, ChangingEventArgs e)
         {
+            if (e.NewValue == null) { e.Cancel = true; return; }
             if ((Guid)e.NewValue != Configuracion.Core.Configuracion.Instancia().Localizacion.MonedaPrincipal.Id)
             {
                 e.Cancel = !this.pago.MonedaTienetipoCambio((Guid)e.NewValue);

@@ -102,9 +102,9 @@ namespace PuntoVentas.Inventario.UI
                 {
                     listaImportar = carga.lista;
                     // Both fields point to the same list object that came from the import dialog.
-                    // They only separate after saving, when listaImportar is replaced by the
-                    // pending rows and this field keeps the original rows for
-                    // ActualizaPrecioPromedio.
+                    // They separate while saving, when listaImportar is replaced by the pending
+                    // rows and this field keeps the loaded rows for ActualizaPrecioPromedio,
+                    // which then points it at the pending rows too.
                     ListaActualizaPreioPromedio = carga.lista;
                     grdImportarArticulos.DataSource = listaImportar;
                     btnGuardar.Enabled = true;
@@ -232,6 +232,7 @@ namespace PuntoVentas.Inventario.UI
             // Every CostoPromedio change goes through the same ctrlArticulo context and is
             // committed once, here, after the loop.
             ctrlArticulo.AceptarCambios(out mensajeError);
+            ListaActualizaPreioPromedio = listaImportar;
         }
         /// <summary>
         /// The save only proceeds with a non-null, validated, non-empty list and user confirmation.
@@ -256,18 +257,17 @@ namespace PuntoVentas.Inventario.UI
                             this.Enabled = false;
                             var almacenando = new FrmProcesando();
                             almacenando.Show();
-                            await RealizaMovimientos(strXml);
                             try
                             {
+                                await RealizaMovimientos(strXml);
                                 ActualizaPrecioPromedio();
                             }
-                            catch (Exception ex)
+                            finally
                             {
-                                throw ex;
+                                this.Enabled = true;
+                                almacenando.Close();
+                                almacenando = null;
                             }
-                            this.Enabled = true;
-                            almacenando.Close();
-                            almacenando = null;
                             // Rows left over are ones the save rejected. They are shown again so
                             // the user can complete them. Otherwise the grid is cleared.
                             if (listaImportar.Count > 0)

@@ -228,6 +228,14 @@ namespace PuntoVentas.Tests.Inventario
         }
 
         [Fact]
+        public void AnArticleLoadTheProcedureCannotReadIsReportedAsAFailure()
+        {
+            InventarioCajaTests.Entrar();
+            // Carga artículos with a cut-off sheet: the failure reaches the screen instead of an empty list of rejected rows.
+            Assert.ThrowsAny<Exception>(() => new CtrlImportaArticulos().realizaProceso("<ArrayOfImportarArticulos><ImportarArticulos><CodArticulo>", false, "1"));
+        }
+
+        [Fact]
         public void AMassTaxChangeTaxesEveryArticleAtTheGivenRate()
         {
             InventarioCajaTests.Entrar();

@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraEditors;
 using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Inventario.Controladores;
 using PuntoVentas.Inventario.Models;
 using PuntoVentas.Inventario.UI;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
+using PuntoVentas.Tests.Datos;
 using PuntoVentas.Tests.UI;
 using Xunit;
 using static PuntoVentas.Tests.Compras.ComprasTests;
@@ -66,6 +68,40 @@ namespace PuntoVentas.Tests.Inventario
                     Assert.Equal(10m, guardada.inv_promocion_beneficio.Single().pbe_descuento_prc);
                 }
             });
+        }
+
+        /// <summary>Promociones: an article added to a new promotion and taken out again before Guardar is left out, and the promotion is stored.</summary>
+        [Fact]
+        public void AnArticleAddedAndTakenOutBeforeSavingIsLeftOut()
+        {
+            Entrar();
+            Guid articulo;
+            using (var db = Contexto())
+                articulo = InventarioCajaTests.ArticuloEnBodega(db, 0).Item2;
+            using (var ctrl = new CtrlPromociones())
+            {
+                // As the screen fills a new promotion, then applies the removals of its Elementos grid.
+                var promo = ctrl.CreaPromocion();
+                ctrl.entidades.inv_promocion.Add(promo);
+                promo.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
+                promo.prt_id_idt = ctrl.promo("1").prt_id_idt;
+                promo.prm_descripcion_dsc = "Promo " + Unico();
+                promo.prm_fecha_creacion_fch = promo.prm_fecha_inicio_fch = DateTime.Today;
+                promo.prm_fecha_final_fch = DateTime.Today.AddDays(7);
+                promo.prm_estado_boo = 1;
+                var detalle = ctrl.CreaDetalle();
+                detalle.art_id_idt = articulo;
+                detalle.pmd_cantidad_ctd = 1;
+                promo.inv_promocion_detalle.Add(detalle);
+                ctrl.EliminarDetalle(new List<Elemento> { new Elemento { Id = "Z-" + articulo, Cantidad = 1 } }, promo);
+
+                Assert.True(ctrl.GuardarPromocion(promo));
+                using (var db = Contexto())
+                {
+                    Assert.True(db.inv_promocion.Any(p => p.prm_id_idt == promo.prm_id_idt));
+                    Assert.False(db.inv_promocion_detalle.Any(d => d.art_id_idt == articulo));
+                }
+            }
         }
     }
 }

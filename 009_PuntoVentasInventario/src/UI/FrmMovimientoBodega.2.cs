@@ -250,6 +250,7 @@ namespace PuntoVentas.Inventario.UI
                         inv_movimiento_articulo_detalle artMov = _ctrlMovArt.CrearMov();
                         artMov.inv_movimiento_articulo = invMovimientoEncabezadoActual.inv_movimiento_articulo;
                         artMov.mad_cantidad_ctd = cantCapturada;
+                        artMov.mad_cantidad_inicial_ctd = cantidadBodDestino != null ? cantidadBodDestino.sab_cantidad_stock_ctd : 0;
                         artMov.art_id_idt = ArticuloSeleccionado.art_id_idt;
                         artMov.inv_articulo = ArticuloSeleccionado.inv_articulo;
                         listaArtMov.Add(artMov);
@@ -422,6 +423,7 @@ namespace PuntoVentas.Inventario.UI
                     idEnc = _ctrlMovArt.CrearMov();
                     idEnc.inv_movimiento_articulo = invMovimientoEncabezadoActual.inv_movimiento_articulo;
                     idEnc.mad_cantidad_ctd = spnCantidad.Value;
+                    idEnc.mad_cantidad_inicial_ctd = (stock!= null) ? stock.sab_cantidad_stock_ctd : 0;
                     idEnc.art_id_idt = art.art_id_idt;
                     idEnc.inv_articulo = art;
                     listaArtMov.Add(idEnc);

@@ -449,12 +449,12 @@ namespace PuntoVentas.Inventario.UI
 				this.AtajoAgregar();
 				return;
 			}
-			if (e.KeyCode == Keys.F3 && this.UtilizaSKU)
+			if (e.KeyCode == Keys.F3 && this.UtilizaSKU && this._permisoAgregarArticulo)
 			{
 				this.AtajoDuplicar();
 				return;
 			}
-			if (e.KeyCode == Keys.F12 && this.UtilizaSKU)
+			if (e.KeyCode == Keys.F12 && this.UtilizaSKU && this._permisoEliminarArticulo)
 			{
 				this.AtajoEliminar();
 				return;

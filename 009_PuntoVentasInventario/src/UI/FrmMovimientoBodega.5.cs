@@ -283,6 +283,7 @@ namespace PuntoVentas.Inventario.UI
                 {
                     inv_movimiento_articulo_detalle artF = listaArtMov.Where(
                     p => p.inv_movimiento_articulo.mar_bodega_destino_idt == IDn).FirstOrDefault();
+                    System.Guid? origen = art.inv_movimiento_articulo.mar_bodega_origen_idt;
                    
                     if (list.Count == 1)
                         _ctrlMovArt.DetachOneEnc(art.inv_movimiento_articulo);
@@ -292,12 +293,18 @@ namespace PuntoVentas.Inventario.UI
                         inv_movimiento_articulo encabezado = _ctrlMovArt.CrearEncabezado();
 
                         // The new header copies the classification, user, store and time from the
-                        // current form state and takes its type from the form mode.
+                        // current form state and the origin from the line's old header, and takes
+                        // its type from the form mode.
                         encabezado.ctm_id_idt = (System.Guid)lkeClasificacion.EditValue;
                         if (IdForm == TiposMovimiento.TransferenciaRecibida)
                         {
                             encabezado.mar_descripcion_dsc = "Movimiento entre bodega";
                             encabezado.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(TiposMovimiento.TransferenciaRecibida);
+                        }
+                        else if (IdForm == TiposMovimiento.MovimientoBodega)
+                        {
+                            encabezado.mar_descripcion_dsc = "Movimiento de Inventario";
+                            encabezado.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(TiposMovimiento.Transferencia);
                         }
                         else
                         {
@@ -308,6 +315,7 @@ namespace PuntoVentas.Inventario.UI
 
                         encabezado.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
                         encabezado.mar_fecha_hora_tmp = DateTime.Now;
+                        encabezado.mar_bodega_origen_idt = origen;
                         encabezado.mar_bodega_destino_idt = IDn;
                         encabezado.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
                         art.inv_movimiento_articulo = encabezado;

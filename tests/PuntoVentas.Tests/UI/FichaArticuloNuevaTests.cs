@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PuntoVentas.Common.UI;
+using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Inventario.UI;
 using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Tests.Compras;
 using Xunit;
 
 namespace PuntoVentas.Tests.UI
@@ -47,6 +50,38 @@ namespace PuntoVentas.Tests.UI
                 timer.Dispose();
 
                 Assert.Empty(mensajes);
+            });
+        }
+
+        /// <summary>Deleting a stored variant without stock while another variant of the product is shown deletes the
+        /// variant asked for (the shown one was deleted).</summary>
+        [Fact]
+        public void DeletingAVariantDeletesThatVariant()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                ComprasTests.Entrar();
+                var producto = new inv_producto { prd_id_idt = Guid.NewGuid(), prd_nombre_dsc = "Producto " + ComprasTests.Unico(), prd_fecha_ingreso_tmp = DateTime.Now, prd_estado_boo = 1 };
+                var variantes = Enumerable.Range(0, 2).Select(i => new inv_articulo { art_id_idt = Guid.NewGuid(), art_sku_cod = ComprasTests.Unico(), art_nombre_nbr = "Variante " + ComprasTests.Unico(),
+                                                                                     prd_id_idt = producto.prd_id_idt, art_fecha_ingreso_tmp = DateTime.Now, art_estado_boo = 1 }).ToList();
+                using (var db = ComprasTests.Contexto())
+                {
+                    db.inv_producto.Add(producto);
+                    db.inv_articulo.AddRange(variantes);
+                    db.SaveChanges();
+                }
+                var ficha = new FrmFichaArticulo(producto.prd_id_idt, true);
+                ComprasTests.Mostrar(ficha, () =>
+                {
+                    ficha.articulo = ficha.articulos.Single(a => a.art_id_idt == variantes[0].art_id_idt);
+                    Assert.True((bool)ComprasTests.Llamar(ficha, "eliminarArticulo", ficha.articulos.Single(a => a.art_id_idt == variantes[1].art_id_idt)));
+                    ComprasTests.Responder("No guardar");
+                });
+                using (var db = ComprasTests.Contexto())
+                {
+                    Assert.NotNull(db.inv_articulo.Find(variantes[0].art_id_idt));
+                    Assert.Null(db.inv_articulo.Find(variantes[1].art_id_idt));
+                }
             });
         }
     }

@@ -7,6 +7,7 @@ using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Inventario.UI;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Tests.Compras;
+using PuntoVentas.Tests.Datos;
 using Xunit;
 
 namespace PuntoVentas.Tests.UI
@@ -82,6 +83,38 @@ namespace PuntoVentas.Tests.UI
                     Assert.NotNull(db.inv_articulo.Find(variantes[0].art_id_idt));
                     Assert.Null(db.inv_articulo.Find(variantes[1].art_id_idt));
                 }
+            });
+        }
+
+        /// <summary>A new article given the Código 1 of one stored article is refused as a repeated code (one stored match was
+        /// taken for the article itself).</summary>
+        [Fact]
+        public void NewArticleWithAStoredCodeIsRefused()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                ComprasTests.Entrar();
+                string codigo;
+                using (var db = ComprasTests.Contexto())
+                    codigo = db.inv_articulo.Find(InventarioCajaTests.ArticuloEnBodega(db, 0).Item2).art_sku_cod;
+                var ficha = new FrmFichaArticulo(false);
+                ComprasTests.Mostrar(ficha, () =>
+                {
+                    ficha.producto.prd_nombre_dsc = ficha.producto.prd_codigo_barras_cod = ComprasTests.Unico();
+                    ficha.articulo.art_nombre_nbr = ComprasTests.Unico();
+                    ficha.articulo.art_codigo_2_cod = ficha.articulo.art_codigo_3_cod = "";
+                    ficha.articulo.art_sku_cod = codigo;
+                    // The error is accepted, and the question on closing answered No guardar.
+                    var timer = new Timer { Interval = 100 };
+                    Ventanas.Esperas.Add(timer);
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var d in Application.OpenForms.OfType<FrmDialogo>().Where(f => f.Visible).ToList())
+                            Ventanas.Pulsar(d, Ventanas.Buscar(d, c => c.Text == "No guardar") != null ? "No guardar" : "Aceptar");
+                    };
+                    timer.Start();
+                    Assert.True((bool)ComprasTests.Llamar(ficha, "violacionValoresUnicos"));
+                });
             });
         }
     }

@@ -346,6 +346,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
             catch (Exception e)
             {
                 this.error = e.Message;
+                this.closePort();
             }
             return respuesta;
 
@@ -505,6 +506,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
             catch (Exception e)
             {
                 this.error = e.Message;
+                this.closePort();
             }
             return resultado;
         }

@@ -407,7 +407,7 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                 {
                     StringBuilder data = new StringBuilder();
                     data.Append("04");
-                    data.Append(position.ToString()); //Esto no soporta numeros mayores a 9!
+                    data.Append(position.ToString("X"));
 
                     this.writePort(this.formatStringToSend(data));
                     if (this.waitACK())

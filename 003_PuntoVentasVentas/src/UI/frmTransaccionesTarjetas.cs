@@ -189,6 +189,8 @@ namespace PuntoVentas.Ventas.UI
         private void dtpDesde_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             var control = sender as DevExpress.XtraEditors.CustomDateEdit;
+            if (!(e.NewValue is DateTime))
+                return;
             if (control == dtpDesde)
                 dtpHasta.Properties.MinValue = (DateTime)e.NewValue;
             else if (control == dtpHasta)

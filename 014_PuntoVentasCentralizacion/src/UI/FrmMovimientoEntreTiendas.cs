@@ -126,6 +126,8 @@ namespace PuntoVentas.Centralizacion.UI
         private void dtpDesde_EditValueChanging(object sender, ChangingEventArgs e)
         {
             CustomDateEdit cde = sender as CustomDateEdit;
+            if (!(e.NewValue is DateTime))
+                return;
             if (cde == dtpDesde)
             {
                 dtpHasta.Properties.MinValue = (DateTime)e.NewValue;

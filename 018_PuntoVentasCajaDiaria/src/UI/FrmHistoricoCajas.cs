@@ -364,12 +364,11 @@ namespace PuntoVentas.CajaDiaria.UI
             e.RelationName = "lvlFP";
         }
         /// <summary>
-        /// Reads the focused row, not e.RowHandle, so the detail shows the focused movement's
-        /// payments.
+        /// Reads the row of e.RowHandle, so the detail shows the expanded movement's payments.
         /// </summary>
         private void gridViewEncabezado_MasterRowGetChildList(object sender, MasterRowGetChildListEventArgs e)
         {
-            caj_caja_diaria_historico caja = gridViewEncabezado.GetFocusedRow() as caj_caja_diaria_historico;
+            caj_caja_diaria_historico caja = gridViewEncabezado.GetRow(e.RowHandle) as caj_caja_diaria_historico;
 
             if (caja != null)
                 e.ChildList = ObtieneChildList(caja);

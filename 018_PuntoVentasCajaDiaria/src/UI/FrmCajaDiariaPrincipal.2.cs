@@ -231,9 +231,8 @@ namespace PuntoVentas.CajaDiaria.UI
         /// </summary>
         private void gridViewCajaDiaria_MasterRowGetChildList(object sender, MasterRowGetChildListEventArgs e)
         {
-            // The child list is built from the focused row, not from e.RowHandle, so it assumes
-            // the row being expanded is the one that has focus.
-            var caja = gridViewCajaDiaria.GetFocusedRow() as sp_ObtieneCajaDiaria_Result;
+            // The child list is built from the row being expanded (e.RowHandle).
+            var caja = gridViewCajaDiaria.GetRow(e.RowHandle) as sp_ObtieneCajaDiaria_Result;
             if (caja != null)
             {
                 e.ChildList = ObtieneChildList(caja);

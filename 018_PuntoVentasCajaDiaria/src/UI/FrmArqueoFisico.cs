@@ -446,11 +446,11 @@ namespace PuntoVentas.CajaDiaria.UI
         }
 
         /// <summary>
-        /// Uses the focused row to pick the currency whose denominations fill the detail level.
+        /// Uses the expanded row to pick the currency whose denominations fill the detail level.
         /// </summary>
         private void gridViewTipoMoneda_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            sp_Arqueo_Fisico_Result detail = gridViewTipoMoneda.GetFocusedRow() as sp_Arqueo_Fisico_Result;
+            sp_Arqueo_Fisico_Result detail = gridViewTipoMoneda.GetRow(e.RowHandle) as sp_Arqueo_Fisico_Result;
             if (detail != null)
             {
                 e.ChildList = ObtieneDenominaciones((Guid)detail.idMonedaPadre);

@@ -536,10 +536,10 @@ WHERE c.cli_codigo_cod != '0'";
                             string propertyName = (string)row["ColumnName"];
                             Type type = (Type)row["DataType"];
 
-                            // Non-string columns that allow NULL become Nullable<T>. Without this,
+                            // Value-type columns that allow NULL become Nullable<T>. Without this,
                             // a NULL value could not be stored in a value-type property during
-                            // materialization. Strings already accept null.
-                            if (type != typeof(string) && (bool)row.ItemArray[schemaTable.Columns.IndexOf("AllowDbNull")])
+                            // materialization. Reference types such as strings already accept null.
+                            if (type.IsValueType && (bool)row.ItemArray[schemaTable.Columns.IndexOf("AllowDbNull")])
                                 type = typeof(Nullable<>).MakeGenericType(type);
 
                             createAutoImplementedProperty(builder, propertyName, type);

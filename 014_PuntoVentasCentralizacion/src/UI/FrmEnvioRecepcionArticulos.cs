@@ -1443,8 +1443,8 @@ namespace PuntoVentas.Centralizacion.UI
         {
             if (e.KeyChar == (char)13)
             {
-                // Enter needs a quantity and a selected article.
-                if (edtCantidad.Text == string.Empty || _articulo == null)
+                // Enter needs a quantity, a selected article and a main warehouse.
+                if (edtCantidad.Text == string.Empty || _articulo == null || _bodegaPrincipal == null)
                 {
                     return;
                 }

@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FrmEstadoComprasFE = FacturacionElectronica.UI.FrmEstadoComprasFE;
 using PuntoVentas.Common.Util;
 using FrmMensajeReceptor = PuntoVentas.Compras.UI.FrmMensajeReceptor;
+using PuntoVentas.FE.AdministradorDb.Db;
 using PuntoVentas.FE.AdministradorDb.Functions;
 using Cliente = PuntoVentas.FE.Common.Models.Cliente;
 using PuntoVentas.FE.ConsumoWs;
@@ -113,6 +114,38 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                     db.SaveChanges();
                 }
                 Parametros.Quitar(sinDocumento);
+            }
+        }
+
+        [Fact]
+        public void ReporteDinamicoDocumentosRecibidosIncluyeElDiaFinalEntero()
+        {
+            // A document received at 14:05 on the final day; the report's filter hands that day as 23:59:59.
+            string cedula = (DateTime.Now.Ticks % 10000000000).ToString("D10");
+            var principal = new fae_recepcion_compra_principal { rcp_id_idt = Guid.NewGuid(), rcp_fecha_descarga_tms = DateTime.Now };
+            var detalle = new fae_recepcion_compra_detalle { rcd_id_idt = Guid.NewGuid(), rcp_id_idt = principal.rcp_id_idt, rcd_nombre_emisor_vrh = "Proveedor de prueba",
+                                                             rcd_cedula_emisor_vrh = cedula, rcd_fecha_emision_tms = new DateTime(2031, 6, 20, 14, 5, 0), rcd_mensaje_int = 1, rcd_total_factura_ctd = 1130 };
+            using (var db = new BaseDatos().ObtenerPVSFEDb())
+            {
+                principal.tpe_id_idt = db.fae_tipo_estado.First().tpe_id_idt;
+                db.fae_recepcion_compra_principal.Add(principal);
+                db.fae_recepcion_compra_detalle.Add(detalle);
+                db.SaveChanges();
+            }
+            try
+            {
+                var filas = new LDocumento().ObtenerReporteDinamicoDocumentosRecibidos(new DateTime(2031, 6, 20), new DateTime(2031, 6, 20, 23, 59, 59)).Result;
+                Assert.Single(filas, f => (string)f.GetType().GetProperty("Cédula del proveedor").GetValue(f) == cedula);
+            }
+            finally
+            {
+                // Not to be sent by the service.
+                using (var db = new BaseDatos().ObtenerPVSFEDb())
+                {
+                    db.fae_recepcion_compra_detalle.Remove(db.fae_recepcion_compra_detalle.Find(detalle.rcd_id_idt));
+                    db.fae_recepcion_compra_principal.Remove(db.fae_recepcion_compra_principal.Find(principal.rcp_id_idt));
+                    db.SaveChanges();
+                }
             }
         }
 

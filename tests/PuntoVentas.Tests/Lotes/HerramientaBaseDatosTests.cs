@@ -59,5 +59,25 @@ namespace PuntoVentas.Tests.Lotes
                 }
                 finally { db.Database.ExecuteSqlCommand("drop table if exists " + tabla); }
         }
+
+        [Fact]
+        public void DoubleGoAndALastBatchEndingInACommentWithoutGoAreApplied()
+        {
+            var carpeta = Path.Combine(Path.GetTempPath(), "pvtool" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(carpeta);
+            var tabla = "sqlh_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            File.WriteAllText(Path.Combine(carpeta, "script.sql"), "create table " + tabla + " (id int, nombre nvarchar(20))\r\nGO\r\nGO\r\n"
+                + "insert into " + tabla + " values (1, 'uno')\r\n-- fin\r\n");
+            Herramienta(carpeta);
+            using (var p = Process.Start(new ProcessStartInfo("mono", "PVDataBaseTool.exe SQL script.sql") { WorkingDirectory = carpeta, UseShellExecute = false }))
+                Assert.True(p.WaitForExit(120000));
+
+            using (var db = new CYLERIXEntities(new GestorCadenaConexion().CrearCadenaConexion()))
+                try
+                {
+                    Assert.Equal(new[] { "1=uno" }, db.Database.SqlQuery<string>("select cast(id as varchar(5)) + '=' + nombre from " + tabla).ToArray());
+                }
+                finally { db.Database.ExecuteSqlCommand("drop table if exists " + tabla); }
+        }
     }
 }

@@ -44,5 +44,21 @@ namespace PuntoVentas.Tests.Bitacora
                 Assert.Contains("alertas@pos-alerts.example", File.ReadAllText(nuevo));
             });
         }
+
+        [Fact]
+        public void ErrorReportWithNoUserSignedInReturnsInsteadOfThrowing()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                var usuario = GestorUsuarios.UsuarioLogeado;
+                GestorUsuarios.UsuarioLogeado = null;
+                try
+                {
+                    Ventanas.AlAbrirse<FrmDialogo>(f => Ventanas.Pulsar(f, "Sí"));
+                    Assert.False(new Errores().PVerror(new InvalidOperationException("Prueba sin usuario"), Guid.Empty));
+                }
+                finally { GestorUsuarios.UsuarioLogeado = usuario; }
+            });
+        }
     }
 }

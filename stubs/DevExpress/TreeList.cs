@@ -227,7 +227,7 @@ namespace DevExpress.XtraTreeList
                 var made = new List<(TreeListNode, object)>();
                 foreach (var row in list)
                 {
-                    var n = new TreeListNode(this);
+                    var n = new TreeListNode(this, made.Count);
                     records[n] = row;
                     var k = Convert.ToString(RepositoryItemLookUpEditBase.Member(row, KeyFieldName));
                     if (!byKey.ContainsKey(k)) byKey[k] = n;
@@ -311,6 +311,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal readonly Dictionary<TreeListColumn, object> values = new Dictionary<TreeListColumn, object>();
         TreeListNodes nodes;
         public TreeListNode(TreeList owner) { TreeList = owner; Id = nextId++; }
+        internal TreeListNode(TreeList owner, int id) { TreeList = owner; Id = id; }
         public TreeList TreeList { get; }
         public int Id { get; }
         public new TreeListNodes Nodes => nodes ?? (nodes = new TreeListNodes(TreeList, this, base.Nodes));

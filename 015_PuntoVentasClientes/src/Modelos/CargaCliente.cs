@@ -185,9 +185,8 @@ namespace PuntoVentas.Clientes.Modelos
 
             cliente.tpe_id_idt = TipoPersonaID();
             cliente.cli_nombre_dsc = Nombre;
-            // Always assigns the seller with code "0". FirstOrDefault returns null when no such
-            // seller exists, and reading vnd_id_idt then throws NullReferenceException.
-            cliente.vnd_id_idt = db.fac_vendedor.Where(x => x.vnd_codigo_cod == "0").FirstOrDefault().vnd_id_idt;
+            // Always assigns the seller with code "0", or no seller when no such seller exists.
+            cliente.vnd_id_idt = db.fac_vendedor.Where(x => x.vnd_codigo_cod == "0").FirstOrDefault()?.vnd_id_idt;
 
             AgregaIdentificacion(cliente, EnBaseDatos);
 

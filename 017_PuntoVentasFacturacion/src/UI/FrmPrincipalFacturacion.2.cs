@@ -87,7 +87,9 @@ namespace PuntoVentas.Facturacion.UI
 
                 // Seller code "0" is the placeholder seller; a customer assigned to it is treated
                 // as having no seller of their own.
-                Guid idVendedorCero = _conexionDatos.fac_vendedor.Where(x => x.vnd_codigo_cod == "0").FirstOrDefault().vnd_id_idt;
+                // The seller itself is loaded, not only its id, so that the context knows it and a
+                // pending invoice stored with it gets its fac_vendedor when the invoices are loaded.
+                Guid idVendedorCero = _conexionDatos.fac_vendedor.Where(x => x.vnd_codigo_cod == "0").FirstOrDefault()?.vnd_id_idt ?? Guid.Empty;
                 Guid idvndUsr = PuntoVentas.Seguridad.Core.GestorUsuarios.UsuarioLogeado.IdVendedor ?? Guid.Empty; //Se recupera el id del vendedor dependiendo del usuario logueado
                 fac_vendedor vendedorDependiente = null;
                 if (idvndUsr != Guid.Empty)

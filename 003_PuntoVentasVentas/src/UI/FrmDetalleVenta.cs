@@ -326,11 +326,11 @@ namespace PuntoVentas.Ventas.UI
 
         /// <summary>
         /// Marks a detail row as empty when its line has no serial numbers. The expand button then
-        /// shows only for lines that have serials. A null current item is also treated as empty.
+        /// shows only for lines that have serials. A null row is also treated as empty.
         /// </summary>
         private void viewDetalle_MasterRowEmpty(object sender, MasterRowEmptyEventArgs e)
         {
-            var detalle = facfacturadetalleBindingSource.Current as fac_factura_detalle;
+            var detalle = viewDetalle.GetRow(e.RowHandle) as fac_factura_detalle;
             if (detalle != null)
             {
                 e.IsEmpty = detalle.fac_detalle_series.Count == 0;
@@ -342,11 +342,11 @@ namespace PuntoVentas.Ventas.UI
         }
 
         /// <summary>
-        /// Supplies the serial numbers of the current line as a list for the child view.
+        /// Supplies the serial numbers of the expanded line as a list for the child view.
         /// </summary>
         private void viewDetalle_MasterRowGetChildList(object sender, MasterRowGetChildListEventArgs e)
         {
-            var detalle = facfacturadetalleBindingSource.Current as fac_factura_detalle;
+            var detalle = viewDetalle.GetRow(e.RowHandle) as fac_factura_detalle;
             if (detalle != null)
             {
                 e.ChildList = detalle.fac_detalle_series.ToList();

@@ -28,8 +28,8 @@ namespace PuntoVentas.Impresion.Modelos
 
             ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impFacVendedor + ": " + this.NombreVendedor));
             ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impFacCliente + ": " + this.NombreCliente));
-            // The time uses hh, so it prints in 12-hour form with no AM or PM marker.
-            ticket.AgregaLineaTicket(ticket.TextoIzquierda(this.Fecha.ToString("dd/MM/yyyy hh:mm:ss")));
+            // "HH" is a 24-hour clock, so morning and afternoon times print differently.
+            ticket.AgregaLineaTicket(ticket.TextoIzquierda(this.Fecha.ToString("dd/MM/yyyy HH:mm:ss")));
             ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._impFacFechaVencimiento + ": " + this.FechaVencimiento.ToString("dd/MM/yyyy")));
 
             ticket.AgregaLineaTicket(ticket.LineaCarateres('-'));

@@ -73,5 +73,27 @@ namespace PuntoVentas.Tests.Clientes
                 });
             });
         }
+
+        /// <summary>Clientes > Nuevo with the code "0": the alert is shown and the code counts as a violation, so the
+        /// customer is not saved with it.</summary>
+        [Fact]
+        public void CodeZeroIsAViolation()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                bool violado = false;
+                var pantalla = new FrmClientesPrincipal(new Modulo { Codigo = Modulo.CLIENTES });
+                Mostrar(pantalla, () =>
+                {
+                    Ventanas.Pulsar(pantalla, "btnAgregarNuevoCliente");
+                    ((cli_cliente)((BindingSource)Campo(pantalla, "cliclienteBindingSource")).Current).cli_codigo_cod = "0";
+                    // The alert, then on closing the unsaved customer is not saved.
+                    Responder(null, "No guardar");
+                    violado = (bool)Llamar(pantalla, "ValoresUnicosViolados");
+                });
+                Assert.True(violado);
+            });
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using PuntoVentas.Clientes.IU;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Tests.UI;
@@ -56,6 +58,35 @@ namespace PuntoVentas.Tests.Clientes
                     Assert.NotEqual(Guid.Empty, debito.cnd_id_idt);
                     Assert.Equal(321.5m, debito.cli_nota_debito_detalle.Single().ndd_importe_imp);
                 }
+            });
+        }
+
+        /// <summary>Clientes > Notas crédito facturas: the balance column shows the note's stored balance.</summary>
+        [Fact]
+        public void BalanceColumnShowsTheNotesBalance()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                var cliente = new cli_cliente { cli_id_idt = Guid.NewGuid(), cli_codigo_cod = Unico(), cli_estado_boo = 1, cli_fecha_alta_fch = DateTime.Today };
+                using (var db = Contexto())
+                {
+                    cliente.tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt;
+                    cliente.cli_nombre_dsc = "Cliente " + cliente.cli_codigo_cod;
+                    db.cli_cliente.Add(cliente);
+                    db.fac_nota_credito.Add(new fac_nota_credito { cli_id_idt = cliente.cli_id_idt, usr_id_idt = db.Id_usuario, mon_id_idt = db.par_moneda.First().mon_id_idt, ncr_tipo_cambio_imp = 1,
+                                                                   vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, ncr_numero_caja_cte = 1, ncr_fecha_hora_tmp = DateTime.Now, ncr_importe_subtotal_imp = 400,
+                                                                   ncr_importe_total_imp = 400, ncr_importe_saldo_imp = 321.5m, nrc_comprobante_cpb = cliente.cli_codigo_cod });
+                    db.SaveChanges();
+                }
+                object saldo = null;
+                var pantalla = new FrmNotasCredito();
+                Mostrar(pantalla, () =>
+                {
+                    pantalla.clienteSeleccionado = cliente;
+                    saldo = ((GridView)Campo(pantalla, "viewNotasCredito")).GetRowCellValue(0, (GridColumn)Campo(pantalla, "clmNotaSaldo"));
+                });
+                Assert.Equal(321.5m, Convert.ToDecimal(saldo));
             });
         }
     }

@@ -214,7 +214,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                 // Any failure in the query or the report load is shown to the user, and the flag
                 // is reset so the button works again.
                 emitiendoReporte = false;
-                MessageBox.Show(this, "No se pudo generar el reporte.", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, StringFormsUtil._repMsjErrorGenerarReporte, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>

@@ -168,7 +168,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             catch (Exception ex)
             {
                 emitiendoReporte = false; 
-                MessageBox.Show(this, "No se pudo generar el reporte.");
+                MessageBox.Show(this, StringFormsUtil._repMsjErrorGenerarReporte);
             }
         }
 
@@ -229,7 +229,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             catch (Exception ex)
             {
                 emitiendoReporte = false;
-                MessageBox.Show(this, "No se pudo generar el reporte.");
+                MessageBox.Show(this, StringFormsUtil._repMsjErrorGenerarReporte);
             }
         }
 

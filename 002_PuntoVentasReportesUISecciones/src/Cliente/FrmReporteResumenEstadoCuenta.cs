@@ -200,7 +200,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             catch (Exception)
             {
                 emitiendoReporte = false;
-                System.Windows.Forms.MessageBox.Show("No se pudo generar el reporte.");
+                System.Windows.Forms.MessageBox.Show(StringFormsUtil._repMsjErrorGenerarReporte);
             }
         }
         

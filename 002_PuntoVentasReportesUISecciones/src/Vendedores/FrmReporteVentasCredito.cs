@@ -306,7 +306,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 {
                     emitiendoReporte = false;
                     Console.WriteLine(e.Message);
-                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, "No se pudo generar el reporte.", FrmDialogo.ImagenDialogo.ADVERTENCIA, FrmDialogo.BotonDialogo.ACEPTAR);
+                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._repMsjErrorGenerarReporte, FrmDialogo.ImagenDialogo.ADVERTENCIA, FrmDialogo.BotonDialogo.ACEPTAR);
                 }
             }
 
@@ -400,7 +400,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 {
                     emitiendoReporte = false;
                     Console.WriteLine(e.Message);
-                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, "No se pudo generar el reporte.", FrmDialogo.ImagenDialogo.ADVERTENCIA, FrmDialogo.BotonDialogo.ACEPTAR);
+                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._repMsjErrorGenerarReporte, FrmDialogo.ImagenDialogo.ADVERTENCIA, FrmDialogo.BotonDialogo.ACEPTAR);
                 }
 
             }

@@ -3072,6 +3072,7 @@ namespace PuntoVentas.Common.Util
         _repLblNoFiltrosRequeridos = "Este reporte no requiere filtros",
         _repLblPrecio = "Precio",
         _repLblTipoDeMovi = "Tipo de movimiento",
+        _repMsjErrorGenerarReporte = "No se pudo generar el reporte.",
         _repMsjPermisoDenegado = "No tiene permiso para ver este reporte.",
         _repPais = "País",
         _repPerfil = "Perfil",

@@ -317,7 +317,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 emitiendoReporte = false;
                 Console.WriteLine(ex.Message);
-                MessageBox.Show(this, "No se pudo generar el reporte.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, StringFormsUtil._repMsjErrorGenerarReporte, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

@@ -151,7 +151,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 emitiendoReporte = false;
                 Console.WriteLine(exc.Message);
-                MessageBox.Show(this, "No se pudo generar el reporte.");
+                MessageBox.Show(this, StringFormsUtil._repMsjErrorGenerarReporte);
             }
         }
 

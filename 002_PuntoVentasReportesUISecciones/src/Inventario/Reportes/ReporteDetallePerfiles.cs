@@ -147,7 +147,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 emitiendoReporte = false;
                 Console.WriteLine(ex.Message);
-                MessageBox.Show("No se pudo generar el reporte.");
+                MessageBox.Show(StringFormsUtil._repMsjErrorGenerarReporte);
             }
         }
 

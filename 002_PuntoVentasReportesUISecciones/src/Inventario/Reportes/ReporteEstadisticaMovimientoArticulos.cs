@@ -202,7 +202,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 {
                     emitiendoReporte = false;
                     Console.WriteLine(ex.Message);
-                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, "No se pudo generar el reporte.", FrmDialogo.ImagenDialogo.EXCLAMACION, FrmDialogo.BotonDialogo.BOTON_ACEPTAR);
+                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._repMsjErrorGenerarReporte, FrmDialogo.ImagenDialogo.EXCLAMACION, FrmDialogo.BotonDialogo.BOTON_ACEPTAR);
                 }
             }
         }

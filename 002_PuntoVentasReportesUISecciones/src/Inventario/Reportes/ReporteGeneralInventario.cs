@@ -427,7 +427,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             catch (Exception ex)
             {
                 emitiendoReporte = false;
-                System.Windows.Forms.MessageBox.Show(this, "No se pudo generar el reporte.", "Reporte General de Inventario", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(this, StringFormsUtil._repMsjErrorGenerarReporte, "Reporte General de Inventario", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 

@@ -316,7 +316,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 // tells the user in a dialog.
                 Console.WriteLine(ex.Message);
                 FrmDialogo dialogo = new FrmDialogo();
-                dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, "No se pudo generar el reporte.", FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
+                dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._repMsjErrorGenerarReporte, FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
             }
             
         }

@@ -114,7 +114,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 emitiendoReporte = false;
                 Console.WriteLine(ex.Message);
-                MessageBox.Show(this, "No se pudo generar el reporte.", "Reporte Países", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, StringFormsUtil._repMsjErrorGenerarReporte, "Reporte Países", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

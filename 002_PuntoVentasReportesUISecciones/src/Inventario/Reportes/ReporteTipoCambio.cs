@@ -165,7 +165,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             {
                 this.emitiendoReporte = false;
                 Console.WriteLine(ex.Message);
-                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, "No se pudo generar el reporte.", FrmDialogo.ImagenDialogo.ALERTA, FrmDialogo.BotonDialogo.ACEPTAR);
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._repMsjErrorGenerarReporte, FrmDialogo.ImagenDialogo.ALERTA, FrmDialogo.BotonDialogo.ACEPTAR);
             }
         }
 

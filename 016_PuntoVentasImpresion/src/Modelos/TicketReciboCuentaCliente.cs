@@ -95,7 +95,7 @@ namespace PuntoVentas.Impresion.Modelos
 
             // The first row's receipt id selects the payment records; card vouchers are built only
             // from those with a card id.
-            sp_recibos_cuentas_cliente_Result recibo = _ListaRecibo.FirstOrDefault();
+            sp_recibos_cuentas_cliente_Result recibo = _ListaRecibo.FirstOrDefault() ?? new sp_recibos_cuentas_cliente_Result();
 
             List<Guid?> _codigos = _conexionDatos.fac_forma_pago.Where(f => f.fpg_comprobante_idt == recibo.crc_id_idt &&
             f.trt_id_idt != null).Select(f => f.trt_id_idt).ToList();
@@ -185,18 +185,19 @@ namespace PuntoVentas.Impresion.Modelos
 
             // Cash, card, cheque, transfer and credit-note amounts come from the first row because
             // they belong to the whole receipt.
+            sp_recibos_cuentas_cliente_Result primero = _ListaRecibo.FirstOrDefault() ?? new sp_recibos_cuentas_cliente_Result();
             ticket.AgregaLineaTicket(string.Format("{0,20}{1,20}",
                 TextFormateado(20, StringFormsUtil._impRecCuentaClientePEfectivo + ":"),
-                TextFormateado(16, MascarasUtil.ToMaskedString(_ListaRecibo.FirstOrDefault().efectivo.ToString(), "", "C5"))));
+                TextFormateado(16, MascarasUtil.ToMaskedString(primero.efectivo.ToString(), "", "C5"))));
 
             ticket.AgregaLineaTicket(string.Format("{0,20}{1,20}",
                 TextFormateado(20, StringFormsUtil._impRecCuentaClientePTarjeta + ":"),
-                TextFormateado(16, MascarasUtil.ToMaskedString(_ListaRecibo.FirstOrDefault().tarjeta.ToString(), "", "C5"))));
+                TextFormateado(16, MascarasUtil.ToMaskedString(primero.tarjeta.ToString(), "", "C5"))));
 
             ticket.AgregaLineaTicket(string.Format("{0,20}{1,20}",
                 TextFormateado(20, StringFormsUtil._impRecCuentaClientePCheque + ":"),
-                TextFormateado(16, MascarasUtil.ToMaskedString(_ListaRecibo.FirstOrDefault().cheque.ToString(), "", "C5"))));
-            var NumsCheques = _ListaRecibo.FirstOrDefault().NumsCheques;
+                TextFormateado(16, MascarasUtil.ToMaskedString(primero.cheque.ToString(), "", "C5"))));
+            var NumsCheques = primero.NumsCheques;
             if (!string.IsNullOrWhiteSpace(NumsCheques))
             {
                 FormateoChequesTransferencia(ticket, NumsCheques);
@@ -204,9 +205,9 @@ namespace PuntoVentas.Impresion.Modelos
 
             ticket.AgregaLineaTicket(string.Format("{0,20}{1,20}",
                 TextFormateado(20, StringFormsUtil._impRecCuentaClientePTransferencia + ":"),
-                TextFormateado(16, MascarasUtil.ToMaskedString(_ListaRecibo.FirstOrDefault().Transferencia.ToString(), "", "C5"))));
+                TextFormateado(16, MascarasUtil.ToMaskedString(primero.Transferencia.ToString(), "", "C5"))));
 
-            var NumsTranferencias = _ListaRecibo.FirstOrDefault().NumsTranferencias;
+            var NumsTranferencias = primero.NumsTranferencias;
             if (!string.IsNullOrWhiteSpace(NumsTranferencias))
             {
                 FormateoChequesTransferencia(ticket, NumsTranferencias);
@@ -214,7 +215,7 @@ namespace PuntoVentas.Impresion.Modelos
 
             ticket.AgregaLineaTicket(string.Format("{0,20}{1,20}",
                 TextFormateado(20, StringFormsUtil._impRecCuentaClientePNc + ":"),
-                TextFormateado(16, MascarasUtil.ToMaskedString(_ListaRecibo.FirstOrDefault().NotaCredito.ToString(), "", "C5"))));
+                TextFormateado(16, MascarasUtil.ToMaskedString(primero.NotaCredito.ToString(), "", "C5"))));
 
             ticket.AgregaLineasEnBlanco(1);
 

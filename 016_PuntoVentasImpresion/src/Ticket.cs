@@ -28,8 +28,8 @@ namespace PuntoVentas.Impresion
         /// These are the default command strings. When the printer type is 2, CambiaComandos
         /// replaces them in the constructor.
         /// </summary>
-        string BoldOn = "\x1B@\x1BE1";
-        string BoldOff = "\x1BE0";
+        string BoldOn = "\u001B@\u001BE1";
+        string BoldOff = "\u001BE0";
         string DoubleFontSizeOn = "\x1B@\x1B!\x10";
         string DoubleFontSizeOff = "\x1B@";
        
@@ -68,8 +68,8 @@ namespace PuntoVentas.Impresion
         {
             if (Configuracion.Core.Configuracion.Instancia(false).Impresion.TipoImpresora == 2)
             {
-                BoldOn = "\x1B@\x1BE";
-                BoldOff = "\x1BF";
+                BoldOn = "\u001B@\u001BE";
+                BoldOff = "\u001BF";
                 DoubleFontSizeOn = "\x1Bh1";
                 DoubleFontSizeOff = "\x1Bh0";
             }
@@ -524,9 +524,9 @@ namespace PuntoVentas.Impresion
                     {
                         j = 0;
                     }
-                    // Each step takes 2 characters off one column while counting only 1 toward the
-                    // excess. A column with fewer than 2 characters throws.
-                    textos[j] = textos[j].Substring(0, textos[j].Length - 2);
+                    // Each step takes 1 character off one column and counts 1 toward the excess.
+                    // A column that is already empty throws.
+                    textos[j] = textos[j].Substring(0, textos[j].Length - 1);
                     j++;
                 }
             }
@@ -591,8 +591,16 @@ namespace PuntoVentas.Impresion
                     {
                         //Si cortamos una palabra, retrocedemos hasta el último espacio en blanco
                         retroceso = texto.Substring(inicio, fin).LastIndexOf(" ");
-                        LineasTicket.AppendLine(texto.Substring(inicio, retroceso));
-                        texto = texto.Substring(retroceso + 1);
+                        if (retroceso < 0)
+                        {
+                            LineasTicket.AppendLine(texto.Substring(inicio, fin));
+                            texto = texto.Substring(fin);
+                        }
+                        else
+                        {
+                            LineasTicket.AppendLine(texto.Substring(inicio, retroceso));
+                            texto = texto.Substring(retroceso + 1);
+                        }
                     }
                 }
                 else

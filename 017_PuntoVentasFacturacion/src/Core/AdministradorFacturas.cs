@@ -304,6 +304,7 @@ namespace PuntoVentas.Facturacion.Core
                     .Where(x => x.fad_importe_impuesto_imp > 0)
                     .Sum(d => d.fad_importe_gravado_imp);
 
+                factura.UsaMonedaExtranjera = Dolares;
                 return nuevaFactura;
             });
         }
@@ -436,13 +437,15 @@ namespace PuntoVentas.Facturacion.Core
                 var importeImpuestoLinea = Math.Round((montoSinImpuesto - detalle.ImporteDescuentoTotal) * (valorImpuesto / 100), 4, MidpointRounding.AwayFromZero);
                 i.did_porcentaje_excento_prc = porcentajeExcento;
 
-                // The exempt part is the full tax at the original rate minus the tax actually
-                // charged on the line. For example, 13.0000 - 6.5000 = 6.5000.
-                var montoExcento = importeImpuestoLinea - detalle.ImporteImpuesto;
+                // The exempt part is the full tax at the original rate minus this tax's share of
+                // the tax charged on the line. For example, 13.0000 - 6.5000 = 6.5000.
+                var porcentajeTotal = detalle.fac_temporal_impuesto.Sum(x => x.fim_porcentaje_por);
+                var importeCobrado = porcentajeTotal == 0 ? 0m : detalle.ImporteImpuesto * impuesto.fim_porcentaje_por / porcentajeTotal;
+                var montoExcento = importeImpuestoLinea - importeCobrado;
                 i.did_importe_excento_imp = porcentajeExcento > 0 ? montoExcento : 0m;
                 // The stored imposed amount is charged plus exempt, which is the full tax. The
                 // invoice sum subtracts the exempt part back out.
-                i.did_importe_impuesto_imp = detalle.ImporteImpuesto + i.did_importe_excento_imp;
+                i.did_importe_impuesto_imp = importeCobrado + i.did_importe_excento_imp;
                 retorno.Add(i);
             }
             return retorno;
@@ -1153,7 +1156,7 @@ namespace PuntoVentas.Facturacion.Core
                     {
                         nFactDeta.fac_temporal_impuesto.Add(new fac_temporal_impuesto()
                         {
-                            fim_porcentaje_por = i.did_porcentaje_impuesto_prc,
+                            fim_porcentaje_por = impuestos.Count == 1 ? Convert.ToDecimal(detalle.fad_porcentaje_impuesto_prc) : i.did_porcentaje_impuesto_prc,
                             imp_id_idt = i.imp_id_idt,
                             ImpuestoOriginal = i.par_impuesto.imp_porcentaje_por,
                             par_impuesto=i.par_impuesto

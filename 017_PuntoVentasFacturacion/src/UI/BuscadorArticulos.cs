@@ -334,7 +334,7 @@ namespace PuntoVentas.Facturacion.UI
                 (a.art_sku_cod.ToUpper().Equals(codigoArticulo.ToUpper()) ||
                 (a.art_codigo_2_cod.ToUpper().Equals(codigoArticulo.ToUpper())) ||
                 (a.art_codigo_3_cod.ToUpper().Equals(codigoArticulo.ToUpper())) ||
-                (a.art_codigo_4_cod.ToUpper().Equals(codigoArticulo.ToUpper()) && a.art_venta_peso_boo.ToString().Equals(ventaPeso)))).FirstOrDefault();
+                (a.art_codigo_4_cod.ToUpper().Equals(codigoArticulo.ToUpper()))) && a.art_venta_peso_boo.ToString().Equals(ventaPeso)).FirstOrDefault();
 
             if (dbArt == null)
                 return false;

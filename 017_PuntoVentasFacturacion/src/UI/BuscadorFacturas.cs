@@ -108,7 +108,7 @@ namespace PuntoVentas.Facturacion.UI
             var datos = (from f in ConexionDatos.view_principal_ventas
                          where f.fac_comprobante_cpb.Contains(criterioBusqueda) ||
                             f.cli_nombre_dsc.Contains(criterioBusqueda)
-                         orderby f.UltimaFechaDevolucion descending
+                         orderby f.UltimaFechaDevolucion descending, f.fac_id_idt
                          select f).Skip((_page-1) * 50).Take(50).ToList();
 
 

@@ -872,7 +872,7 @@ namespace PuntoVentas.Facturacion.UI
             List<PuntoVentas.FE.ConsumoWs.Models.DocumentoEstado> resultado = new LDocumento().ListaEstadoDocumento(fechaInicio, fechaFin, tipoDocumento, EstadoDocumento, filtroEstadoHacienda,moneda);
 
 
-            if (edtComprobante.Text.Trim() != string.Empty)
+            if (resultado != null && edtComprobante.Text.Trim() != string.Empty)
             {
                 string filtroComprobante = edtComprobante.Text.Trim();
                 resultado = resultado.Where(x => x.NumeroComprobante.Contains(filtroComprobante)).ToList();
@@ -889,8 +889,8 @@ namespace PuntoVentas.Facturacion.UI
                     });
                 }
 
-                grdEstadoDocumento.DataSource = resultado.OrderBy(x => x.NumeroComprobante);
                 List<PuntoVentas.FE.ConsumoWs.Models.DocumentoEstado> lista = resultado.OrderBy(x => x.NumeroComprobante).ToList();
+                grdEstadoDocumento.DataSource = lista;
                 listaDocumentosFE = lista;
             }
         }

@@ -74,7 +74,7 @@ namespace PuntoVentas.Facturacion.UI
                             item.MaximoDescCliente = ClienteDatosFinancieros.dfc_maximo_porcentaje_descuento_permitido_prc;
                             // Without approval, lines are cut back to their own allowed maximum;
                             // an approved override leaves existing discounts untouched.
-                            if ((_facturaSeleccionada.cli_cliente.cli_maximo_descuento_prc > item.MaximoDescuentoPermitido) && !maximoDescuentoSuperado.Autorizado)
+                            if ((item.tfd_porcentaje_descuento_prc > item.MaximoDescuentoPermitido) && !maximoDescuentoSuperado.Autorizado)
                             {
                                 item.tfd_porcentaje_descuento_prc = item.MaximoDescuentoPermitido;
                             }

@@ -283,8 +283,8 @@ namespace PuntoVentas.Facturacion.UI
                     spnCantidad.Properties.MinValue = 0.0001m;
                     break;
             }
-            // The RTN button is hidden on every country except NI.
-            if (PaisSistema.Pais != PaisEjecutando.NI)
+            // The RTN button is hidden on every country except HN.
+            if (PaisSistema.Pais != PaisEjecutando.HN)
             {
                 btnRTNhn.Visible=false;
             }

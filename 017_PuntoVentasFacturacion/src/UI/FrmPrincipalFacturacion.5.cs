@@ -232,7 +232,10 @@ namespace PuntoVentas.Facturacion.UI
             }
             if (e.KeyCode == Keys.F10)
             {
-                btnAnular_Click(sender, e);
+                if (this._f10ProcesadoEnCmdKey)
+                    this._f10ProcesadoEnCmdKey = false;
+                else
+                    btnAnular_Click(sender, e);
             }
 
             // Shift+F11 reopens the serial numbers of the current line and of every line composed
@@ -250,17 +253,20 @@ namespace PuntoVentas.Facturacion.UI
         }
 
         /// <summary>
-        /// F10 is caught here as well as in KeyUp. When the key is seen by both paths, btnAnular
-        /// runs twice.
+        /// F10 is caught here as well as in KeyUp. When the key is seen here, KeyUp skips
+        /// btnAnular so it runs once.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.F10)
             {
+                this._f10ProcesadoEnCmdKey = true;
                 this.btnAnular.PerformClick();
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
+
+        private bool _f10ProcesadoEnCmdKey;
 
         private void btnModificarSeries_Click(object sender, EventArgs e)
         {
@@ -334,6 +340,17 @@ namespace PuntoVentas.Facturacion.UI
 
         private void FrmPrincipalFacturacion_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Module 1051 asks for confirmation before closing unless the close was automatic.
+            // Answering No cancels the close before any temporary data is touched.
+            if (Modulo.Codigo == 1051)
+            {
+                if (!cerradoAutomatico)
+                {
+                    e.Cancel = (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._fadMsjAnularFacturaMovimiento, FrmDialogo.ImagenDialogo.alerta, FrmDialogo.BotonDialogo.siNo) == DialogResult.Yes) ? false : true;
+                    if (e.Cancel)
+                        return;
+                }
+            }
             // When loaded articles are kept between sessions, line order is saved before the data
             // is stored. Otherwise every temporary invoice in the list is cancelled.
             if (this._config.Facturacion.MantieneArticulosCargados)
@@ -344,16 +361,6 @@ namespace PuntoVentas.Facturacion.UI
             else
             {
                 LimpiarDatosTemporales();
-            }
-            // Module 1051 asks for confirmation before closing unless the close was automatic.
-            // Answering No cancels the close, but by then the temporary data has already been
-            // stored or cancelled above.
-            if (Modulo.Codigo == 1051)
-            {
-                if (!cerradoAutomatico)
-                {
-                    e.Cancel = (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._fadMsjAnularFacturaMovimiento, FrmDialogo.ImagenDialogo.alerta, FrmDialogo.BotonDialogo.siNo) == DialogResult.Yes) ? false : true;
-                }
             }
         }
 

@@ -431,10 +431,9 @@ namespace PuntoVentas.Facturacion.UI
 					this.SimboloMonedaSeleccionadoFormaPago = "";
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, string.Format(StringFormsUtil._facMsjErrorImpresion, nuevaEntrada.fac_comprobante_cpb), FrmDialogo.ImagenDialogo.warning, FrmDialogo.BotonDialogo.unboton);
-				throw ex;
 			}
 		}
 

@@ -597,8 +597,8 @@ namespace PuntoVentas.Facturacion.UI
                 // True when any loaded line has a discount above zero.
                 this.inicioPrefacturaCargadaDescuento = prefacturaSeleccionada != null && prefacturaSeleccionada.fac_prefactura_detalle.Where(pd => pd.pfd_porcentaje_descuento_prc > 0.0M).Count() > 0 ? true : false;
                 // Counts lines whose discount exceeds the article's discount limit; when there are
-                // none the previous count is kept.
-                this.cantDetallesPrectauraDescuento = prefacturaSeleccionada != null && prefacturaSeleccionada.fac_prefactura_detalle.Where(pd => pd.pfd_porcentaje_descuento_prc > 0.0M && pd.pfd_porcentaje_descuento_prc > pd.inv_articulo.art_descuento_limite_por).Count() > 0 ? prefacturaSeleccionada.fac_prefactura_detalle.Where(pd => pd.pfd_porcentaje_descuento_prc > 0.0M && pd.pfd_porcentaje_descuento_prc > pd.inv_articulo.art_descuento_limite_por).Count() : cantDetallesPrectauraDescuento;
+                // none the count is zero.
+                this.cantDetallesPrectauraDescuento = prefacturaSeleccionada != null && prefacturaSeleccionada.fac_prefactura_detalle.Where(pd => pd.pfd_porcentaje_descuento_prc > 0.0M && pd.pfd_porcentaje_descuento_prc > pd.inv_articulo.art_descuento_limite_por).Count() > 0 ? prefacturaSeleccionada.fac_prefactura_detalle.Where(pd => pd.pfd_porcentaje_descuento_prc > 0.0M && pd.pfd_porcentaje_descuento_prc > pd.inv_articulo.art_descuento_limite_por).Count() : 0;
                 CargarDatosFactura(true);
                 CargaInfoExistencias(this._facturaSeleccionada, false);
             }

@@ -472,9 +472,9 @@ namespace PuntoVentas.Facturacion.UI
                 // the open invoices already use through the two delegates passed in.
                 decimal cantidadNueva = new PuntoVentas.Common.Core.FragmentacionArticulo(detalle.art_id_idt, detalle.bod_id_idt, cantidadSolicitar, new CalcularStockEnFactura(CalculaCantidadArticuloFacturas), new StockRebajado(RebajarStock)).DesarmarArticulo();
 
-                // Any positive amount is accepted, even when it is less than the shortfall, and
-                // the deduction below still runs.
-                if (cantidadNueva > 0)
+                // The breakdown is accepted only when it covers the whole shortfall, and then
+                // the deduction below runs.
+                if (cantidadNueva > 0 && cantidadNueva >= cantidadSolicitar)
                 {
                     detalle.Stock += cantidadNueva;
                     existencia = true;

@@ -120,13 +120,22 @@ namespace PuntoVentas.Facturacion.UI
             DateTime hasta = edtHasta.DateTime.AddDays(1).HoraMinima();
             string comprobante = edtComprobante.Text;
 
-            List<ComprobanteBusquedaProcesar> listaProforma = await EjecutarFiltroAsync(desde, hasta, comprobante);
+            try
+            {
+                List<ComprobanteBusquedaProcesar> listaProforma = await EjecutarFiltroAsync(desde, hasta, comprobante);
 
-            bsComprobantes.DataSource = listaProforma;
-            bsComprobantes.ResetBindings(false);
-
-            _filtrando = false;
-            ActivarDesactivarControlesBusqueda(!_filtrando);
+                bsComprobantes.DataSource = listaProforma;
+                bsComprobantes.ResetBindings(false);
+            }
+            catch (Exception ex)
+            {
+                new Bitacora.Errores().PVerror(ex, GestorUsuarios.UsuarioLogeado.Id);
+            }
+            finally
+            {
+                _filtrando = false;
+                ActivarDesactivarControlesBusqueda(!_filtrando);
+            }
         }
 
         /// <summary>

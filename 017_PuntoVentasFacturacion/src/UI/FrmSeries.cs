@@ -203,6 +203,7 @@ namespace PuntoVentas.Facturacion.UI
         private void RefrescarBindingSources()
         {
             bsSeriesAsignadas.ResetBindings(false);
+            FiltrarSeriesDisponibles(edtNuevaSerie.Text);
             bsSeriesDisponibles.ResetBindings(false);
         }
 
@@ -294,9 +295,10 @@ namespace PuntoVentas.Facturacion.UI
 
         private void btnCancelar_Click(System.Object sender, System.EventArgs e)
         {
-            // Cancel clears EnDetalle on every serial in the working list, including ones that
-            // were assigned before the dialog opened.
-            listadoNuevo.ForEach(s => s.EnDetalle = false);
+            // Cancel clears EnDetalle on serials added in this dialog and restores it on the ones
+            // that were assigned before the dialog opened.
+            listadoNuevo.Where(s => !listadoOriginal.Contains(s)).ToList().ForEach(s => s.EnDetalle = false);
+            listadoOriginal.ForEach(s => s.EnDetalle = true);
 
             DialogResult = DialogResult.Cancel;
             Close();
@@ -399,9 +401,9 @@ namespace PuntoVentas.Facturacion.UI
         {
             if (serie != string.Empty)
             {
-                // The filtered view is a lazy query over listadoDisponible and is evaluated again
-                // each time the grid reads it.
-                bsSeriesDisponibles.DataSource = listadoDisponible.Where(s => s.ser_numero_serie_nbr.ToUpper().Contains(serie.ToUpper()));
+                // The filtered view is a snapshot of listadoDisponible and is rebuilt on each
+                // refresh of the binding sources.
+                bsSeriesDisponibles.DataSource = listadoDisponible.Where(s => s.ser_numero_serie_nbr.ToUpper().Contains(serie.ToUpper())).ToList();
                 return;
             }
             bsSeriesDisponibles.DataSource = listadoDisponible;

@@ -27,7 +27,6 @@ select  iif(vtc.tca_moneda_principal_idt = @id,vtc.tca_moneda_principal_idt,vtc.
 
         public static string FIltroArticuloValidaciones(Guid bodega, Guid libroPrecio, int muestraServicios, int validarActivos, int muestraInactivos, int ocultaStockCero, int muestraSoloVentaPeso, string criterio) {
             criterio = criterio.Replace("[", "[[]").Replace("'", "''");
-            validarActivos = 0;
             return @" declare @LibroPrecio uniqueidentifier declare @Bodega uniqueidentifier
  declare @MuestraServicios tinyint
  declare @ValidarActivoStock tinyint

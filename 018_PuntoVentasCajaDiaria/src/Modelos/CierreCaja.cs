@@ -70,11 +70,11 @@ namespace PuntoVentas.CajaDiaria.Modelos
 
             DateTime FechaMaxima = EncCajaDiaria.che_fecha_hora_tmp;
 
-            // With no type "16" row the window starts at the latest other closing, or stays at
-            // DateTime.MinValue if none exists.
+            // With no type "16" row the window starts at the latest earlier closing of the same
+            // register, or stays at DateTime.MinValue if none exists.
             if (FechaMinima == DateTime.MinValue)
             {
-                FechaMinima = ctrl.ConexionDB.caj_caja_diaria_historico_encabezado.Where(x => x.che_fecha_hora_tmp != FechaMaxima)
+                FechaMinima = ctrl.ConexionDB.caj_caja_diaria_historico_encabezado.Where(x => x.che_fecha_hora_tmp < FechaMaxima && x.che_numero_caja_cte == EncCajaDiaria.che_numero_caja_cte)
                                .OrderByDescending(x => x.che_fecha_hora_tmp)
                                .Select(x => x.che_fecha_hora_tmp)
                                .FirstOrDefault();
@@ -89,7 +89,7 @@ namespace PuntoVentas.CajaDiaria.Modelos
 
             // Only payments of tipo pago "4" belonging to those invoices are summed.
             return ctrl.ConexionDB.fac_forma_pago.Include(x => x.fac_tipo_pago).Where(x => x.fac_tipo_pago.tpg_codigo_cod == "4" 
-                && ListaFacturaCredito.Contains(x.fpg_comprobante_idt)).Sum(x => x.fpg_importe_imp);
+                && ListaFacturaCredito.Contains(x.fpg_comprobante_idt)).Sum(x => (decimal?)x.fpg_importe_imp) ?? 0;
         }
     }
 }

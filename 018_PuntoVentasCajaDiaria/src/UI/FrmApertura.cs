@@ -84,7 +84,7 @@ namespace PuntoVentas.CajaDiaria.UI
         /// </summary>
         private void CreaMovimiento()
         {
-            Guid id = new Guid();
+            Guid id = Guid.NewGuid();
             id = id;
             string vcpb = id.ToString().Substring(0,12);
 

@@ -164,10 +164,10 @@ namespace PuntoVentas.CajaDiaria.UI
             decimal Variable48 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" )
                                 .Select(x => x.cad_importe_imp).Sum() 
                + linSumFacturasCredito1 + nls_EfectivoCobro1;
-            // Cheque parts of combined receipts are added to the cheque collections but not to
-            // this total.
+            // Cheque parts of combined receipts are added to the cheque collections and to this
+            // total.
             decimal Variable49 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
-                                .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito2;
+                                .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito2 + nls_EfectivoCobro2;
             // Code "4" is credit, completed with the amount from MontoTotalFacturasCreditoMemoria.
             decimal Variable50 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "4")
                                 .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito3;

@@ -104,12 +104,11 @@ namespace PuntoVentas.CajaDiaria.UI
             rpListadoCajResumido.Load(REPORTEResumido);
             rpListadoCajResumido.CargarEncabezado("", "");
             rpListadoCajResumido.SetParameterValue("Simbolo", simbolo);
-            // The register number and close number come from the first detail line, so the header
-            // needs at least one detail line.
-            rpListadoCajResumido.SetParameterValue("NCaja", lista.FirstOrDefault().caj_id_cte);
+            // The register number and the close number come from the header.
+            rpListadoCajResumido.SetParameterValue("NCaja", enc.che_numero_caja_cte);
             rpListadoCajResumido.SetParameterValue("DecCant", MascarasUtil.DecimalesCantidadReporte());
             rpListadoCajResumido.SetParameterValue("Decimales", MascarasUtil.DecimalesMontoReporte());
-            rpListadoCajResumido.SetParameterValue("Num_Cierre", lista.FirstOrDefault().caj_caja_diaria_historico_encabezado.che_comprobante_cpb);
+            rpListadoCajResumido.SetParameterValue("Num_Cierre", enc.che_comprobante_cpb);
             rpListadoCajResumido.SetParameterValue("TotalEfectivo", totalEfectivo);
             rpListadoCajResumido.SetParameterValue("TotalTarjeta", totalTarjeta);
             rpListadoCajResumido.SetParameterValue("TotalCheque", totalCheque);

@@ -23,6 +23,8 @@ namespace PELNODEX.EMV.InteropEXE.BL
         {
             EXEInterop.doLog.TraceLog("WS starting process");
             wsResponse = new clsWSResponseData();
+            response = null;
+            state = false;
             UserInfo = new clsAuthenticationHeader();
             try
             {
@@ -76,6 +78,7 @@ namespace PELNODEX.EMV.InteropEXE.BL
                     try
                     {
                         EXEInterop.doLog.TraceLog("Reverse Try");
+                        wsResponseReverse = null;
                         clsWSRequestData request = new clsWSRequestData();
                         request.transactionType = "REVERSE";
                         request.terminalId = reverse.TerminalID;

@@ -194,6 +194,10 @@ namespace PELNODEX.EMV.InteropEXE.BL
                       ip = clsXmlReader.getParam("LocalData", "IpAddress", "");
                       File.Delete(encryptedPath);
                   }
+                  else
+                  {
+                      File.Delete(encryptedPath);
+                  }
               }
               catch (Exception e)
               {

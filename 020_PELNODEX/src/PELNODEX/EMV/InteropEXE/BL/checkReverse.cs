@@ -84,6 +84,7 @@ namespace PELNODEX.EMV.InteropEXE.BL
                 {
                     if (!String.IsNullOrEmpty(Invoice.Trim()))
                     {
+                        Directory.CreateDirectory(folderPath);
                         using (XmlWriter writer = XmlWriter.Create(Path.Combine(folderPath, "TempReverse.xml")))
                         {
                             writer.WriteStartDocument();

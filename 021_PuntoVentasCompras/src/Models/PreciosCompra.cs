@@ -105,7 +105,7 @@ namespace PuntoVentas.Compras.Models
                 // This picks one non-voided purchase line for the item, ordered by purchase date.
                 // That line supplies the price, discount and date written back to the item.
                 com_compra_detalle com_compra_detalle_obtenido = controlador.ConexionDB.com_compra_detalle.Include("com_compra").Where(x => x.art_id_idr == itemOld.art_id_idr
-                    && x.com_compra.com_anulada_boo == 0).OrderBy(x => x.com_compra.com_fecha_hora_tmp).FirstOrDefault();
+                    && x.com_compra.com_anulada_boo == 0).OrderByDescending(x => x.com_compra.com_fecha_hora_tmp).FirstOrDefault();
 
                 bool temFaltante = false;
                 // If the item has no non-voided purchase line, a placeholder is built with price

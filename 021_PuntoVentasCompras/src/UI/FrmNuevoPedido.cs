@@ -117,6 +117,7 @@ namespace PuntoVentas.Compras.UI
             // This is cleared before the dialog opens. If the dialog is closed without a choice,
             // the previous article is not kept and focus does not jump to the quantity.
             articuloSeleccionado = null;
+            txtCodigo.Text = "";
             busquedaDialogo.ShowDialog();
             if (articuloSeleccionado != null)
             {
@@ -521,6 +522,7 @@ namespace PuntoVentas.Compras.UI
                 // Once a supplier is valid, it is locked so that the supplier used in the
                 // duplicate voucher check matches the one on the order.
                 txtProveedor.Enabled = false;
+                btnBuscarProv.Enabled = false;
                 ValidacionUtil.ControlRequerido(txtProveedor);
             };
             if (dtpFechaDesde.EditValue == null)
@@ -593,6 +595,9 @@ namespace PuntoVentas.Compras.UI
                     if (fd.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._comNPConfirmaPedidos, FrmDialogo.ImagenDialogo.PREGUNTA, FrmDialogo.BotonDialogo.SI_NO) != System.Windows.Forms.DialogResult.Yes)
                         return;
                     string msj = "";
+                    pedido.pdd_descripcion_dsl = txtDescripcion.Text;
+                    pedido.pdd_fecha_fch = Convert.ToDateTime(dtpFechaDesde.EditValue);
+                    pedido.pdd_comprobante_cpb = txtComprobante.Text;
                     // Line totals must be computed before the header total, because the sum reads
                     // them.
                     ActualizaTotales();
@@ -659,7 +664,7 @@ namespace PuntoVentas.Compras.UI
         {
             // Keeps the placeholder warehouse id in step with the picker, and crearPedido reads
             // it.
-            bodegaSeleccionada.bod_id_idt = (Guid)glkBodega.EditValue;
+            bodegaSeleccionada.bod_id_idt = glkBodega.EditValue != null ? (Guid)glkBodega.EditValue : Guid.Empty;
         }
 
         private void btnCerrar_Click(object sender, EventArgs e)

@@ -183,7 +183,7 @@ namespace PuntoVentas.Compras.UI
             else
             {
                 // No result is found, so no article is selected.
-                return false;
+                articulo = null;
             }
 
                 if (articulo != null)
@@ -367,7 +367,9 @@ namespace PuntoVentas.Compras.UI
                 detalle.tdc_precio_imp = precioUnitario;
                 detalle.tdc_cantidad_ctd += cantidad;
                 controladorCompra.DesAdjuntarEntidad(articulo);
-                // In this overload a merge does not recalculate totals before processing.
+                // Totals are recalculated from the full line list before processing.
+                var tempMerge = compraActual.com_temporal_compra_detalle.ToList();
+                CalculaTotalProcesado(tempMerge);
                 if (procesarNuevaCompra())
                 {
                     limpiarDatosDetalle();                    
@@ -384,12 +386,12 @@ namespace PuntoVentas.Compras.UI
             detalle.tdc_precio_imp = precioUnitario;
             detalle.tdc_cantidad_ctd = cantidad;
             detalle.tdc_importe_subtotal_imp = precioUnitario * cantidad;
-            // As in the other overload, the taxes are built before the discount percentage on the
-            // next line is assigned.
-            detalle.com_temporal_detalle_impuesto = listaImpuestos(articulo, detalle);
             // A value typed in the discount box overrides the discount passed in for every row.
-            // Convert.ToDecimal throws if the text is not a number.
-            detalle.tdc_porcentaje_descuento_prc = edtPorcentajeDescuento.Text != string.Empty ? Convert.ToDecimal(edtPorcentajeDescuento.Text) : descuento;
+            // Text that is not a number leaves the discount passed in.
+            decimal descuentoTexto;
+            detalle.tdc_porcentaje_descuento_prc = decimal.TryParse(edtPorcentajeDescuento.Text, out descuentoTexto) ? descuentoTexto : descuento;
+            // The taxes are built after the discount percentage is assigned.
+            detalle.com_temporal_detalle_impuesto = listaImpuestos(articulo, detalle);
             detalle.tdc_importe_precio_venta_imp = precioVenta;
             decimal porcentajeImpuesto = detalle.com_temporal_detalle_impuesto.Sum(x => x.tdi_porcentaje_prc);
             porcentajeImpuesto = porcentajeImpuesto / 100;

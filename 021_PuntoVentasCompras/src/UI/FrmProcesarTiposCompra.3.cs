@@ -116,9 +116,9 @@ namespace PuntoVentas.Compras.UI
         {
             if (formularioValido())
             {
-                compraActual.tce_porcentaje_descuento_prc = edtPorcentajeDescuento.EditValue != string.Empty
-                                                ? Convert.ToDecimal(edtPorcentajeDescuento.EditValue)
-                                                : decimal.Zero;
+                decimal porcentajeCompra;
+                decimal.TryParse(Convert.ToString(edtPorcentajeDescuento.EditValue).Trim('%'), out porcentajeCompra);
+                compraActual.tce_porcentaje_descuento_prc = porcentajeCompra;
                 compraActual.tce_fecha_tmp = dtpFechaCompra.DateTime;
                 compraActual.pro_id_idt = proveedorSeleccionado.pro_id_idt;
                 compraActual.tce_comprobante_visual_nbr = edtComprobante.Text;
@@ -208,8 +208,11 @@ namespace PuntoVentas.Compras.UI
                 var seriesCargadas = SeriesAsignadas.Where(ser => ser.Articulo == detalle.inv_articulo).FirstOrDefault();
                 GuardaSeriesCargadas(seriesCargadas, movimiento, controladorMov);
             }
-            // The outcome of this commit is not reported to the caller.
-            controladorMov.AceptarCambios(out msg);
+            // A failed commit is reported to the user.
+            if (!controladorMov.AceptarCambios(out msg))
+            {
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, msg, FrmDialogo.ImagenDialogo.Alerta, FrmDialogo.BotonDialogo.Aceptar);
+            }
         }
         /// <summary>
         /// Confirms issuance with a yes/no prompt; only Yes counts as issued.
@@ -229,7 +232,7 @@ namespace PuntoVentas.Compras.UI
         /// </summary>
         private bool formularioValido()
         {
-            return (proveedorSeleccionado != null && ValidacionUtil.TieneValor(edtComprobante) && cmbBodega.EditValue.ToString().Trim() != string.Empty &&
+            return (proveedorSeleccionado != null && ValidacionUtil.TieneValor(edtComprobante) && cmbBodega.EditValue != null && cmbBodega.EditValue.ToString().Trim() != string.Empty &&
                    dtpFechaCompra.DateTime > DateTime.MinValue);
         }
         private void btnElegirProveedor_Click(object sender, EventArgs e)

@@ -71,7 +71,7 @@ namespace PuntoVentas.Compras.UI
                         e.Valid = false;
                         return;
                     }
-                    else if (0 >= detalle.tdc_importe_total_imp && col == clmImporteDescuentoArticulo)
+                    else if (Convert.ToDecimal(e.Value) > detalle.tdc_precio_imp * detalle.tdc_cantidad_ctd && col == clmImporteDescuentoArticulo)
                     {
                         e.ErrorText = StringFormsUtil._genMsjDescuentoMatoyTotal;
                         e.Valid = false;
@@ -362,10 +362,10 @@ namespace PuntoVentas.Compras.UI
                         }
                         else if (item.tdc_precio_imp > 0)
                         {
-                            // With the discount setting on, each presentation cost is cut by the
-                            // line's discount percentage. Example: a unit cost of 2 with 10% off
-                            // gives 1.8.
-                            costoAplicado = costoAplicado - (costoAplicado * (item.tdc_porcentaje_descuento_prc/ 100));
+                            // With the discount setting on, the presentation cost is taken from the
+                            // base cost, which already excludes the line's discount percentage.
+                            // The average cost is cut by that percentage. Example: a unit average
+                            // cost of 2 with 10% off gives 1.8.
                             presentacionContexto.art_precio_compra_imp = arti.artCantidadConvertida * costoAplicado;
 
                             costoPromedioAplicado = costoPromedioAplicado - (costoPromedioAplicado * (item.tdc_porcentaje_descuento_prc / 100));
@@ -433,6 +433,8 @@ namespace PuntoVentas.Compras.UI
                 return true;
             }
 
+            // The purchase is already processed, so a failed save is reported and not undone.
+            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, mensaje, FrmDialogo.ImagenDialogo.Alerta, FrmDialogo.BotonDialogo.Aceptar);
             return false;
         }
 

@@ -334,9 +334,8 @@ namespace PuntoVentas.Compras.UI
         }
 
         /// <summary>
-        /// Copies the processed totals onto the draft and saves it; null totals become 0. The error
-        /// text from AceptarCambios is ignored, so false comes back only when an exception is
-        /// thrown.
+        /// Copies the processed totals onto the draft and saves it; null totals become 0. False
+        /// comes back when AceptarCambios reports a failed save or an exception is thrown.
         /// </summary>
         private Boolean SalvarCambios()
         {
@@ -350,8 +349,7 @@ namespace PuntoVentas.Compras.UI
                 compraActual.tce_importe_excento_imp = TProcesados.ImpExcento;
                 compraActual.tce_porcentaje_descuento_prc = TProcesados.PorDescuento;
                 String error;
-                controladorCompra.AceptarCambios(out error);
-                return true;
+                return controladorCompra.AceptarCambios(out error);
             }
             catch
             {
@@ -398,6 +396,10 @@ namespace PuntoVentas.Compras.UI
 		{
 			TextEdit edit = sender as TextEdit;
 			com_temporal_compra_detalle detalle = viewDetalleCompra.GetFocusedRow() as com_temporal_compra_detalle;
+			if (edit.EditValue == null || string.IsNullOrWhiteSpace(edit.EditValue.ToString()))
+			{
+				return;
+			}
 			var detalleActual = compraActual.com_temporal_compra_detalle.Where(x => x.tcd_id_idt == detalle.tcd_id_idt).FirstOrDefault();
 			detalleActual.tdc_monto_descuento_imp = Convert.ToDecimal(edit.EditValue);
 			detalleActual.tdc_importe_total_imp = modificaImporteTotalDetalle(detalleActual);

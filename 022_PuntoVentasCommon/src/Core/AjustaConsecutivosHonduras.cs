@@ -95,8 +95,8 @@ namespace PuntoVentas.Common.Core
             //Pregunto si la fecha del cai que se está utilizando vencio su fecha final, que ya no se puede uutilizar sin cambiar su rango final si no que el rango final sea el actual del consecutivo
             if ((consecutivoActual.cca_fecha_final_fch < DateTime.Now ||consecutivoActual.cca_rango_final_ctg==con_con.csc_consecutivo_ctg) && elementoDB != null)
             {
-                // The switch happens only while today is not after the next range's start date.
-                if (DateTime.Now.Date<=elementoDB.cca_fecha_inicial_fch.Date)
+                // The switch happens once the next range's start date has been reached.
+                if (elementoDB.cca_fecha_inicial_fch.Date<=DateTime.Now.Date)
                 {
                     consecutivoActual.cca_activo_boo = 0;
                     consecutivoActual.cca_utilizado_boo = 1;

@@ -124,7 +124,7 @@ namespace PuntoVentas.Common.Modelos
                             TotalRecibo.TotalInteresCorriente += montoIntereses;
                             reciboCuota.rcu_importe_intereses_imp = montoIntereses;
                         }
-                        else
+                        else if (montoAbonado > 0)
                         {
                             TotalRecibo.TotalInteresCorriente += montoAbonado;
                             reciboCuota.rcu_importe_intereses_imp = montoAbonado;
@@ -185,7 +185,7 @@ namespace PuntoVentas.Common.Modelos
                             TotalRecibo.TotalInteresCorriente += montoIntereses;
                             reciboCuota.rcu_importe_intereses_imp = montoIntereses;
                         }
-                        else
+                        else if (cuota.cli_cliente_cuenta.MontoAbonar > 0)
                         {
                             TotalRecibo.TotalInteresCorriente += cuota.cli_cliente_cuenta.MontoAbonar;
                             reciboCuota.rcu_importe_intereses_imp = cuota.cli_cliente_cuenta.MontoAbonar;

@@ -95,7 +95,7 @@ namespace PuntoVentas.Common.Modelos
                 var nota = _conexionDb.fac_tipo_pago.Where(x => x.tpg_codigo_cod.Equals("8")).FirstOrDefault().tpg_id_idt;
                 GeneraMovimientoCaja(comprobante, descripcion, monto, 1, TipoComprobanteID, nota, MonedaPrincipal);
             }
-            else
+            else if (ListaPagos.Count > 0)
             {
                 var tpgID = ListaPagos.FirstOrDefault().tpg_id_idt;
                 GeneraMovimientoCaja(comprobante, descripcion, monto, 1, TipoComprobanteID, tpgID, MonedaPrincipal);

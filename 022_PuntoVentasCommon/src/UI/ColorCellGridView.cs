@@ -248,8 +248,8 @@ namespace PuntoVentas.Common.UI
                     X = (int)colorSize
                 };
 
-                var solid = new SolidBrush(ColorUtil.StringAColorHex(colorCode));
-                e.Graphics.FillRectangle(solid, colorRectDimension);
+                using (var solid = new SolidBrush(ColorUtil.StringAColorHex(colorCode)))
+                    e.Graphics.FillRectangle(solid, colorRectDimension);
                 e.Handled = true;
 
                 return;

@@ -46,6 +46,8 @@ namespace PuntoVentas.Common.UI
             Pen pencil = new Pen(Color);
             cache.FillRectangle(Color, recSize);
             cache.DrawRectangle(pencil, recSize);
+            pencil.Dispose();
+            Color.Dispose();
         }
 
         /// <summary>

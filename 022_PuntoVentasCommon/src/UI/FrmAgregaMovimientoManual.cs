@@ -24,6 +24,7 @@ namespace PuntoVentas.Common.UI
         
         private Boolean ModoCompras = false;
         private Decimal faltante = 0;
+        private Boolean registroGuardado = false;
 
         /// <summary>
         /// Relative path, so it is resolved against the process working directory.
@@ -293,6 +294,7 @@ namespace PuntoVentas.Common.UI
             // never shows a movement that was not stored.
             if (db.AceptarCambios(out mensaje))
             {
+                registroGuardado = true;
                 // When IprimeTicketParam is true, ticketImpresion must have been set. Only the
                 // constructors that take an ImprimeTicket set it.
                 if (IprimeTicketParam)
@@ -306,6 +308,12 @@ namespace PuntoVentas.Common.UI
                 }
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjInfoGuardadaCorrectamente,
                     FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Ok);
+            }
+            else
+            {
+                registroGuardado = false;
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, mensaje,
+                    FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
             }
         }
 
@@ -406,6 +414,10 @@ namespace PuntoVentas.Common.UI
             }
             
             AgregarRegistro();
+            if (!registroGuardado)
+            {
+                return;
+            }
             this.DialogResult = DialogResult.OK;
 
             

@@ -406,6 +406,7 @@ namespace PuntoVentas.Common.UI
             btnCancelar.Size = new Size(75, 23);
             btnCancelar.TabIndex = 3;
             btnCancelar.Text = "Cancelar";
+            btnCancelar.DialogResult = DialogResult.Cancel;
             // 
             // btnAceptar
             // 

@@ -124,12 +124,14 @@ namespace PuntoVentas.Common.UI
         #endregion
         #region Validaciones
         /// <summary>
-        /// Returns whether the number's length matches the selected document type. It assumes a
-        /// document type is selected, because EditValue is cast directly to Guid.
+        /// Returns whether the number's length matches the selected document type. With no
+        /// document type selected it returns true and leaves that to the required-field check.
         /// </summary>
         private bool campoIdentificacionTamano()
         {
             int tamanoEdit = edtIdentificacion.Text.Length;
+            if (edtTipoDocumento.EditValue == null)
+                return true;
             // _TipoDocumento requires exactly 13 characters and every other type exactly 14. The
             // expected length is stored in tamanoMostrarMsj so the warning in AsignaRtn can show
             // it, so this method must run before that message is built.
@@ -270,7 +272,7 @@ namespace PuntoVentas.Common.UI
             // 14-character number is cut to 13 by dropping its last character before MaxLength is
             // lowered, so the box never holds more than the new limit. For example,
             // "12345678901234" becomes "1234567890123".
-            if ((Guid)e.NewValue == _TipoDocumento)
+            if (e.NewValue is Guid && (Guid)e.NewValue == _TipoDocumento)
             {
                 if (tamanoEdit == 14)
                 {

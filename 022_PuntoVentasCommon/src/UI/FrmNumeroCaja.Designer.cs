@@ -59,7 +59,7 @@ namespace PuntoVentas.Common.UI
             32767,
             0,
             0,
-            196608});
+            0});
             this.edtCaja.Properties.MinValue = new decimal(new int[] {
             1,
             0,

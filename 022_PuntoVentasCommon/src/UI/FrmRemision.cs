@@ -307,7 +307,8 @@ namespace PuntoVentas.Common.UI
             _Remision.rms_razon_social_transportista_dsc = edtRazonTransportista.Text;
             _Remision.rms_remitente_rtn_cod = edtRtnRemitente.Text;
             _Remision.rms_transportista_rtn_cod = edtRtnTransportista.Text;
-            _Remision.mar_id_idt = _Movimiento.mar_id_idt;
+            if (_Movimiento != null)
+                _Remision.mar_id_idt = _Movimiento.mar_id_idt;
             _Remision.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
 
             // The grid rows are added to the waybill's child collection only now, after validation

@@ -136,11 +136,9 @@ namespace PuntoVentas.Common.UI
                 foreach (var movimiento in detalleDatos.Where(p => p.art_id_idt == item.art_id_idt).ToList())
                 {
                     List<Serie> Series = new List<Serie>();
-                    // Takes the first detail quantity for this article and destination warehouse,
-                    // so when several details share both, only one quantity is used.
-                    var CantidadSalida = detalleDatos.Where(p => p.art_id_idt == item.art_id_idt
-                                     && p.inv_movimiento_articulo.mar_bodega_destino_idt == movimiento.inv_movimiento_articulo.mar_bodega_destino_idt)
-                        .Select(p => p.mad_cantidad_ctd).FirstOrDefault();
+                    // Takes the quantity of this movement detail, so each row keeps its own
+                    // quantity even when several details share article and destination warehouse.
+                    var CantidadSalida = movimiento.mad_cantidad_ctd;
                     var Bodega = bodegas.Where(p => p.bod_id_idt == movimiento.inv_movimiento_articulo.mar_bodega_destino_idt).Select(p => p.bod_descripcion_dsc).FirstOrDefault();
                     // Only unsold series (ser_serie_vendida_boo == 0) are offered. Each row built
                     // here gets its own Serie objects, so ticks in one row do not show in another

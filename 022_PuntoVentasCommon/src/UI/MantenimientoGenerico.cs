@@ -301,7 +301,7 @@ namespace PuntoVentas.Common.UI
             
             // The delete column may open its button even for a user without modify permission, as
             // long as delete is allowed.
-            if (((ColorCellGridView)sender).FocusedColumn.Name.Equals(grdcolEliminar.Name) && puedeEliminar) { return; }
+            if (((ColorCellGridView)sender).FocusedColumn.Name.Equals(grdcolEliminar.Name)) { e.Cancel = !puedeEliminar; return; }
 
             string nombreAnterior = string.Empty;
             var codigoAnterior = fila.GetType().GetProperty(campoId).GetValue(fila);

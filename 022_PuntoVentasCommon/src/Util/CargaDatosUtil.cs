@@ -38,7 +38,7 @@ namespace PuntoVentas.Common.Util
                 if (Type.GetType("Mono.Runtime") != null)
                     throw new Exception("Error de carga de datos");
                 OleDbConnection conexion = new OleDbConnection();
-                conexion = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=" + ruta + " ;Extended Properties='Excel 12.0 Xml;HDRYes'");
+                conexion = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=" + ruta + " ;Extended Properties='Excel 12.0 Xml;HDR=Yes'");
                 // numHoja is 1-based and null means the first sheet. Sheets follow the order of
                 // the OLE DB schema table.
                 numHoja = (numHoja ?? 1) - 1;
@@ -86,7 +86,10 @@ namespace PuntoVentas.Common.Util
                     // generic exception.
                     throw new Exception("Error de carga de datos");
                 }
-                conexion.Close();
+                finally
+                {
+                    conexion.Close();
+                }
             }
             else
             {

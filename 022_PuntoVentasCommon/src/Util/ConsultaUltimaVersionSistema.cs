@@ -2,6 +2,7 @@ using Microsoft.Win32;
 using PuntoVentas.Common.UI;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -137,8 +138,8 @@ namespace PuntoVentas.Common.Util
                     var testVersionName = DatosListaLocal();
                     testVersionName.Sort();
 
-                    // The newest file is picked by text order, so "_10" sorts before "_9".
-                    return testVersionName.OrderBy(x => x).ToList().LastOrDefault();
+                    // The newest file is picked by its version number.
+                    return testVersionName.OrderBy(x => ParseVersion(x)).ToList().LastOrDefault();
                 });
 
                 string datoNube = await Task.Run(() =>
@@ -146,24 +147,18 @@ namespace PuntoVentas.Common.Util
                     var testVersionName = DatosListaNube();
                     testVersionName.Sort();
 
-                    return testVersionName.OrderBy(x => x).ToList().LastOrDefault();
+                    return testVersionName.OrderBy(x => ParseVersion(x)).ToList().LastOrDefault();
                 });
 
-                datoLocal = await ObtenerVersionActualizador(datoLocal);
-                datoNube = await ObtenerVersionActualizador(datoNube);
+                // A name that does not parse, or is missing, counts as 0, so with no local
+                // file any web version is newer.
+                Version versionLocal = ParseVersion(datoLocal);
+                Version versionNube = ParseVersion(datoNube);
 
                 bool result = await Task.Run(() =>
                 {
-                    decimal test;
-                    // A name that does not parse, or is missing, counts as 0, so with no local
-                    // file any web version is newer.
-                    decimal.TryParse(datoNube, out test);
-
-                    decimal test2;
-                    decimal.TryParse(datoLocal, out test2);
-
                     //Retorna true si el dato en la nube es mayor al local.
-                    if (test > test2)
+                    if (versionNube > versionLocal)
                     {
                         return true;
                     }
@@ -177,6 +172,16 @@ namespace PuntoVentas.Common.Util
             {
                 return false;
             }
+        }
+
+        private static Version ParseVersion(string name)
+        {
+            Match match = Regex.Match(name ?? string.Empty, @"ActualizadorPV7_(\d+(?:\.\d+)*)");
+            string text = match.Groups[1].Value;
+            if (!text.Contains("."))
+                text += ".0";
+            Version version;
+            return Version.TryParse(text, out version) ? version : new Version(0, 0);
         }
 
         /// <summary>
@@ -228,7 +233,15 @@ namespace PuntoVentas.Common.Util
                 // runas asks for elevation. This needs UseShellExecute set to true.
                 psi.Verb = "runas";
                 Process process = new Process() { StartInfo = psi };
-                process.Start();
+                try
+                {
+                    process.Start();
+                }
+                catch (Win32Exception ex)
+                {
+                    if (ex.NativeErrorCode != 1223)
+                        throw;
+                }
 
                 // The date is saved only after a launch attempt has been made.
                 Config.AddOrUpdateAppSettings("UltimoBackUp", DateTime.Now.Date.ToString("dd/MM/yyyy"));

@@ -132,8 +132,19 @@ namespace PuntoVentas.Common.Util
             // The log entry is written before sending, so failed sends are logged too.
             RegistroBitacora(destinatarios, asunto, mesgCorreo, comprobante, documentExt);
             //Recorrer el array de email para agregarlos al envio o To
-            foreach (var to in destinatarios)
-                mm.To.Add(to);
+            try
+            {
+                foreach (var to in destinatarios)
+                    mm.To.Add(to);
+            }
+            catch (FormatException)
+            {
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX,
+                                    StringFormsUtil._crgMsjDestinatarioInvalido,
+                                    FrmDialogo.ImagenDialogo.Advertencia,
+                                    FrmDialogo.BotonDialogo.Ok);
+                return string.Empty;
+            }
 
             if (Adjunto != null && Adjunto.ToString() != string.Empty)
                 mm.Attachments.Add(Adjunto);

@@ -1196,6 +1196,7 @@ namespace PuntoVentas.Common.Util
         _crdlblLinea2 = "Línea 2",
         _crdlblLinea3 = "Línea 3",
         _crgMsjConf = "No hay una configuración de correo. Configúrela en Configuración > Avanzadas.",
+        _crgMsjDestinatarioInvalido = "La dirección de correo de un destinatario no es válida.",
         _crgMsjDireccionInvalida = "La dirección de correo del remitente no es válida.",
         _de = "de",
         _devTextFechaCreacion = "Fecha",

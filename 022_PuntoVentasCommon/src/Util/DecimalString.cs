@@ -50,6 +50,8 @@ namespace PuntoVentas.Common.Util
 
         public static string MontoALetras(decimal num)
         {
+            if (num < 0)
+                return "MENOS " + MontoALetras(-num);
             string parte_decimal = "";
 
             //Quitamos los decimales y los asignamos a la variable parte_decimal  

@@ -57,7 +57,7 @@ namespace PuntoVentas.Common.Util
             {
                 // An empty string becomes 0 for non-nullable numbers, because Convert would throw
                 // a FormatException on it.
-                if ((tipo == typeof(double) || tipo == typeof(decimal) || tipo == typeof(int)) && valor == string.Empty)
+                if ((tipo == typeof(double) || tipo == typeof(decimal) || tipo == typeof(int)) && (valor as string) == string.Empty)
                     valor = 0;
                 if (tipo == typeof(string))
                     valor = Convert.ToString(valor);
@@ -90,7 +90,7 @@ namespace PuntoVentas.Common.Util
                         // of that day.
                         valor = DateTime.FromOADate(d);
                     }
-                    else if (!DateTime.TryParse(valor, out DateTime t))
+                    else if (!DateTime.TryParse(Convert.ToString(valor), out DateTime t))
                     {
                         // Text that is neither a number nor a date becomes today's date instead of
                         // an error.

@@ -203,33 +203,45 @@ namespace PuntoVentas.Common.Util
 
         public void GenerarMachote(string ruta)
         {
-            var libro = CrearLibro();
-            var hoja = ObtieneHojaActiva(libro);
-
-            var rango = hoja.UsedRange;
-
-            // Properties listed in PropiedadesExcluidas are dropped here, so the column index i +
-            // 1 stays contiguous: the third kept property goes to column C even if an earlier one
-            // was excluded.
-            var properties = typeof(TModelo).GetProperties().Where(x => !PropiedadesExcluidas.Contains(x.Name)).ToArray();
-            for (int i = 0; i < properties.Count(); i++)
+            Excel.Workbook libro = null;
+            Excel.Worksheet hoja = null;
+            try
             {
-                var nombre = obtenerNombrePropiedad(properties[i]);
-                if (!PropiedadesExcluidas.Contains(properties[i].Name))
+                libro = CrearLibro();
+                hoja = ObtieneHojaActiva(libro);
+
+                var rango = hoja.UsedRange;
+
+                // Properties listed in PropiedadesExcluidas are dropped here, so the column index i +
+                // 1 stays contiguous: the third kept property goes to column C even if an earlier one
+                // was excluded.
+                var properties = typeof(TModelo).GetProperties().Where(x => !PropiedadesExcluidas.Contains(x.Name)).ToArray();
+                for (int i = 0; i < properties.Count(); i++)
                 {
-                    var celda = rango.Cells[1, i + 1];
-                    celda.Value2 = nombre;
-                    ColoreaCelda(celda, Color.Black, Color.White);
-                    rango.Columns[i + 1, Type.Missing].AutoFit();
+                    var nombre = obtenerNombrePropiedad(properties[i]);
+                    if (!PropiedadesExcluidas.Contains(properties[i].Name))
+                    {
+                        var celda = rango.Cells[1, i + 1];
+                        celda.Value2 = nombre;
+                        ColoreaCelda(celda, Color.Black, Color.White);
+                        rango.Columns[i + 1, Type.Missing].AutoFit();
+                    }
                 }
+                GuadarLibro(libro,ruta);
             }
-            GuadarLibro(libro,ruta);
-            CerrarLibro(libro,true);
-            LiberarObjeto(hoja);
-            LiberarObjeto(libro);
-            // The Excel application is released here, so this instance cannot create or open
-            // another workbook after generating a template.
-            LiberarObjeto(_aplicacionExcel);
+            finally
+            {
+                if (libro != null)
+                {
+                    CerrarLibro(libro,false);
+                }
+                LiberarObjeto(hoja);
+                LiberarObjeto(libro);
+                // The Excel application is quit and released here, so this instance cannot create
+                // or open another workbook after generating a template.
+                _aplicacionExcel?.Quit();
+                LiberarObjeto(_aplicacionExcel);
+            }
         }
 
         /// <summary>

@@ -200,7 +200,9 @@ namespace PuntoVentas.Common.Util
                         // Exact lengths are checked in the string overload.
                         if (validando.Text.Trim().Length <= 0)
                         {
-                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaHn, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                                MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaHn;
+                                if (MostrarMsj)
+                                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                                 ValidacionUtil.ControlRequerido(validando);
                                 validando.Focus();
@@ -211,7 +213,9 @@ namespace PuntoVentas.Common.Util
                     { 
                         if (validando.Text.Trim().Length <=0)
                         { 
-                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaJuridicaHn, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                                MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaJuridicaHn;
+                                if (MostrarMsj)
+                                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                                 ValidacionUtil.ControlRequerido(validando);
                                 validando.Focus();
@@ -222,7 +226,9 @@ namespace PuntoVentas.Common.Util
                     { 
                         if (validando.Text.Trim().Length <=0)
                         { 
-                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionRtnHn, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                                MsjActual = StringFormsUtil._genMsjTipoIdentificacionRtnHn;
+                                if (MostrarMsj)
+                                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                                 ValidacionUtil.ControlRequerido(validando);
                                 validando.Focus();
@@ -250,7 +256,9 @@ namespace PuntoVentas.Common.Util
                     {
                         if (validando.Length < 9 || validando.Length > 9)
                         {
-                            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedula, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                            MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedula;
+                            if (MostrarMsj)
+                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                             return;
                         }
@@ -259,7 +267,9 @@ namespace PuntoVentas.Common.Util
                     {
                         if (validando.Length < 10 || validando.Length > 10)
                         {
-                            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaJuridica, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                            MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaJuridica;
+                            if (MostrarMsj)
+                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                             return;
                         }
@@ -268,7 +278,9 @@ namespace PuntoVentas.Common.Util
                     {
                         if (validando.Length < 11 || validando.Length > 12)
                         {
-                            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionDimex, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                            MsjActual = StringFormsUtil._genMsjTipoIdentificacionDimex;
+                            if (MostrarMsj)
+                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                             return;
                         }
@@ -277,7 +289,9 @@ namespace PuntoVentas.Common.Util
                     {
                         if (validando.Length < 10 || validando.Length > 10)
                         {
-                            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionNite, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                            MsjActual = StringFormsUtil._genMsjTipoIdentificacionNite;
+                            if (MostrarMsj)
+                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                             return;
                         }
@@ -297,7 +311,9 @@ namespace PuntoVentas.Common.Util
                         // Costa Rica lengths are checked on the untrimmed value.
                         if (validando.Trim().Length != 13)
                         {
-                            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaHn, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                            MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaHn;
+                            if (MostrarMsj)
+                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                             return;
                         }
@@ -306,7 +322,9 @@ namespace PuntoVentas.Common.Util
                     {
                         if (validando.Trim().Length != 13)
                         {
-                            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaJuridicaHn, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                            MsjActual = StringFormsUtil._genMsjTipoIdentificacionCedulaJuridicaHn;
+                            if (MostrarMsj)
+                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                             return;
                         }
@@ -315,7 +333,9 @@ namespace PuntoVentas.Common.Util
                     {
                         if (validando.Trim().Length != 14)
                         {
-                            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual = StringFormsUtil._genMsjTipoIdentificacionRtnHn, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
+                            MsjActual = StringFormsUtil._genMsjTipoIdentificacionRtnHn;
+                            if (MostrarMsj)
+                                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjActual, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                             InfoValida = false;
                             return;
                         }

@@ -104,7 +104,7 @@ namespace PuntoVentas.Configuracion.UI
 
         /// <summary>
         /// Builds the icon table used both for plain icons and for the Honduras position-to-section
-        /// mapping. The server-mode table leaves out 8, so every later position shifts by one.
+        /// mapping. The server-mode table has no entry for electronic invoicing.
         /// </summary>
         private void CargarArrayIndexImagenes()
         {
@@ -122,7 +122,7 @@ namespace PuntoVentas.Configuracion.UI
                 }
                 else
                 {
-                     ArrayIndexImagenes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 9,10 };
+                     ArrayIndexImagenes = new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
                 }
         
             }
@@ -147,7 +147,7 @@ namespace PuntoVentas.Configuracion.UI
             var detidx = index;
 
             // Only for Honduras is the list position passed through ArrayIndexImagenes. For
-            // example, in server mode position 8 becomes 9. In every other country the position is
+            // example, the special user's position 0 becomes 10. In every other country the position is
             // matched against the cases directly.
             if (PaisSistema.Pais == PaisEjecutando.HONDURAS)
                 index = CargaIndexHonduras(index);
@@ -157,6 +157,7 @@ namespace PuntoVentas.Configuracion.UI
                 switch (index)
                 {
                     case 0:
+                    case 10:
                         seccion = FacturaELectronica = FacturaElectronica.Instancia(conexionDB);
                         ImagenporDefecto();
                         // Each case first resets every icon to its plain image and then gives the
@@ -285,11 +286,16 @@ namespace PuntoVentas.Configuracion.UI
                             lstimgSecciones.Items[detidx].ImageIndex = 18;
                             break;
                         case 8:
+                            seccion = Garmevia.Instancia(conexionDB);
+                            ImagenporDefecto();
+                            lstimgSecciones.Items[detidx].ImageIndex = 19;
+                            break;
+                        case 9:
                             seccion = Personalizacion.Instancia(conexionDB);
                             ImagenporDefecto();
                             lstimgSecciones.Items[detidx].ImageIndex = 20;
                             break;
-                        case 9:
+                        case 10:
                             seccion = FacturaELectronica = FacturaElectronica.Instancia(conexionDB);
                             ImagenporDefecto();
                             lstimgSecciones.Items[detidx].ImageIndex = 10;
@@ -433,9 +439,10 @@ namespace PuntoVentas.Configuracion.UI
         {
             if (GestorUsuarios.UsuarioLogeado.UsuarioEspecial)
             {
-                if (FacturaELectronica != null)
-                    if (!FacturaELectronica.ValidarCamposRequeridos(true))
-                        return false;
+                if (FacturaELectronica == null)
+                    return false;
+                if (!FacturaELectronica.ValidarCamposRequeridos(true))
+                    return false;
 
                 bool guardaryHacienda = false;
 
@@ -506,11 +513,11 @@ namespace PuntoVentas.Configuracion.UI
             {
                 // The exchange rate is added to the context before the checks below. If a check
                 // then returns false, it stays pending for the next SaveChanges.
-                if (_localizacion._tipoCambio != null)
+                if (_localizacion != null && _localizacion._tipoCambio != null)
                     this.conexionDB.par_tipo_cambio.Add(_localizacion._tipoCambio);
 
                 // Both of these checks block the save before any confirmation is asked.
-                if (_localizacion.monedasIguales)
+                if (_localizacion != null && _localizacion.monedasIguales)
                 {
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._confLocalMsjMonedasiguales,
                         FrmDialogo.ImagenDialogo.ERROR, FrmDialogo.BotonDialogo.Aceptar);

@@ -289,7 +289,11 @@ namespace PuntoVentas.Configuracion.UI
         public override bool Guardar()
         {
             string MensajeError = string.Empty;
-            _Ctrl.AceptarCambios(out MensajeError);
+            if (!_Ctrl.AceptarCambios(out MensajeError))
+            {
+                new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjErrorInfoGuardadaIncorrectamente, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Aceptar);
+                return false;
+            }
             new AlertaSistema(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjInfoGuardadaCorrectamente, FrmDialogo.ImagenDialogo.Ninguna).Mostrar();
             PuntoVentas.Configuracion.Core.Configuracion.Instancia(true);
             return true;

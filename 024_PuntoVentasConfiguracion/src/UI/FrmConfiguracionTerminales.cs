@@ -606,6 +606,8 @@ namespace PuntoVentas.Configuracion.UI
 			// Adding to the set marks the product as Added, so ProductoDuplicado and
 			// AceptarCambios see it.
 			con_producto_terminal producto = controladorAfiliados.ConexionDB.con_producto_terminal.Create();
+			producto.cpt_id_idt = Guid.NewGuid();
+			producto.cpt_estado_boo = (byte)Estado.Activo;
 			controladorAfiliados.ConexionDB.con_producto_terminal.Add(producto);
 			productoTerminalBindingSource.Add(producto);
 			viewProductoTerminal.FocusedColumn = clmProductoCodigo;
@@ -771,7 +773,7 @@ namespace PuntoVentas.Configuracion.UI
 			if(ValidaGuardar()) {
 				Guardar();
 			}else{
-				SendKeys.Send("Enter");
+				SendKeys.Send("{ENTER}");
 			}
 		}
 		
@@ -862,7 +864,7 @@ namespace PuntoVentas.Configuracion.UI
 					e.Valid = !ProductoConTerminales(producto);
 					if(!e.Valid) {
 						new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._conCTMsjProductoNoInactivado, FrmDialogo.ImagenDialogo.Informativo, FrmDialogo.BotonDialogo.Ok);
-						e.Value = (int)Estado.Activo;
+						e.Value = (byte)Estado.Activo;
 						e.ErrorText = StringFormsUtil._conCTMsjProductoNoInactivado;
 					}
 				}

@@ -9,6 +9,11 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code

@@ -60,7 +60,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             CargaTiposImpresoras();
             // The data tab and the selection check box start out matching the stored ticket
             // printer flag.
-            ControlaComboImpresionTicket(conexion.con_impresion.FirstOrDefault().cim_utiliza_impresora_ticket_boo);
+            ControlaComboImpresionTicket(impresion.cim_utiliza_impresora_ticket_boo);
             ValidacionUtil.MejorTamanoColumna(cbbAbrirCajonDinero);
             ValidacionUtil.MejorTamanoColumna(glkTipoImpresora);
             pnlTicket.Visible = chkImpresoraTickets.Checked;
@@ -307,7 +307,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             chkPermiteSeleccionarTipoImpresion.Checked = false;
             // The check box binding uses the default update mode, which writes to the entity on
             // validation, so the stored flag is cleared directly as well.
-            ConexionDB.con_impresion.FirstOrDefault().cim_selecciona_tipo_impresion_boo = 0;
+            impresion.cim_selecciona_tipo_impresion_boo = 0;
             chkPermiteSeleccionarTipoImpresion.Enabled = false;
         }
 

@@ -95,9 +95,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         /// </summary>
         private void CargarInformacionLocacion()
         {
-            // Fails with a null reference when the location row was just created and has no
-            // country yet.
-            lblNombrePais.Text = locacion.zon_pais.pas_nombre_nbr;
+            lblNombrePais.Text = locacion.zon_pais != null ? locacion.zon_pais.pas_nombre_nbr : string.Empty;
 
             lookedtMonedaPrincipal.EditValue = locacion.lcl_moneda_principal_idt;
             lookedtMonedaSecundaria.EditValue = locacion.lcl_moneda_secundaria_idt;
@@ -264,11 +262,12 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         /// </summary>
         private void AsignarValoresEntidad()
         {
-            // The casts throw if a lookup has no selection, so every lookup must hold a Guid
-            // before the section is left. Values are copied to the entity only after the
-            // exchange-rate check.
+            // The casts throw if a lookup other than the secondary currency has no selection; an
+            // empty secondary currency keeps the stored one, and DatosCorrectos refuses the save.
+            // Values are copied to the entity only after the exchange-rate check.
             locacion.lcl_moneda_principal_idt = (Guid)lookedtMonedaPrincipal.EditValue;
-            locacion.lcl_moneda_secundaria_idt = (Guid)lookedtMonedaSecundaria.EditValue;
+            if (lookedtMonedaSecundaria.EditValue != null)
+                locacion.lcl_moneda_secundaria_idt = (Guid)lookedtMonedaSecundaria.EditValue;
             locacion.imp_id_idt = (Guid)lookedtIV.EditValue;
             locacion.itr_id_idt = (Guid)lookedtInfoTributaria.EditValue;
             // A null abbreviation stays null.
@@ -400,7 +399,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         private void ValidarTipoCambio()
         {
 
-            if (lookedtMonedaPrincipal.EditValue != null)
+            if (lookedtMonedaPrincipal.EditValue != null && lookedtMonedaSecundaria.EditValue != null)
             {
                 // The pair is checked in one direction only: a rate stored with the two currencies
                 // swapped does not count, and a new default rate is prepared.
@@ -417,10 +416,9 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 }
             }
 
-            // Both lookups are cast to Guid here even when the principal check above was skipped,
-            // so an empty principal or secondary selection throws at this point. The flag is
+            // An empty selection never counts as equal to the other currency. The flag is
             // recomputed on every leave, so it always reflects the current pair.
-            if ((Guid)lookedtMonedaPrincipal.EditValue == (Guid)lookedtMonedaSecundaria.EditValue)
+            if (lookedtMonedaPrincipal.EditValue != null && Equals(lookedtMonedaPrincipal.EditValue, lookedtMonedaSecundaria.EditValue))
             {
                 monedasIguales = true;
             }
@@ -461,12 +459,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
         public override bool DatosCorrectos()
         {
-            // The casts make this throw when either currency is unselected. Otherwise it always
-            // reports the data as correct.
-            Guid principal = (Guid)lookedtMonedaPrincipal.EditValue;
-            Guid secundaria = (Guid)lookedtMonedaSecundaria.EditValue;
-
-            return true;
+            // Fails only when either currency is unselected.
+            return lookedtMonedaPrincipal.EditValue != null && lookedtMonedaSecundaria.EditValue != null;
         }
 
         #region componentes

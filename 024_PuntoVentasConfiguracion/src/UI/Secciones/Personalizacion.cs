@@ -75,11 +75,15 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             {
                 this.chkEstirada.CheckStateChanged += new EventHandler(chkFondo_CheckStateChanged);
                 this.chkFondo.CheckStateChanged += new EventHandler(chkFondo_CheckStateChanged);
+                this.cmbCantidades.SelectedValueChanged += new EventHandler(cmbCantidades_SelectedValueChanged);
+                this.cmbMontos.SelectedValueChanged += new EventHandler(cmbCantidades_SelectedValueChanged);
             }
             else
             {
                 this.chkEstirada.CheckStateChanged -= new EventHandler(chkFondo_CheckStateChanged);
                 this.chkFondo.CheckStateChanged -= new EventHandler(chkFondo_CheckStateChanged);
+                this.cmbCantidades.SelectedValueChanged -= new EventHandler(cmbCantidades_SelectedValueChanged);
+                this.cmbMontos.SelectedValueChanged -= new EventHandler(cmbCantidades_SelectedValueChanged);
             }
 
         }
@@ -100,8 +104,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
         private void AsignaValoresIncio()
         {
-            // Detach the checkbox handlers while loading stored values, otherwise setting
-            // EditValue would fire CheckStateChanged and write the half-loaded controls back into
+            // Detach the checkbox and combo handlers while loading stored values, otherwise setting
+            // EditValue would fire their change events and write the half-loaded controls back into
             // the record.
             EventOff(0);
             if (this.ctrlGen != null)

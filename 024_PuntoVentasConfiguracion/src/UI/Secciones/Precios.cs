@@ -202,7 +202,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             var lp = conlistapreciosdefectoBindingSource.List;
             // The query uses controladorLibroPrecios, which is built with its own constructor
             // rather than on ConexionDB. Book rows added in the grid but not yet saved are
-            // therefore not counted when picking the next code.
+            // therefore taken from the grid when picking the next code.
             listaLP = controladorLibroPrecios.GetFuenteDatos().Where(c => c.lpv_codigo_cte != null).OrderBy(c=>c.lpv_codigo_cte).ToList();
             var ultimoregistro = listaLP.LastOrDefault();
             // At most ten default price lists are allowed, counting the rows currently in the
@@ -218,7 +218,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 // for example 4 when the highest is 3. This relies on at least one coded book
                 // existing, because ultimoregistro is dereferenced without a null check.
                 nuevoPrecioDefecto.inv_libro_precio_venta.lpv_codigo_cte =
-                    Convert.ToInt16(ultimoregistro.lpv_codigo_cte + 1);
+                    Convert.ToInt16(lp.Cast<con_lista_precios_defecto>().Select(p => p.inv_libro_precio_venta.lpv_codigo_cte)
+                        .Concat(new[] { ultimoregistro.lpv_codigo_cte }).Max() + 1);
                 conlistapreciosdefectoBindingSource.Add(nuevoPrecioDefecto);
                 // The editor is opened on the fixed-amount cell so that it starts at 0 instead of
                 // empty, and focus then moves to the name column for the user to type.

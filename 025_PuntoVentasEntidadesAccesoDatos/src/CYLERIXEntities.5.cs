@@ -106,9 +106,9 @@ namespace PuntoVentas.EntidadesAccesoDatos
             foreach (var item in entidad.CurrentValues.PropertyNames)
             {
                 bitacora.bit_columnas_sys += item;
-                // A null value adds nothing, not even the separator, so the value list can be
-                // shorter than the column list.
-                bitacora.bit_datos_nuevos_sys += entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString() + "¶";
+                // A null value adds only the separator, so the value list keeps one entry per
+                // column.
+                bitacora.bit_datos_nuevos_sys += (entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString()) + "¶";
             }
             for (int i = 0; i < campospk.Length; i++)
             {
@@ -202,9 +202,9 @@ namespace PuntoVentas.EntidadesAccesoDatos
                         // Despite their names, valoresanteriores collects column names and
                         // camposmodificados collects original values.
                         valoresanteriores += item;
-                        valoresnuevos += entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString() + "¶";
+                        valoresnuevos += (entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString()) + "¶";
 
-                        camposmodificados += entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString() + "¶";
+                        camposmodificados += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + "¶";
 
                     }
                 }
@@ -221,7 +221,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 foreach (var item in entidad.OriginalValues.PropertyNames)
                 {
                     valoresanteriores += item;
-                    camposmodificados += entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString() + "¶";
+                    camposmodificados += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + "¶";
                 }
                 // Keys of a deleted row are read from original values.
                 for (int i = 0; i < campospk.Length; i++)

@@ -162,6 +162,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// </summary>
         private void EstablecerPrecioUnitario(decimal value)
         {
+            bool escalado = PrecioPrincipal != null && fac_temporal_factura_encabezado.UsaMonedaExtranjera;
             // The first assignment takes the value as it is, whatever currency is in use.
             if (PrecioPrincipal == null)
             {
@@ -174,7 +175,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
 
             // In tax-inclusive mode the typed price contains tax, so it is taken out. Example: 113
             // at 13% tax gives 100.
-            if (MostrarTotalConImpuesto)
+            if (MostrarTotalConImpuesto && !escalado)
             {
                 PrecioPrincipal = PrecioPrincipal / (1 + (PorcentajeImpuesto / 100));
             }

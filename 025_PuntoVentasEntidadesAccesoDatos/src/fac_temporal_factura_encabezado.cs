@@ -74,14 +74,9 @@ namespace PuntoVentas.EntidadesAccesoDatos
             get { return _cambioMonedaExtranjera; }
             set
             {
-                // The setter multiplies rather than assigns: the first set, or any set while
-                // UsaMonedaExtranjera is false, starts from 1, so setting 2 then 3 with foreign
-                // currency on yields 6, not 3.
-                if (_cambioMonedaExtranjera == 0 || !UsaMonedaExtranjera)
-                {
-                    _cambioMonedaExtranjera = 1;
-                }
-                _cambioMonedaExtranjera *= value;
+                // The setter replaces any earlier rate, so setting 2 then 3 with foreign
+                // currency on yields 3.
+                _cambioMonedaExtranjera = value;
             }
         }
 

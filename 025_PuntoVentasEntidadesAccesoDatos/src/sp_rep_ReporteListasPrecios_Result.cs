@@ -26,7 +26,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 var preciosSinIV = preciosSinIVList.Where(x => ListaPrecioMapeada1.NombrePrecio1 != null ? x.Contains(ListaPrecioMapeada1.NombrePrecio1) : false).FirstOrDefault();
                 var preciosConIV = preciosConIVList.Where(x => ListaPrecioMapeada1.NombrePrecio1 != null ? x.Contains(ListaPrecioMapeada1.NombrePrecio1) : false).FirstOrDefault();
 
-                if (preciosSinIV == null) return null;
+                if (preciosSinIV == null || preciosConIV == null) return null;
                 // Removing the name and trimming should leave only the number. decimal.TryParse
                 // reads it with the current culture's separators.
                 string decimalSinIVCadena = preciosSinIV.Replace(ListaPrecioMapeada1.NombrePrecio1, "").Trim();
@@ -61,7 +61,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 var preciosSinIV = preciosSinIVList.Where(x => ListaPrecioMapeada2.NombrePrecio2 != null ? x.Contains(ListaPrecioMapeada2.NombrePrecio2) : false).FirstOrDefault();
                 var preciosConIV = preciosConIVList.Where(x => ListaPrecioMapeada2.NombrePrecio2 != null ? x.Contains(ListaPrecioMapeada2.NombrePrecio2) : false).FirstOrDefault();
 
-                if (preciosSinIV == null) return null;
+                if (preciosSinIV == null || preciosConIV == null) return null;
                 string decimalSinIVCadena = preciosSinIV.Replace(ListaPrecioMapeada2.NombrePrecio2, "").Trim();
                 string decimalConIVCadena = preciosConIV.Replace(ListaPrecioMapeada2.NombrePrecio2, "").Trim();
                 ListaPrecioMapeada2 listaResultado = new ListaPrecioMapeada2();
@@ -92,7 +92,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 var preciosSinIV = preciosSinIVList.Where(x => ListaPrecioMapeada3.NombrePrecio3 != null ? x.Contains(ListaPrecioMapeada3.NombrePrecio3) : false).FirstOrDefault();
                 var preciosConIV = preciosConIVList.Where(x => ListaPrecioMapeada3.NombrePrecio3 != null ? x.Contains(ListaPrecioMapeada3.NombrePrecio3) : false).FirstOrDefault();
 
-                if (preciosSinIV == null) return null;
+                if (preciosSinIV == null || preciosConIV == null) return null;
                 string decimalSinIVCadena = preciosSinIV.Replace(ListaPrecioMapeada3.NombrePrecio3, "").Trim();
                 string decimalConIVCadena = preciosConIV.Replace(ListaPrecioMapeada3.NombrePrecio3, "").Trim();
                 ListaPrecioMapeada3 listaResultado = new ListaPrecioMapeada3();

@@ -166,7 +166,7 @@ namespace PuntoVentas.Seguridad.Core
                 {
                     var funcionalidad = permiso.seg_funcionalidad;
 
-                    if (funcionalidad.seg_funcionalidad2 == null)
+                    if (funcionalidad.seg_funcionalidad2 == null && !perfilModelo.Modulos.Any(m => m.Id == funcionalidad.fun_id_idt))
                     {
                         var modulo = TraerModulo(permiso.seg_funcionalidad, permiso.put_id_idt, perfil.seg_permiso_usuario_tienda.ToList());
 

@@ -76,7 +76,7 @@ namespace PuntoVentas.FE.AdministradorDb.Functions
                 Configuration parametros = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
 
                 // A missing key makes the indexer return null, so .Value throws and the method
-                // returns null.
+                // reports a configuration error.
                 datosConf.servidor = parametros.AppSettings.Settings["pv:server"].Value;
                 datosConf.BaseDatos = parametros.AppSettings.Settings["pv:database"].Value;
                 datosConf.usuario = parametros.AppSettings.Settings["pv:databaseUsername"].Value;
@@ -84,11 +84,11 @@ namespace PuntoVentas.FE.AdministradorDb.Functions
 
                 return datosConf;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure, such as a missing file or key, gives null instead of an exception.
-                // Callers that read datosConf fail afterwards.
-                return null;
+                // Any failure, such as a missing file or key, is reported as a configuration error
+                // that keeps the original cause.
+                throw new ConfigurationErrorsException("No se pudieron leer los datos de Parameters.config.", ex);
             }
         }
     }

@@ -338,7 +338,7 @@ namespace FacturacionElectronica.UI
 
             // The voucher-number filter is applied locally on the returned list, not passed to the
             // service, which receives string.Empty; it is a substring match on the trimmed text.
-            if (edtComprobante.Text.Trim() != string.Empty) 
+            if (documentoEstados != null && edtComprobante.Text.Trim() != string.Empty)
                 documentoEstados = documentoEstados.Where(x => x.NumeroComprobante.Contains(edtComprobante.Text.Trim())).ToList();
 
             if (documentoEstados != null)

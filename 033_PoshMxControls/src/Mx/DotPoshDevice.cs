@@ -48,9 +48,9 @@ namespace Posh.Mx.Controls.Mx
         private void DotPoshDevice_Exception(Exception e)
         {
             MxExceptionEventArgs m = new MxExceptionEventArgs(e);
-            // Raises Exception directly; with no subscriber this throws a NullReferenceException
-            // out of the catch block that called it.
-            Exception(this, m);
+            // Raises Exception only when a handler is attached.
+            EventHandler<MxExceptionEventArgs> handler = Exception;
+            if (handler != null) handler(this, m);
         }
 
         //Unregisters the window handle from the device notifications.
@@ -82,9 +82,9 @@ namespace Posh.Mx.Controls.Mx
                     device.DataSend += new DataSendEventHandler(_poshDevice_OnDataSend);
                 }
                 MxDeviceRemovedEventArgs m = new MxDeviceRemovedEventArgs();
-                // DeviceRemoved is raised without a null check and throws if nothing subscribes;
-                // that exception is passed to DotPoshDevice_Exception.
-                DeviceRemoved(sender, m);
+                // DeviceRemoved is raised only when a handler is attached.
+                EventHandler<MxDeviceRemovedEventArgs> handler = DeviceRemoved;
+                if (handler != null) handler(sender, m);
             }
             catch (Exception ex)
             {
@@ -108,7 +108,8 @@ namespace Posh.Mx.Controls.Mx
                     device.DataSend += new DataSendEventHandler(_poshDevice_OnDataSend);
                 }
                 MxDeviceArrivedEventArgs m = new MxDeviceArrivedEventArgs();
-                DeviceArrived(sender, m);
+                EventHandler<MxDeviceArrivedEventArgs> handler = DeviceArrived;
+                if (handler != null) handler(sender, m);
             }
             catch (Exception ex)
             {
@@ -122,7 +123,8 @@ namespace Posh.Mx.Controls.Mx
             try
             {
                 MxDataSendEventArgs mx = new MxDataSendEventArgs(args.data);
-                DataSend(sender, mx);
+                EventHandler<MxDataSendEventArgs> handler = DataSend;
+                if (handler != null) handler(sender, mx);
             }
             catch (Exception ex)
             {
@@ -136,7 +138,8 @@ namespace Posh.Mx.Controls.Mx
             {
                 IMxDataReceived iX = new MxDataReceived(args);
                 MxDataReceivedEventArgs mx = new MxDataReceivedEventArgs(iX);
-                DataReceived(sender, mx);
+                EventHandler<MxDataReceivedEventArgs> handler = DataReceived;
+                if (handler != null) handler(sender, mx);
             }
             catch (Exception ex)
             {

@@ -180,13 +180,23 @@ namespace Posh.Mx.Controls
 			IList<Assembly> assemblyCollection = FindAssemblies(targetDir);
 			foreach (Assembly asm in assemblyCollection)
 			{
-				// Contains compares assembly instances; one already fully loaded is not equal to
-				// its reflection-only copy, so duplicates are possible.
-				if (!_localAssemblies.Contains(asm))
+				// Assemblies are compared by file location, so one already fully loaded matches
+				// its reflection-only copy.
+				if (!ContainsLocation(asm))
 				{
 					_localAssemblies.Add(asm);
 				}
 			}
+		}
+
+		private bool ContainsLocation(Assembly asm)
+		{
+			foreach (Assembly known in _localAssemblies)
+			{
+				if (string.Equals(known.Location, asm.Location, StringComparison.OrdinalIgnoreCase))
+					return true;
+			}
+			return false;
 		}
 
 		internal void RealizeAssembly(ref Assembly asm)

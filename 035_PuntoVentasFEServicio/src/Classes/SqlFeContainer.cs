@@ -76,9 +76,9 @@ namespace PuntoVentas.FE.Servicio.Classes
 
             num = Convert.ToInt64(numeroFactura);
 
-            // Credit notes without a numeric key are left out here, so they wait for a later run
-            // instead of stopping the batch in CrearDocumento.
-            DocumentosPendientes = _DbSql.Database.SqlQuery<view_fe_encabezados>("SELECT *FROM view_fe_encabezados where cast(NumeroConsecutivo as bigint) > {0} and TipoComprobante = 'NC' and ClaveNumerica is not null and FechaEmision >= {1}", num, fecha).ToList();
+            // Credit notes without a numeric key stop the batch in CrearDocumento, so they and the
+            // later ones wait for a later run.
+            DocumentosPendientes = _DbSql.Database.SqlQuery<view_fe_encabezados>("SELECT *FROM view_fe_encabezados where cast(NumeroConsecutivo as bigint) > {0} and TipoComprobante = 'NC' and FechaEmision >= {1}", num, fecha).ToList();
             if (DocumentosPendientes.Count != 0)
             {
                 CrearDocumento(DocumentosPendientes, _dbPvsfe, _DbSql);

@@ -178,8 +178,8 @@ namespace PuntoVentas.FE.Servicio.Functions
                 fae_detalle NewFaeDetalle = new fae_detalle();
 
                 NewFaeDetalle.det_id_idt = Guid.NewGuid();
-                // A line without a number defaults to 1, but the serial and tax calls below read
-                // NumeroLinea.Value directly and throw for that line.
+                // A line without a number defaults to 1, and the serial and tax calls below use
+                // the same default.
                 NewFaeDetalle.det_numero_linea_cte = (item.NumeroLinea != null) ? (int)item.NumeroLinea.Value : 1;
                 NewFaeDetalle.det_tipo_vrh = item.CodigoTipo;
                 // The code is cut to its first 20 characters. For example, a 25-character code
@@ -205,9 +205,9 @@ namespace PuntoVentas.FE.Servicio.Functions
                 DetallesS.Add(NewFaeDetalle);
 
                 //Inserción de series e impuestos
-                new FSerie().NuevaSerieTemporal(db, DbVistas, NewFaeDetalle.det_id_idt, NumeroComprobante, TipoComprobante, item.NumeroLinea.Value);
+                new FSerie().NuevaSerieTemporal(db, DbVistas, NewFaeDetalle.det_id_idt, NumeroComprobante, TipoComprobante, item.NumeroLinea ?? 1);
 
-                new FImpuesto().NuevoImpuestoTemporal(db, DbVistas, NewFaeDetalle.det_id_idt, NumeroComprobante, TipoComprobante, item.NumeroLinea.Value);
+                new FImpuesto().NuevoImpuestoTemporal(db, DbVistas, NewFaeDetalle.det_id_idt, NumeroComprobante, TipoComprobante, item.NumeroLinea ?? 1);
             }
 
             return DetallesS;
@@ -257,7 +257,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 DetallesS.Add(NewFaeDetalle);
 
                 //Inserción de impuestos
-                new FImpuesto().NuevoImpuestoTemporal(db, DbVistas, NewFaeDetalle.det_id_idt, NumeroComprobante, TipoComprobante, item.NUMEROLINEA.Value);
+                new FImpuesto().NuevoImpuestoTemporal(db, DbVistas, NewFaeDetalle.det_id_idt, NumeroComprobante, TipoComprobante, item.NUMEROLINEA ?? 1);
             }
 
             return DetallesS;

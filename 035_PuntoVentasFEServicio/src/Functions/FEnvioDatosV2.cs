@@ -34,8 +34,8 @@ namespace PuntoVentas.FE.Servicio.Functions
         /// </summary>
         public async Task EnviaDatosDocumento()
         {
-            // Deferred query: it runs when the foreach starts, and the rows stream while the loop
-            // calls SaveChanges on the same context.
+            // The query is read in full before the loop, so the loop can call SaveChanges on the
+            // same context.
             var result = (from x1 in _dbPvsfe.fae_documento_principal
                           where x1.fae_tipo_estado.tpe_codigo_cod == FSSituacion.CODIGO_PENDIENTE
                           select new
@@ -51,7 +51,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                               x1.fae_documento.doc_condicion_cod,
                               x1.fae_documento.doc_nota_legal_int,
                               x1.fae_documento.doc_nota_legal_nbr
-                          });
+                          }).ToList();
 
             foreach (var documento in result)
             {

@@ -65,11 +65,13 @@ namespace PuntoVentas.FE.Servicio.Functions
             // pages and no calls.
             var numeroVecesAMostrar = (int)System.Math.Ceiling(numeroVeces);
 
+            var pendientes = documentos.ToList();
+
             for (int i = 0; i < numeroVecesAMostrar; i++)
             {
-                // Entity Framework needs an OrderBy before Skip. The query runs again on every
-                // page, so each page reads the rows as they stand after earlier saves.
-                var listadoDocumentos = documentos.OrderBy(x => x.dcp_codigo_respuesta_hacienda_int)
+                // The pending documents are read once before paging, so saves on earlier pages
+                // do not shift the rows seen by later pages.
+                var listadoDocumentos = pendientes
                 .Skip(i * 5).Take(5).ToList();
 
                 foreach (var documento in listadoDocumentos)

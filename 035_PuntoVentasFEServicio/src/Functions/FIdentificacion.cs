@@ -67,7 +67,8 @@ namespace PuntoVentas.FE.Servicio.Functions
         public void ElimnarIdentificacion(PVSFEEntities db, Guid? IdentificacionId)
         {
             var identificacion = db.fae_identificacion.Where(x => x.idt_id_idt == IdentificacionId).FirstOrDefault();
-            db.Entry(identificacion).State = System.Data.Entity.EntityState.Deleted;
+            if (identificacion != null)
+                db.Entry(identificacion).State = System.Data.Entity.EntityState.Deleted;
         }
     }
 }

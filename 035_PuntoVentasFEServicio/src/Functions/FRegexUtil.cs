@@ -10,8 +10,7 @@ namespace PuntoVentas.FE.Servicio.Functions
     public class FRegexUtil
     {
         /// <summary>
-        /// Set by DomainMapper; it is never reset, so once a domain fails every later call on the
-        /// same instance returns false.
+        /// Set by DomainMapper; it is cleared at the start of each ValidarCorreo call.
         /// </summary>
         private bool invalid = false;
 
@@ -19,6 +18,8 @@ namespace PuntoVentas.FE.Servicio.Functions
        {
             if (String.IsNullOrEmpty(correo))
                 return false;
+
+            invalid = false;
 
             // Use IdnMapping class to convert Unicode domain names.
             try

@@ -8,6 +8,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         bool DisplayAlerts { get; set; }
         Workbooks Workbooks { get; }
+        void Quit();
     }
 
     public interface Workbooks

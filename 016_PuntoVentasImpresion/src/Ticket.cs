@@ -308,7 +308,7 @@ namespace PuntoVentas.Impresion
             var res = new StringBuilder();
             if (Configuracion.Core.Configuracion.Instancia(false).Impresion.TipoImpresora == 2)
             {
-                res.Append("\x1B\x07\x0B7\x07");
+                res.Append("\x1B\x07\u000B7\x07");
             }
             else
             {

@@ -106,5 +106,16 @@ namespace PuntoVentas.Tests.Ventas
                 Assert.DoesNotContain(StringFormsUtil._impRetiroTitulo, impreso);
             });
         }
+
+        [Fact]
+        public void BoldTextIsSentAsTheEscEOnCommand()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                // ESC @, ESC E 1, the text, ESC E 0 (the default printer type's bold commands).
+                Assert.Equal("\u001B@\u001BE1Total\u001BE0", new PuntoVentas.Impresion.Ticket().TextoNegrita("Total"));
+            });
+        }
     }
 }

@@ -453,7 +453,7 @@ namespace PuntoVentas.CajaDiaria.UI
             sp_Arqueo_Fisico_Result detail = gridViewTipoMoneda.GetRow(e.RowHandle) as sp_Arqueo_Fisico_Result;
             if (detail != null)
             {
-                e.ChildList = ObtieneDenominaciones((Guid)detail.idMonedaPadre);
+                e.ChildList = ObtieneDenominaciones(detail.idMonedaPadre ?? Guid.Empty);
             }
         }
 

@@ -505,8 +505,9 @@ namespace PuntoVentas.CajaDiaria.UI
             }
 
             // Only cash differences feed surplus and shortage; card and check differences are
-            // recorded in the review list but not here. Amounts add onto whatever the fields
-            // already hold.
+            // recorded in the review list but not here. Both fields start from zero on each call.
+            sobrante = 0;
+            faltante = 0;
             foreach (var item in ListaRevisa)
             {
                 if (item.NombreMoneda.Contains("Mz@"))

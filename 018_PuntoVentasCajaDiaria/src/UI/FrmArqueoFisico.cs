@@ -639,8 +639,8 @@ namespace PuntoVentas.CajaDiaria.UI
         }
 
         /// <summary>
-        /// Report after a closing; it reads the most recent history header by date and time, so it
-        /// is expected to run right after CreaHistorico wrote it.
+        /// Report after a closing; its figures come from the header that CreaHistorico returned
+        /// for this register.
         /// </summary>
         private void AsignaMonedasReporte()
         {
@@ -652,7 +652,7 @@ namespace PuntoVentas.CajaDiaria.UI
             cajcajadiariahistoricoencabezadoBindingSource.DataSource = ListaCab;
             arqueoFisicoBindingSource.DataSource = ListaArqueos;
             var uno = new List<caj_caja_diaria_historico_encabezado>();
-            var dos = ctrlADH.ConexionDB.caj_caja_diaria_historico_encabezado.OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault();
+            var dos = CierreEncabezado;
             cajcajadiariahistoricoencabezadoBindingSource.DataSource = uno;
             rptArqueoFisico.Load(REPORTE);
             rptArqueoFisico.CargarEncabezado("","");

@@ -403,14 +403,14 @@ namespace PuntoVentas.CajaDiaria.UI
             var controladorGenerico = new ControladorGenerico<caj_caja_diaria>(true, true);
 
             // The register is found by this machine's name; if the terminal has no row, the
-            // queries below throw on the null.
+            // register is treated as not open.
             var cajaTerminalAccede = controladorGenerico.ConexionDB.con_caja_diaria_numero_caja.Where(x => x.cnc_nombre_terminal_nbr.Equals(Environment.MachineName)).FirstOrDefault();
 
-            var cajaAbierta = controladorGenerico.GetFuenteDatos().Where(x => x.fac_tipo_comprobante.tco_codigo_cod == "16" && x.caj_id_cte == cajaTerminalAccede.cnc_numero_caja_cte).FirstOrDefault();
+            var cajaAbierta = cajaTerminalAccede == null ? null : controladorGenerico.GetFuenteDatos().Where(x => x.fac_tipo_comprobante.tco_codigo_cod == "16" && x.caj_id_cte == cajaTerminalAccede.cnc_numero_caja_cte).FirstOrDefault();
 
             bool facturaSinApertura = Configuracion.Core.Configuracion.Instancia(false).CajaDiaria.FacturaSinApertura;
 
-            var aperturasViernes = controladorGenerico.GetFuenteDatos().Where(x => x.caj_id_cte == cajaTerminalAccede.cnc_numero_caja_cte).ToList();
+            var aperturasViernes = cajaTerminalAccede == null ? new List<caj_caja_diaria>() : controladorGenerico.GetFuenteDatos().Where(x => x.caj_id_cte == cajaTerminalAccede.cnc_numero_caja_cte).ToList();
 
             // The register counts as open when an opening exists, or when billing without opening
             // is allowed and the register has any movement at all.

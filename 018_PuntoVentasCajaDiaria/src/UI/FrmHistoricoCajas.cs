@@ -238,9 +238,9 @@ namespace PuntoVentas.CajaDiaria.UI
                     .Include(f => f.fac_tipo_comprobante)
                     .Include(f => f.par_moneda).Where(x => x.fpg_comprobante_idt == facid).ToList())
                 {
-                    // This branch fills moneda but not tipo, so its rows never match the tipo
+                    // This branch fills moneda as well as tipo, so its rows match the tipo
                     // filters used for the daily totals.
-                    FormaPago f = new FormaPago { nombreFP = p.fac_tipo_pago.tpg_nombre_nbr, montoFP = p.fpg_importe_imp, moneda = p.par_moneda.mon_nombre_nbr, accion = p.fac_tipo_comprobante.tco_tipo_operacion_cte };
+                    FormaPago f = new FormaPago { nombreFP = p.fac_tipo_pago.tpg_nombre_nbr, montoFP = p.fpg_importe_imp, moneda = p.par_moneda.mon_nombre_nbr, tipo = p.fac_tipo_pago.tpg_codigo_cod, accion = p.fac_tipo_comprobante.tco_tipo_operacion_cte };
                     fp.Add(f);
                 }
             }

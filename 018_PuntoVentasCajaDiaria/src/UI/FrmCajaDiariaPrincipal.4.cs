@@ -15,16 +15,16 @@ namespace PuntoVentas.CajaDiaria.UI
     public partial class FrmCajaDiariaPrincipal : FormularioUsuarioAutenticado
     {
         /// <summary>
-        /// Builds the detailed report for the most recent closing only, stores its net cash on that
-        /// closing's header, then shows the report.
+        /// Builds the detailed report for this register's most recent closing only, stores its net
+        /// cash on that closing's header, then shows the report.
         /// </summary>
         private void ImprimeListadoCajaDetallado()
         {
             String mensajeError;
             var controladorCDH = new ControladorGenerico<caj_caja_diaria_historico>(true, true);
-            // The latest closing is the header with the newest che_fecha_hora_tmp; every later
-            // query is scoped to this header's id.
-            var cajaDiariaEncabezado = controladorCDH.ConexionDB.caj_caja_diaria_historico_encabezado.OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault();
+            // The latest closing is this register's header with the newest che_fecha_hora_tmp;
+            // every later query is scoped to this header's id.
+            var cajaDiariaEncabezado = controladorCDH.ConexionDB.caj_caja_diaria_historico_encabezado.Where(x => x.che_numero_caja_cte == _NumeroCaja).OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault();
             var listado = controladorCDH.GetFuenteDatos().Include("fac_tipo_pago").Include("fac_tipo_comprobante").Include("caj_caja_diaria_historico_encabezado").Where(x => x.caj_caja_diaria_historico_encabezado.che_id_idt == cajaDiariaEncabezado.che_id_idt).ToList();
 
             // Rows with payment type code "8" are the combined payments; their voucher numbers

@@ -34,9 +34,9 @@ namespace PuntoVentas.CajaDiaria.UI
 
             var simbolo = locConex.ConexionDB.par_moneda.Where(x => x.mon_id_idt == monedaPrincipal).FirstOrDefault().mon_simbolo_chr;
 
-            // Only the most recent close header by date and time is reported, and every detail
-            // line is filtered to that header.
-            var enc = locConex.ConexionDB.caj_caja_diaria_historico_encabezado.OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault();
+            // Only this register's most recent close header by date and time is reported, and
+            // every detail line is filtered to that header.
+            var enc = locConex.ConexionDB.caj_caja_diaria_historico_encabezado.Where(x => x.che_numero_caja_cte == _NumeroCaja).OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault();
 
             var lista = locConex.GetFuenteDatos().Include("fac_tipo_pago").Include("fac_tipo_comprobante").Include("caj_caja_diaria_historico_encabezado").Where(x => x.caj_caja_diaria_historico_encabezado.che_id_idt == enc.che_id_idt).ToList();
 

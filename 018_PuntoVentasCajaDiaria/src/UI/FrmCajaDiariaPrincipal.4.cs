@@ -117,12 +117,11 @@ namespace PuntoVentas.CajaDiaria.UI
             rpListadoCajDetallado.Load(REPORTE);
             rpListadoCajDetallado.CargarEncabezado("", "");
             rpListadoCajDetallado.SetParameterValue("Simbolo", monedaPrincipalS);
-            // Cash register number and closing number come from the first row, so every row shares
-            // one header.
-            rpListadoCajDetallado.SetParameterValue("NCaja", listado.FirstOrDefault().caj_id_cte);
+            // Cash register number and closing number come from the header.
+            rpListadoCajDetallado.SetParameterValue("NCaja", cajaDiariaEncabezado.che_numero_caja_cte);
             rpListadoCajDetallado.SetParameterValue("DecCant", MascarasUtil.DecimalesCantidadReporte());
             rpListadoCajDetallado.SetParameterValue("Decimales", MascarasUtil.DecimalesMontoReporte());
-            rpListadoCajDetallado.SetParameterValue("Num_Cierre", listado.FirstOrDefault().caj_caja_diaria_historico_encabezado.che_comprobante_cpb);
+            rpListadoCajDetallado.SetParameterValue("Num_Cierre", cajaDiariaEncabezado.che_comprobante_cpb);
             rpListadoCajDetallado.SetParameterValue("TotalEfectivo", totalEfectivoVentas);
             rpListadoCajDetallado.SetParameterValue("TotalTarjeta", totalTarjetaVentas);
             rpListadoCajDetallado.SetParameterValue("TotalCheque", totalChequeVentas);

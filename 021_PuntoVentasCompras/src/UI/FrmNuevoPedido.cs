@@ -633,6 +633,9 @@ namespace PuntoVentas.Compras.UI
                 try
                 {
                     string msj = "";
+                    pedido.pdd_descripcion_dsl = txtDescripcion.Text;
+                    pedido.pdd_fecha_fch = Convert.ToDateTime(dtpFechaDesde.EditValue);
+                    pedido.pdd_comprobante_cpb = txtComprobante.Text;
                     ActualizaTotales();
                     pedido.pdd_importe_total_imp = pedido.com_pedido_detalle.Select(x => x.ped_importe_total_imp).DefaultIfEmpty(0).Sum();
                     _ctrlPedido.AceptarCambios(out msj);

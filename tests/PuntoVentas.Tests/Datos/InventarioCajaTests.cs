@@ -197,5 +197,44 @@ namespace PuntoVentas.Tests.Datos
                 }
             });
         }
+
+        [Fact]
+        public void CreditPaymentsOfAnOldClosingCountSinceThatRegistersPreviousClosing()
+        {
+            var usuario = Entrar();
+            const short caja = 94;
+            DateTime dia = new DateTime(2001, 1, 1);
+            caj_caja_diaria_historico_encabezado cierre, siguiente;
+            using (var db = Contexto())
+            {
+                // Leftovers of an earlier run would count again.
+                db.caj_caja_diaria_historico_encabezado.RemoveRange(db.caj_caja_diaria_historico_encabezado.Where(h => h.che_fecha_hora_tmp < new DateTime(2002, 1, 1)));
+                db.fac_factura.RemoveRange(db.fac_factura.Where(f => f.fac_numero_caja_cte == caja));
+                Func<short, int, caj_caja_diaria_historico_encabezado> cerrar = (numero, hora) => db.caj_caja_diaria_historico_encabezado.Add(
+                    new caj_caja_diaria_historico_encabezado { che_id_idt = Guid.NewGuid(), che_numero_caja_cte = numero, che_fecha_hora_tmp = dia.AddHours(hora), usr_id_idt = usuario.Id });
+                Guid cliente = db.cli_cliente.Select(c => c.cli_id_idt).First(), vendedor = db.fac_vendedor.Select(v => v.vnd_id_idt).First(), pais = db.zon_pais.Select(p => p.pas_id_idt).First();
+                Guid moneda = db.par_moneda.Select(m => m.mon_id_idt).First(), venta = TipoComprobante(db, "1");
+                // A credit invoice at that hour, paid by one row of the given payment type.
+                Action<int, string, decimal> vender = (hora, tipoPago, importe) =>
+                {
+                    var f = db.fac_factura.Add(new fac_factura { fac_id_idt = Guid.NewGuid(), cli_id_idt = cliente, usr_id_idt = usuario.Id, fac_fecha_hora_tmp = dia.AddHours(hora), pas_id_idt = pais,
+                        vnd_id_idt = vendedor, mon_id_idt = moneda, fac_tipo_cambio_imp = 1, fac_numero_caja_cte = caja, fac_factura_credito_boo = 1, fac_comprobante_cpb = Unico(), fac_monto_total_imp = importe });
+                    db.SaveChanges(); // the store gives the invoice its id
+                    db.fac_forma_pago.Add(new fac_forma_pago { fpg_id_idt = Guid.NewGuid(), tpg_id_idt = TipoPago(db, tipoPago), fpg_importe_imp = importe, mon_id_idt = moneda, tco_id_idt = venta,
+                        fpg_fecha_hora_tmp = f.fac_fecha_hora_tmp, fpg_comprobante_idt = f.fac_id_idt, usr_id_idt = usuario.Id, fpg_tipo_cambio_imp = 1 });
+                };
+                cerrar(caja, 8);
+                vender(10, "4", 700);
+                cierre = cerrar(caja, 18);
+                cerrar(93, 20);
+                vender(21, "1", 300);
+                siguiente = cerrar(caja, 22);
+                db.SaveChanges();
+            }
+
+            // Another register's later closing doesn't move the window; a window whose credit invoices have no credit payment gives 0.
+            Assert.Equal(700m, new CierreCaja().ObtenerMontoTotalFacturasCredito(cierre));
+            Assert.Equal(0m, new CierreCaja().ObtenerMontoTotalFacturasCredito(siguiente));
+        }
     }
 }

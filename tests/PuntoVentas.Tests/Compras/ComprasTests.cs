@@ -257,5 +257,40 @@ namespace PuntoVentas.Tests.Compras
                     Assert.Equal(300, Math.Round(db.com_cuenta_pagar_proveedor.Single(c => c.cpp_id_idt == cuenta).cpp_saldo_imp));
             });
         }
+
+        [Fact]
+        public void SpreadsheetRowOfAServiceArticleIsReportedAndTheOtherRowsAreImported()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                Guid proveedor = Proveedor();
+                string bien = Articulo(), servicio = Articulo();
+                // A service exists in inventory but the purchase's article search leaves it out.
+                using (var db = Contexto())
+                    db.Database.ExecuteSqlCommand("update inv_producto set prd_servicio_boo = 1 where prd_id_idt = (select prd_id_idt from inv_articulo where art_sku_cod = {0})", servicio);
+                Guid id = Guid.Empty;
+                var compra = new FrmProcesarTiposCompra(TiposCompras.NuevaCompra);
+                Mostrar(compra, () =>
+                {
+                    var db = (CYLERIXEntities)Campo(Campo(compra, "controladorCompra"), "ConexionDB");
+                    compra.proveedorSeleccionado = db.com_proveedor.Single(p => p.pro_id_idt == proveedor);
+                    ((Control)Campo(compra, "edtComprobante")).Text = Unico();
+                    compra.listaImportar = new[] { bien, servicio }.Select(c => new PuntoVentas.Compras.Models.ImportarDetalleCompra { CodigoArt = c, Cantidad = 2, PrecioCompra = 10 }).ToList();
+                    // As btnExcel_Click does once the rows are read.
+                    Assert.True((bool)Llamar(compra, "RevisaCompraActual"));
+                    Llamar(compra, "TrasnformaModelo");
+                    Assert.True((bool)Llamar(compra, "SalvarCambios"));
+                    Assert.Equal(new[] { servicio }, (System.Collections.Generic.List<string>)Campo(compra, "ArticulosNoCumplenFiltro"));
+                    var borrador = (com_temporal_compra_encabezado)Campo(compra, "compraActual");
+                    id = borrador.tce_id_idt;
+                    Assert.Equal(bien, borrador.com_temporal_compra_detalle.Single().inv_articulo.art_sku_cod);
+                });
+                // The draft is dropped, so the next purchase on this terminal starts empty.
+                using (var db = Contexto())
+                    db.Database.ExecuteSqlCommand("delete from com_temporal_detalle_impuesto where tcd_id_idt in (select tcd_id_idt from com_temporal_compra_detalle where tce_id_idt = {0}); " +
+                        "delete from com_temporal_compra_detalle where tce_id_idt = {0}; delete from com_temporal_compra_encabezado where tce_id_idt = {0}", id);
+            });
+        }
     }
 }

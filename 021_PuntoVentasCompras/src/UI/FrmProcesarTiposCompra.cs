@@ -336,9 +336,8 @@ namespace PuntoVentas.Compras.UI
                     .Include("com_proveedor").Include("inv_bodega").Include("com_temporal_compra_detalle.com_temporal_detalle_impuesto");
 
             // Only one unfinished purchase is resumed per terminal, matched on the terminal name.
-            // If this machine has no row in con_caja_diaria_numero_caja, terminal is null and this
-            // line throws.
-            compraActual = CompraTempDet.Where(x => x.tce_nombre_terminal_nbr == terminal.cnc_nombre_terminal_nbr).FirstOrDefault();
+            // If this machine has no row in con_caja_diaria_numero_caja, no purchase is resumed.
+            compraActual = terminal == null ? null : CompraTempDet.Where(x => x.tce_nombre_terminal_nbr == terminal.cnc_nombre_terminal_nbr).FirstOrDefault();
 
             if (compraActual != null)
             {

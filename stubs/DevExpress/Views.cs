@@ -789,6 +789,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (c?.ColumnEdit is RepositoryItemButtonEdit be && be.Buttons.Count > 0)
                 {
                     FocusedRowHandle = e.RowIndex;
+                    // As the control does, the button works only in an editor that the view lets open.
+                    var se = new CancelEventArgs();
+                    ShowingEditor?.Invoke(this, se);
+                    if (se.Cancel) return;
                     var ed = new ButtonEdit();
                     ed.Properties.Assign(be);
                     ed.EditValue = GetRowCellValue(e.RowIndex, c);

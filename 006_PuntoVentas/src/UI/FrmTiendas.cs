@@ -199,8 +199,8 @@ namespace PuntoVentas.UI
                 // prepended before parsing. For example, a stored "FF0000" becomes "#FF0000" and
                 // paints red. A null value returns early and leaves the default cell drawing in
                 // place.
-                Brush b = new SolidBrush(ColorTranslator.FromHtml("#" + e.CellValue));
-                e.Graphics.FillRectangle(b, rect);
+                using (Brush b = new SolidBrush(ColorTranslator.FromHtml("#" + e.CellValue)))
+                    e.Graphics.FillRectangle(b, rect);
                 // Marking the event handled stops the grid from drawing its own text over the
                 // painted rectangle.
                 e.Handled = true;

@@ -421,8 +421,8 @@ namespace PuntoVentas.UI
                     return;
                 // The colour is stored without the leading hash, so one is prepended for HTML
                 // parsing; for example "FF0000" becomes "#FF0000".
-                Brush backgroundBrush = new SolidBrush(ColorTranslator.FromHtml("#" + e.CellValue));
-                e.Graphics.FillRectangle(backgroundBrush, r);
+                using (Brush backgroundBrush = new SolidBrush(ColorTranslator.FromHtml("#" + e.CellValue)))
+                    e.Graphics.FillRectangle(backgroundBrush, r);
                 e.Handled = true;
             }
         }

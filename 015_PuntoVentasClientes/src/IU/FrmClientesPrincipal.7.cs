@@ -149,8 +149,8 @@ namespace PuntoVentas.Clientes.IU
 
                 // The stored value is a hex colour without the leading '#', so "FF0000" becomes
                 // "#FF0000" before translation. A null value leaves the default drawing.
-                var colorDrawPen = new SolidBrush(System.Drawing.ColorTranslator.FromHtml("#" + e.CellValue));
-                e.Graphics.FillRectangle(colorDrawPen, layout);
+                using (var colorDrawPen = new SolidBrush(System.Drawing.ColorTranslator.FromHtml("#" + e.CellValue)))
+                    e.Graphics.FillRectangle(colorDrawPen, layout);
                 e.Handled = true;
             }
         }

@@ -254,29 +254,41 @@ namespace PuntoVentas.Common.Util
             {
                 return null;
             }
-            var libro = AbrirLibro(ruta);
-            var hoja = ObtieneHojaActiva(libro);
-            var rango = hoja.UsedRange;
-            var modelos = new List<TModelo>();
-            var properties = typeof(TModelo).GetProperties().Where(x => !PropiedadesExcluidas.Contains(x.Name)).ToArray();
-            for (int fila = 2; fila <= rango.Rows.Count; fila++)
+            Excel.Workbook libro = null;
+            Excel.Worksheet hoja = null;
+            try
             {
-                var modelo = new TModelo();
-                foreach (var propiedad in properties)
+                libro = AbrirLibro(ruta);
+                hoja = ObtieneHojaActiva(libro);
+                var rango = hoja.UsedRange;
+                var modelos = new List<TModelo>();
+                var properties = typeof(TModelo).GetProperties().Where(x => !PropiedadesExcluidas.Contains(x.Name)).ToArray();
+                for (int fila = 2; fila <= rango.Rows.Count; fila++)
                 {
-                    var columna = EncontrarValor(obtenerNombrePropiedad(propiedad), hoja);
-                    if (columna != null)
+                    var modelo = new TModelo();
+                    foreach (var propiedad in properties)
                     {
-                        propiedad.SetValue(modelo, obtenerValorReal(rango.Cells[fila, columna.Value].Value2, propiedad.PropertyType));
+                        var columna = EncontrarValor(obtenerNombrePropiedad(propiedad), hoja);
+                        if (columna != null)
+                        {
+                            propiedad.SetValue(modelo, obtenerValorReal(rango.Cells[fila, columna.Value].Value2, propiedad.PropertyType));
+                        }
                     }
+                    modelos.Add(modelo);
                 }
-                modelos.Add(modelo);
+                return modelos;
             }
-            CerrarLibro(libro, false);
-            LiberarObjeto(hoja);
-            LiberarObjeto(libro);
-            LiberarObjeto(_aplicacionExcel);
-            return modelos;
+            finally
+            {
+                if (libro != null)
+                {
+                    CerrarLibro(libro, false);
+                }
+                LiberarObjeto(hoja);
+                LiberarObjeto(libro);
+                _aplicacionExcel.Quit();
+                LiberarObjeto(_aplicacionExcel);
+            }
         }
 
         private string obtenerNombrePropiedad(PropertyInfo propertyInfo)

@@ -117,5 +117,11 @@ namespace PuntoVentas.Tests.Ventas
                 Assert.Equal("\u001B@\u001BE1Total\u001BE0", new PuntoVentas.Impresion.Ticket().TextoNegrita("Total"));
             });
         }
+
+        [Fact]
+        public void ANegativeAmountIsSpelledInWords()
+        {
+            Assert.Equal("MENOS MIL QUINIENTOS CON 25/100", DecimalString.MontoALetras(-1500.25m));
+        }
     }
 }

@@ -466,12 +466,12 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
         /// <summary>
         /// The print and cash-drawer options are enabled only when the ticket printer flag in
-        /// con_impresion equals 1. The code assumes a con_impresion row exists.
+        /// con_impresion equals 1. With no stored row they stay disabled.
         /// </summary>
         private void CajaDiaria_Shown(object sender, EventArgs e)
         {
             con_impresion _ctrlimpresion = ConexionDB.con_impresion.FirstOrDefault();
-            var utiliza = (_ctrlimpresion.cim_utiliza_impresora_ticket_boo == 1);
+            var utiliza = (_ctrlimpresion != null && _ctrlimpresion.cim_utiliza_impresora_ticket_boo == 1);
             chkImpCierre.Enabled = utiliza;
             chkAbrirCajon.Enabled = utiliza;
             chkAbrirCajonR.Enabled = utiliza;

@@ -1,4 +1,6 @@
+using System.Linq;
 using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Tests.Datos;
 using Xunit;
 using Config = PuntoVentas.Configuracion.Core.Configuracion;
 
@@ -21,6 +23,34 @@ namespace PuntoVentas.Tests.Configuracion
             Assert.False(config.FacturaElectronica.UtilizaFacturaElectronica);
             Assert.False(config.Centralizacion.Centraliza);
             Assert.NotNull(config.Facturacion.VendedorPorDefecto);
+        }
+
+        /// <summary>Header lines 4 and 7 of the receipt come each from its own column.</summary>
+        [Fact]
+        public void HeaderLinesFourAndSevenKeepTheirPlaces()
+        {
+            InventarioCajaTests.Entrar();
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                var enc = db.con_encabezado.First();
+                string cuatro = enc.cen_encabezado_4_nbr, siete = enc.cen_encabezado_7_nbr;
+                enc.cen_encabezado_4_nbr = "Linea 4";
+                enc.cen_encabezado_7_nbr = "Linea 7";
+                db.SaveChanges();
+                try
+                {
+                    var config = Config.Instancia(true);
+                    Assert.Equal("Linea 4", config.Encabezado.Encabezado_4);
+                    Assert.Equal("Linea 7", config.Encabezado.Encabezado_7);
+                }
+                finally
+                {
+                    enc.cen_encabezado_4_nbr = cuatro;
+                    enc.cen_encabezado_7_nbr = siete;
+                    db.SaveChanges();
+                    Config.Instancia(true);
+                }
+            }
         }
     }
 }

@@ -1,6 +1,8 @@
+using System.Data.Entity;
 using System.Linq;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Tests.Datos;
+using PuntoVentas.Tests.UI;
 using Xunit;
 using Config = PuntoVentas.Configuracion.Core.Configuracion;
 
@@ -49,6 +51,27 @@ namespace PuntoVentas.Tests.Configuracion
                     enc.cen_encabezado_7_nbr = siete;
                     db.SaveChanges();
                     Config.Instancia(true);
+                }
+            }
+        }
+
+        /// <summary>Configuración > Impresión with no printing settings stored yet: the section opens on a new row.</summary>
+        [Fact]
+        public void ImpresionOpensWithNoStoredSettings()
+        {
+            InventarioCajaTests.Entrar();
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                var guardada = db.con_impresion.AsNoTracking().First();
+                db.Database.ExecuteSqlCommand("DELETE FROM con_impresion");
+                try
+                {
+                    EtiquetasTests.EnConfiguracion(2, pantalla => Assert.NotNull(Ventanas.Buscar(pantalla, c => c.Name == "tabControlImpresion")));
+                }
+                finally
+                {
+                    db.con_impresion.Add(guardada);
+                    db.SaveChanges();
                 }
             }
         }

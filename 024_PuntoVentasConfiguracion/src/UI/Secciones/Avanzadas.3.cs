@@ -497,6 +497,11 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         #region funciones generales
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
         /// <summary>
         /// Establece las opciones visibles dependiendo de la licencia

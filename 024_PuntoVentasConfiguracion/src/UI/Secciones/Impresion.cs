@@ -494,6 +494,11 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #region Diseñador

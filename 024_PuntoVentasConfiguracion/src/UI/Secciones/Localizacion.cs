@@ -471,6 +471,11 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         /// <param name="disposing">True si lbierar otros recursos</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>

@@ -417,6 +417,11 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

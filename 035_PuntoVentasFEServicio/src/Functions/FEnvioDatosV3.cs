@@ -45,7 +45,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                               x1.fae_documento.doc_nota_legal_int,
                               x1.fae_documento.doc_nota_legal_nbr,
                               x1.fae_documento.doc_poseedor_ntg
-                          });
+                          }).ToList();
 
             foreach (var documento in result)
             {

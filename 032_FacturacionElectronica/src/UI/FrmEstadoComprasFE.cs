@@ -167,7 +167,7 @@ namespace FacturacionElectronica.UI
             var consulta = _objDocumento.ListaEstadoCompra(inicio, fin,estados,estadoHacienda);
             // The issuer name filter runs in memory on the rows already returned for the date,
             // state and answer filters. The match is a case-sensitive substring.
-            if (edtNombreEmisor.Text.Trim() != string.Empty)
+            if (consulta != null && edtNombreEmisor.Text.Trim() != string.Empty)
             {
                 var filtroComprobante = edtNombreEmisor.Text.Trim();
                 consulta = consulta.Where(x => x.NombreEmisor.Contains(filtroComprobante)).ToList();

@@ -62,6 +62,23 @@ namespace PuntoVentas.Tests.FacturacionElectronica
             Parametros.Quitar(completo, incompleto, tiquete);
         }
 
+        [Fact]
+        public async Task MasDeCincoDocumentosEnviadosQuedanTodosAceptados()
+        {
+            await Registrar(new Cliente { IdentificacionCliente = Emisor.PadLeft(12, '0'), NombreCliente = "Negocio de prueba", pin = "1234",
+                                          IdentificacionHacienda = "cpf-03-1011-23456@stag.comprobanteselectronicos.go.cr", PasswordHacienda = "clave" });
+            var tiquetes = Enumerable.Range(0, 7).Select(x => GuardarPendiente("04", null)).ToArray();
+
+            await new FEnvioDatosV3().EnviaDatosDocumento();
+            // States are asked five documents a page: the first ask gives 97 to each, the second the answer.
+            await new FEstado().ProcesoEstadoDocumentos();
+            await new FEstado().ProcesoEstadoDocumentos();
+
+            using (var db = new BaseDatos().ObtenerPVSFEDb())
+                Assert.All(db.fae_documento_principal.Where(x => tiquetes.Contains(x.dcp_id_idt)).ToList(), x => Assert.Equal(1, x.dcp_codigo_respuesta_hacienda_int));
+            Parametros.Quitar(tiquetes);
+        }
+
         /// <summary>
         /// The client registered with the API and kept in PVSFE, as Configuración leaves it
         /// (EnvioDatosCliente, which also rewrites Parameters.config: Mono then reloads the test

@@ -57,23 +57,23 @@ namespace PuntoVentas.UI.Util
                     form.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
                     form.Dock = DockStyle.Fill;
 
-                    TabFormulario n = new TabFormulario();
+                    TabFormulario nuevaPagina = new TabFormulario();
 
-                    n.Text = modulo.Nombre;
-                    n.ShowCloseButton = DefaultBoolean.False;
-                    n.Formulario = form;
-                    n.Modulo = modulo;
+                    nuevaPagina.Text = modulo.Nombre;
+                    nuevaPagina.ShowCloseButton = DefaultBoolean.False;
+                    nuevaPagina.Formulario = form;
+                    nuevaPagina.Modulo = modulo;
                     // This subscription runs once per tab opened, so the refresh handler fires
                     // once for each subscription.
                     _tabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(_tabControl_SelectedPageChanged);
-                    _tabControl.TabPages.Add(n);
+                    _tabControl.TabPages.Add(nuevaPagina);
 
                     // The height is only set here; Dock Fill lays the form out once it is shown.
-                    form.Height = (int)(n.Height * 0.9);
+                    form.Height = (int)(nuevaPagina.Height * 0.9);
 
-                    n.Controls.Add(form);
+                    nuevaPagina.Controls.Add(form);
                     form.Show();
-                    _tabControl.SelectedTabPage = n;
+                    _tabControl.SelectedTabPage = nuevaPagina;
                 }
                 
             }
@@ -142,20 +142,20 @@ namespace PuntoVentas.UI.Util
             formulario.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             formulario.Dock = DockStyle.Fill;
 
-            TabFormulario n = new TabFormulario();
+            TabFormulario nuevaPagina = new TabFormulario();
 
-            n.Text = nombre;
-            n.ShowCloseButton = DefaultBoolean.False;
-            n.Formulario = formulario;
-            _tabControl.TabPages.Add(n);
+            nuevaPagina.Text = nombre;
+            nuevaPagina.ShowCloseButton = DefaultBoolean.False;
+            nuevaPagina.Formulario = formulario;
+            _tabControl.TabPages.Add(nuevaPagina);
             _tabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(_tabControl_SelectedPageChanged);
-            formulario.Height = (int)(n.Height * 0.9);
+            formulario.Height = (int)(nuevaPagina.Height * 0.9);
 
-            n.Controls.Add(formulario);
+            nuevaPagina.Controls.Add(formulario);
             formulario.Show();
-            n.Tooltip = toolTip;
+            nuevaPagina.Tooltip = toolTip;
 
-            return n;
+            return nuevaPagina;
         }
 
         public void SeleccionaTab(XtraTabPage pagina)

@@ -484,7 +484,7 @@ namespace PuntoVentas.UI
 
             // The profile name is looked up in the loaded list of active profiles; a profile not
             // among them yields no name.
-            var login = new FrmEditaPerfil(idPerfil,
+            var frmEditaPerfil = new FrmEditaPerfil(idPerfil,
                                            segTienda.tda_id_idt,
                                            idPerfilUsrTienda,
                                            perfilUsuario.seg_permiso_usuario_tienda.ToList())
@@ -495,9 +495,9 @@ namespace PuntoVentas.UI
                     Select(p => p.pfl_nombre_nbr).FirstOrDefault()
             };
 
-            login.ShowDialog();
+            frmEditaPerfil.ShowDialog();
 
-            if (login.DialogResult == DialogResult.OK)
+            if (frmEditaPerfil.DialogResult == DialogResult.OK)
             {
                 // Snapshot copy of the current permissions, so detaching entries from the live
                 // collection inside the loop does not disturb the iteration.
@@ -514,7 +514,7 @@ namespace PuntoVentas.UI
                     var item = MismosPermisos.FirstOrDefault();
 
                     //Comprobar si la lista que cargo del FrmEditarPerfil tiene este item, si no lo tiene hay que eliminarlo.
-                    if (login.listaPermisos.Where(x => x.per_id_idt == item.per_id_idt && x.fun_id_idt == item.fun_id_idt).FirstOrDefault() == null)
+                    if (frmEditaPerfil.listaPermisos.Where(x => x.per_id_idt == item.per_id_idt && x.fun_id_idt == item.fun_id_idt).FirstOrDefault() == null)
                     {
                         //eliminar de contexto y de lista.
                         controladorTienda.detachPermiso(perfilUsuario.seg_permiso_usuario_tienda.Where(x => x.per_id_idt == item.per_id_idt && x.fun_id_idt == item.fun_id_idt).FirstOrDefault());
@@ -522,7 +522,7 @@ namespace PuntoVentas.UI
                     else
                     {
                         //Hay que eliminar el permiso de la lista que utilicé en el FrmEditarPerfil ya que no se realizaron cambios en este perfil.
-                        login.listaPermisos.Remove(login.listaPermisos.Where(x => x.per_id_idt == item.per_id_idt && x.fun_id_idt == item.fun_id_idt).FirstOrDefault());
+                        frmEditaPerfil.listaPermisos.Remove(frmEditaPerfil.listaPermisos.Where(x => x.per_id_idt == item.per_id_idt && x.fun_id_idt == item.fun_id_idt).FirstOrDefault());
                     }
 
                     //eliminar el permiso de la lista que utilicé para comparar.
@@ -532,9 +532,9 @@ namespace PuntoVentas.UI
                 // Each remaining entry is a new pair chosen in the profile editor; it is attached
                 // as a fresh permission created by the controller and added to the user's profile
                 // for this store.
-                if (login.listaPermisos.Count > 0)
+                if (frmEditaPerfil.listaPermisos.Count > 0)
                 {
-                    foreach (var item in login.listaPermisos)
+                    foreach (var item in frmEditaPerfil.listaPermisos)
                     {
                         seg_permiso_usuario_tienda tmpPermiso = controladorTienda.CrearPermiso();
                         tmpPermiso.fun_id_idt = item.fun_id_idt;

@@ -113,7 +113,7 @@ namespace PuntoVentas.UI
 
             Guid bodegaElimId = (Guid)grdViewBodegas.GetFocusedRowCellValue(Bodega);
             var nomBodega = controladorTienda.NombreBodega(bodegaElimId);
-            seg_bodega_tienda _tda = segTienda.seg_bodega_tienda.Where(x => x.bod_id_idt == bodegaElimId).FirstOrDefault();
+            seg_bodega_tienda bodegaTienda = segTienda.seg_bodega_tienda.Where(x => x.bod_id_idt == bodegaElimId).FirstOrDefault();
 
             if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, string.Format(StringFormsUtil._segMsjPregEliminarBodtienda + " {0}?", nomBodega), FrmDialogo.ImagenDialogo.Question, FrmDialogo.BotonDialogo.YesNo) != DialogResult.Yes)
             {
@@ -168,7 +168,7 @@ namespace PuntoVentas.UI
             }
             // The database delete is attempted only when the link has a non-empty id; a link added
             // in this session and never saved has no row to delete.
-            if (_tda.bti_id_idt != Guid.Empty && EliminaObjeto.EliminarObjeto("seg_bodega_tienda", _tda.bti_id_idt.ToString(), "bti_id_idt"))
+            if (bodegaTienda.bti_id_idt != Guid.Empty && EliminaObjeto.EliminarObjeto("seg_bodega_tienda", bodegaTienda.bti_id_idt.ToString(), "bti_id_idt"))
             {
                 string msgInfoInfoBodgelismnadaCorrect = StringFormsUtil._invMsjInfoBodgEliminadaCorrect;
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX,
@@ -179,7 +179,7 @@ namespace PuntoVentas.UI
             // The link is removed from the grid and from the store's collection whether or not the
             // database delete ran, so unsaved links simply disappear.
             segbodegatiendaBindingSource.RemoveCurrent();
-            segTienda.seg_bodega_tienda.Remove(_tda);
+            segTienda.seg_bodega_tienda.Remove(bodegaTienda);
               // The binding source is rebound to the collection so the grid reflects the removal.
               segbodegatiendaBindingSource.DataSource = segTienda.seg_bodega_tienda;     
         }
@@ -192,21 +192,21 @@ namespace PuntoVentas.UI
         }
         private void btnBodegasUsuario_Click(object sender, EventArgs e)
         {
-            seg_perfil_usuario_tienda _tda = gridViewUsertienda.GetFocusedRow() as seg_perfil_usuario_tienda;
+            seg_perfil_usuario_tienda perfilUsuario = gridViewUsertienda.GetFocusedRow() as seg_perfil_usuario_tienda;
             // The user is reloaded through the controller so the warehouse list handed to the
             // dialog holds that user's current links.
-            _tda.seg_usuario = controladorTienda.UsuarioPorID(_tda.usr_id_idt);
+            perfilUsuario.seg_usuario = controladorTienda.UsuarioPorID(perfilUsuario.usr_id_idt);
 
             // An empty collection is created when it is null, so the dialog and the Add loop below
             // always have a list to work on.
-            if (_tda.seg_usuario.seg_bodega_usuario == null)
+            if (perfilUsuario.seg_usuario.seg_bodega_usuario == null)
             {
-                _tda.seg_usuario.seg_bodega_usuario = new List<seg_bodega_usuario>();
+                perfilUsuario.seg_usuario.seg_bodega_usuario = new List<seg_bodega_usuario>();
             }
             FrmBodegasUsuario _frmBodegasUsuario = new FrmBodegasUsuario(segTienda,
-                                                                        _tda.seg_usuario,
+                                                                        perfilUsuario.seg_usuario,
                                                                         segTienda.seg_bodega_tienda.ToList(),
-                                                                        _tda.seg_usuario.seg_bodega_usuario.Where(x => x.tda_id_idt == segTienda.tda_id_idt).ToList()
+                                                                        perfilUsuario.seg_usuario.seg_bodega_usuario.Where(x => x.tda_id_idt == segTienda.tda_id_idt).ToList()
                                                                         );
             _frmBodegasUsuario.ShowDialog();
 
@@ -214,7 +214,7 @@ namespace PuntoVentas.UI
             {
                 foreach (var seg_bodega_usuario in _frmBodegasUsuario.listaNuevaBodegasUsr)
                 {
-                    _tda.seg_usuario.seg_bodega_usuario.Add(seg_bodega_usuario);
+                    perfilUsuario.seg_usuario.seg_bodega_usuario.Add(seg_bodega_usuario);
 
                 }
 
@@ -391,12 +391,12 @@ namespace PuntoVentas.UI
             segperfilBindingSource.Position = fila;
             seg_perfil _perfil = segperfilBindingSource.Current as seg_perfil;
 
-            seg_perfil_usuario_tienda _tda = gridViewUsertienda.GetFocusedRow() as seg_perfil_usuario_tienda;
+            seg_perfil_usuario_tienda perfilUsuario = gridViewUsertienda.GetFocusedRow() as seg_perfil_usuario_tienda;
             // The user's existing permissions for the store are removed before the chosen
             // profile's permissions are assigned, so permissions from the old profile never stay
             // behind.
-            controladorTienda.EliminaPermisosUsr(_tda.seg_permiso_usuario_tienda.ToList<seg_permiso_usuario_tienda>());
-            _tda.seg_permiso_usuario_tienda = controladorTienda.AsignarPermiso(_perfil.pfl_id_idt);
+            controladorTienda.EliminaPermisosUsr(perfilUsuario.seg_permiso_usuario_tienda.ToList<seg_permiso_usuario_tienda>());
+            perfilUsuario.seg_permiso_usuario_tienda = controladorTienda.AsignarPermiso(_perfil.pfl_id_idt);
         }
         private void simpleButton1_Click(object sender, EventArgs e)
         {

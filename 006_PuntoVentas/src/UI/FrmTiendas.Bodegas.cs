@@ -124,9 +124,9 @@ namespace PuntoVentas.UI
             short principal = Convert.ToInt16(grdViewBodegas.GetFocusedRowCellValue(colbti_principal_boo));
             // The dependency check is done on the server and blocks removal when the warehouse has
             // movements or assignments for this store.
-            bool flag = controladorTienda.RevisaDependenciaBodega(bodegaElimId, segTienda.tda_id_idt);
-            List<seg_bodega_usuario> list = new List<seg_bodega_usuario>();
-            list.Clear();
+            bool tieneDependencias = controladorTienda.RevisaDependenciaBodega(bodegaElimId, segTienda.tda_id_idt);
+            List<seg_bodega_usuario> bodegasUsuarios = new List<seg_bodega_usuario>();
+            bodegasUsuarios.Clear();
             // Every user linked to the store is scanned for a warehouse-user link to this
             // warehouse in this store; one such link is enough to refuse removal.
             foreach (seg_perfil_usuario_tienda item in segTienda.seg_perfil_usuario_tienda)
@@ -138,25 +138,25 @@ namespace PuntoVentas.UI
                 
                 if (_bodeusr != null)
                 {
-                    list.Add(_bodeusr);
+                    bodegasUsuarios.Add(_bodeusr);
                 }
                 else
                 {
                     if (_bodeusr2 != null)
                     {
-                        list.Add(_bodeusr2);
+                        bodegasUsuarios.Add(_bodeusr2);
                     }
                 }
 
             }
             // The checks run in this order: server dependencies, then user links, then main
             // warehouse. Only the first failing check is reported.
-            if (flag)
+            if (tieneDependencias)
             {
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjError, string.Format("{0} " + StringFormsUtil._segMsjErrorEliminarBodMovAsigna, nomBodega), FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.OK);
                 return;
             }
-            if (list.Count > 0)
+            if (bodegasUsuarios.Count > 0)
             {
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjError, string.Format("{0} " + StringFormsUtil._segMsjErrorBodEliminadaIncorrect, nomBodega), FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.OK);
                 return;

@@ -84,19 +84,19 @@ namespace PuntoVentas.UI
         }
         private bool ValidaPrincipal()
         {
-            seg_bodega_tienda _bodPinicipal = grdViewBodegas.GetFocusedRow() as seg_bodega_tienda;
+            seg_bodega_tienda nuevaBodegaPrincipal = grdViewBodegas.GetFocusedRow() as seg_bodega_tienda;
             // The previous main warehouse is captured before the question is asked, so that if the
             // user confirms it can be cleared and only one row keeps bti_principal_boo set to 1.
-            seg_bodega_tienda _bodega = segTienda.seg_bodega_tienda.Where(p => p.bti_principal_boo == 1).FirstOrDefault();
-            var getNombreBod = controladorTienda.NombreBodega(_bodPinicipal.bod_id_idt);
+            seg_bodega_tienda bodegaPrincipalAnterior = segTienda.seg_bodega_tienda.Where(p => p.bti_principal_boo == 1).FirstOrDefault();
+            var nomBodega = controladorTienda.NombreBodega(nuevaBodegaPrincipal.bod_id_idt);
 
-            if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, string.Format("{0}" + StringFormsUtil._segMsjPregConfirmBodPrincTienda, getNombreBod), FrmDialogo.ImagenDialogo.Question, FrmDialogo.BotonDialogo.YesNo) == DialogResult.Yes)
+            if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, string.Format("{0}" + StringFormsUtil._segMsjPregConfirmBodPrincTienda, nomBodega), FrmDialogo.ImagenDialogo.Question, FrmDialogo.BotonDialogo.YesNo) == DialogResult.Yes)
             {
                 // When the store has no main warehouse yet there is nothing to clear; confirming
                 // still returns true, so the focused row becomes main.
-                if (_bodega != null)
+                if (bodegaPrincipalAnterior != null)
                 {
-                    _bodega.bti_principal_boo = 0;
+                    bodegaPrincipalAnterior.bti_principal_boo = 0;
                     // The grid is refreshed so that the old main row shows as unchecked at once.
                     grdViewBodegas.RefreshData();
                 }

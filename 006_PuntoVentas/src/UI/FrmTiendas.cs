@@ -117,20 +117,17 @@ namespace PuntoVentas.UI
 
         private void CargaUsuarios()
         {
-            List<seg_usuario> lista = controladorTienda.CargaUsuarios(segTienda);
-            segusuarioBindingSource.DataSource = lista;
+            segusuarioBindingSource.DataSource = controladorTienda.CargaUsuarios(segTienda);
         }
 
         private void PerfilNombre()
         {
-            seg_perfil perfil = segPerfilUTienda.seg_perfil;
-            segperfilBindingSource.DataSource = perfil;
+            segperfilBindingSource.DataSource = segPerfilUTienda.seg_perfil;
         }
 
         private void CargarPerfiles()
         {
-            List<seg_perfil_usuario_tienda> postList = segTienda.seg_perfil_usuario_tienda.ToList();
-            grdUsuarios.DataSource = postList;
+            grdUsuarios.DataSource = segTienda.seg_perfil_usuario_tienda.ToList();
         }
 
         private void CargarTiposComunicaciones()
@@ -162,8 +159,7 @@ namespace PuntoVentas.UI
         public void obtenerZona()
         {
             List<zon_zona> listaposibleszona = controladorZona.obtenerDatos("");
-            Object data = listaposibleszona.ToList<zon_zona>();
-            zonzonaBindingSource.DataSource = data;
+            zonzonaBindingSource.DataSource = listaposibleszona.ToList<zon_zona>();
         }
         /// <summary>
         /// Busca las tiendas de la base de datos segun el criterio de busqueda indicado
@@ -177,8 +173,7 @@ namespace PuntoVentas.UI
         public void obtenerPais()
         {
             List<zon_pais> listaPaises = controladorZona.obtenerPais();
-            Object data = listaPaises.ToList<zon_pais>();
-            zonpaisBindingSource.DataSource = data;
+            zonpaisBindingSource.DataSource = listaPaises.ToList<zon_pais>();
         }
         /// <summary>
         /// Se pinta la celda correspondiente al codigo del color, que se trae de la BD 

@@ -679,15 +679,12 @@ namespace PuntoVentas.UI
 
         private void FiltraBodAsignadas()
         {
-            var ListaTemp = controladorTienda.CargaBodegas();
-
-            invbodegaBindingSource.DataSource = ListaTemp;
+            invbodegaBindingSource.DataSource = controladorTienda.CargaBodegas();
         }
 
         private void CargaBods()
         {
-            var ListaTemp = controladorTienda.CargaBodegas();
-            invbodegaBindingSource.DataSource = ListaTemp;
+            invbodegaBindingSource.DataSource = controladorTienda.CargaBodegas();
         }
 
         private void btnAgregarBodega_Click(object sender, EventArgs e)

@@ -170,9 +170,8 @@ namespace PuntoVentas.UI
             // in this session and never saved has no row to delete.
             if (bodegaTienda.bti_id_idt != Guid.Empty && EliminaObjeto.EliminarObjeto("seg_bodega_tienda", bodegaTienda.bti_id_idt.ToString(), "bti_id_idt"))
             {
-                string msgInfoInfoBodgelismnadaCorrect = StringFormsUtil._invMsjInfoBodgEliminadaCorrect;
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX,
-                                      msgInfoInfoBodgelismnadaCorrect,
+                                      StringFormsUtil._invMsjInfoBodgEliminadaCorrect,
                                       FrmDialogo.ImagenDialogo.Information,
                                       FrmDialogo.BotonDialogo.OK); 
             }
@@ -426,11 +425,10 @@ namespace PuntoVentas.UI
         {//Se crea una bodega tienda nueva a partir de los datos de la bodegaselecionada
             seg_bodega_tienda _nuevaBodega = controladorTienda.CreaBodega();
 
-            inv_bodega _sele = bodegasele;
 
            
              
-            _nuevaBodega.bod_id_idt = _sele.bod_id_idt;
+            _nuevaBodega.bod_id_idt = bodegasele.bod_id_idt;
             //se enlista la nueva bodega tienda a la tienda
             segTienda.seg_bodega_tienda.Add(_nuevaBodega);
             // The new link is counted because it was added just above; it becomes the main

@@ -94,7 +94,7 @@ namespace PuntoVentas.UI
             seg_usuario usrSelected = gridviewUserSelected.GetFocusedRow() as seg_usuario;
 
             // Enter (char 13) assigns the focused user; other keys are ignored.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (usrSelected == null) return;
                 AsignaUsuariosTienda(usrSelected);
@@ -111,7 +111,7 @@ namespace PuntoVentas.UI
             inv_bodega bodegaSelected = gridViewBodegaSelected.GetFocusedRow() as inv_bodega;
 
             // Enter assigns the focused warehouse; a row click does the same below.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (bodegaSelected == null) return;
                 AsignaBodegaTienda(bodegaSelected);
@@ -130,7 +130,7 @@ namespace PuntoVentas.UI
         private void cmbBodegas_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cmbBodegas.EditValue == null) return;
 
@@ -149,7 +149,7 @@ namespace PuntoVentas.UI
 
         private void cmbUsuariosGeneral_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cmbUsuariosGeneral.EditValue == null) return;
                 // Same rule as the warehouse combo: EditValue must hold a Guid user id or the cast

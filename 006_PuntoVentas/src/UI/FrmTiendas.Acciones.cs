@@ -585,14 +585,14 @@ namespace PuntoVentas.UI
 
         private void AsignarBodegaDefectoUsuario(seg_usuario user)
         {
-            seg_bodega_usuario tmp = controladorTienda.CreaBodegaUsr();
-            tmp.tda_id_idt = segTienda.tda_id_idt;
+            seg_bodega_usuario bodegaUsuario = controladorTienda.CreaBodegaUsr();
+            bodegaUsuario.tda_id_idt = segTienda.tda_id_idt;
             // Requires at least one warehouse in the store; FirstOrDefault on an empty collection
             // makes this line throw.
-            tmp.bod_id_idt = segTienda.seg_bodega_tienda.FirstOrDefault().bod_id_idt;
-            tmp.seg_usuario = user;
-            tmp.bus_principal_boo = 1;
-            user.seg_bodega_usuario.Add(tmp);
+            bodegaUsuario.bod_id_idt = segTienda.seg_bodega_tienda.FirstOrDefault().bod_id_idt;
+            bodegaUsuario.seg_usuario = user;
+            bodegaUsuario.bus_principal_boo = 1;
+            user.seg_bodega_usuario.Add(bodegaUsuario);
         }
 
         /// <summary>

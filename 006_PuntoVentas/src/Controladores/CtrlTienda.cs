@@ -190,13 +190,13 @@ namespace PuntoVentas.Controladores
             entidades.Entry(usr).State = System.Data.Entity.EntityState.Detached;
         }
         //Marca el permiso como eliminado si ya esta en la bd
-        public void detachPermiso(seg_permiso_usuario_tienda userr)
+        public void detachPermiso(seg_permiso_usuario_tienda permiso)
         {
             // Only a permission already stored in the database is marked Deleted; a permission
             // that exists only in memory is left untouched.
-            if (entidades.seg_permiso_usuario_tienda.Where(p=>p.peu_id_idt==userr.peu_id_idt).FirstOrDefault() != null)
+            if (entidades.seg_permiso_usuario_tienda.Where(p=>p.peu_id_idt==permiso.peu_id_idt).FirstOrDefault() != null)
             {
-                entidades.Entry(userr).State = System.Data.Entity.EntityState.Deleted;
+                entidades.Entry(permiso).State = System.Data.Entity.EntityState.Deleted;
             }
             
         }
@@ -288,9 +288,9 @@ namespace PuntoVentas.Controladores
         /// </summary>
         public seg_permiso_usuario_tienda CrearPermiso()
         {
-            seg_permiso_usuario_tienda perfiluser = entidades.seg_permiso_usuario_tienda.Create();
-            entidades.seg_permiso_usuario_tienda.Add(perfiluser);
-            return perfiluser;
+            seg_permiso_usuario_tienda permiso = entidades.seg_permiso_usuario_tienda.Create();
+            entidades.seg_permiso_usuario_tienda.Add(permiso);
+            return permiso;
         }
 
         public void EliminaPermisosUsr(List<seg_permiso_usuario_tienda> listpusr)

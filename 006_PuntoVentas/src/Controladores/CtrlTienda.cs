@@ -100,8 +100,8 @@ namespace PuntoVentas.Controladores
             bool efecto;
             // Any trace log row for the user counts as a reference, so true means the user should
             // not be deleted.
-            var compra = entidades.bit_bitacora_trazabilidad.Where(x => x.usr_id_idt == idUsuario).FirstOrDefault();
-            if (compra == null)
+            var registroTrazabilidad = entidades.bit_bitacora_trazabilidad.Where(x => x.usr_id_idt == idUsuario).FirstOrDefault();
+            if (registroTrazabilidad == null)
                 efecto = false;
             else
                 efecto = true;

@@ -15,11 +15,11 @@ namespace PuntoVentas.Controladores
     public class CtrlPerfil
     {
         public CYLERIXEntities entidades; 
-        private String db = "";  
+        private String cadenaConexion = "";  
         public CtrlPerfil()
         {
-            db = new Seguridad.Core.GestorCadenaConexion().CrearCadenaConexion();
-            entidades = new CYLERIXEntities(db); 
+            cadenaConexion = new Seguridad.Core.GestorCadenaConexion().CrearCadenaConexion();
+            entidades = new CYLERIXEntities(cadenaConexion); 
         }
         public void RefrescaContexto() {
             // StoreWins overwrites tracked values with database values, dropping unsaved edits.

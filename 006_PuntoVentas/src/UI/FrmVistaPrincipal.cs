@@ -73,7 +73,7 @@ namespace PuntoVentas.UI
             _gestorTabs = new GestorFormularioTab(tcTareas);
             // Sign-in happens before the form is shown. With tipo 1, cancelling the login ends the
             // whole process.
-            LogearUsuario(1); //Lee usuario al que le pertenecerá la sesión         
+            LogearUsuario(FrmLogin.TipoDeLogueo.InicioSistema); //Lee usuario al que le pertenecerá la sesión         
             _config = PuntoVentas.Configuracion.Core.Configuracion.Instancia(false);
             AsignarTerminal();
             AsignaImagen();
@@ -170,14 +170,14 @@ namespace PuntoVentas.UI
                 // Tipo 2 is a user change on a live window. It clears the open tabs and rebuilds
                 // the status bar and the ribbon for the new user. Tipo 1 leaves this to the Shown
                 // handler.
-                if (tipoLogueo == 2)
+                if (tipoLogueo == FrmLogin.TipoDeLogueo.CambioUsuario)
                 {
                     _gestorTabs.LimpiarTabs();
                     MostrarInformacionUsuarioLogeado();
                     ArmarMenuPrincipal();
                 }
             }
-            else if (tipoLogueo == 1)
+            else if (tipoLogueo == FrmLogin.TipoDeLogueo.InicioSistema)
             {
                 Environment.Exit(0);
             }
@@ -189,7 +189,7 @@ namespace PuntoVentas.UI
             // A new tab manager is created before the login, so a cancelled change still leaves
             // the window with an empty manager.
             _gestorTabs = new GestorFormularioTab(tcTareas);
-            LogearUsuario(2);
+            LogearUsuario(FrmLogin.TipoDeLogueo.CambioUsuario);
         }
         private void btnCambiarUsr_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -486,7 +486,7 @@ namespace PuntoVentas.UI
         {
             // Tipo 4 marks a re-entry of credentials for the current session, not a new sign-in.
             FrmLogin frmReingreso = new FrmLogin(GestorUsuarios.UsuarioLogeado, 2, 1);
-            frmReingreso._tipoLogueo = 4; //Reingreso por Credenciales
+            frmReingreso._tipoLogueo = FrmLogin.TipoDeLogueo.ReingresoCredenciales; //Reingreso por Credenciales
             var result = frmReingreso.ShowDialog();
             // Only the user who owned the session can unlock it. Any other user name falls through
             // to the warning and a retry.

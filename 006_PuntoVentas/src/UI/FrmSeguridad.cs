@@ -189,7 +189,7 @@ namespace PuntoVentas.UI
         /// </summary>
         private void ComprobarUsuario()
         {
-            var frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 2, 1) { _tipoLogueo = 3 };
+            var frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 2, 1) { _tipoLogueo = FrmLogin.TipoDeLogueo.ModificarConfiguracionesAdministrativas };
             if (frmLogin.ShowDialog() == DialogResult.OK)
             {
                 // When authorization fails, a warning is shown and the method returns before

@@ -189,7 +189,7 @@ namespace PuntoVentas.UI
         /// </summary>
         private void ComprobarUsuario()
         {
-            var frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 2, 1) { _tipoLogueo = FrmLogin.TipoDeLogueo.ModificarConfiguracionesAdministrativas };
+            var frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, Modulo.MANTENIMIENTO_USUARIOS, (int)TiposPermiso.LISTAR) { _tipoLogueo = FrmLogin.TipoDeLogueo.ModificarConfiguracionesAdministrativas };
             if (frmLogin.ShowDialog() == DialogResult.OK)
             {
                 // When authorization fails, a warning is shown and the method returns before

@@ -825,8 +825,8 @@ namespace PuntoVentas.UI
             DateTime fecha = DateTime.Now;
             DateTime fechacambio = new DateTime(2019, 7, 1, 0, 0, 0, 000);
 
-            ControladorGenerico<par_impuesto> ctrlPerfil_Formulario = new ControladorGenerico<par_impuesto>();
-            var imp = ctrlPerfil_Formulario.GetFuenteDatos().Where(i => i.imp_nombre_dsc == "Impuesto General sobre las Ventas").FirstOrDefault();
+            ControladorGenerico<par_impuesto> ctrlImpuesto = new ControladorGenerico<par_impuesto>();
+            var imp = ctrlImpuesto.GetFuenteDatos().Where(i => i.imp_nombre_dsc == "Impuesto General sobre las Ventas").FirstOrDefault();
                        
 
             // Runs only on or after the tax change date and only while the old tax name is still
@@ -838,7 +838,7 @@ namespace PuntoVentas.UI
                 imp.imp_nombre_dsc = "Impuesto Sobre el Valor Agregado (IVA)";
                 imp.imp_abreviatura_abr = "IVA";
                 string errMessage;
-                ctrlPerfil_Formulario.AceptarCambios(out errMessage);                
+                ctrlImpuesto.AceptarCambios(out errMessage);                
             }
 
         }

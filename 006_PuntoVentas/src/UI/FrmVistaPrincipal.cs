@@ -44,7 +44,7 @@ namespace PuntoVentas.UI
         private IntPtr VentanaPadre; //ventana del proceso anterior 
         private IntPtr VentanaActual; //ventana del proceso actual 
         private bool PrimeraVez = true;
-        private Int64 InfcbSize;
+        private Int64 InfTickCount;
         private Int64 InfTime; //tiempo de la última entrada 
         private long TiempoInactividad;
         public static Seguridad.Modelos.Usuario UsuarioLogeado { get; set; }
@@ -453,7 +453,7 @@ namespace PuntoVentas.UI
             VentanaActual = GetActiveWindow(); // Obtengo la ventana principal actual
             if (PrimeraVez) //Primera vez obtengo la ventana principal de la ejecución actual
             {
-                InfcbSize = Win32.GetTickCount();
+                InfTickCount = Win32.GetTickCount();
                 InfTime = 0; //la última pulsación de tecla es 0
                 InfTime = Win32.GetIdleTime();  //Obtengo la última foto
                 PrimeraVez = false;
@@ -461,13 +461,13 @@ namespace PuntoVentas.UI
             else if (VentanaActual != cCero)
             {
                 //Ventana aplicacion no es 0
-                InfcbSize = Win32.GetTickCount();
+                InfTickCount = Win32.GetTickCount();
                 InfTime = 0;
                 InfTime = Win32.GetIdleTime();
             }
 
             //Obtengo los segundos que lleva inactivo el usuario 
-            var iIdleTime = Convert.ToInt32((Environment.TickCount - (InfcbSize - InfTime)) / 1000);
+            var iIdleTime = Convert.ToInt32((Environment.TickCount - (InfTickCount - InfTime)) / 1000);
 
 
             // Seconds idle = (now − (snapshot tick − InfTime)) / 1000. For example, a snapshot

@@ -374,15 +374,15 @@ namespace PuntoVentas.UI.Util
                 }
                 // The module code and the permission number given to the data provider match the
                 // ones used for the first permission flag below.
-                facturacionCatalogosFacturas proveedor = new facturacionCatalogosFacturas(Modulo.CATALOGO_COMENTARIOS_FAC, 2);
+                facturacionCatalogosFacturas proveedor = new facturacionCatalogosFacturas(Modulo.CATALOGO_COMENTARIOS_FAC, (int)TiposPermiso.AGREGAR);
                 // The three strings name the entity's code, description and active columns. They
                 // must match the property names of fac_comentario. The flags come from permissions
                 // 2, 3 and 4 on this module, in the order the form's constructor takes them.
                 return new MantenimientoGenerico<fac_comentario>("cmt_codigo_cod", 
                     "cmt_comentario_dsc",
-                    "cmt_estado_boo", usuarioLogeadoEnFacturas.tienePermiso(Modulo.CATALOGO_COMENTARIOS_FAC, 2),
-                    usuarioLogeadoEnFacturas.tienePermiso(Modulo.CATALOGO_COMENTARIOS_FAC, 3),
-                    usuarioLogeadoEnFacturas.tienePermiso(Modulo.CATALOGO_COMENTARIOS_FAC, 4),
+                    "cmt_estado_boo", usuarioLogeadoEnFacturas.tienePermiso(Modulo.CATALOGO_COMENTARIOS_FAC, (int)TiposPermiso.AGREGAR),
+                    usuarioLogeadoEnFacturas.tienePermiso(Modulo.CATALOGO_COMENTARIOS_FAC, (int)TiposPermiso.MODIFICAR),
+                    usuarioLogeadoEnFacturas.tienePermiso(Modulo.CATALOGO_COMENTARIOS_FAC, (int)TiposPermiso.ELIMINAR),
                     proveedor) { Text = "Catálogo de comentarios" };
             }
             
@@ -665,9 +665,9 @@ namespace PuntoVentas.UI.Util
                 // on this module.
                 return new MantenimientoGenerico<inv_clasificacion_tipo_movimiento_articulo>("ctm_codigo_clasificacion_cod",
                     "ctm_descripcion_nbr",
-                    "ctm_activo_boo", usuarioLogeadoEnInventario.tienePermiso(Modulo.CLASIFICACION_TIPOS_DE_MOVIMIENTO, 2),
-                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CLASIFICACION_TIPOS_DE_MOVIMIENTO, 3),
-                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CLASIFICACION_TIPOS_DE_MOVIMIENTO, 4),
+                    "ctm_activo_boo", usuarioLogeadoEnInventario.tienePermiso(Modulo.CLASIFICACION_TIPOS_DE_MOVIMIENTO, (int)TiposPermiso.AGREGAR),
+                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CLASIFICACION_TIPOS_DE_MOVIMIENTO, (int)TiposPermiso.MODIFICAR),
+                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CLASIFICACION_TIPOS_DE_MOVIMIENTO, (int)TiposPermiso.ELIMINAR),
                     proveedor) { Text = "Clasificación Movimientos de Inventario"};
             }    
             //Catalogo de Tipos de movimientos
@@ -682,9 +682,9 @@ namespace PuntoVentas.UI.Util
                 // flags are permissions 2, 3 and 4 on this module.
                 return new MantenimientoGenerico<inv_tipo_moviento_articulo>("tma_codigo_cte", 
                     "tma_nombre_nbr", 
-                    "tma_activo_boo", usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_MOVIMIENTO, 2),
-                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_MOVIMIENTO, 3),
-                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_MOVIMIENTO, 4),
+                    "tma_activo_boo", usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_MOVIMIENTO, (int)TiposPermiso.AGREGAR),
+                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_MOVIMIENTO, (int)TiposPermiso.MODIFICAR),
+                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_MOVIMIENTO, (int)TiposPermiso.ELIMINAR),
                     proveedor) { Text = "Tipos de Movimiento" };
             }
 
@@ -701,9 +701,9 @@ namespace PuntoVentas.UI.Util
                 // are permissions 2, 3 and 4 on this module.
                 return new MantenimientoGenerico<inv_tipo_calculo_precio>("tcp_codigo_cte",
                     "tcp_nombre_nbr",
-                    "tcp_activo_boo", usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_CALCULO_DE_PRECIO, 2),
-                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_CALCULO_DE_PRECIO, 3),
-                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_CALCULO_DE_PRECIO, 4),
+                    "tcp_activo_boo", usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_CALCULO_DE_PRECIO, (int)TiposPermiso.AGREGAR),
+                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_CALCULO_DE_PRECIO, (int)TiposPermiso.MODIFICAR),
+                    usuarioLogeadoEnInventario.tienePermiso(Modulo.CATALOGO_TIPOS_DE_CALCULO_DE_PRECIO, (int)TiposPermiso.ELIMINAR),
                     proveedor)
                 {
                     Text = "Tipos de cálculo precio"

@@ -823,13 +823,13 @@ namespace PuntoVentas.UI.Util
                 var direcciones = new ControladorGenerico<con_direccion_documento>();
                 // The comparison is exact, so the stored name must match this literal, including
                 // its leading space.
-                var chatLinea = direcciones.GetFuenteDatos().Where(x => x.cdd_nombre_documento_nbr.Equals(" Términos de uso")).FirstOrDefault();
+                var terminosUso = direcciones.GetFuenteDatos().Where(x => x.cdd_nombre_documento_nbr.Equals(" Términos de uso")).FirstOrDefault();
 
                 // When no row matches, control falls through and ends in
                 // FormularioNoExistenteException.
-                if (chatLinea != null)
+                if (terminosUso != null)
                 {
-                    Process.Start(new ProcessStartInfo(chatLinea.cdd_url_dsl));
+                    Process.Start(new ProcessStartInfo(terminosUso.cdd_url_dsl));
                     return null;
                 }
             }

@@ -144,7 +144,7 @@ namespace PuntoVentas
         /// </summary>
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            Exception etemp = e.Exception as Exception;
+            Exception etemp = e.Exception;
 
             new Errores().PVerror(etemp, Guid.Empty);
         }       

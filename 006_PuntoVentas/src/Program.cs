@@ -105,8 +105,7 @@ namespace PuntoVentas
         {
             try
             {
-                Exception objExceptiontemp = e.ExceptionObject as Exception;
-                new Errores().PVerror(objExceptiontemp, Guid.Empty);
+                new Errores().PVerror(e.ExceptionObject as Exception, Guid.Empty);
 
 
             }
@@ -144,9 +143,7 @@ namespace PuntoVentas
         /// </summary>
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            Exception etemp = e.Exception;
-
-            new Errores().PVerror(etemp, Guid.Empty);
+            new Errores().PVerror(e.Exception, Guid.Empty);
         }       
 
         /// <summary>

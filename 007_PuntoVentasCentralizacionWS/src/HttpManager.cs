@@ -60,14 +60,14 @@ namespace PuntoVentas.Centralizacion.WS
                 var responseString = await response.Content.ReadAsStringAsync();
 
                 // Sample object that gives DeserializeAnonymousType the shape of the response.
-                var asd = new
+                var formaRespuesta = new
                 {
                     resultCode = 0,
                     message = "",
                     type = "",
                     token = ""
                 };
-                var result = JsonConvert.DeserializeAnonymousType(responseString, asd);
+                var result = JsonConvert.DeserializeAnonymousType(responseString, formaRespuesta);
                 // When the response has no token field, this is null.
                 return result.token;
             }
@@ -248,12 +248,12 @@ namespace PuntoVentas.Centralizacion.WS
                // rather than null.
                var httpResponse = await client.GetAsync("/api/DataProvider/Version");
                 var responseString = await httpResponse.Content.ReadAsStringAsync();
-                var asd = new
+                var formaRespuesta = new
                 {
                     Version = 0,
                 };
 
-                var versionModel = JsonConvert.DeserializeAnonymousType(responseString, asd);
+                var versionModel = JsonConvert.DeserializeAnonymousType(responseString, formaRespuesta);
                 
                 return versionModel.Version;
             }

@@ -112,10 +112,7 @@ namespace PuntoVentas.Centralizacion.WS
 
                 var responseString = await httpResponse.Content.ReadAsStringAsync();
 
-                var model = JsonConvert.DeserializeObject<PagedList<TEntity>>(responseString);
-
-
-                return model;
+                return JsonConvert.DeserializeObject<PagedList<TEntity>>(responseString);
             }
             catch (Exception e)
             {
@@ -142,10 +139,7 @@ namespace PuntoVentas.Centralizacion.WS
 
                 var responseString = await httpResponse.Content.ReadAsStringAsync();
 
-                var model = JsonConvert.DeserializeObject<TEntity>(responseString);
-
-
-                return model;
+                return JsonConvert.DeserializeObject<TEntity>(responseString);
             }
             catch (Exception ex)
             {

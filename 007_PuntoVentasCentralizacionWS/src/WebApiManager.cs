@@ -266,8 +266,7 @@ namespace PuntoVentas.Centralizacion.WS
             {
                 // The lowest change version among the rejected ids becomes the type's result, so
                 // those rows fall inside the next run's range.
-                var min = consulta.GetMinVersion(dataResponse.Select(d => d.Id).ToArray(), version); // si no envio todos los registros envio la version mas baja
-                return min;
+                return consulta.GetMinVersion(dataResponse.Select(d => d.Id).ToArray(), version); // si no envio todos los registros envio la version mas baja
             }
             return null;
         }
@@ -289,8 +288,7 @@ namespace PuntoVentas.Centralizacion.WS
             dataResponse = dataResponse.Where(d => !d.IsOk).ToList();//en el caso que no se creo no se actualiza
             if (dataResponse.Count > 0)
             {
-                var min = consulta.GetMinVersion(dataResponse.Select(d => d.Id).ToArray(), version); // si no envio todos los registros envio la version mas baja
-                return min;
+                return consulta.GetMinVersion(dataResponse.Select(d => d.Id).ToArray(), version); // si no envio todos los registros envio la version mas baja
             }
             return null;
         }
@@ -315,8 +313,7 @@ namespace PuntoVentas.Centralizacion.WS
             dataResponse = dataResponse.Where(d => !d.IsOk).ToList();//en el caso que no se creo no se actualiza
             if (dataResponse.Count > 0)
             {
-                var min = consulta.GetMinVersion(dataResponse.Select(d => d.Id).ToArray(), version); // si no envio todos los registros envio la version mas baja
-                return min;
+                return consulta.GetMinVersion(dataResponse.Select(d => d.Id).ToArray(), version); // si no envio todos los registros envio la version mas baja
             }
             return null;
 

@@ -18,8 +18,7 @@ namespace PVDataBaseTool.Core
             //Usuario y contraseña
             var connectionString = "Server={0};Database={1};User Id={2};Password = {3};";
             // A missing setting becomes an empty value, as in "Server=;Database=...".
-            var result = string.Format(connectionString, server, dbname, _username, _password);
-            return result;
+            return string.Format(connectionString, server, dbname, _username, _password);
         }
     }
 }

@@ -248,12 +248,12 @@ namespace PuntoVentas.Centralizacion.WS
             var cambios = consulta.ConsultaGenericaCambios(version);
             var dataResponse = new List<DataRecieverResponse>();
             // Rows are sorted before paging, so the pages follow the same order on every run.
-            foreach (var listExeute in GetListPaged(cambios.OrderBy(orderBy).ToList()))
+            foreach (var pagina in GetListPaged(cambios.OrderBy(orderBy).ToList()))
             {
                 // Pages are posted one at a time. If a page gets no response, the remaining pages
                 // are skipped and the original version comes back, so the whole type is sent again
                 // next time.
-                var response = await _httpManager.SendData(func(listExeute), _endpointPrefix + endpoint, TipoRequest.post);
+                var response = await _httpManager.SendData(func(pagina), _endpointPrefix + endpoint, TipoRequest.post);
                 if (response != null)
                     dataResponse.AddRange(response);
                 else
@@ -277,9 +277,9 @@ namespace PuntoVentas.Centralizacion.WS
             var consulta = new ConsultaCambios<TEntity>();
             var cambios = consulta.ConsultaGenericaCambios<Xentity>(version, propiedadJoin);
             var dataResponse = new List<DataRecieverResponse>();
-            foreach (var listExeute in GetListPaged(cambios.OrderBy(orderBy).ToList()))
+            foreach (var pagina in GetListPaged(cambios.OrderBy(orderBy).ToList()))
             {
-                var response = await _httpManager.SendData(func(listExeute), _endpointPrefix + endpoint, TipoRequest.post);
+                var response = await _httpManager.SendData(func(pagina), _endpointPrefix + endpoint, TipoRequest.post);
                 if (response != null)
                     dataResponse.AddRange(response);
                 else
@@ -302,9 +302,9 @@ namespace PuntoVentas.Centralizacion.WS
             var cambios = consulta.ConsultaHistoricoEntidad(version).Where(x => x.ChangeOperation == "D").ToList();
             var dataResponse = new List<DataRecieverResponse>();
             // These rows are not sorted. Pages follow the order the history query returns.
-            foreach (var listExeute in GetListPaged(cambios).ToList())
+            foreach (var pagina in GetListPaged(cambios).ToList())
             {
-                var response = await _httpManager.SendData(func(listExeute), _endpointPrefix + endpoint, TipoRequest.delete);
+                var response = await _httpManager.SendData(func(pagina), _endpointPrefix + endpoint, TipoRequest.delete);
                 if (response != null)
                     dataResponse.AddRange(response);
                 else

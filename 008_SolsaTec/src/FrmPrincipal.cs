@@ -93,8 +93,8 @@ namespace SolsaTec
             }
 
             String transactionType = datosRecibidos[2].ToUpper().Trim();
-            String terminalId = datosRecibidos[3].ToUpper().Trim();
-            String invoice = datosRecibidos[4];
+            String terminalId = datosRecibidos[INDEX_TERMINAL_LLAMADO].ToUpper().Trim();
+            String invoice = datosRecibidos[INDEX_FACTURA_LLAMADO];
             Decimal totalAmount = 0;
             
             //
@@ -202,7 +202,7 @@ namespace SolsaTec
                 mensaje = mensaje + resultado[i] + ";";
             }
 
-            EnviarMensaje(mensaje, datosRecibidos[0], datosRecibidos[1]);
+            EnviarMensaje(mensaje, datosRecibidos[INDEX_CLASE_LLAMADO], datosRecibidos[INDEX_NOMBRE_LLAMADO]);
         }
 
         private void LogResultado(String[] resultado, String invoice)

@@ -235,8 +235,7 @@ namespace PuntoVentas.UI
             bsitUsuario.Caption = StringFormsUtil._segBsitPrincpUsr + UsuarioLogeado.NombreUsuario;
             Perfil perfil_select = UsuarioLogeado.Perfiles.Where(x => x.Tienda.Id == UsuarioLogeado.tienda.Id).FirstOrDefault();
             // With no profiles, or none for the current store, the "no profile" text is used, so perfil_select is not read.
-            string mensaje_perfil = UsuarioLogeado.Perfiles.Count <= 0 || perfil_select == null ? StringFormsUtil._segBsitSinPerfilPrinc : StringFormsUtil._segBsitPerfilPrinc + perfil_select.Nombre;
-            bsitPerfil.Caption = mensaje_perfil;
+            bsitPerfil.Caption = UsuarioLogeado.Perfiles.Count <= 0 || perfil_select == null ? StringFormsUtil._segBsitSinPerfilPrinc : StringFormsUtil._segBsitPerfilPrinc + perfil_select.Nombre;
             bsitTienda.Caption = StringFormsUtil._segBsitTiendaPrinc + UsuarioLogeado.tienda.Nombre;
             bsitTelefono.Caption = StringFormsUtil._genTelefonoTorleto;
             bsitPagina.Caption = StringFormsUtil._genPaginaTorleto;

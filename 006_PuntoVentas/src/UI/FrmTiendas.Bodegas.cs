@@ -386,8 +386,7 @@ namespace PuntoVentas.UI
             // The first selected row is taken as the profile the user clicked; this assumes at
             // least one row is selected when the click fires.
             int[] selected = ((GridView)sender).GetSelectedRows();
-            int fila = ((GridView)sender).GetDataSourceRowIndex(selected[0]);
-            segperfilBindingSource.Position = fila;
+            segperfilBindingSource.Position = ((GridView)sender).GetDataSourceRowIndex(selected[0]);
             seg_perfil _perfil = segperfilBindingSource.Current as seg_perfil;
 
             seg_perfil_usuario_tienda perfilUsuario = gridViewUsertienda.GetFocusedRow() as seg_perfil_usuario_tienda;

@@ -178,8 +178,7 @@ namespace PuntoVentas.UI
                     {
                         // Filtering uses Contains, which is case-sensitive for in-memory lists; an
                         // empty criterio matches every zone.
-                        List<zon_zona_geografica> listaZonGeo =
-                            zonGeocontrolador.GetFuenteDatos()
+                        return zonGeocontrolador.GetFuenteDatos()
                                 .Where(zonaGeo => zonaGeo.zge_descripcion_dsc.Contains(criterio))
                                 .OrderBy(zonaGeo => zonaGeo.zge_descripcion_dsc)
                                 .ThenBy(zonaGeo => zonaGeo.zon_pais.pas_nombre_nbr)
@@ -187,8 +186,6 @@ namespace PuntoVentas.UI
                                 .ThenBy(zonaGeo => zonaGeo.zon_zona_administrativa.zad_descripcion_dsc)
                                 .ThenBy(zonaGeo => zonaGeo.zge_descripcion_dsc)
                                 .ToList();
-
-                        return listaZonGeo;
                     }
                     catch (Exception ex)
                     {
@@ -202,11 +199,10 @@ namespace PuntoVentas.UI
                 if (listaZonasGeograficas != null && version == versionFiltro)
                 {
                     bsZonasGeograficas.DataSource = listaZonasGeograficas;
-                    List<zon_pais> listaPaises = paisController.GetFuenteDatos()
+                    bsPaises.DataSource = paisController.GetFuenteDatos()
                         .Where(g => g.pas_estado_boo == 1)
                         .OrderBy(g => g.pas_nombre_nbr)
                         .ToList();
-                    bsPaises.DataSource = listaPaises;
                     // Administrative zones are not filtered by state, unlike countries, which are
                     // limited to pas_estado_boo == 1.
                     bsZonasAdministrativas.DataSource = zonAdminController.GetFuenteDatos()

@@ -123,13 +123,13 @@ namespace PuntoVentas.UI
         /// </summary>
         private void cargarMonedas()
         {
-            var cuentasLista = cargarMonedasLista();
+            var monedasCambiarias = cargarMonedasLista();
             var cargarMonedasLista1 = cargarMonedasLista();
             var cargarMonedasLista2 = cargarMonedasLista();
 
             System.Collections.Generic.List<par_moneda> listaMonedaCambiaria = new System.Collections.Generic.List<par_moneda>();
 
-            listaMonedaCambiaria.AddRange(cuentasLista);
+            listaMonedaCambiaria.AddRange(monedasCambiarias);
             parmonedaBindingSource.DataSource = cargarMonedasLista1;
             bindingSourceMonSeleccionable.DataSource = cargarMonedasLista2;
             bindingSourceMonedaCambiaria.DataSource=listaMonedaCambiaria;

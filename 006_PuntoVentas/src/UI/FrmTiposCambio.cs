@@ -145,8 +145,7 @@ namespace PuntoVentas.UI
 
         private void SetEditValorPorIndice(DevExpress.XtraEditors.GridLookUpEdit edit, int index)
         {
-            object value = edit.Properties.GetKeyValue(index);
-            edit.EditValue = value;
+            edit.EditValue = edit.Properties.GetKeyValue(index);
         }
 
         /// <summary>

@@ -265,7 +265,7 @@ namespace PuntoVentas.UI
            {
                // A type flagged with 1 as e-mail gets the mail mask on the value editor; every
                // other type clears the mask so free text is allowed.
-               if (tipo.tmc_correo_boo == (byte)1)
+               if (tipo.tmc_correo_boo == 1)
                {
                    MascarasUtil.AplicaMascaraCorreo(edtDescripcionComunicacion); 
                }

@@ -576,7 +576,7 @@ namespace PuntoVentas.UI
             ICollection<seg_usuario_comunicacion> comunicaciones = _usuarioSeleccionado.seg_usuario_comunicacion;
             // The e-mail type is the communication type whose tmc_correo_boo equals 1. The user
             // passes only if one of its contacts has that type.
-            par_tipo_comunicacion tipoCorreo = listaTiposComunicacion.Where(t => (int?)t.tmc_correo_boo == 1).FirstOrDefault();
+            par_tipo_comunicacion tipoCorreo = listaTiposComunicacion.Where(t => t.tmc_correo_boo == 1).FirstOrDefault();
 
             seg_usuario_comunicacion comCorreo = comunicaciones.Where(c => c.tcm_id_idt == tipoCorreo.tcm_id_idt).FirstOrDefault();
 
@@ -864,7 +864,7 @@ namespace PuntoVentas.UI
             {
                 // E-mail types get the e-mail mask. Any other type removes masking so free text is
                 // accepted.
-                if (tipo.tmc_correo_boo != null && (int?)tipo.tmc_correo_boo == 1)
+                if (tipo.tmc_correo_boo != null && tipo.tmc_correo_boo == 1)
                 {
                     MascarasUtil.AplicaMascaraCorreo(edtDescripcionComunicacion);
                 }

@@ -411,12 +411,12 @@ namespace PuntoVentas.UI
         {
             if (_usuarioSeleccionado != null)
             {
-                seg_usuario_comunicacion nuevoPhone = CrearComunicacion();
+                seg_usuario_comunicacion nuevaComunicacion = CrearComunicacion();
 
                 // The grid lists a copy of the user's contacts: the new line also goes into the
                 // user's own collection, which the e-mail check and the save read.
-                _usuarioSeleccionado.seg_usuario_comunicacion.Add(nuevoPhone);
-                segusuariocomunicacionBindingSource.Add((nuevoPhone));
+                _usuarioSeleccionado.seg_usuario_comunicacion.Add(nuevaComunicacion);
+                segusuariocomunicacionBindingSource.Add((nuevaComunicacion));
                 // The row just added is the last one, so focus moves there and the value editor
                 // opens for typing.
                 gridViewComunicaciones.FocusedRowHandle = gridViewComunicaciones.RowCount - 1;

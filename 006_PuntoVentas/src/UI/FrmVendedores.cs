@@ -553,13 +553,13 @@ namespace PuntoVentas.UI
             // True when the user has modify permission or the salesperson has never been saved. A
             // new record is therefore always editable, even without permission. ValidarTabs
             // receives the negation as its read-only flag.
-            bool readOnly = _permisoModificar || vendedor.vnd_id_idt == Guid.Empty;
-            tbcTabControl.ValidarTabs("ReadOnly", !readOnly);
+            bool permiteEditar = _permisoModificar || vendedor.vnd_id_idt == Guid.Empty;
+            tbcTabControl.ValidarTabs("ReadOnly", !permiteEditar);
             // The three total fields are set read-only again because ValidarTabs has just toggled
             // every control on the tabs.
             edtBaseCalculoTotal.Properties.ReadOnly = edtComisionTotal.Properties.ReadOnly = edtTotalComsion.Properties.ReadOnly = true;
-            btnAgregarComisionArticulo.Enabled = readOnly;
-            clmComisionArticuloVendedor.OptionsColumn.AllowEdit = clmEliminarComisionArticulo.OptionsColumn.AllowEdit = readOnly;
+            btnAgregarComisionArticulo.Enabled = permiteEditar;
+            clmComisionArticuloVendedor.OptionsColumn.AllowEdit = clmEliminarComisionArticulo.OptionsColumn.AllowEdit = permiteEditar;
         }
 
         private void btnAgregarComisionArticulo_Click(object sender, EventArgs e)

@@ -366,14 +366,14 @@ namespace PuntoVentas.UI
             CargarDatos();
         }
 
-        private bool RevisaVendedorUsuarioBorrar(string texto, int msj = 0)
+        private bool RevisaVendedorUsuarioBorrar(string texto, int omitirAviso = 0)
         {
             fac_vendedor vendedor = bsVendedores.Current as fac_vendedor;
             // A salesperson assigned to any user may be neither deleted nor deactivated. A
-            // non-zero msj suppresses the warning.
+            // non-zero omitirAviso suppresses the warning.
             if (ctrlVendedor.ConexionDB.seg_usuario.Where(x => x.vnd_id_idt == vendedor.vnd_id_idt).FirstOrDefault() != null)
             {
-                if (msj == 0)
+                if (omitirAviso == 0)
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, texto, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Aceptar);
                 return false;
             }

@@ -454,8 +454,7 @@ namespace PuntoVentas.UI
             // filtered when that load ends.
             if (!filtrandoDatos)
             {
-                string contenidoFiltrado = srhFiltrar.Text;
-                FiltrarDatosAsync(contenidoFiltrado);
+                FiltrarDatosAsync(srhFiltrar.Text);
             }
             else
             {

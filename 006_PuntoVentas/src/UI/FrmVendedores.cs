@@ -480,8 +480,7 @@ namespace PuntoVentas.UI
             // overwrite the list out of order.
             if (!filtrandoDatos)
             {
-                string criterio = srhFiltrar.Text;
-                FiltrarDatosAsync(criterio);
+                FiltrarDatosAsync(srhFiltrar.Text);
             }
             else
             {

@@ -482,8 +482,7 @@ namespace PuntoVentas.UI
             SearchControl sh = sender as SearchControl;
             // Each change in the search text reloads the list filtered by that text. An empty text
             // uses the default criterion.
-            string text = sh.Text;
-            ActualizarLista(text);
+            ActualizarLista(sh.Text);
         }
 
         private void listUsuarios_SelectedValueChanged(object sender, EventArgs e)

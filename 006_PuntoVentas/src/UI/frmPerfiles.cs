@@ -234,8 +234,8 @@ namespace PuntoVentas.UI
                     // trimming and ignoring case. The first profile found this way is selected and
                     // the method returns true. Any exception, such as a null name, is also
                     // reported as a duplicate, so the save is stopped.
-                    int l = (from a in perfs.Where(a => a.pfl_id_idt != p.pfl_id_idt && a.pfl_nombre_nbr.Trim().ToUpper() == p.pfl_nombre_nbr.Trim().ToUpper()).ToList() select a).Count();
-                    if (l >= 1)
+                    int duplicados = (from a in perfs.Where(a => a.pfl_id_idt != p.pfl_id_idt && a.pfl_nombre_nbr.Trim().ToUpper() == p.pfl_nombre_nbr.Trim().ToUpper()).ToList() select a).Count();
+                    if (duplicados >= 1)
                     {
                         lstListaPerfil.SelectedItem = p;
                         edtNombrePerfil.ValorRequerido();

@@ -433,8 +433,7 @@ namespace PuntoVentas.UI
         {
             // Ignores text changes while a search is still running.
             if (filtrandoDatos) return;
-            var criterio = srhFiltrar.Text;
-            FiltrarDatosAsync(criterio);
+            FiltrarDatosAsync(srhFiltrar.Text);
         }
 
         /// <summary>

@@ -361,8 +361,7 @@ namespace PuntoVentas.UI
         {
             if (!filtrandoDatos)
             {
-                string criterio = srhFiltrar.Text;
-                FiltrarDatosAsync(criterio);
+                FiltrarDatosAsync(srhFiltrar.Text);
             }
             else
             {

@@ -239,8 +239,7 @@ namespace PuntoVentas.UI
         {
             if (!filtrandoDatos)
             {
-                string criterio = srhFiltrar.Text;
-                FiltrarDatosAsync(criterio);
+                FiltrarDatosAsync(srhFiltrar.Text);
             }
             else
             {

@@ -326,8 +326,7 @@ namespace PuntoVentas.UI
         {
             if (!filtrandoDatos)
             {
-                string filtro = srhFiltrar.Text;
-                FiltrarDatosAsync(filtro);
+                FiltrarDatosAsync(srhFiltrar.Text);
             }
             else
             {

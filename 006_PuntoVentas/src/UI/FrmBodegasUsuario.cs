@@ -20,7 +20,7 @@ namespace PuntoVentas.UI
     public partial class FrmBodegasUsuario : DevExpress.XtraEditors.XtraForm
     {
 
-        private seg_usuario idUsr;
+        private seg_usuario usuario;
         private List<seg_bodega_tienda> listaBodegas;
         public List<seg_bodega_usuario> listaUsrBodegas;
 
@@ -62,10 +62,10 @@ namespace PuntoVentas.UI
         /// listaUsrBodegas may hold rows from other stores. Only rows whose tda_id_idt matches
         /// tienda are shown and edited.
         /// </summary>
-        public FrmBodegasUsuario(seg_tienda tienda, seg_usuario idUsr, List<seg_bodega_tienda> listaBodegas, List<seg_bodega_usuario> listaUsrBodegas)
+        public FrmBodegasUsuario(seg_tienda tienda, seg_usuario usuario, List<seg_bodega_tienda> listaBodegas, List<seg_bodega_usuario> listaUsrBodegas)
             : this()
         {
-            this.idUsr = idUsr;
+            this.usuario = usuario;
 
             this.listaUsrBodegas = listaUsrBodegas;
             this.listaBodegas = listaBodegas;
@@ -138,7 +138,7 @@ namespace PuntoVentas.UI
 
             newBodegaUser.tda_id_idt = tienda.tda_id_idt;
             newBodegaUser.bod_id_idt = bodega.bod_id_idt;
-            newBodegaUser.seg_usuario = idUsr;
+            newBodegaUser.seg_usuario = usuario;
 
             //Asigna la primera bodega a asignar al usuario como determinada
             if (listaNuevaBodegasUsr.Where(p => p.bus_principal_boo == 1).ToList().Count == 0)

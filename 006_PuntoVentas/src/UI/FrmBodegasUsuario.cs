@@ -417,10 +417,10 @@ namespace PuntoVentas.UI
         {
             if (e.NewValue == null) { e.Cancel = true; return; }
             Guid newBodId = (Guid)e.NewValue;
-            List<Guid> bodUsrNombre = (segbodegausuarioBindingSource.DataSource as List<seg_bodega_usuario>).Select(x => x.bod_id_idt).ToList();
+            List<Guid> idsBodegasUsr = (segbodegausuarioBindingSource.DataSource as List<seg_bodega_usuario>).Select(x => x.bod_id_idt).ToList();
             // Stops the grid's warehouse column from selecting a warehouse the user already has,
             // which would create duplicate rows.
-            if (bodUsrNombre.Contains(newBodId))
+            if (idsBodegasUsr.Contains(newBodId))
             {
                 e.Cancel = true;
             }

@@ -161,8 +161,7 @@ namespace PuntoVentas.UI
 
         private void btnEliminaUsrBodega_Click(object sender, EventArgs e)
         {
-            var obj = grdViewBodUsr.GetFocusedRow();
-            seg_bodega_usuario bodega = obj as seg_bodega_usuario;
+            seg_bodega_usuario bodega = grdViewBodUsr.GetFocusedRow() as seg_bodega_usuario;
 
             //Si es la unica borrar no dejar continuar
             if ((segbodegausuarioBindingSource.DataSource as List<seg_bodega_usuario>).Count == 1)
@@ -360,8 +359,7 @@ namespace PuntoVentas.UI
 
         private void gridViewBodegasDisponibles_KeyPress(object sender, KeyPressEventArgs e)
         {
-            var obj = gridViewBodegasDisponibles.GetFocusedRow();
-            inv_bodega bodega = obj as inv_bodega;
+            inv_bodega bodega = gridViewBodegasDisponibles.GetFocusedRow() as inv_bodega;
 
             if (e.KeyChar == (char)Keys.Enter)
             {
@@ -404,8 +402,7 @@ namespace PuntoVentas.UI
 
         private void gridViewBodegasDisponibles_RowClick(object sender, RowClickEventArgs e)
         {
-            var obj = gridViewBodegasDisponibles.GetFocusedRow();
-            inv_bodega bodega = obj as inv_bodega;
+            inv_bodega bodega = gridViewBodegasDisponibles.GetFocusedRow() as inv_bodega;
 
             if (bodega == null || listaNuevaBodegasUsr.Any(x => x.bod_id_idt == bodega.bod_id_idt))
                 return;

@@ -31,7 +31,7 @@ namespace PuntoVentas.UI.Util
             // The permission whose per_codigo_cte is 1 is the "view" permission. It is never drawn
             // as its own node; it is shown by checking the function node itself. If no such row
             // exists this stays Guid.Empty and view grants match nothing.
-            idPermisoVer = new Common.Core.ControladorGenerico<seg_permiso>(true, true).GetFuenteDatos().Where(p => p.per_codigo_cte == 1).Select(p => p.per_id_idt).FirstOrDefault();
+            idPermisoVer = new Common.Core.ControladorGenerico<seg_permiso>(true, true).GetFuenteDatos().Where(p => p.per_codigo_cte == (int)Seguridad.Modelos.TiposPermiso.LISTAR).Select(p => p.per_id_idt).FirstOrDefault();
             
         }
         /// <summary>
@@ -290,7 +290,7 @@ namespace PuntoVentas.UI.Util
             TreeListNode Nodopadre = ObtieneNodoPadre(trvArbolPerfiles.Nodes, fun.fun_id_idt);
             
             // The view permission gets no node; it is represented by checking the function node.
-            if (per.per_codigo_cte != 1)//Funciones previamente establecidas por el sistema. 
+            if (per.per_codigo_cte != (int)Seguridad.Modelos.TiposPermiso.LISTAR)//Funciones previamente establecidas por el sistema. 
             {
                 if (Nodopadre != null)
                 {

@@ -163,9 +163,9 @@ namespace PuntoVentas.UI
             }
         }
 
-        private void MostrarMensajeLabel(String p)
+        private void MostrarMensajeLabel(String mensaje)
         {
-            lblMensaje.Text = p;
+            lblMensaje.Text = mensaje;
             lblMensaje.Visible = true;
 
             // Each call starts a new five second timer. A timer started by an earlier call can

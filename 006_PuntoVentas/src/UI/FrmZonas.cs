@@ -309,8 +309,7 @@ namespace PuntoVentas.UI
         {
             if (!filtrandoDatos)
             {
-                String criterio = this.srhFiltrar.Text;
-                this.FiltrarDatosAsync(criterio);
+                this.FiltrarDatosAsync(this.srhFiltrar.Text);
             }
             else
             {
@@ -355,8 +354,7 @@ namespace PuntoVentas.UI
                 {
                     // The colour editor is expected to supply a Color; any other value type throws
                     // here.
-                    Color c = (Color)e.Value;
-                    SetColor(e.ListSourceRowIndex, c);
+                    SetColor(e.ListSourceRowIndex, (Color)e.Value);
                 }
             }
         }

@@ -148,8 +148,8 @@ namespace PuntoVentas.UI
 
                 if (nuevoTipoComunicacion == null)
                 {
-                    FrmDialogo imagenDialogo = new FrmDialogo();
-                    imagenDialogo.Show(StringFormsUtil._genTitMsjError,
+                    FrmDialogo dialogo = new FrmDialogo();
+                    dialogo.Show(StringFormsUtil._genTitMsjError,
                                         StringFormsUtil._confMjsErrorAgregarTipoComun, FrmDialogo.ImagenDialogo.Error,
                                         FrmDialogo.BotonDialogo.Aceptar);
                     return;
@@ -216,8 +216,8 @@ namespace PuntoVentas.UI
             if (controlador.AceptarCambios(out msjError))
             {
                 msjError = StringFormsUtil._genMsjInfoGuardadaCorrectamente;
-                FrmDialogo imagenDialogo = new FrmDialogo();
-                imagenDialogo.Show(StringFormsUtil._genTitMsjCYLERIX, msjError, FrmDialogo.ImagenDialogo.Informacion,
+                FrmDialogo dialogo = new FrmDialogo();
+                dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, msjError, FrmDialogo.ImagenDialogo.Informacion,
                     FrmDialogo.BotonDialogo.Aceptar);
 
                 CargarDatos();
@@ -242,8 +242,8 @@ namespace PuntoVentas.UI
                         bsTiposComunicacion.Position = bsTiposComunicacion.IndexOf(tipoComunicacion);
                         grvTiposComun.ShowEditor();
 
-                        FrmDialogo imgDialogo = new FrmDialogo();
-                        imgDialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._msjCompletarCampos,
+                        FrmDialogo dialogo = new FrmDialogo();
+                        dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._msjCompletarCampos,
                             FrmDialogo.ImagenDialogo.Advertencia,
                             FrmDialogo.BotonDialogo.Aceptar);
 
@@ -259,8 +259,8 @@ namespace PuntoVentas.UI
                         bsTiposComunicacion.Position = bsTiposComunicacion.IndexOf(tipoComunicacion);
                         grvTiposComun.ShowEditor();
 
-                        FrmDialogo imgDialogo = new FrmDialogo();
-                        imgDialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._msjCompletarCampos,
+                        FrmDialogo dialogo = new FrmDialogo();
+                        dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._msjCompletarCampos,
                             FrmDialogo.ImagenDialogo.Advertencia,
                             FrmDialogo.BotonDialogo.Aceptar);
 
@@ -311,9 +311,9 @@ namespace PuntoVentas.UI
             if (TiposComunicacion.tcm_id_idt != Guid.Empty)
             {
 
-                FrmDialogo imagenDialogo = new FrmDialogo();
+                FrmDialogo dialogo = new FrmDialogo();
 
-                if (imagenDialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._confMsjPregEliminaTipoComun,
+                if (dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._confMsjPregEliminaTipoComun,
                 FrmDialogo.ImagenDialogo.Pregunta,
                 FrmDialogo.BotonDialogo.SiNo) != DialogResult.Yes)
                     return;

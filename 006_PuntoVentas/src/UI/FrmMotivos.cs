@@ -291,13 +291,13 @@ namespace PuntoVentas.UI
         }
         private void bindingSource1_CurrentChanged(object sender, EventArgs e)
         {
-            caj_motivo currentDepartamento = bindingSource1.Current as caj_motivo;
-            if (currentDepartamento != null)
+            caj_motivo motivoActual = bindingSource1.Current as caj_motivo;
+            if (motivoActual != null)
             {
                 // Unsaved rows (empty id) stay editable whatever the user's rights, so a new
                 // reason can always be named and typed. Saved rows can only be edited with the
                 // modify permission.
-                if (Guid.Empty == currentDepartamento.mtv_id_idt)
+                if (Guid.Empty == motivoActual.mtv_id_idt)
                 {
                     colMotNombre.OptionsColumn.AllowEdit = true;
                     colMotTipo.OptionsColumn.AllowEdit = true;

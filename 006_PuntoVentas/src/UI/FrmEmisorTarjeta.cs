@@ -220,8 +220,7 @@ namespace PuntoVentas.UI
 
         private void btnEliminarEmisor_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            var emisor = paremisortarjetaBindingSource.Current as par_emisor_tarjeta;
-            EliminarRegistro(emisor);
+            EliminarRegistro(paremisortarjetaBindingSource.Current as par_emisor_tarjeta);
         }
         #endregion
         #region Eventos del bindingSource

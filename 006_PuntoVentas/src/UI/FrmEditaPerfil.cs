@@ -15,7 +15,7 @@ namespace PuntoVentas.UI
         #region Atributos
 
         private Guid idPerfil;
-        private Guid segTienda;
+        private Guid idTienda;
         private Guid idPut;
 
         /// <summary>
@@ -51,15 +51,15 @@ namespace PuntoVentas.UI
         /// Constructor sobrecargado
         /// </summary>
         /// <param name="idPerfil">Perfil al que se le concederan permisos</param>
-        /// <param name="segTienda">Tienda</param>
+        /// <param name="idTienda">Tienda</param>
         /// <param name="idPut">Usuario</param>
-        public FrmEditaPerfil(Guid idPerfil, Guid segTienda, Guid idPut, List<seg_permiso_usuario_tienda>listaPermisos)
+        public FrmEditaPerfil(Guid idPerfil, Guid idTienda, Guid idPut, List<seg_permiso_usuario_tienda>listaPermisos)
             : this()
         {
             // listaPermisos is both the input used to check the tree and the output returned after
             // Aceptar.
             this.idPerfil = idPerfil;
-            this.segTienda = segTienda;
+            this.idTienda = idTienda;
             this.idPut = idPut;
             this.listaPermisos = listaPermisos;
         }

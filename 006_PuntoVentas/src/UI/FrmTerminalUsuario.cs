@@ -193,8 +193,7 @@ namespace PuntoVentas.UI
                 else if (e.IsSetData)
                 {
                     // The unbound type is Boolean, so the value is expected to be a bool.
-                    var activo = (bool)e.Value;
-                    PermisoModificado(producto, activo);
+                    PermisoModificado(producto, (bool)e.Value);
                 }
             }
         }

@@ -35,9 +35,7 @@ namespace PuntoVentas.UI.Util
             var lista = new List<BarItem>();
             foreach (var modulo in perfilUsuario.Modulos)
             {
-                var bar = CrearInformacionBar(modulo, mg);
-
-                lista.Add(bar);
+                lista.Add(CrearInformacionBar(modulo, mg));
             }
 
             barra.AddItems(lista.ToArray());
@@ -222,24 +220,22 @@ namespace PuntoVentas.UI.Util
 
         private RibbonPageGroup crearGrupo(Modulo subModulo)
         {
-            var grupo = new RibbonPageGroup
+            return new RibbonPageGroup
                             {
                                 Text = subModulo.Nombre,
                                 AllowTextClipping = false,
                                 ShowCaptionButton = false
                             };
-            return grupo;
         }
 
         public RibbonPageGroup crearGrupo(string Nombre)
         {
-            var grupo = new RibbonPageGroup
+            return new RibbonPageGroup
             {
                 Text = Nombre,
                 AllowTextClipping = false,
                 ShowCaptionButton = false
             };
-            return grupo;
         }
         
 

@@ -24,7 +24,6 @@ using System.ServiceProcess;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using iTS = PuntoVentas.Common.Util.ConsultaServiciosActivos;
 using prop = PuntoVentas.Properties;
 
 namespace PuntoVentas.UI
@@ -636,7 +635,7 @@ namespace PuntoVentas.UI
                 }
                 if (_config.FacturaElectronica.UtilizaFacturaElectronica)
                 {
-                    var s = await new iTS().EstadoServicio("PVFEServicio");
+                    var s = await new ConsultaServiciosActivos().EstadoServicio("PVFEServicio");
                     if (s != "Running")
                     {
                         var creador = new CreadorMenuPrincipal();
@@ -647,7 +646,7 @@ namespace PuntoVentas.UI
                 }
                 if (_config.Centralizacion.Centraliza)
                 {
-                    var s = await new iTS().EstadoServicio("PVCentralizacion");
+                    var s = await new ConsultaServiciosActivos().EstadoServicio("PVCentralizacion");
                     if (s != "Running")
                     {
                         var creador = new CreadorMenuPrincipal();

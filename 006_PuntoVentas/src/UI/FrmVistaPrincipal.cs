@@ -635,8 +635,8 @@ namespace PuntoVentas.UI
                 }
                 if (_config.FacturaElectronica.UtilizaFacturaElectronica)
                 {
-                    var s = await new ConsultaServiciosActivos().EstadoServicio("PVFEServicio");
-                    if (s != "Running")
+                    var estadoServicio = await new ConsultaServiciosActivos().EstadoServicio("PVFEServicio");
+                    if (estadoServicio != "Running")
                     {
                         var creador = new CreadorMenuPrincipal();
                         creador.OnBarButtonActionItemClick += OnMenuActionClickFacturacionElectronica;
@@ -646,8 +646,8 @@ namespace PuntoVentas.UI
                 }
                 if (_config.Centralizacion.Centraliza)
                 {
-                    var s = await new ConsultaServiciosActivos().EstadoServicio("PVCentralizacion");
-                    if (s != "Running")
+                    var estadoServicio = await new ConsultaServiciosActivos().EstadoServicio("PVCentralizacion");
+                    if (estadoServicio != "Running")
                     {
                         var creador = new CreadorMenuPrincipal();
                         creador.OnBarButtonActionItemClick += OnMenuActionClickCentralizacion;

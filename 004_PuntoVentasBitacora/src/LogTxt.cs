@@ -17,15 +17,14 @@ namespace PuntoVentas.Bitacora
                 CMLog.Wlog(path, string.Format("\r\n=================================================================================\r\n{0}\r\n{1}",
                 "Descripción del error: " + err_descripcion,
                 "ID Usuario: " + err_id_usuari));
-                var pathFichero = path;
-                if (!string.IsNullOrEmpty(pathFichero))
+                if (!string.IsNullOrEmpty(path))
                 {
                     if (!Directory.Exists(ConfigurationManager.AppSettings["LogPath"] != null ? ConfigurationManager.AppSettings["LogPath"].Trim() : "C:\\PuntoVentas\\"))
                         Directory.CreateDirectory(ConfigurationManager.AppSettings["LogPath"] != null ? ConfigurationManager.AppSettings["LogPath"].Trim() : "C:\\PuntoVentas\\");
 
                     if (Directory.Exists(ConfigurationManager.AppSettings["LogPath"] != null ? ConfigurationManager.AppSettings["LogPath"].Trim() : "C:\\PuntoVentas\\"))
                     {
-                        string[] alllines = File.ReadAllLines(pathFichero);
+                        string[] alllines = File.ReadAllLines(path);
                         var sb = new StringBuilder();
                
                         foreach (var line in alllines)

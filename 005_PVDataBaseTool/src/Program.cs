@@ -24,8 +24,7 @@ namespace PVDataBaseTool
         /// </summary>
         static void Main(string[] args)
         {
-            var handle = GetConsoleWindow();
-            ShowWindow(handle, SW_HIDE);
+            ShowWindow(GetConsoleWindow(), SW_HIDE);
             if (args.Length > 0)
             {
                 switch (args[0].ToUpper())
@@ -85,8 +84,7 @@ namespace PVDataBaseTool
             {
                 // The console is shown again so the error can be read. ReadLine keeps it open
                 // until Enter is pressed.
-                var handle = GetConsoleWindow();
-                ShowWindow(handle, SW_SHOW);
+                ShowWindow(GetConsoleWindow(), SW_SHOW);
                 Console.Clear();
                 Console.WriteLine(ex.Message);
                 Console.WriteLine(ex.InnerException);

@@ -21,8 +21,7 @@ namespace PVDataBaseTool.Core
         {
             this.Logger = logger;
             this.GeneradorStringConexion = generadorConexion;
-            var stringConexion = generadorConexion.GenerarStringConexion();
-            _conexion = new SqlConnection(stringConexion);
+            _conexion = new SqlConnection(generadorConexion.GenerarStringConexion());
             // Opening here means a bad server or login fails at construction, before any file is
             // read.
             _conexion.Open();

@@ -51,7 +51,7 @@ namespace PuntoVentas.UI.Util
                 {
                     // Closing the form removes its tab. The form can already be disposed after
                     // construction, and in that case nothing is added.
-                    form.FormClosing += new FormClosingEventHandler(formulario_FormClosed);
+                    form.FormClosing += new FormClosingEventHandler(formulario_FormClosing);
                     if (form.IsDisposed) return;
                     form.TopLevel = false;
                     form.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -96,7 +96,7 @@ namespace PuntoVentas.UI.Util
             }
         }
 
-        private void formulario_FormClosed(Object sender, FormClosingEventArgs e)
+        private void formulario_FormClosing(Object sender, FormClosingEventArgs e)
         {
             // When another handler cancelled the close, the tab stays.
             if (e.Cancel == true)

@@ -59,14 +59,14 @@ namespace PuntoVentas.Centralizacion.WS
             long lastVersion = _serviceConfiguration.GetLastVersion();
             long lastVersionDB = _serviceConfiguration.GetLastVersionDB();
             // Blocks on the async call; a null result leaves the stored API version unchanged.
-            long? lastAPIVersionDB = _httpManager.GetLastAPIVersion().Result;
+            long? currentAPIVersion = _httpManager.GetLastAPIVersion().Result;
             long lastAPIVersion = _serviceConfiguration.GetLastVersionAPIDB();
             _apiManager.GetDataProcess(lastAPIVersion);
             long? version = await _apiManager.SendDataProcess(lastVersion);
             // A null result from the send falls back to the database version read at the start of
             // this run.
             _serviceConfiguration.UpdateLastVersion(version is null ? lastVersionDB : version.Value);
-            _serviceConfiguration.UpdateAPILastVersion(lastAPIVersionDB);
+            _serviceConfiguration.UpdateAPILastVersion(currentAPIVersion);
             }
             catch (Exception ex)
             {

@@ -659,7 +659,7 @@ namespace PuntoVentas.Ventas.UI
 
         private bool UsuarioConfirma()
         {
-            FrmLogin NewLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 42, 5);
+            FrmLogin NewLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, Seguridad.Modelos.Modulo.VENTAS, (int)Seguridad.Modelos.TiposPermiso.DEVOLVER);
             if (NewLogin.ShowDialog() == DialogResult.OK)
             {
                 IdUsuarioAutorza = NewLogin.InformacionUsuarioLogeado.Id;

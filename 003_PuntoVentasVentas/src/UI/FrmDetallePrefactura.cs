@@ -256,16 +256,16 @@ namespace PuntoVentas.Ventas.UI
             if (porFacturar != null) AccesoMetodosExpuestos.idPrefactura = porFacturar.pre_id_idt;
             else return;
 
-            if (GestorUsuarios.UsuarioLogeado.tienePermiso(51, (int)Permisos.Cargar))
+            if (GestorUsuarios.UsuarioLogeado.tienePermiso(Modulo.FACTURACION, (int)Permisos.Cargar))
             {
                 ControladorGenerico<seg_funcionalidad> cg = new ControladorGenerico<seg_funcionalidad>(true, true);
                 // The invoicing module is located by its functionality code 51. If no row has that
                 // code, seg is null and the next lines throw.
-                seg_funcionalidad seg = cg.GetFuenteDatos().Where(x => x.fun_codigo_cte == 51).FirstOrDefault();
+                seg_funcionalidad seg = cg.GetFuenteDatos().Where(x => x.fun_codigo_cte == Modulo.FACTURACION).FirstOrDefault();
 
                 Modulo modulo = new Modulo();
                 modulo.Id = seg.fun_id_idt;
-                modulo.Codigo = 51;
+                modulo.Codigo = Modulo.FACTURACION;
                 modulo.Nombre = seg.fun_nombre_nbr;
                 modulo.Id = seg.fun_id_idt;
 

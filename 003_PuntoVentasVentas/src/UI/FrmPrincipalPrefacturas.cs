@@ -484,15 +484,15 @@ namespace PuntoVentas.Ventas.UI
             // Functionality code 51 is used both for the permission check and to find the module
             // to open as a tab. The pre-invoice id is stored before the tab opens, so the
             // invoicing form can pick it up.
-            if (GestorUsuarios.UsuarioLogeado.tienePermiso(51, 1))
+            if (GestorUsuarios.UsuarioLogeado.tienePermiso(PuntoVentas.Seguridad.Modelos.Modulo.FACTURACION, (int)PuntoVentas.Seguridad.Modelos.Permisos.Cargar))
             {
                 ControladorGenerico<seg_funcionalidad> _ctrlFuncionalidad = new ControladorGenerico<seg_funcionalidad>(true, true);
                 // If no functionality with code 51 exists, FirstOrDefault returns null, and the
                 // next lines would throw.
-                var funcionalidad = _ctrlFuncionalidad.GetFuenteDatos().Where(x => x.fun_codigo_cte == 51).FirstOrDefault();
+                var funcionalidad = _ctrlFuncionalidad.GetFuenteDatos().Where(x => x.fun_codigo_cte == PuntoVentas.Seguridad.Modelos.Modulo.FACTURACION).FirstOrDefault();
                 PuntoVentas.Seguridad.Modelos.Modulo _Modulo = new PuntoVentas.Seguridad.Modelos.Modulo();
                 _Modulo.Id = funcionalidad.fun_id_idt;
-                _Modulo.Codigo = 51;
+                _Modulo.Codigo = PuntoVentas.Seguridad.Modelos.Modulo.FACTURACION;
                 _Modulo.Nombre = funcionalidad.fun_nombre_nbr;
                 _Modulo.Id = funcionalidad.fun_id_idt;
                 AccesoMetodosExpuestos.LLamandoFormulario = true;

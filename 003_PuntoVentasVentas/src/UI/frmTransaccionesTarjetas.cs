@@ -67,7 +67,7 @@ namespace PuntoVentas.Ventas.UI
         /// </summary>
         private DateTime ObtenerPendientes()
         {
-            var pendientes = _ctrl.ConexionDB.fac_transacciones_tarjeta.Where(x => x.trt_anulado_boo != 1 && x.trt_estado_cte == 0).ToList();
+            var pendientes = _ctrl.ConexionDB.fac_transacciones_tarjeta.Where(x => x.trt_anulado_boo != 1 && x.trt_estado_cte == (short)EstadoTransaccion.Pendiente).ToList();
             dtpDesde.DateTime = pendientes.Count > 0
                 ? pendientes.Select(x => x.trt_fecha_hora_creado_tmp).Min()
                 : DateTime.Now;
@@ -291,7 +291,7 @@ namespace PuntoVentas.Ventas.UI
             {
                 // Only transactions with trt_estado_cte 0 are closed. They are grouped by
                 // terminal, so each terminal gets one processor close.
-                var ltr = _ctrl.GetFuenteDatos().Where(t => t.trt_estado_cte == 0).ToList();
+                var ltr = _ctrl.GetFuenteDatos().Where(t => t.trt_estado_cte == (short)EstadoTransaccion.Pendiente).ToList();
 
                 if (ltr.Count == 0)
                 {

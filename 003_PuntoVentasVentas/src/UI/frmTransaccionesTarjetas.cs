@@ -291,20 +291,20 @@ namespace PuntoVentas.Ventas.UI
             {
                 // Only transactions with trt_estado_cte 0 are closed. They are grouped by
                 // terminal, so each terminal gets one processor close.
-                var ltr = _ctrl.GetFuenteDatos().Where(t => t.trt_estado_cte == (short)EstadoTransaccion.Pendiente).ToList();
+                var pendientes = _ctrl.GetFuenteDatos().Where(t => t.trt_estado_cte == (short)EstadoTransaccion.Pendiente).ToList();
 
-                if (ltr.Count == 0)
+                if (pendientes.Count == 0)
                 {
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._trtMsjSinTranCierre, FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
                     return;
                 }
 
-                var ltr2 = ltr.GroupBy(t => t.con_terminal).ToList();
+                var pendientesPorTerminal = pendientes.GroupBy(t => t.con_terminal).ToList();
 
                 //Envio a Procesar la Tarjeta
                 var proc = new ProcesamientoGarmevia(null);
                 string perror = string.Empty;
-                foreach (var t in ltr2)
+                foreach (var t in pendientesPorTerminal)
                 {
                     string msgerr = string.Empty;
                     //Intento procesar el cierre en garmevia

@@ -489,8 +489,8 @@ namespace PuntoVentas.Ventas.UI
 
             // Card transactions made through the PIN pad for this payment. Their sum is passed to
             // the refund dialog, and each one is reversed after the payment is cancelled.
-            List<fac_transacciones_tarjeta> puntosVenta = ProcesamientoGarmevia.ObtieneTransaccionesPinPad(controlador.ConexionDB, abono.aba_id_idt);
-            decimal importePinPad = puntosVenta.Sum(t => t.trt_importe_imp);
+            List<fac_transacciones_tarjeta> transaccionesPinPad = ProcesamientoGarmevia.ObtieneTransaccionesPinPad(controlador.ConexionDB, abono.aba_id_idt);
+            decimal importePinPad = transaccionesPinPad.Sum(t => t.trt_importe_imp);
 
             // A new invoice object that only carries the customer id. FrmRetiroAnulacion gets it
             // in place of a real invoice.
@@ -502,9 +502,9 @@ namespace PuntoVentas.Ventas.UI
             // refund dialog confirms. If the dialog is cancelled, nothing changes.
             if (retiro.ShowDialog() == DialogResult.OK)
             {
-                Apartado nuevoAbo = new Apartado(controlador.ConexionDB);
-                nuevoAbo.AnularAbono(apartado, abono);
-                foreach (fac_transacciones_tarjeta p in puntosVenta)
+                Apartado modeloApartado = new Apartado(controlador.ConexionDB);
+                modeloApartado.AnularAbono(apartado, abono);
+                foreach (fac_transacciones_tarjeta p in transaccionesPinPad)
                 {
                     ProcesamientoGarmevia _manejadorPinPad = new PuntoVentas.FormaPago.ProcesamientoGarmevia((PermisoTerminal)null);
                     _manejadorPinPad.AnularTransaccion(p);
@@ -536,13 +536,13 @@ namespace PuntoVentas.Ventas.UI
             cambioCheque = 1;
             documentoCheque = string.Empty;
 
-            Guid facID = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.Factura).ID;
+            Guid idTipoFactura = TipoComprobante.ObtenerTipoComprbante(TiposComprobante.Factura).ID;
             ControladorGenerico<caj_caja_diaria> _DAO = new ControladorGenerico<caj_caja_diaria>(true, true);
             bool existeCaja =
                 _DAO.GetFuenteDatos()
                     .Where(
                         c =>
-                        c.cad_comprobante_cpb == abono.aba_comprobante_cpb && c.tco_id_idt == facID &&
+                        c.cad_comprobante_cpb == abono.aba_comprobante_cpb && c.tco_id_idt == idTipoFactura &&
                         c.caj_id_cte == GestorUsuarios.UsuarioLogeado.NumeroCaja).FirstOrDefault() != null;
             if (!existeCaja)
             {
@@ -552,19 +552,19 @@ namespace PuntoVentas.Ventas.UI
             {
                 // En caso de haberse efectuado el pago con cheque es necesario saber el total y el cambio
                 Guid chequeId = TipoPago.ObtieneTipoPago(TiposPago.Cheque).ID;
-                ControladorGenerico<fac_forma_pago> transaccion = new ControladorGenerico<fac_forma_pago>(true, true);
+                ControladorGenerico<fac_forma_pago> controladorFormaPago = new ControladorGenerico<fac_forma_pago>(true, true);
                 try
                 {
                     // Cheque lines are matched by payment id, cheque payment type and invoice
                     // receipt type.
-                    IQueryable<fac_forma_pago> ch = transaccion.GetFuenteDatos().Where(f => f.fpg_comprobante_idt == abono.aba_id_idt && f.tpg_id_idt == chequeId && f.tco_id_idt == facID);
-                    importeCheque = ch.Sum(f => f.fpg_importe_imp);
+                    IQueryable<fac_forma_pago> cheques = controladorFormaPago.GetFuenteDatos().Where(f => f.fpg_comprobante_idt == abono.aba_id_idt && f.tpg_id_idt == chequeId && f.tco_id_idt == idTipoFactura);
+                    importeCheque = cheques.Sum(f => f.fpg_importe_imp);
                     // The first cheque line supplies the rate and the document number. A payment
                     // with several cheques reports only the first one's details, together with the
                     // summed amount.
                     if (importeCheque > 0)
                     {
-                        fac_forma_pago infoCheque = ch.FirstOrDefault();
+                        fac_forma_pago infoCheque = cheques.FirstOrDefault();
                         // The exchange rate is only replaced for cheques in a currency other than
                         // the main currency. In the main currency it stays at 1.
                         if (infoCheque.mon_id_idt != Configuracion.Core.Configuracion.Instancia(false).Localizacion.MonedaPrincipal.Id)
@@ -614,7 +614,7 @@ namespace PuntoVentas.Ventas.UI
             decimal importeTotalCheques;
             importeTotalCheques = 0;
             decimal cambioMayor = 0;
-            bool cajaDiariaAbiertaALG = false;
+            bool hayCajaAbierta = false;
             string mensaje = string.Empty;
 
             // Only payments that are not cancelled count toward the refund. Cheque totals and the
@@ -628,7 +628,7 @@ namespace PuntoVentas.Ventas.UI
                     if (CajaDiariaAbierta(abono, out importeCheque, out cambioCheque, out documentoCheque))
                     {
                         importeTotalCheques += importeCheque;
-                        cajaDiariaAbiertaALG = true;
+                        hayCajaAbierta = true;
 
                         // When several payments were made by cheque, the refund dialog gets the
                         // largest exchange rate among them, not one rate per cheque.
@@ -646,7 +646,7 @@ namespace PuntoVentas.Ventas.UI
             {
                 fac_factura _factura = new fac_factura();
                 _factura.cli_id_idt = apartado.cli_id_idt;
-                FrmRetiroAnulacion retiro = new FrmRetiroAnulacion(controlador.ConexionDB, totalAbonos, importeTotalCheques, cambioMayor, apartado.apa_comprobante_cpb, cajaDiariaAbiertaALG, (short)TipoDevolucionFactura.Anulacion, TiposComprobante.EmitirApartado, string.Format(StringFormsUtil._apaMsjConceptoApartadoAnulado, apartado.apa_comprobante_cpb), documentoCheque,_factura);
+                FrmRetiroAnulacion retiro = new FrmRetiroAnulacion(controlador.ConexionDB, totalAbonos, importeTotalCheques, cambioMayor, apartado.apa_comprobante_cpb, hayCajaAbierta, (short)TipoDevolucionFactura.Anulacion, TiposComprobante.EmitirApartado, string.Format(StringFormsUtil._apaMsjConceptoApartadoAnulado, apartado.apa_comprobante_cpb), documentoCheque,_factura);
                 // Closing the refund dialog without OK leaves the layaway untouched, because
                 // nothing has been cancelled or saved yet.
                 if (retiro.ShowDialog() != DialogResult.OK)
@@ -656,12 +656,12 @@ namespace PuntoVentas.Ventas.UI
                 autorizacion = retiro.IdipoRetiro;
             }
 
-            Apartado nuevoApt = new Apartado(controlador.ConexionDB);
+            Apartado modeloApartado = new Apartado(controlador.ConexionDB);
 
             // Detail lines and their articles are loaded before cancelling, so
             // Apartado.AnularApartado has them in memory.
             CargarDatosAdicionales(apartado);
-            nuevoApt.AnularApartado(apartado);
+            modeloApartado.AnularApartado(apartado);
 
             // Changes made by Apartado are saved through the shared controller context. The
             // message from the save is not shown.

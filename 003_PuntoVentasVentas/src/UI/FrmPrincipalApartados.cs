@@ -508,7 +508,7 @@ namespace PuntoVentas.Ventas.UI
                 {
                     ProcesamientoGarmevia _manejadorPinPad = new PuntoVentas.FormaPago.ProcesamientoGarmevia((PermisoTerminal)null);
                     _manejadorPinPad.AnularTransaccion(p);
-                    VoucherTarjeta _imprimirVoucherTarjeta = new VoucherTarjeta(1, p.trt_id_idt);
+                    new VoucherTarjeta(1, p.trt_id_idt);
                 }
                 string mensaje;
                 controlador.AceptarCambios(out mensaje);

@@ -305,7 +305,7 @@ namespace PuntoVentas.Ventas.UI
             _NotaDebito.usr_id_idt = _usuarioLogeado.Id;
             _NotaDebito.cnd_rtn_hn_dsl = edtRtn.Text.Trim();
             _NotaDebito.cnd_razon_social_hn_dsl = edtRazonSocial.Text.Trim();
-            _NotaDebito.cnd_prefijo_comprobante_cpb = EntidadesAccesoDatos.PaisSistema.GenerarPrefijo(21);
+            _NotaDebito.cnd_prefijo_comprobante_cpb = EntidadesAccesoDatos.PaisSistema.GenerarPrefijo(EntidadesAccesoDatos.PaisSistema.Documento.NotaDebito);
             _NotaDebito.cca_id_idt = EntidadesAccesoDatos.PaisSistema.CAINotaDebito.ID;
 
             string Mensaje = string.Empty;

@@ -337,8 +337,8 @@ namespace PuntoVentas.Ventas.UI
 
         private void ImprimirComprobante()
         {
-            DocumentoNotaDebito not = new DocumentoNotaDebito(_NotaDebito.cnd_id_idt);
-            not.GenerarDocumento();
+            DocumentoNotaDebito documento = new DocumentoNotaDebito(_NotaDebito.cnd_id_idt);
+            documento.GenerarDocumento();
         }
 
         #region EVENTOS

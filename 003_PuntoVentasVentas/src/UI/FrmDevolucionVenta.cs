@@ -40,7 +40,7 @@ namespace PuntoVentas.Ventas.UI
 
         private fac_forma_pago FpCheque;
 
-        private bool CadaDiariaAbiertaCheque;
+        private bool CajaDiariaAbiertaCheque;
 
         public fac_nota_credito notaCredito
         {
@@ -175,17 +175,17 @@ namespace PuntoVentas.Ventas.UI
             // returned.
             foreach (fac_factura_detalle detalle in detalleFactura.Where((fac_factura_detalle x) => !x.EsComposicion).ToList())
             {
-                inv_articulo ObtenerArticulo;
+                inv_articulo articulo;
                 // When the article is not loaded on the detail, it is read with a separate query
                 // so SKU and name can still be shown.
                 if (detalle.inv_articulo == null)
                 {
                     ControladorGenerico<inv_articulo> controlador = new ControladorGenerico<inv_articulo>(true, true);
-                    ObtenerArticulo = Queryable.FirstOrDefault(Queryable.Where(controlador.GetFuenteDatos(), (inv_articulo a) => a.art_id_idt == detalle.art_id_idt));
+                    articulo = Queryable.FirstOrDefault(Queryable.Where(controlador.GetFuenteDatos(), (inv_articulo a) => a.art_id_idt == detalle.art_id_idt));
                 }
                 else
                 {
-                    ObtenerArticulo = detalle.inv_articulo;
+                    articulo = detalle.inv_articulo;
                 }
                 decimal CantidadDevuelta = ObtenerCantidadArticulosDevueltos(detalle.fad_id_idt);
                 // The quantity still returnable is the sold quantity less what non-voided returns
@@ -198,8 +198,8 @@ namespace PuntoVentas.Ventas.UI
                         IdDetalle = detalle.fad_id_idt,
                         IdArticulo = detalle.art_id_idt,
                         UtilizaSerie = Convert.ToBoolean(detalle.fad_series_boo),
-                        Sku = ObtenerArticulo.art_sku_cod,
-                        NombreArticulo = ObtenerArticulo.art_nombre_nbr,
+                        Sku = articulo.art_sku_cod,
+                        NombreArticulo = articulo.art_nombre_nbr,
                         Impuestos = detalle.fad_importe_impuesto_imp / detalle.fad_cantidad_ctd,
                         Precio = detalle.fad_precio_unitario_imp,
                         CantidadMaxima = MaximoDevolver,
@@ -313,7 +313,7 @@ namespace PuntoVentas.Ventas.UI
             // database until SaveChanges below. Any early return from this method therefore leaves
             // no trace.
             CYLERIXEntities ctrl = new ControladorGenerico<fac_nota_credito>(true, true).ConexionDB;
-            fac_devolucion devucion = new fac_devolucion
+            fac_devolucion devolucion = new fac_devolucion
             {
                 cli_id_idt = factura.cli_id_idt,
                 mon_id_idt = factura.mon_id_idt,
@@ -345,7 +345,7 @@ namespace PuntoVentas.Ventas.UI
                         ded_importe_exento_imp = (!linea.Gravado) ? (linea.CantidadDevolver * linea.Total) : decimal.Zero,
                         ded_precio_unitario_imp = linea.Precio
                     };
-                    devucion.fac_devolucion_detalle.Add(detalle);
+                    devolucion.fac_devolucion_detalle.Add(detalle);
                     List<fac_detalle_impuesto_detalle> ListaImp = new List<fac_detalle_impuesto_detalle>();
                     foreach (ImpuestoDevolucion imp in linea.ImpuestosDevolucion)
                     {
@@ -393,7 +393,7 @@ namespace PuntoVentas.Ventas.UI
                     }
                 }
             }
-            ctrl.fac_devolucion.Add(devucion);
+            ctrl.fac_devolucion.Add(devolucion);
             RevisaFPChequeCajaAbierta();
             decimal MontoTotalTarjetas = default(decimal);
             List<fac_transacciones_tarjeta> ListaTransacciones = null;
@@ -407,16 +407,16 @@ namespace PuntoVentas.Ventas.UI
             // The process type depends only on whether RevisaFPChequeCajaAbierta found that
             // payment form.
             short TipoProceso = Convert.ToInt16(FpCheque != null ? 1 : 2);
-            FrmRetiroAnulacion NuevaForma = new FrmRetiroAnulacion(ctrl, devucion.dev_importe_total_imp, (FpCheque != null) ? FpCheque.fpg_importe_imp : decimal.Zero, (FpCheque != null) ? FpCheque.fpg_tipo_cambio_imp : decimal.One, devucion.dev_comprobante_cpb, CadaDiariaAbiertaCheque, TipoProceso, TiposComprobante.Devolucion, string.Empty, (FpCheque != null) ? FpCheque.fpg_documento_cod : string.Empty, factura, MontoTotalTarjetas, devucion, false);
-            NuevaForma.Text = StringFormsUtil._venTxtFrmRetiroDevolucion;
+            FrmRetiroAnulacion retiro = new FrmRetiroAnulacion(ctrl, devolucion.dev_importe_total_imp, (FpCheque != null) ? FpCheque.fpg_importe_imp : decimal.Zero, (FpCheque != null) ? FpCheque.fpg_tipo_cambio_imp : decimal.One, devolucion.dev_comprobante_cpb, CajaDiariaAbiertaCheque, TipoProceso, TiposComprobante.Devolucion, string.Empty, (FpCheque != null) ? FpCheque.fpg_documento_cod : string.Empty, factura, MontoTotalTarjetas, devolucion, false);
+            retiro.Text = StringFormsUtil._venTxtFrmRetiroDevolucion;
             // Everything after this point runs only when the withdrawal/void dialog is confirmed.
             // Cancelling it discards the unsaved context.
-            if (NuevaForma.ShowDialog(this) == DialogResult.OK)
+            if (retiro.ShowDialog(this) == DialogResult.OK)
             {
                 view_principal_ventas PrincipalVenta = Queryable.FirstOrDefault(Queryable.Where(controladorPV.GetFuenteDatos(), (view_principal_ventas p) => p.fac_id_idt == factura.fac_id_idt));
                 // Adds this return to what the sales view already reports as returned, then rounds
                 // to the configured amount decimals.
-                decimal TotalDevuelto = PrincipalVenta.TotalDevoluciones.Value + devucion.dev_importe_total_imp;
+                decimal TotalDevuelto = PrincipalVenta.TotalDevoluciones.Value + devolucion.dev_importe_total_imp;
                 short CantidadDecimalesMonto = PuntoVentas.Configuracion.Core.Configuracion.Instancia(false).Personalizar.CantidadDecimalesMonto;
                 TotalDevuelto = Math.Round(TotalDevuelto, CantidadDecimalesMonto, MidpointRounding.AwayFromZero);
                 // With final-price rounding on, a cumulative return that equals the rounded
@@ -430,7 +430,7 @@ namespace PuntoVentas.Ventas.UI
                 {
                     // Card voids happen only on a full return and only when the dialog asked for
                     // them. They run before saving, so a failing void stops the save.
-                    if (ListaTransacciones != null && NuevaForma._AnularTransaccionTarjeta)
+                    if (ListaTransacciones != null && retiro._AnularTransaccionTarjeta)
                     {
                         foreach (fac_transacciones_tarjeta transaccion in ListaTransacciones)
                         {
@@ -451,17 +451,17 @@ namespace PuntoVentas.Ventas.UI
                     ctrl.SaveChanges();
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._venMsjDevolucionProcesada, FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.Aceptar);
                     // Reloads the return so printing sees the values as stored by the database.
-                    ctrl.Entry(devucion).Reload();
+                    ctrl.Entry(devolucion).Reload();
                     // The document type passed to print selection changes when credit notes were
                     // created, so the operator can pick a format per document.
-                    ImpresionComprobante(devucion.dev_comprobante_cpb, (NuevaForma.NotasAgregadas.Count > 0) ? "Devolucion" : "");
-                    if (NuevaForma.NotasAgregadas.Count > 0)
+                    ImpresionComprobante(devolucion.dev_comprobante_cpb, (retiro.NotasAgregadas.Count > 0) ? "Devolucion" : "");
+                    if (retiro.NotasAgregadas.Count > 0)
                     {
-                        foreach (fac_nota_credito ncs in NuevaForma.NotasAgregadas)
+                        foreach (fac_nota_credito ncs in retiro.NotasAgregadas)
                         {
                             ctrl.Entry(ncs).Reload();
                         }
-                        ImpresionNotasCredito(NuevaForma.NotasAgregadas, "Nota Credito");
+                        ImpresionNotasCredito(retiro.NotasAgregadas, "Nota Credito");
                     }
                     base.DialogResult = DialogResult.OK;
                     return;
@@ -650,8 +650,8 @@ namespace PuntoVentas.Ventas.UI
             {
                 return;
             }
-            List<caj_caja_diaria> CadaDiaraCheque = Enumerable.ToList(Queryable.Where(controlador.ConexionDB.caj_caja_diaria, (caj_caja_diaria x) => x.cad_comprobante_cpb == factura.fac_comprobante_cpb && x.fac_tipo_comprobante.tco_codigo_cod == "1"));
-            CadaDiariaAbiertaCheque = (CadaDiaraCheque.Count > 0);
+            List<caj_caja_diaria> CajasDiariasCheque = Enumerable.ToList(Queryable.Where(controlador.ConexionDB.caj_caja_diaria, (caj_caja_diaria x) => x.cad_comprobante_cpb == factura.fac_comprobante_cpb && x.fac_tipo_comprobante.tco_codigo_cod == "1"));
+            CajaDiariaAbiertaCheque = (CajasDiariasCheque.Count > 0);
             FpCheque = Enumerable.FirstOrDefault(from x in ListaFp
                                                  where x.fac_tipo_pago.tpg_codigo_cod == "3"
                                                  select x);

@@ -362,7 +362,7 @@ namespace PuntoVentas.Ventas.UI
                 proforma = ctrlProf.GetFuenteDatos().Where(p => p.prf_id_idt == proforma.prf_id_idt).First();
                 // A value of 1 is what the voided column shows as checked. The grid refresh below
                 // then disables the void button for this row.
-                proforma.prf_estado_boo = (byte)1;
+                proforma.prf_estado_boo = 1;
                 string mensaje;
                 // The list is reloaded and the confirmation shown only when saving succeeds. A
                 // failed save leaves the grid unchanged.

@@ -171,7 +171,7 @@ namespace PuntoVentas.Ventas.UI
         {
             var cp = new ControladorGenerico<inv_tipo_moviento_articulo>(true, true);
 
-            var ret = cp.GetFuenteDatos().Where(x => x.tma_codigo_cte == 2 || x.tma_codigo_cte == 9).Select(x => new TipoMovimientosFiltro
+            var ret = cp.GetFuenteDatos().Where(x => x.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.Salida || x.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.EnviadoBodega).Select(x => new TipoMovimientosFiltro
              {
                  codigo = x.tma_codigo_cte,
                  descripcion = x.tma_nombre_nbr

@@ -205,8 +205,7 @@ namespace PuntoVentas.Ventas.UI
             var cp = new ControladorGenerico<inv_detalle_transporte_remision>(true, true);
 
             // Vehicles are listed by plate code. An unknown id yields an empty list.
-            var vehiculos = cp.GetFuenteDatos().Where(x => x.rms_id_idt == IdRemision).OrderBy(x => x.trd_placa_codigo).ToList();
-            return vehiculos;
+            return cp.GetFuenteDatos().Where(x => x.rms_id_idt == IdRemision).OrderBy(x => x.trd_placa_codigo).ToList();
         }
 
         #endregion Métodos

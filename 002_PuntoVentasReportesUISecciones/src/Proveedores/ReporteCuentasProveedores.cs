@@ -557,15 +557,15 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores
                     emitiendoReporte = true;
                     var datos = await Task.Run(() =>
                     {
-                        var sv7s = (DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = 1, idPermiso = 1 }, true));
+                        var contexto = (DataBaseProvider.GetNewDBInstance(new TracingData() { idFuncionabilidad = 1, idPermiso = 1 }, true));
 
-                        var p1 = sv7s.con_personalizar.FirstOrDefault();
+                        var personalizar = contexto.con_personalizar.FirstOrDefault();
 
                         // This runs on the worker thread, and the assignment reaches the captured
                         // local that is read after the await. If no customization row exists, the
                         // value stays 0, which means no decimals.
-                        cantDecimales = p1 != null ? p1.psl_decimales_monto_cte : cantDecimales;
-                        return sv7s.sp_rep_EstadoCuentaProveedor
+                        cantDecimales = personalizar != null ? personalizar.psl_decimales_monto_cte : cantDecimales;
+                        return contexto.sp_rep_EstadoCuentaProveedor
                         (
                             "'" + fechaDesde.ToString("yyyy-MM-dd HH:mm:ss") + "'",
                             "'" + fechaHasta.ToString("yyyy-MM-dd HH:mm:ss") + "'",

@@ -176,7 +176,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             // Permission is checked only against the user's first profile; a user with no profiles
             // makes Perfiles[0] throw.
-            if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 98))
+            if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_REPORTE_VENDEDOR))
             {
                 ReporteVendedores DeleForm = new ReporteVendedores();
                 // The form is embedded in pnlReportes before Show so it appears inside this window
@@ -197,7 +197,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         /// </summary>
         private void MostrarReporteVentas()
         {
-            if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 107))
+            if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_VENTAS))
             {
                 ReporteVentas DeleForm = new ReporteVentas();
                 IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
@@ -380,7 +380,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         /// </summary>
         private void MostrarReporteVentasEstadisticaArticulo()
         {
-            if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 118))
+            if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_VENT_ESTADISTICA_ARTICULOS))
             {
                 ReporteVentasEstadisticaArticulos DeleForm =
                     new ReporteVentasEstadisticaArticulos();
@@ -459,7 +459,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         /// </summary>
         private void MostrarReporteVentasCredito()
         {
-            if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 187))
+            if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_VENTA_CREDITO))
             {
                 FrmReporteVentasCredito DeleForm =
                     new FrmReporteVentasCredito(null);

@@ -73,7 +73,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             // Access is checked only against the first profile of the user; a user with no
             // profiles makes this index fail.
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 060))
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_POR_USUARIO))
             {
                 var form = new ReporteUsuariosTienda();
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
@@ -86,7 +86,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
 
         private void MostrarReporteDetallePerfiles()
         {
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 061))
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_POR_PERFIL))
             {
                 var form = new ReporteDetallePerfiles();
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
@@ -116,7 +116,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
 
         private void MostrarReportePaises()
         {
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 071))
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_CAT_PAISES))
             {
                 var form = new ReportePaises();
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
@@ -129,7 +129,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
 
         private void MostrarReporteTipoComunicaciones()
         {
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 072))
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_CAT_TIPO_COMUNICACION))
             {
                 var form = new ReporteTiposComunicacion();
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
@@ -142,7 +142,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
 
         private void MostrarReporteZonasGeograficas()
         {
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 074))
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_CAT_ZONA_GEOGRAFICA))
             {
                 var form = new ReporteZonasGeograficas();
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
@@ -155,7 +155,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
 
         private void MostrarReporteZonasAdministrativas()
         {
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 075))
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_CAT_ZONA_ADM))
             {
                 var form = new ReporteZonasAdministrativas();
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);

@@ -151,7 +151,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         /// </summary>
         private void MostrarReporteAntiguedadSaldos()
         {
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 176))
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.ANTIGUEDAD_SALDOS_PROVEEDOR))
             {
                 var form = new FrmReporteAntiguedadSaldoProv();
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);

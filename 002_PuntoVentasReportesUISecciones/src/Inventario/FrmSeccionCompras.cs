@@ -81,7 +81,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario {
         private void MostrarReporteGeneralCompras() {
             // Permission is checked only against the user's first profile; 100 to 102, 188 and 192
             // are the module numbers of the five reports.
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 100)) {
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REPORTES_COMPRAS)) {
                 var compra = new ReporteGeneralCompras();
                 IncrustarFormulario.InscrustarEnPanel(compra, pnlReportes);
                 compra.Show();
@@ -111,7 +111,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario {
         /// Mostrar Reporte General de Pedidos
         /// </summary>
         private void MostrarReporteGeneralPedidos() {
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 102)) {
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REPORTE_PEDIDOS)) {
                 var pedido = new ReporteGeneralPedidos();
                 IncrustarFormulario.InscrustarEnPanel(pedido, pnlReportes);
                 pedido.Show();
@@ -126,7 +126,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario {
         /// Mostrar Reporte de Compras Netas
         /// </summary>
         private void MostrarReporteComprasNetas() {
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 188)) {
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_COMPRAS_NETAS)) {
                 var reporteComprasNetas = new ReporteComprasNetas();
                 IncrustarFormulario.InscrustarEnPanel(reporteComprasNetas, pnlReportes);
                 reporteComprasNetas.Show();
@@ -146,7 +146,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario {
             // list item is still present.
             if (!conf.FacturaElectronica.UtilizaFacturaElectronica) { return; }
 
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 192)) {
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.CONS_REC_FACTURACION_ELECTRONICA)) {
                 var reporteComprasNetas = new ReporteDocumentosRecibidosFE();
                 IncrustarFormulario.InscrustarEnPanel(reporteComprasNetas, pnlReportes);
                 reporteComprasNetas.Show();

@@ -49,7 +49,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             // Access is checked only against the first profile of the user; a user with no
             // profiles makes this index fail.
-            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 098))
+            if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_REPORTE_VENDEDOR))
             {
                 var form = new ReporteVendedores();
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);

@@ -92,7 +92,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
                 var form = new ReporteCuentasProveedores();
                 // Must match the module checked above (123), since the one form serves several
                 // reports and this value tells it which to load.
-                form.moduloCargado = 123;
+                form.moduloCargado = (int)ReporteCuentasProveedores.ReporteCuentasProveedoresTipo.REP_PROV_RESCTAPAGAR;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
 
                 form.Show();
@@ -107,7 +107,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 124))
             {
                 var form = new ReporteCuentasProveedores();
-                form.moduloCargado = 124;
+                form.moduloCargado = (int)ReporteCuentasProveedores.ReporteCuentasProveedoresTipo.REP_PROV_DETCTAPAGAR;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
 
                 form.Show();
@@ -121,7 +121,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 125))
             {
                 var form = new ReporteCuentasProveedores();
-                form.moduloCargado = 125;
+                form.moduloCargado = (int)ReporteCuentasProveedores.ReporteCuentasProveedoresTipo.REP_PROV_ESTADOCTA;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
 
                 form.Show();
@@ -135,7 +135,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 126))
             {
                 var form = new ReporteCuentasProveedores();
-                form.moduloCargado = 126;
+                form.moduloCargado = (int)ReporteCuentasProveedores.ReporteCuentasProveedoresTipo.REP_PROV_LISTNOTCRED;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
 
                 form.Show();

@@ -40,12 +40,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             switch (seleccion)
             {
                 case 0:
-                    MostrarReporteXXX();
+                    MostrarReporteVendedores();
                     break;
             }
         }
 
-        private void MostrarReporteXXX()
+        private void MostrarReporteVendedores()
         {
             // Access is checked only against the first profile of the user; a user with no
             // profiles makes this index fail.

@@ -178,13 +178,13 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             // makes Perfiles[0] throw.
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_REPORTE_VENDEDOR))
             {
-                ReporteVendedores DeleForm = new ReporteVendedores();
+                ReporteVendedores form = new ReporteVendedores();
                 // The form is embedded in pnlReportes before Show so it appears inside this window
                 // rather than as a separate window.
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
                 // Kept so the next selection can close it.
-                this.currentForm = DeleForm;
+                this.currentForm = form;
             }
             else
             {
@@ -199,10 +199,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_VENTAS))
             {
-                ReporteVentas DeleForm = new ReporteVentas();
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                ReporteVentas form = new ReporteVentas();
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -217,15 +217,15 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 108))
             {
-                ReporteVentasArticulos DeleForm =
+                ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
                 // ReporteVentasArticulos serves several reports; moduloCargado selects which one,
                 // using the same number as the permission check above, and must be set before the
                 // form is embedded and shown.
-                DeleForm.moduloCargado = 108;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 108;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -240,12 +240,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 109))
             {
-                ReporteVentasArticulos DeleForm =
+                ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
-                DeleForm.moduloCargado = 109;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 109;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -260,12 +260,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 110))
             {
-                ReporteVentasArticulos DeleForm =
+                ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
-                DeleForm.moduloCargado = 110;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 110;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -280,12 +280,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 111))
             {
-                ReporteVentasArticulos DeleForm =
+                ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
-                DeleForm.moduloCargado = 111;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 111;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -300,12 +300,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 112))
             {
-                ReporteVentasArticulos DeleForm =
+                ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
-                DeleForm.moduloCargado = 112;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 112;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -322,12 +322,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 // ReporteVentasExt is likewise shared; moduloCargado tells it which of the reports
                 // 115, 116, 117, 119, 120 or 121 to build.
-                ReporteVentasExt DeleForm =
+                ReporteVentasExt form =
                     new ReporteVentasExt();
-                DeleForm.moduloCargado = 115;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 115;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -342,12 +342,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 116))
             {
-                ReporteVentasExt DeleForm =
+                ReporteVentasExt form =
                     new ReporteVentasExt();
-                DeleForm.moduloCargado = 116;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 116;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -362,12 +362,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 117))
             {
-                ReporteVentasExt DeleForm =
+                ReporteVentasExt form =
                     new ReporteVentasExt();
-                DeleForm.moduloCargado = 117;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 117;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -382,11 +382,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_VENT_ESTADISTICA_ARTICULOS))
             {
-                ReporteVentasEstadisticaArticulos DeleForm =
+                ReporteVentasEstadisticaArticulos form =
                     new ReporteVentasEstadisticaArticulos();
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -401,12 +401,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 119))
             {
-                ReporteVentasExt DeleForm =
+                ReporteVentasExt form =
                     new ReporteVentasExt();
-                DeleForm.moduloCargado = 119;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 119;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -421,12 +421,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 120))
             {
-                ReporteVentasExt DeleForm =
+                ReporteVentasExt form =
                     new ReporteVentasExt();
-                DeleForm.moduloCargado = 120;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 120;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -441,12 +441,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], 121))
             {
-                ReporteVentasExt DeleForm =
+                ReporteVentasExt form =
                     new ReporteVentasExt();
-                DeleForm.moduloCargado = 121;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 121;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {
@@ -461,12 +461,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (PuntoVentas.Reportes.Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.REP_VENTA_CREDITO))
             {
-                FrmReporteVentasCredito DeleForm =
+                FrmReporteVentasCredito form =
                     new FrmReporteVentasCredito(null);
-                DeleForm.moduloCargado = 187;
-                IncrustarFormulario.InscrustarEnPanel(DeleForm, pnlReportes);
-                DeleForm.Show();
-                this.currentForm = DeleForm;
+                form.moduloCargado = 187;
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                this.currentForm = form;
             }
             else
             {

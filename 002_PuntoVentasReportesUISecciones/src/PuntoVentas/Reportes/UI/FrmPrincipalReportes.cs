@@ -40,7 +40,7 @@ namespace PuntoVentas.Reportes.UI
             InitializeComponent();
 
             usuarioLogeado = informacionUsuario;
-            if ((object)informacionUsuario == null)
+            if (informacionUsuario == null)
                 throw new ArgumentException("Se debe indicar la informacion del usuario para construir el menu de reportes");
             if (informacionUsuario.Perfiles == null)
                 throw new ArgumentException("El usuario debe indicar el perfil para poder construir el menu de reportes");

@@ -113,7 +113,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         {
             // Unchecks every item, which leaves EditValue with no selected statuses, so the next
             // report is unfiltered.
-            for (var i = 0; i < (int)checkedCmbCYLERIX1.Properties.Items.Count; ++i)
+            for (var i = 0; i < checkedCmbCYLERIX1.Properties.Items.Count; ++i)
             {
                 checkedCmbCYLERIX1.Properties.Items[i].CheckState = CheckState.Unchecked;
             }

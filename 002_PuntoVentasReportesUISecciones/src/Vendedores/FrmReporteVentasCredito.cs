@@ -244,7 +244,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                              filtroCliente,
                              string.Format("'{0}'", fechaDesde.ToString("yyyy-MM-dd HH:mm:ss")),
                              string.Format("'{0}'", fechaHasta.ToString("yyyy-MM-dd HH:mm:ss")),
-                             (short)Convert.ToInt16(cantDecimalesMontos)).ToList();
+                             Convert.ToInt16(cantDecimalesMontos)).ToList();
 
                         foreach (var row in det)//CALCULO MONEDA CAMBIARIA
                         {

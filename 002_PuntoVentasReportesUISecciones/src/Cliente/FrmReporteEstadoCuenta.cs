@@ -147,14 +147,13 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                     return res.OrderBy(d => d.crc_fecha_hora_tmp);
                 });
 
-                var RRESULTADO = r;
                 bindingSourceRecibosCliente.DataSource = r.ToList();
                 var fechaHasta = DateTime.Now;
-                if (RRESULTADO.Count() > 0)
+                if (r.Count() > 0)
                 {
                     // The header's end date is the latest receipt found. With no rows it stays at
                     // the current time, so an empty report still prints a valid range.
-                    fechaHasta = RRESULTADO.Max(d => d.crc_fecha_hora_tmp);
+                    fechaHasta = r.Max(d => d.crc_fecha_hora_tmp);
                 }
 
                 reporteRecibosCliente.Load(REPORTERecibos);

@@ -62,8 +62,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             // Convert.ToByte(true) is 1, matching the byte-typed state column for active
             // countries.
             byte verdad = Convert.ToByte(true);
-            var estado = bodega.Where(pais => pais.pas_estado_boo == verdad).OrderBy(pais => pais.pas_nombre_nbr).ToList();
-            return estado;
+            return bodega.Where(pais => pais.pas_estado_boo == verdad).OrderBy(pais => pais.pas_nombre_nbr).ToList();
         }
         private void btnImprimirReporte_Click(object sender, EventArgs e)
         {

@@ -248,8 +248,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         private string ConseguirFiltroAplicado(GridLookUpEdit cmb)
         {
             var key = cmb.EditValue;
-            var t = cmb.Properties.GetDisplayText(key);
-            return t;
+            return cmb.Properties.GetDisplayText(key);
         }
 
         private string ConseguirFiltroAplicado()

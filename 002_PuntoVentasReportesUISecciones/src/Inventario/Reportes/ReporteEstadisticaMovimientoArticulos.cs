@@ -208,9 +208,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         }
         private String ConseguirFiltroAplicado()
         {
-            var filtro = string.Format("Artículos: {0}, Fecha desde: {1}, Fecha hasta: {2}, Tipo de Movimiento: {3}.", this.edtArticulo.Text.Length > 0 ? this.edtArticulo.Text : "Todos", this.dtpInicio.Text, this.dtpFin.Text, ConseguirFiltroAplicado(this.lkeTipoMov));
-
-            return filtro;
+            return string.Format("Artículos: {0}, Fecha desde: {1}, Fecha hasta: {2}, Tipo de Movimiento: {3}.", this.edtArticulo.Text.Length > 0 ? this.edtArticulo.Text : "Todos", this.dtpInicio.Text, this.dtpFin.Text, ConseguirFiltroAplicado(this.lkeTipoMov));
         }
 
         private String ConseguirFiltroAplicado(GridLookUpEdit cmb)

@@ -145,8 +145,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                     // Runs on a pool thread so the form stays responsive while the stored
                     // procedure runs. The rows are sorted by warehouse code here, and the report's
                     // own sort is added on top of that order.
-                    List<sp_rep_ExistenciaArticulos_Result> l = DataBaseProvider.GetNewDBInstance(new TracingData { idFuncionabilidad = 1, idPermiso = 1 }, true).sp_rep_ExistenciaArticulos(filtroDepartamentos, filtroExistencia.ToString(), filtroOrden).OrderBy(x => x.BodegaCodigo).ToList();
-                    return l;
+                    return DataBaseProvider.GetNewDBInstance(new TracingData { idFuncionabilidad = 1, idPermiso = 1 }, true).sp_rep_ExistenciaArticulos(filtroDepartamentos, filtroExistencia.ToString(), filtroOrden).OrderBy(x => x.BodegaCodigo).ToList();
                 });
                 reporteBindingSource.DataSource = data;
                 // Reloading the template on every run discards sorts added to the "Data1" band by

@@ -95,14 +95,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                             // warehouses are returned.
                             byte.TryParse(checkedCmbCYLERIX1.EditValue.ToString(), out estado);
 
-                            List<EntidadesAccesoDatos.inv_bodega> tmp = bodega.Where(bod => bod.bod_estado_boo == estado)
+                            return bodega.Where(bod => bod.bod_estado_boo == estado)
                                 .OrderBy(bod => bod.bod_descripcion_dsc).ToList();
-                            return tmp;
                         }
                         else
                         {
-                            List<EntidadesAccesoDatos.inv_bodega> tmp = bodega.OrderBy(bod => bod.bod_descripcion_dsc).ToList();
-                            return tmp;
+                            return bodega.OrderBy(bod => bod.bod_descripcion_dsc).ToList();
                         }
                     }
                     catch (Exception)

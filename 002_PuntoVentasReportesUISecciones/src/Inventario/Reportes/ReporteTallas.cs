@@ -118,8 +118,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 query = "";
             }
 
-            List<sp_rep_ReporteTallas_Result> tallas = context.sp_rep_ReporteTallas(query).ToList();
-            return tallas;
+            return context.sp_rep_ReporteTallas(query).ToList();
         }
         
         private string ObtenerFiltro(string[] filtros)

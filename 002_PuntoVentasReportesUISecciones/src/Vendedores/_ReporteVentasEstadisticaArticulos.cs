@@ -233,8 +233,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
 
         private string ConseguirFiltroAplicado()
         {
-            var result = $"Fecha desde: {dtpInicio.Text}, Fecha hasta: {dtpFin.Text}, Bodegas: {(edtBodega.Text.Length > 0 ? edtBodega.Text : "Todos")}";
-            return result;
+            return $"Fecha desde: {dtpInicio.Text}, Fecha hasta: {dtpFin.Text}, Bodegas: {(edtBodega.Text.Length > 0 ? edtBodega.Text : "Todos")}";
         }
 
         private void btnResetearFiltro_Click(object sender, EventArgs e)

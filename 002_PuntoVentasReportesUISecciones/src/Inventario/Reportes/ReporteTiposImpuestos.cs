@@ -58,11 +58,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
 
         private List<EntidadesAccesoDatos.zon_pais> ObtenerPaises()
         {
-            DbSet<EntidadesAccesoDatos.zon_pais> bodega = controladorPais.GetFuenteDatos();
+            DbSet<EntidadesAccesoDatos.zon_pais> paises = controladorPais.GetFuenteDatos();
             // Convert.ToByte(true) is 1, matching the byte-typed state column for active
             // countries.
             byte verdad = Convert.ToByte(true);
-            return bodega.Where(pais => pais.pas_estado_boo == verdad).OrderBy(pais => pais.pas_nombre_nbr).ToList();
+            return paises.Where(pais => pais.pas_estado_boo == verdad).OrderBy(pais => pais.pas_nombre_nbr).ToList();
         }
         private void btnImprimirReporte_Click(object sender, EventArgs e)
         {

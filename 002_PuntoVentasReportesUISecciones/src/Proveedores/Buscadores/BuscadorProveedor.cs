@@ -53,7 +53,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores
                 // matches every supplier.
                 criterioBusqueda = criterioBusqueda.ToUpper().Trim();
                 ControladorGenerico<com_proveedor> objControadorProducto = new ControladorGenerico<com_proveedor>(false, true);
-                var obj = objControadorProducto.GetFuenteDatos().Where(d => d.pro_nombre_nbr.ToUpper().Contains(criterioBusqueda) || d.pro_codigo_cod.ToUpper().Contains(criterioBusqueda))
+                return objControadorProducto.GetFuenteDatos().Where(d => d.pro_nombre_nbr.ToUpper().Contains(criterioBusqueda) || d.pro_codigo_cod.ToUpper().Contains(criterioBusqueda))
                                                          .OrderBy(d => d.pro_nombre_nbr)
                                                          .ThenBy(d => d.pro_codigo_cod)
                                                          .Select(d => new TextoDobleProveedor()
@@ -62,8 +62,6 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores
                                                                                       Texto = d.pro_codigo_cod,
                                                                                       Texto_2 = d.pro_nombre_nbr
                                                                                   }).ToList();
-
-                return obj;
             }
             catch (Exception)
             {

@@ -69,7 +69,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores
 
                 // The full list is loaded and then filtered in memory; a null Cedula or Nombre
                 // throws and ends in the null result.
-                var obj = _ObjProveedor.ObtenerListaProveedoresDocumentos()
+                return _ObjProveedor.ObtenerListaProveedoresDocumentos()
                                                               .Where(d => d.Cedula.ToUpper().Contains(criterioBusqueda) ||
                                                                  d.Nombre.ToUpper().Contains(criterioBusqueda))
                                                                  .OrderBy(d => d.Nombre)
@@ -82,8 +82,6 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores
                                                            Id = d.Cedula
 
                                                        }).ToList();
-
-                return obj;
             }
             catch (Exception)
             {

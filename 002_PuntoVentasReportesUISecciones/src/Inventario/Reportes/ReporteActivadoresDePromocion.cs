@@ -253,12 +253,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
 
         private string ConseguirFiltroAplicado()
         {
-            string text = string.Format(" Tipo de Promoción: {0}, Estado: {1}, Descuento: {2},Cupón: {3}, Regalías: {4}.",
+            return string.Format(" Tipo de Promoción: {0}, Estado: {1}, Descuento: {2},Cupón: {3}, Regalías: {4}.",
             ConseguirFiltroAplicado(lkeTipoPromocion),
             (chcomboEstado.EditValue.ToString().Length > 0) ? (chcomboEstado.EditValue) : "Todos", chkDescuento.Checked, chkCupon.Checked,
             (edtRegalias.Text.Length > 0) ? edtRegalias.Text : "Todos"
            );
-            return text;
         }
 
         bool emitiendoReporte;

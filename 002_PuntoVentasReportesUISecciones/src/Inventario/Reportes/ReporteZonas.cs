@@ -91,11 +91,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             try
             {
                 // ToList runs inside the background task, so the query executes off the UI thread.
-                var listadoZonas = (from zona in controlador.GetFuenteDatos()
+                return (from zona in controlador.GetFuenteDatos()
                                     orderby zona.zon_descripcion_dsc
                                     select zona).ToList();
-
-                return listadoZonas;
 
             }
             catch (Exception)

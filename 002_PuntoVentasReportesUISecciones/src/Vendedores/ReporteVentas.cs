@@ -409,11 +409,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
         /// </summary>
         private string ConseguirFiltroAplicado()
         {
-            string parametrosFiltros = string.Format("Fecha desde: {0}, Fecha hasta: {1}{2}",
+            return string.Format("Fecha desde: {0}, Fecha hasta: {1}{2}",
                      this.dtpInicio.Text, this.dtpFin.Text,
                      cmbTipoReporte.SelectedText.ToLower() != "detallado" ?
                      String.Format(", Cálculo de costo: {0}", cmbCalculoCosto.EditValue) : "");
-            return parametrosFiltros;
         }
 
         /// <summary>

@@ -1277,13 +1277,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
             ControladorGenerico<cli_cliente> cnt = new ControladorGenerico<cli_cliente>(true, true);
             System.Linq.IQueryable<cli_cliente> fuenteDatos = cnt.GetFuenteDatos();
             // Matches a case-insensitive substring of the trimmed code or the trimmed name.
-            var busqueda = fuenteDatos.Where(p => (p.cli_codigo_cod.Trim().ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.cli_nombre_dsc.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaCliente()
+            return fuenteDatos.Where(p => (p.cli_codigo_cod.Trim().ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.cli_nombre_dsc.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaCliente()
             {
                 Id = p.cli_id_idt,
                 Nombre = p.cli_nombre_dsc,
                 Codigo = p.cli_codigo_cod
             }).ToList();
-            return busqueda;
         }
 
         /// <summary>
@@ -1304,13 +1303,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
             ControladorGenerico<inv_familia> cnt = new ControladorGenerico<inv_familia>(true, true);
             System.Linq.IQueryable<inv_familia> fuenteDatos = cnt.GetFuenteDatos();
             // Same matching rule, on the family code and name.
-            var busqueda = fuenteDatos.Where(p => (p.fam_codigo_cod.Trim().ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.fam_nombre_nbr.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaDepartamento()
+            return fuenteDatos.Where(p => (p.fam_codigo_cod.Trim().ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.fam_nombre_nbr.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaDepartamento()
             {
                 Id = p.fam_id_idt,
                 Nombre = p.fam_nombre_nbr,
                 Codigo = p.fam_codigo_cod,
             }).ToList();
-            return busqueda;
         }
 
         /// <summary>
@@ -1331,13 +1329,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
             ControladorGenerico<fac_vendedor> cnt = new ControladorGenerico<fac_vendedor>(true, true);
             System.Linq.IQueryable<fac_vendedor> fuenteDatos = cnt.GetFuenteDatos();
             // The seller code is compared without trimming. Only the name is trimmed.
-            var busqueda = fuenteDatos.Where(p => (p.vnd_codigo_cod.ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.vnd_nombre_nbr.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaVendedor()
+            return fuenteDatos.Where(p => (p.vnd_codigo_cod.ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.vnd_nombre_nbr.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaVendedor()
             {
                 Id = p.vnd_id_idt,
                 Nombre = p.vnd_nombre_nbr,
                 Codigo = p.vnd_codigo_cod,
             }).ToList();
-            return busqueda;
         }
 
         private void btnCuscarComprobante_Click(object sender, EventArgs e)

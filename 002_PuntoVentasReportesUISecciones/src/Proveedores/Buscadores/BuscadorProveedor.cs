@@ -31,8 +31,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores
         private Boolean ElementosSeleccionados(TextoDobleProveedor[] elementos)
         {
             Guid[] ConjuntoIdsSeleccion = formularioBusqueda.IdsSeleccion.ToArray();
-            ControladorGenerico<com_proveedor> objControadorProducto = new ControladorGenerico<com_proveedor>(false, true);
-            string[] ConjuntoTextos = objControadorProducto.GetFuenteDatos().Where(x => formularioBusqueda.IdsSeleccion.Contains(x.pro_id_idt)).Select(x => x.pro_codigo_cod + " - " + x.pro_nombre_nbr).ToArray();
+            ControladorGenerico<com_proveedor> controladorProveedor = new ControladorGenerico<com_proveedor>(false, true);
+            string[] ConjuntoTextos = controladorProveedor.GetFuenteDatos().Where(x => formularioBusqueda.IdsSeleccion.Contains(x.pro_id_idt)).Select(x => x.pro_codigo_cod + " - " + x.pro_nombre_nbr).ToArray();
             if (EventoResultadoBusqueda != null)
             {
                 EventoResultadoBusqueda.Invoke(ConjuntoIdsSeleccion, ConjuntoTextos);
@@ -52,8 +52,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores
                 // Both sides are upper-cased for a case-insensitive match; a blank criterion
                 // matches every supplier.
                 criterioBusqueda = criterioBusqueda.ToUpper().Trim();
-                ControladorGenerico<com_proveedor> objControadorProducto = new ControladorGenerico<com_proveedor>(false, true);
-                return objControadorProducto.GetFuenteDatos().Where(d => d.pro_nombre_nbr.ToUpper().Contains(criterioBusqueda) || d.pro_codigo_cod.ToUpper().Contains(criterioBusqueda))
+                ControladorGenerico<com_proveedor> controladorProveedor = new ControladorGenerico<com_proveedor>(false, true);
+                return controladorProveedor.GetFuenteDatos().Where(d => d.pro_nombre_nbr.ToUpper().Contains(criterioBusqueda) || d.pro_codigo_cod.ToUpper().Contains(criterioBusqueda))
                                                          .OrderBy(d => d.pro_nombre_nbr)
                                                          .ThenBy(d => d.pro_codigo_cod)
                                                          .Select(d => new TextoDobleProveedor()

@@ -1232,9 +1232,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
         {
             // Runs on the UI thread during load. The procedure's result is bound directly as the
             // lookup's data source.
-            var cont = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 });
-            var sp = cont.sp_info_MonedaTipoCambio();
-            bsMoneda.DataSource = sp;
+            var contexto = DataBaseProvider.GetNewDBInstance(new Common.Core.TracingData() { idFuncionabilidad = 1, idPermiso = 1 });
+            var monedas = contexto.sp_info_MonedaTipoCambio();
+            bsMoneda.DataSource = monedas;
             // Selects the main currency by id. Nothing is shown if that id is not among the loaded
             // rows.
             cmbMoneda.EditValue = Configuracion.Core.Configuracion.Instancia(false).Localizacion.MonedaPrincipal.Id;
@@ -1274,8 +1274,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
         /// <returns></returns>
         private System.Collections.Generic.List<Common.Modelos.BusquedaCliente> EventoBusquedaCliente(string criterioBusqueda)
         {
-            ControladorGenerico<cli_cliente> cnt = new ControladorGenerico<cli_cliente>(true, true);
-            System.Linq.IQueryable<cli_cliente> fuenteDatos = cnt.GetFuenteDatos();
+            ControladorGenerico<cli_cliente> controlador = new ControladorGenerico<cli_cliente>(true, true);
+            System.Linq.IQueryable<cli_cliente> fuenteDatos = controlador.GetFuenteDatos();
             // Matches a case-insensitive substring of the trimmed code or the trimmed name.
             return fuenteDatos.Where(p => (p.cli_codigo_cod.Trim().ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.cli_nombre_dsc.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaCliente()
             {
@@ -1300,8 +1300,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
         /// <returns></returns>
         private System.Collections.Generic.List<Common.Modelos.BusquedaDepartamento> EventoBusquedaDepartamento(string criterioBusqueda)
         {
-            ControladorGenerico<inv_familia> cnt = new ControladorGenerico<inv_familia>(true, true);
-            System.Linq.IQueryable<inv_familia> fuenteDatos = cnt.GetFuenteDatos();
+            ControladorGenerico<inv_familia> controlador = new ControladorGenerico<inv_familia>(true, true);
+            System.Linq.IQueryable<inv_familia> fuenteDatos = controlador.GetFuenteDatos();
             // Same matching rule, on the family code and name.
             return fuenteDatos.Where(p => (p.fam_codigo_cod.Trim().ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.fam_nombre_nbr.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaDepartamento()
             {
@@ -1326,8 +1326,8 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
         /// <returns></returns>
         private System.Collections.Generic.List<Common.Modelos.BusquedaVendedor> EventoBusquedaVendedor(string criterioBusqueda)
         {
-            ControladorGenerico<fac_vendedor> cnt = new ControladorGenerico<fac_vendedor>(true, true);
-            System.Linq.IQueryable<fac_vendedor> fuenteDatos = cnt.GetFuenteDatos();
+            ControladorGenerico<fac_vendedor> controlador = new ControladorGenerico<fac_vendedor>(true, true);
+            System.Linq.IQueryable<fac_vendedor> fuenteDatos = controlador.GetFuenteDatos();
             // The seller code is compared without trimming. Only the name is trimmed.
             return fuenteDatos.Where(p => (p.vnd_codigo_cod.ToUpper().Contains(criterioBusqueda.ToUpper()) || (p.vnd_nombre_nbr.Trim().ToUpper().Contains(criterioBusqueda.ToUpper())))).Select(p => new Common.Modelos.BusquedaVendedor()
             {

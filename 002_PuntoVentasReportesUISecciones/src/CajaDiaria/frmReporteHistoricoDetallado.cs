@@ -33,9 +33,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.CajaDiaria
         TipoReporte _TipoReporte;
         bool emitiendoReporte;
 
-        const string REPORTEttd = @".\reportes\caj_HistoricoTotalDias.frx";
+        const string REPORTETOTALDIAS = @".\reportes\caj_HistoricoTotalDias.frx";
         const string REPORTE = @".\reportes\caj_HistoricoDetallado.frx";
-        const string REPORTEREs = @".\reportes\caj_HistoricoResumenCaja.frx";
+        const string REPORTERESUMEN = @".\reportes\caj_HistoricoResumenCaja.frx";
 
         public frmReporteHistoricoDetallado(TipoReporte tipo)
         {
@@ -93,10 +93,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.CajaDiaria
             return false;
         }
 
-        private void ImprimirReporteDetalladottd()
+        private void ImprimirReporteTotalDias()
         {
             CargarInformacion();
-            reporteTotalDias.Load(REPORTEttd);
+            reporteTotalDias.Load(REPORTETOTALDIAS);
             // Loading the file replaces any definition from a previous run, so header and
             // parameters have to be set again after each load.
             reporteTotalDias.CargarEncabezado("", "");
@@ -195,7 +195,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.CajaDiaria
 
                     CargarInformacion();
 
-                    reporteResumenCajas.Load(REPORTEREs);
+                    reporteResumenCajas.Load(REPORTERESUMEN);
                     reporteResumenCajas.CargarEncabezado("", "");
                     var fechaFinal = dtpHasta.DateTime;
                     // The summary gets the raw end date from the picker, time of day included,
@@ -225,7 +225,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.CajaDiaria
             }
             else if (_TipoReporte == TipoReporte.DetalladoDias)
             {
-                ImprimirReporteDetalladottd();
+                ImprimirReporteTotalDias();
             }
             else if (_TipoReporte == TipoReporte.Detallado)
             {

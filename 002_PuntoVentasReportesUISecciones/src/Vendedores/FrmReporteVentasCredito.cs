@@ -45,7 +45,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
         bool emitiendoReporte;
         // Parámetros de reportes
         const string REPORTE = @".\reportes\vent_ReporteVentasCreditoResumido.frx";
-        const string REPORTED = @".\reportes\vent_ReporteVentasCreditoDetallado.frx";
+        const string REPORTEDETALLADO = @".\reportes\vent_ReporteVentasCreditoDetallado.frx";
 
         #endregion
 
@@ -388,7 +388,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
 
                     //Carga de lo seleccionado
                     bsVentasCreditoDetallado.DataSource = lstData;
-                    rptVentasCreditoDetallado.Load(REPORTED);
+                    rptVentasCreditoDetallado.Load(REPORTEDETALLADO);
                     rptVentasCreditoDetallado.CargarEncabezado($"Reporte de ventas a crédito - Detallado entre el {fechaDesde.ToString("dd/MM/yyyy") + " y el " + fechaHasta.ToString("dd/MM/yyyy")}", ConseguirFiltroAplicado());
                     rptVentasCreditoDetallado.SetParameterValue("simbolo", simboloMon);
                     rptVentasCreditoDetallado.SetParameterValue("paisEjecutando", paisEjecutando);

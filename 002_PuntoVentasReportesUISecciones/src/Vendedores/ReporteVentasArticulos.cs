@@ -233,7 +233,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                     // The binding source must be filled before Load and Prepare, because the
                     // report template reads its data through the name registered in
                     // InitializeComponent.
-                    bsVentaFormaPago.DataSource = (List<sp_rep_ReporteFormasPago_Result>)rows;
+                    bsVentaFormaPago.DataSource = rows;
 
 
                     rptFormaPago.Load(REP_VENT_FPAGO);
@@ -292,7 +292,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                 {
                     this.emitiendoReporte = true;
                     var rows = await Task.Run<List<sp_rep_ReporteVentasClientesVendedor_Result>>(() => DataBaseProvider.GetNewDBInstance(new TracingData { idFuncionabilidad = (int)Funcionalidades.REPORTES, idPermiso = (int)TiposPermiso.LISTAR }, true).sp_rep_ReporteVentasClientesVendedor(fechaDesde.Date, fechaHasta.Date, filtroClientes, filtroVendedores, identificadorMoneda).ToList());
-                    bsCliVen.DataSource = (List<sp_rep_ReporteVentasClientesVendedor_Result>)rows;
+                    bsCliVen.DataSource = rows;
 
                     rptClienteVendedor.Load(REP_VENT_CLIVEND);
                     rptClienteVendedor.CargarEncabezado(String.Format("Ventas a clientes por vendedor entre el {0} y el {1}", fechaDesde.ToString("dd/MM/yyyy"), fechaH.ToString("dd/MM/yyyy")), ConseguirFiltroAplicadoClienteVendedor());
@@ -357,7 +357,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                         }
                         return lista;
                     });
-                    bsArtCliVen.DataSource = (List<sp_rep_ReporteVentasArtClientesVendedor_Result>)rows;
+                    bsArtCliVen.DataSource = rows;
                     // The title's end date is taken straight from the picker, not from fechaHasta.
                     string paramTituloReporte = String.Format("Reporte de venta de artículos a clientes por vendedor entre el {0} y el {1}", fechaDesde.ToString("dd/MM/yyyy"), dtpFin.DateTime.ToString("dd/MM/yyyy"));
 
@@ -423,7 +423,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                     }
                     
                         );
-                    bsArtDepClientVend.DataSource = (List<sp_rep_ReporteVentasClientesVendedorDepto_Result>)rows;
+                    bsArtDepClientVend.DataSource = rows;
 
                     rptArtiDeptoClienVendedor.Load(REP_VENT_ARTDEPCLIVEND);
                     // fechaHasta prints as the end day itself, because only the date part is
@@ -487,7 +487,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
                         return lista;
                     }
                         );
-                    bsCliVenDpto.DataSource = (List<sp_rep_ReporteVentasClientesVendedorDepto_Result>)rows;
+                    bsCliVenDpto.DataSource = rows;
 
                     rptClienteDpto.Load(REP_VENT_CLIDEP);
                     // The title uses fechaHasta, whose date part is the end day.

@@ -604,7 +604,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
             this.Controls.Add(this.btnImprimirReporte);
             this.Name = "ReporteVentasExt";
             this.Text = "ReporteVentasExt";
-            this.Load += new System.EventHandler(this.ReporteVentasArticulos_Load);
+            this.Load += new System.EventHandler(this.ReporteVentasExt_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dtpInicio.Properties.CalendarTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpInicio.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpFin.Properties.CalendarTimeProperties)).EndInit();

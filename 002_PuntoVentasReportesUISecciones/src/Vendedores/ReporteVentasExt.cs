@@ -675,7 +675,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Vendedores
             dtpFin.EditValue = DateTime.Now.Date;
         }
 
-        private void ReporteVentasArticulos_Load(object sender, EventArgs e)
+        private void ReporteVentasExt_Load(object sender, EventArgs e)
         {
             InicializarControles();
             // moduloCargado must be assigned before the form loads. It selects both the visible

@@ -65,10 +65,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             // GestorUsuarios.UsuarioLogeado, not from the Usuario passed to the constructor.
             if (GestorUsuarios.UsuarioLogeado.ReporteDetalladofecha())
             {
-                var caja = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.Detallado);
-                IncrustarFormulario.InscrustarEnPanel(caja, pnlReportes);
-                caja.Show();
-                currentForm = caja;
+                var form = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.Detallado);
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                currentForm = form;
             }
             else
             {
@@ -83,10 +83,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (GestorUsuarios.UsuarioLogeado.ReporteDetalladoTotalDias())
             {
-                var caja = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.DetalladoDias);
-                IncrustarFormulario.InscrustarEnPanel(caja, pnlReportes);
-                caja.Show();
-                currentForm = caja;
+                var form = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.DetalladoDias);
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                currentForm = form;
             }
             else
             {
@@ -101,10 +101,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
         {
             if (GestorUsuarios.UsuarioLogeado.ReporteResumidoTotalDias())
             {
-                var caja = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.Resumen);
-                IncrustarFormulario.InscrustarEnPanel(caja, pnlReportes);
-                caja.Show();
-                currentForm = caja;
+                var form = new frmReporteHistoricoDetallado(frmReporteHistoricoDetallado.TipoReporte.Resumen);
+                IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
+                form.Show();
+                currentForm = form;
             }
             else
             {

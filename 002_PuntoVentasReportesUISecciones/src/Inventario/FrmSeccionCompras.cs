@@ -147,10 +147,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario {
             if (!conf.FacturaElectronica.UtilizaFacturaElectronica) { return; }
 
             if (Util.Util.ComprobarAccesoModulo(usuarioLogeado.Perfiles[0], Modulo.CONS_REC_FACTURACION_ELECTRONICA)) {
-                var reporteComprasNetas = new ReporteDocumentosRecibidosFE();
-                IncrustarFormulario.InscrustarEnPanel(reporteComprasNetas, pnlReportes);
-                reporteComprasNetas.Show();
-                currentForm = reporteComprasNetas;
+                var reporteDocumentosRecibidos = new ReporteDocumentosRecibidosFE();
+                IncrustarFormulario.InscrustarEnPanel(reporteDocumentosRecibidos, pnlReportes);
+                reporteDocumentosRecibidos.Show();
+                currentForm = reporteDocumentosRecibidos;
             }
             else {
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._repMsjPermisoDenegado, FrmDialogo.ImagenDialogo.alerta, FrmDialogo.BotonDialogo.btn_Ok);

@@ -222,7 +222,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
                 // ReporteVentasArticulos serves several reports; moduloCargado selects which one,
                 // using the same number as the permission check above, and must be set before the
                 // form is embedded and shown.
-                form.moduloCargado = 108;
+                form.moduloCargado = (int)ReporteVentasArticulos.ReportesVentas.REP_VENT_FPAGO;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -242,7 +242,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
-                form.moduloCargado = 109;
+                form.moduloCargado = (int)ReporteVentasArticulos.ReportesVentas.REP_VENT_CLIVEND;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -262,7 +262,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
-                form.moduloCargado = 110;
+                form.moduloCargado = (int)ReporteVentasArticulos.ReportesVentas.REP_VENT_ARTCLIVEND;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -282,7 +282,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
-                form.moduloCargado = 111;
+                form.moduloCargado = (int)ReporteVentasArticulos.ReportesVentas.REP_VENT_ARTDEPCLIVEND;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -302,7 +302,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasArticulos form =
                     new ReporteVentasArticulos();
-                form.moduloCargado = 112;
+                form.moduloCargado = (int)ReporteVentasArticulos.ReportesVentas.REP_VENT_CLIDEP;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -324,7 +324,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
                 // 115, 116, 117, 119, 120 or 121 to build.
                 ReporteVentasExt form =
                     new ReporteVentasExt();
-                form.moduloCargado = 115;
+                form.moduloCargado = (int)ReporteVentasExt.ReportesVentas.REP_VENT_PROVEEDOR;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -344,7 +344,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasExt form =
                     new ReporteVentasExt();
-                form.moduloCargado = 116;
+                form.moduloCargado = (int)ReporteVentasExt.ReportesVentas.REP_VENT_NETAS;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -364,7 +364,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasExt form =
                     new ReporteVentasExt();
-                form.moduloCargado = 117;
+                form.moduloCargado = (int)ReporteVentasExt.ReportesVentas.REP_VENT_EMISORTARJETA;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -403,7 +403,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasExt form =
                     new ReporteVentasExt();
-                form.moduloCargado = 119;
+                form.moduloCargado = (int)ReporteVentasExt.ReportesVentas.REP_VENT_GANANCIAART;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -423,7 +423,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasExt form =
                     new ReporteVentasExt();
-                form.moduloCargado = 120;
+                form.moduloCargado = (int)ReporteVentasExt.ReportesVentas.REP_VENT_RESUMENDEP;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -443,7 +443,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 ReporteVentasExt form =
                     new ReporteVentasExt();
-                form.moduloCargado = 121;
+                form.moduloCargado = (int)ReporteVentasExt.ReportesVentas.REP_VENT_DESGLOSERIE;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;
@@ -463,7 +463,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario
             {
                 FrmReporteVentasCredito form =
                     new FrmReporteVentasCredito(null);
-                form.moduloCargado = 187;
+                form.moduloCargado = Modulo.REP_VENTA_CREDITO;
                 IncrustarFormulario.InscrustarEnPanel(form, pnlReportes);
                 form.Show();
                 this.currentForm = form;

@@ -203,12 +203,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Apartados
                     });
 
                        
-                    var dt = db;
                     var source = new BindingSource();
                     // The item type is assigned first so the binding source knows the row schema
                     // even if the result list is empty.
                     source.DataSource = typeof(sp_rep_ReporteApartados_Result);
-                    source.DataSource = dt;
+                    source.DataSource = db;
 
                     // This runs on the UI thread after the await, using the same currency id that
                     // was sent to the query, so the symbol and name match the filtered data.

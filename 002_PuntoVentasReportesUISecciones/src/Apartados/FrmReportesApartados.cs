@@ -172,7 +172,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Apartados
                     // Set before the await so clicks made during the background query see it.
                     emitiendoReporte = true;
 
-                    List<sp_rep_ReporteApartados_Result> db = await Task.Run(() =>
+                    List<sp_rep_ReporteApartados_Result> filas = await Task.Run(() =>
                     {
                         
                         // The query runs on a worker thread with its own database instance, not
@@ -207,7 +207,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Apartados
                     // The item type is assigned first so the binding source knows the row schema
                     // even if the result list is empty.
                     source.DataSource = typeof(sp_rep_ReporteApartados_Result);
-                    source.DataSource = db;
+                    source.DataSource = filas;
 
                     // This runs on the UI thread after the await, using the same currency id that
                     // was sent to the query, so the symbol and name match the filtered data.

@@ -196,10 +196,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                     // Only the query runs off the UI thread; everything after the await touches
                     // controls and must stay on the UI thread.
                     List<view_reporte_lotes_vencimiento> lista = await Task.Run<List<view_reporte_lotes_vencimiento>>(() => this.ConsultarLotesVencimiento());
-                    List<view_reporte_lotes_vencimiento> dataSource = lista;
                     // The data source is set before the .frx is loaded; the report reads the rows
                     // through the name "bsReporteLotes" registered in InitializeComponent.
-                    this.bsReporteLotes.DataSource = dataSource;
+                    this.bsReporteLotes.DataSource = lista;
                     this.repLotesVencimiento.Load(REPORTE);
                     // The header text comes from the edit boxes, not from the Guid arrays, so it
                     // shows whatever text the last search or clear left there.

@@ -234,20 +234,20 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         {
             // GetKeyValue reads the ValueMember of the row at this index in the data source. The
             // list must therefore be bound first.
-            var idUnidad = edit.Properties.GetKeyValue(index);
-            edit.EditValue = idUnidad;
+            var key = edit.Properties.GetKeyValue(index);
+            edit.EditValue = key;
         }
 
         private void CargaTipoPromo()
         {
-            List<inv_promocion_tipo> lstInvRegalias = _ctrlPromociones.CargaTiposPromo();
-            List<inv_promocion_tipo> lstInvccai = new List<inv_promocion_tipo>();
+            List<inv_promocion_tipo> lstTiposPromocion = _ctrlPromociones.CargaTiposPromo();
+            List<inv_promocion_tipo> lstTiposConTodos = new List<inv_promocion_tipo>();
             inv_promocion_tipo regItem = new inv_promocion_tipo();
             regItem.prt_id_idt = Guid.Empty;
             regItem.prm_nombre_nbr = "Todos";
-            lstInvccai.Add(regItem);
-            lstInvccai.AddRange(lstInvRegalias);
-            invpromociontipoBindingSource.DataSource = lstInvccai;
+            lstTiposConTodos.Add(regItem);
+            lstTiposConTodos.AddRange(lstTiposPromocion);
+            invpromociontipoBindingSource.DataSource = lstTiposConTodos;
             CargarValorPorIndice(this.lkeTipoPromocion, 0);
         }
 

@@ -149,10 +149,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
         {
             List<inv_promocion_tipo> tipos = _ctrlPromociones.CargaTiposPromo();
             
-            List<inv_promocion_tipo> enumList = new List<inv_promocion_tipo> { new inv_promocion_tipo() { prt_id_idt = Guid.Empty, prm_nombre_nbr = "Todos" } };
-            enumList.AddRange(tipos);
+            List<inv_promocion_tipo> tiposConTodos = new List<inv_promocion_tipo> { new inv_promocion_tipo() { prt_id_idt = Guid.Empty, prm_nombre_nbr = "Todos" } };
+            tiposConTodos.AddRange(tipos);
             
-            invpromociontipoBindingSource.DataSource = enumList;
+            invpromociontipoBindingSource.DataSource = tiposConTodos;
             SetEditValueByIndex(lkeTipoPromocion, 0);
         }
 

@@ -14,7 +14,7 @@ namespace PuntoVentas.Reportes.UI
 {
     public partial class FrmReporteDinamicoGenerico : DevExpress.XtraEditors.XtraForm
     {
-        private Point p = Point.Empty;
+        private Point puntoArrastre = Point.Empty;
         private FormFiltros _formFiltros;
         private List<DevExpress.XtraGrid.Columns.GridColumn> _columnas;
         private int _cantidadColumnasIniciales;
@@ -140,9 +140,9 @@ namespace PuntoVentas.Reportes.UI
             var list = sender as DevExpress.XtraEditors.ListBoxControl;
             // The press point is kept as the drag origin and reset to Point.Empty when it misses
             // an item, so no drag starts.
-            p = new Point(e.X, e.Y);
-            if (list.IndexFromPoint(p) == -1)
-                p = Point.Empty;
+            puntoArrastre = new Point(e.X, e.Y);
+            if (list.IndexFromPoint(puntoArrastre) == -1)
+                puntoArrastre = Point.Empty;
         }
 
         private void listBoxControl1_MouseMove(object sender, MouseEventArgs e)
@@ -150,7 +150,7 @@ namespace PuntoVentas.Reportes.UI
             if (e.Button == MouseButtons.Left)
             {
                 var list = sender as DevExpress.XtraEditors.ListBoxControl;
-                int index = list.IndexFromPoint(p);
+                int index = list.IndexFromPoint(puntoArrastre);
                 if (index > -1)
                 {
                     var column = list.GetItem(index) as DevExpress.XtraGrid.Columns.GridColumn;
@@ -158,12 +158,12 @@ namespace PuntoVentas.Reportes.UI
                     if (!(column == null) && viewDatos.Columns.Contains(column) && column.Visible)
                         return;
                 }
-                if (p != Point.Empty)
+                if (puntoArrastre != Point.Empty)
                 {
                     // A 5-pixel threshold keeps clicks and double-clicks from starting a drag:
                     // moving 3 px does nothing, moving 6 px starts one.
-                    if (Math.Abs(e.X - p.X) > 5 ||
-                                Math.Abs(e.Y - p.Y) > 5)
+                    if (Math.Abs(e.X - puntoArrastre.X) > 5 ||
+                                Math.Abs(e.Y - puntoArrastre.Y) > 5)
                     {
                         lstColumnas.DoDragDrop(sender, DragDropEffects.Move);
 

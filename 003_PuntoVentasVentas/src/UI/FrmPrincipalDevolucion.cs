@@ -412,12 +412,12 @@ namespace PuntoVentas.Ventas.UI
         {
             // Uses the row being expanded. The item lines and their articles are loaded
             // only when a row is expanded, because the detail columns read inv_articulo fields.
-            fac_devolucion c = this.viewDevoluciones.GetRow(e.RowHandle) as fac_devolucion;
-            if (c != null)
+            fac_devolucion devolucion = this.viewDevoluciones.GetRow(e.RowHandle) as fac_devolucion;
+            if (devolucion != null)
             {
-                this.controlador.CargarDetalle(c, d => d.fac_devolucion_detalle, false);
-                this.controlador.CargarPropiedad(c.fac_devolucion_detalle, d => d.inv_articulo);
-                e.ChildList = c.fac_devolucion_detalle.ToList();
+                this.controlador.CargarDetalle(devolucion, d => d.fac_devolucion_detalle, false);
+                this.controlador.CargarPropiedad(devolucion.fac_devolucion_detalle, d => d.inv_articulo);
+                e.ChildList = devolucion.fac_devolucion_detalle.ToList();
             }
         }
 

@@ -196,7 +196,6 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                     return ds.OrderBy(d => d.Fecha);
                 });
                 
-                var Res = data;
                 // The statement is in the secondary currency (dollars) at its current rate, as the
                 // reports with a currency choice divide theirs; without one it stays as stored.
                 var dolar = DataBaseProvider.GetNewDBInstance().sp_info_MonedaTipoCambio().FirstOrDefault(m => !m.esPrincipal);
@@ -210,11 +209,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
                 }
                 BsReporteEstadoCuentas.DataSource = movimientos;
                 var fechaDesde = DateTime.Now;
-                if (Res.Count() > 0)
+                if (data.Count() > 0)
                 {
                     // The start date printed in the header is the earliest movement returned. With
                     // no rows the current time is used instead.
-                    fechaDesde = Res.Min(d => d.Fecha);
+                    fechaDesde = data.Min(d => d.Fecha);
                 }
                 reportEstadoCuenta.Load(REPORTE);
                 reportEstadoCuenta.CargarEncabezado(StringFormsUtil._repEstadosCuentaENcabezado, "");

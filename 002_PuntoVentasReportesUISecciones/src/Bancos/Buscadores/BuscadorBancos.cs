@@ -37,11 +37,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Bancos.Buscadores
         private bool ElementosSeleccionados(TextoDobleBanco[] elementos)
         {
             var idsElementos = elementos.Select(x => x.Id).ToArray();
-            var numerosSerie = elementos.Select(x => x.Texto + " - " + x.Texto_2).ToArray();
+            var descripciones = elementos.Select(x => x.Texto + " - " + x.Texto_2).ToArray();
 
             if(EventoResultadoBusqueda != null)
             {
-                EventoResultadoBusqueda(idsElementos, numerosSerie);
+                EventoResultadoBusqueda(idsElementos, descripciones);
             }
             return true;
         }

@@ -39,11 +39,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Bancos.Buscadores
         {
             var idsElementos = elementos.Select(x => x.Id).ToArray();
             // Labels take the form "description - account number", for example "Payroll - 001234".
-            var numerosSerie = elementos.Select(x => x.Texto + " - " + x.Texto_2).ToArray();
+            var descripciones = elementos.Select(x => x.Texto + " - " + x.Texto_2).ToArray();
 
             if(EventoResultadoBusqueda != null)
             {
-                EventoResultadoBusqueda(idsElementos, numerosSerie);
+                EventoResultadoBusqueda(idsElementos, descripciones);
             }
             return true;
         }

@@ -140,9 +140,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Compras
 
                         // The query runs on a worker thread so the form stays responsive; the
                         // checkbox value is read inside the lambda, off the UI thread.
-                        var pedidos = await Task.Run(() => _ObjDocumentosFe.ObtenerReporteDocumentosRecibidos(fechaDesde, fechaHasta, _ListaCedulaProveedores, chkSoloMostrarFacturasAceptadas.Checked));
+                        var documentos = await Task.Run(() => _ObjDocumentosFe.ObtenerReporteDocumentosRecibidos(fechaDesde, fechaHasta, _ListaCedulaProveedores, chkSoloMostrarFacturasAceptadas.Checked));
 
-                        bsReporte.DataSource = pedidos;
+                        bsReporte.DataSource = documentos;
 
                         // The template is reloaded from disk on every run, so edits to the .frx
                         // file apply without restarting.

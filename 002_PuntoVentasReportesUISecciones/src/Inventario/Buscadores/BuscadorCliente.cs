@@ -57,14 +57,14 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Buscadores
             var clientes = new ControladorGenerico<cli_cliente>(false, true);
             // The display texts come from a fresh query, so their order follows the data source,
             // not the order of lstclientes; the two arrays need not line up one to one.
-            var vendedoresSel = (from x in clientes.GetFuenteDatos()
+            var descripciones = (from x in clientes.GetFuenteDatos()
                                  where this.formularioBusqueda.IdsSeleccion.Contains(x.cli_id_idt)
                                  select x.cli_codigo_cod + " - " + x.cli_nombre_dsc).ToArray();
 
 
             if (this.EventoResultadoBusqueda != null)
             {
-                this.EventoResultadoBusqueda(lstclientes, vendedoresSel);
+                this.EventoResultadoBusqueda(lstclientes, descripciones);
             }
 
             // Returning true keeps the search form open after a selection.

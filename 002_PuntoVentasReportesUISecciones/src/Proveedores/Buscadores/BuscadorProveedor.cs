@@ -83,10 +83,10 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores.Buscadores
             if (Listado != null && Listado.Any())
             {
                 var Seleccion = Listado.First();
-                Guid ProductoId = Seleccion.Id;
-                var ProductoNombre = Seleccion.Texto + " - " + Seleccion.Texto_2;
-                ConjuntoIdsSeleccion.Add(ProductoId);
-                ConjuntoTextos.Add(ProductoNombre);
+                Guid ProveedorId = Seleccion.Id;
+                var ProveedorDescripcion = Seleccion.Texto + " - " + Seleccion.Texto_2;
+                ConjuntoIdsSeleccion.Add(ProveedorId);
+                ConjuntoTextos.Add(ProveedorDescripcion);
                 // Invoked without a null check, so a listener must be set before calling this
                 // whenever at least one supplier exists.
                 EventoResultadoBusqueda(ConjuntoIdsSeleccion.ToArray(), ConjuntoTextos.ToArray());

@@ -109,11 +109,11 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores {
                 // Rows are grouped by supplier name, not id, so two suppliers sharing a name get
                 // each other's contacts and accounts merged. Every row of a supplier receives the
                 // same combined text.
-                List<sp_rep_GeneralProveedores_Result> outer_disks = resultado.FindAll(x => x.ProveedorNombre == proveedor.ProveedorNombre);
+                List<sp_rep_GeneralProveedores_Result> filasProveedor = resultado.FindAll(x => x.ProveedorNombre == proveedor.ProveedorNombre);
                 // Distinct works on anonymous types because they compare by value, so a contact
                 // repeated across account rows (a join fan-out) appears only once.
-                var contactos = outer_disks.Select(x => new { x.ContactoNombre, x.ContactoDetalle, x.TipoComunicacion }).Distinct();
-                var ctas = outer_disks.Select(x => new { x.CtaBanco, x.CtaCliente, x.CtaCorriente, x.CtaNombre }).Distinct();
+                var contactos = filasProveedor.Select(x => new { x.ContactoNombre, x.ContactoDetalle, x.TipoComunicacion }).Distinct();
+                var ctas = filasProveedor.Select(x => new { x.CtaBanco, x.CtaCliente, x.CtaCorriente, x.CtaNombre }).Distinct();
                 String datosContac = "";
                 String datosCtas = "";
                 foreach (var contacto in contactos) {

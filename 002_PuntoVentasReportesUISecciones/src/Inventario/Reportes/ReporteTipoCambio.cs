@@ -53,12 +53,12 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
 
         private void cargarMonedas()
         {
-            List<par_moneda> tcl = this.cargarMonedasLista();
-            List<par_moneda> tcl2 = new List<par_moneda>();
-            tcl2.Add(new par_moneda { mon_id_idt = System.Guid.Empty, mon_nombre_nbr = "Todos" });
-            tcl2.AddRange(tcl);
+            List<par_moneda> monedas = this.cargarMonedasLista();
+            List<par_moneda> monedasConTodos = new List<par_moneda>();
+            monedasConTodos.Add(new par_moneda { mon_id_idt = System.Guid.Empty, mon_nombre_nbr = "Todos" });
+            monedasConTodos.AddRange(monedas);
 
-            this.bsMonedaCambiaria.DataSource = tcl2;
+            this.bsMonedaCambiaria.DataSource = monedasConTodos;
             // Must run after the data source is assigned, because GetKeyValue reads from the bound
             // rows.
             this.SetEditValorPorIndice(this.lkeMonedaCambiaria, 0);

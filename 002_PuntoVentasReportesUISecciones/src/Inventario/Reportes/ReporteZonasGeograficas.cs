@@ -87,9 +87,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                 pas_id_idt = Guid.Empty,
                 pas_nombre_nbr = "Todos"
             };
-            var res2 = new List<zon_pais> { OpcionTodos };
-            res2.AddRange(result);
-            return res2;
+            var paisesConTodos = new List<zon_pais> { OpcionTodos };
+            paisesConTodos.AddRange(result);
+            return paisesConTodos;
         }
 
         private List<zon_zona_administrativa> ObtenerZonasAdministrativas(Guid? idPais = null)
@@ -102,13 +102,13 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
 
             if (idPais.HasValue)
             {
-                var queryCast = query
+                var zonasDelPais = query
                     .Where(zonasAdmin => zonasAdmin.pas_id_idt == idPais).OrderBy(zonasAdmin => zonasAdmin.zad_descripcion_dsc).ToList();
-                result.AddRange(queryCast);
+                result.AddRange(zonasDelPais);
                 return result;
             }
-            var res2 = query.OrderBy(zonasAdmin => zonasAdmin.zad_descripcion_dsc).ToList();
-            result.AddRange(res2);
+            var zonas = query.OrderBy(zonasAdmin => zonasAdmin.zad_descripcion_dsc).ToList();
+            result.AddRange(zonas);
             return result;
         }
         #endregion

@@ -112,11 +112,9 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                     }
                 });
 
-                var data = consulta;
-
-                if (data != null)
+                if (consulta != null)
                     //Asignar datos a la fuente de datos del reporte.
-                    bindingSourceBodegas.DataSource = data;
+                    bindingSourceBodegas.DataSource = consulta;
 
                 //Cargar el archivo de reporte y colocar los filtros.
                 reporteListadoBodegas.Load(REPORTE);

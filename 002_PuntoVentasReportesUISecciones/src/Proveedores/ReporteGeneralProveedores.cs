@@ -152,8 +152,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Proveedores {
                 }
 
                 ValidarFiltroFecha();
-                DateTime fechaInicial = Convert.ToDateTime(dtpInicio.EditValue).Date;
-                DateTime fechaDesde = fechaInicial;
+                DateTime fechaDesde = Convert.ToDateTime(dtpInicio.EditValue).Date;
 
                 DateTime fechaFinal = Convert.ToDateTime(dtpFin.EditValue).Date;
                 fechaFinal = fechaFinal.AddDays(1);

@@ -589,24 +589,24 @@ namespace PuntoVentas.Ventas.UI
                 }
                 else
                 {
-                    foreach (fac_nota_credito nc2 in ListaNcs)
+                    foreach (fac_nota_credito nc in ListaNcs)
                     {
-                        new DocumentoNotaCredito(nc2.nrc_comprobante_cpb, 0, "").ImprimirDocumento();
+                        new DocumentoNotaCredito(nc.nrc_comprobante_cpb, 0, "").ImprimirDocumento();
                     }
                 }
             }
             else if (configuracion.Impresion.UtilizaImpresoraTickets)
             {
-                foreach (fac_nota_credito nc3 in ListaNcs)
+                foreach (fac_nota_credito nc in ListaNcs)
                 {
-                    new TicketComprobanteNotaCredito(nc3.nrc_comprobante_cpb, 0, "").ImprimirAsync();
+                    new TicketComprobanteNotaCredito(nc.nrc_comprobante_cpb, 0, "").ImprimirAsync();
                 }
             }
             else
             {
-                foreach (fac_nota_credito nc4 in ListaNcs)
+                foreach (fac_nota_credito nc in ListaNcs)
                 {
-                    new DocumentoNotaCredito(nc4.nrc_comprobante_cpb, 0, "").ImprimirDocumento();
+                    new DocumentoNotaCredito(nc.nrc_comprobante_cpb, 0, "").ImprimirDocumento();
                 }
             }
         }

@@ -84,7 +84,7 @@ namespace PuntoVentas.Ventas.UI
             this.chkDevolverTodo.Properties.Caption = "checkEdit1";
             this.chkDevolverTodo.Size = new System.Drawing.Size(191, 19);
             this.chkDevolverTodo.TabIndex = 4;
-            this.chkDevolverTodo.CheckedChanged += new System.EventHandler(this.checkEdit1_CheckedChanged);
+            this.chkDevolverTodo.CheckedChanged += new System.EventHandler(this.chkDevolverTodo_CheckedChanged);
             // 
             // lblComprobante
             // 

@@ -836,7 +836,7 @@ namespace PuntoVentas.Ventas.UI
             }
         }
 
-        private void checkEdit1_CheckedChanged(object sender, EventArgs e)
+        private void chkDevolverTodo_CheckedChanged(object sender, EventArgs e)
         {
             // While "return all" is checked the quantity column is locked, because every line is
             // set to its maximum; unchecking resets all lines to zero.

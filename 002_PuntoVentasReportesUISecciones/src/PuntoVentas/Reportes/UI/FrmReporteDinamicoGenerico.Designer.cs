@@ -78,8 +78,8 @@ namespace PuntoVentas.Reportes.UI
             this.lstColumnas.ValueMember = "FieldName";
             this.lstColumnas.DrawItem += new DevExpress.XtraEditors.ListBoxDrawItemEventHandler(this.lstColumnas_DrawItem);
             this.lstColumnas.DoubleClick += new System.EventHandler(this.lstColumnas_DoubleClick);
-            this.lstColumnas.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listBoxControl1_MouseDown);
-            this.lstColumnas.MouseMove += new System.Windows.Forms.MouseEventHandler(this.listBoxControl1_MouseMove);
+            this.lstColumnas.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lstColumnas_MouseDown);
+            this.lstColumnas.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lstColumnas_MouseMove);
             // 
             // gridColumnsBindingSource
             // 
@@ -98,8 +98,8 @@ namespace PuntoVentas.Reportes.UI
             this.grdDatos.TabIndex = 7;
             this.grdDatos.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.viewDatos});
-            this.grdDatos.DragDrop += new System.Windows.Forms.DragEventHandler(this.listBoxControl2_DragDrop);
-            this.grdDatos.DragOver += new System.Windows.Forms.DragEventHandler(this.listBoxControl2_DragOver);
+            this.grdDatos.DragDrop += new System.Windows.Forms.DragEventHandler(this.grdDatos_DragDrop);
+            this.grdDatos.DragOver += new System.Windows.Forms.DragEventHandler(this.grdDatos_DragOver);
             // 
             // viewDatos
             // 

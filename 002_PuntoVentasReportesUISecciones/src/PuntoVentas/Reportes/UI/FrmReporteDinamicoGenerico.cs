@@ -135,7 +135,7 @@ namespace PuntoVentas.Reportes.UI
             ExportarInformacion();
         }
 
-        private void listBoxControl1_MouseDown(object sender, MouseEventArgs e)
+        private void lstColumnas_MouseDown(object sender, MouseEventArgs e)
         {
             var list = sender as DevExpress.XtraEditors.ListBoxControl;
             // The press point is kept as the drag origin and reset to Point.Empty when it misses
@@ -145,7 +145,7 @@ namespace PuntoVentas.Reportes.UI
                 puntoArrastre = Point.Empty;
         }
 
-        private void listBoxControl1_MouseMove(object sender, MouseEventArgs e)
+        private void lstColumnas_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -172,12 +172,12 @@ namespace PuntoVentas.Reportes.UI
             }
         }
 
-        private void listBoxControl2_DragOver(object sender, DragEventArgs e)
+        private void grdDatos_DragOver(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.Move;
         }
 
-        private void listBoxControl2_DragDrop(object sender, DragEventArgs e)
+        private void grdDatos_DragDrop(object sender, DragEventArgs e)
         {
             // The drag payload is the list control itself, so the dropped column is read from the
             // list's selection.

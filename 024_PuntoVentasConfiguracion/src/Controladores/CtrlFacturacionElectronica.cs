@@ -73,12 +73,12 @@ namespace PuntoVentas.Configuracion.Controladores
         public async Task<bool> AjustarConsecutivos()
         {
 
-            var Codigo = 23;
+            var Codigo = (int)Consecutivos.FacturaElectronica;
             var ConsecutivoFE =_db.con_consecutivo.Where(x => x.csc_codigo_cte == Codigo).FirstOrDefault();
             // The customer number is stored encrypted and is decrypted before each remote call.
             // The type code is padded to two digits, so 1 becomes "01".
             var VConsecutivoFE = await new LFConsecutivo().ObtenerConsecutivo(new PasswordHash()
-                .DesencriptarTexto(_db.SISTEMA.FirstOrDefault().NUMERO_CLIENTE), 1.ToString().PadLeft(2, '0'));
+                .DesencriptarTexto(_db.SISTEMA.FirstOrDefault().NUMERO_CLIENTE), ((int)CodigoComprobantesElectronicos.FacturaElectronica).ToString().PadLeft(2, '0'));
             int RConsecutivoFE;
             // A null reply aborts before SaveChanges, so counters already raised in memory for
             // earlier types are not written in that call.
@@ -96,10 +96,10 @@ namespace PuntoVentas.Configuracion.Controladores
                 ConsecutivoFE.csc_consecutivo_ctg = RConsecutivoFE;
             }
 
-            Codigo = 25;
+            Codigo = (int)Consecutivos.TiqueteElectronico;
             var ConsecutivoTE = _db.con_consecutivo.Where(x => x.csc_codigo_cte == Codigo).FirstOrDefault();
             var VConsecutivoTE = await new LFConsecutivo().ObtenerConsecutivo(new PasswordHash()
-                .DesencriptarTexto(_db.SISTEMA.FirstOrDefault().NUMERO_CLIENTE), 4.ToString().PadLeft(2, '0'));
+                .DesencriptarTexto(_db.SISTEMA.FirstOrDefault().NUMERO_CLIENTE), ((int)CodigoComprobantesElectronicos.TiqueteElectronico).ToString().PadLeft(2, '0'));
             int RConsecutivoTE;
             if (VConsecutivoTE == null)
             {
@@ -114,10 +114,10 @@ namespace PuntoVentas.Configuracion.Controladores
                 ConsecutivoTE.csc_consecutivo_ctg = RConsecutivoTE;
             }
 
-            Codigo = 24;
+            Codigo = (int)Consecutivos.NotaCreditoElectronica;
             var ConsecutivoNC = _db.con_consecutivo.Where(x => x.csc_codigo_cte == Codigo).FirstOrDefault();
             var VConsecutivoNC = await new LFConsecutivo().ObtenerConsecutivo(new PasswordHash()
-                .DesencriptarTexto(_db.SISTEMA.FirstOrDefault().NUMERO_CLIENTE), 3.ToString().PadLeft(2, '0'));
+                .DesencriptarTexto(_db.SISTEMA.FirstOrDefault().NUMERO_CLIENTE), ((int)CodigoComprobantesElectronicos.NotaCreditoElectronica).ToString().PadLeft(2, '0'));
             int RConsecutivoNC;
             if (VConsecutivoNC == null)
             {

@@ -9,6 +9,7 @@ using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Licencia;
 using System.Security.Cryptography;
 using PuntoVentas.Common;
+using PuntoVentas.Common.Util;
 
 namespace PuntoVentas.Configuracion.Core
 {
@@ -398,11 +399,11 @@ namespace PuntoVentas.Configuracion.Core
                 // exist. A missing row throws a NullReferenceException, and a null repetition
                 // throws on the int cast.
                 var consecutivos = db.con_consecutivo.ToList();
-                PaisSistema.CAIFacturas.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == 7).FirstOrDefault().csc_repeticion_cte;
-                PaisSistema.CAINotaCredito.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == 12).FirstOrDefault().csc_repeticion_cte;
-                PaisSistema.CAINotaDebito.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == 20).FirstOrDefault().csc_repeticion_cte;
-                PaisSistema.CAIRecibo.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == 16).FirstOrDefault().csc_repeticion_cte;
-                PaisSistema.CAIRemision.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == 21).FirstOrDefault().csc_repeticion_cte;
+                PaisSistema.CAIFacturas.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == (int)Consecutivos.Factura).FirstOrDefault().csc_repeticion_cte;
+                PaisSistema.CAINotaCredito.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == (int)Consecutivos.NotaCredito).FirstOrDefault().csc_repeticion_cte;
+                PaisSistema.CAINotaDebito.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == (int)Consecutivos.NotaDebitoCliente).FirstOrDefault().csc_repeticion_cte;
+                PaisSistema.CAIRecibo.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == (int)Consecutivos.Recibos).FirstOrDefault().csc_repeticion_cte;
+                PaisSistema.CAIRemision.Repeticion = (int)consecutivos.Where(x => x.csc_codigo_cte == (int)Consecutivos.Remision).FirstOrDefault().csc_repeticion_cte;
 
             }
 

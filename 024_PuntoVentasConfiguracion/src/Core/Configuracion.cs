@@ -330,49 +330,49 @@ namespace PuntoVentas.Configuracion.Core
             // The country, main currency, tax identification and tax are loaded in this one query.
             // par_moneda1, the secondary currency, is not included, so it is loaded lazily when it
             // is first read.
-            con_localizacion impo = db.con_localizacion.Include(x => x.zon_pais).Include(x => x.par_moneda).Include(x => x.par_identificacion_tributaria).Include(x=>x.par_impuesto).FirstOrDefault();
-            if (impo == null)
+            con_localizacion localizacion = db.con_localizacion.Include(x => x.zon_pais).Include(x => x.par_moneda).Include(x => x.par_identificacion_tributaria).Include(x=>x.par_impuesto).FirstOrDefault();
+            if (localizacion == null)
                 throw new Exception("No hay una configuracion de localizacion cargada");
 
             config.Localizacion = new ConfiguracionLocalizacion()
             {
                 IdentificacionSistema = new InformacionTributaria()
                 {
-                    Id = impo.par_identificacion_tributaria.itr_id_idt,
-                    Codigo = impo.par_identificacion_tributaria.itr_codigo_cod,
-                    Nombre = impo.par_identificacion_tributaria.itr_nombre_nbr
+                    Id = localizacion.par_identificacion_tributaria.itr_id_idt,
+                    Codigo = localizacion.par_identificacion_tributaria.itr_codigo_cod,
+                    Nombre = localizacion.par_identificacion_tributaria.itr_nombre_nbr
                 },
                 ImpuestoPorDefecto = new Impuesto()
                 {
-                    Id = impo.par_impuesto.imp_id_idt,
-                    Codigo = impo.par_impuesto.imp_codigo_cod,
-                    Nombre = impo.par_impuesto.imp_nombre_dsc,
-                    Abreviatura = impo.par_impuesto.imp_abreviatura_abr,
-                    Porcentaje = impo.par_impuesto.imp_porcentaje_por
+                    Id = localizacion.par_impuesto.imp_id_idt,
+                    Codigo = localizacion.par_impuesto.imp_codigo_cod,
+                    Nombre = localizacion.par_impuesto.imp_nombre_dsc,
+                    Abreviatura = localizacion.par_impuesto.imp_abreviatura_abr,
+                    Porcentaje = localizacion.par_impuesto.imp_porcentaje_por
                 },
                 MonedaPrincipal = new Moneda()
                 {
-                    Id = impo.par_moneda.mon_id_idt,
-                    Nombre = impo.par_moneda.mon_nombre_nbr,
-                    Abreviacion = impo.par_moneda.mon_abreviatura_abr,
-                    SimboloMoneda = impo.par_moneda.mon_simbolo_chr
+                    Id = localizacion.par_moneda.mon_id_idt,
+                    Nombre = localizacion.par_moneda.mon_nombre_nbr,
+                    Abreviacion = localizacion.par_moneda.mon_abreviatura_abr,
+                    SimboloMoneda = localizacion.par_moneda.mon_simbolo_chr
                 },
                 MonedaSecundaria = new Moneda()
                 {
-                    Id = impo.par_moneda1.mon_id_idt,
-                    Nombre = impo.par_moneda1.mon_nombre_nbr,
-                    Abreviacion = impo.par_moneda1.mon_abreviatura_abr,
-                    SimboloMoneda = impo.par_moneda1.mon_simbolo_chr
+                    Id = localizacion.par_moneda1.mon_id_idt,
+                    Nombre = localizacion.par_moneda1.mon_nombre_nbr,
+                    Abreviacion = localizacion.par_moneda1.mon_abreviatura_abr,
+                    SimboloMoneda = localizacion.par_moneda1.mon_simbolo_chr
                 },
                 Pais = new Pais()
                 {
-                    Id = impo.zon_pais.pas_id_idt,
-                    Nombre = impo.zon_pais.pas_nombre_nbr,
-                    Abreviacion = impo.zon_pais.pas_abreviatura_abr,
-                    DigitosComprobante = impo.pas_id_idt == idCostaRica?12: impo.pas_id_idt == idHonduras?8:12,
-                    PaisEjecucion = impo.pas_id_idt == idCostaRica ? PaisEjecutando.CostaRica : impo.pas_id_idt == idHonduras ? PaisEjecutando.Honduras : PaisEjecutando.CostaRica
+                    Id = localizacion.zon_pais.pas_id_idt,
+                    Nombre = localizacion.zon_pais.pas_nombre_nbr,
+                    Abreviacion = localizacion.zon_pais.pas_abreviatura_abr,
+                    DigitosComprobante = localizacion.pas_id_idt == idCostaRica?12: localizacion.pas_id_idt == idHonduras?8:12,
+                    PaisEjecucion = localizacion.pas_id_idt == idCostaRica ? PaisEjecutando.CostaRica : localizacion.pas_id_idt == idHonduras ? PaisEjecutando.Honduras : PaisEjecutando.CostaRica
                 },
-                SiglasIdentificacion = impo.lcl_siglas_identificacion
+                SiglasIdentificacion = localizacion.lcl_siglas_identificacion
             };
 
             // From here on the country-wide statics are set, so anything reading PaisSistema

@@ -675,8 +675,8 @@ namespace PuntoVentas.Configuracion.UI
 
         private void ComprobarUsuario()
         {
-            FrmLogin frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 58, 1);
-            frmLogin._tipoLogueo = 3;
+            FrmLogin frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, Modulo.CONFIGURACION, 1);
+            frmLogin._tipoLogueo = FrmLogin.TipoDeLogueo.ModificarConfiguracionesAdministrativas;
 
             DialogResult resultado = frmLogin.ShowDialog();
 

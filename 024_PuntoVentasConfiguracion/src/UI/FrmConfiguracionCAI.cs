@@ -8,6 +8,7 @@ using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Seguridad.Modelos;
 using System.Data;
 using DevExpress.XtraGrid.Columns;
 using PuntoVentas.Common;
@@ -216,8 +217,8 @@ namespace PuntoVentas.Configuracion.UI
         /// </summary>
         private void ComprobarUsuario()
         {
-            FrmLogin FormularioLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 58, 1);
-            FormularioLogin._tipoLogueo = 3;
+            FrmLogin FormularioLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, Modulo.CONFIGURACION, 1);
+            FormularioLogin._tipoLogueo = FrmLogin.TipoDeLogueo.ModificarConfiguracionesAdministrativas;
 
             if (FormularioLogin.ShowDialog() != DialogResult.OK)
                 return;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using PuntoVentas.Common.UI;
 using PuntoVentas.Common.Util;
 using PuntoVentas.Seguridad.Core;
+using PuntoVentas.Seguridad.Modelos;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using PuntoVentas.Configuracion.Properties;
@@ -78,8 +79,8 @@ namespace PuntoVentas.Configuracion.UI
         /// </summary>
         private void ComprobarUsuario()
         {
-            var frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 58, 1);
-            frmLogin._tipoLogueo = (int)FrmLogin.TipoLogueo.ModificarConfiguracionesAdministrativas;
+            var frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, Modulo.CONFIGURACION, 1);
+            frmLogin._tipoLogueo = FrmLogin.TipoDeLogueo.ModificarConfiguracionesAdministrativas;
             if (frmLogin.ShowDialog() == DialogResult.OK)
             {
                 if (!frmLogin.InformacionUsuarioLogeado.Autoriza())

@@ -138,13 +138,13 @@ namespace PuntoVentas.Configuracion.UI
 
         /// <summary>
         /// Turns a position in the section list into a section and shows it. The list position and
-        /// the section number are not always the same, so detidx keeps the list position for the
+        /// the section number are not always the same, so indiceLista keeps the list position for the
         /// icon while index becomes the section number.
         /// </summary>
         private void MostrarSeccion(int index)
         {
             SeccionConfiguracion seccion = null;
-            var detidx = index;
+            var indiceLista = index;
 
             // Only for Honduras is the list position passed through ArrayIndexImagenes. For
             // example, the special user's position 0 becomes 10. In every other country the position is
@@ -164,7 +164,7 @@ namespace PuntoVentas.Configuracion.UI
                         // chosen row its highlighted image. The plain images are 0 to 10 and the
                         // highlighted ones are 11 to 20, with electronic invoicing using 10 for
                         // both. Without the reset, earlier rows would stay highlighted.
-                        lstimgSecciones.Items[detidx].ImageIndex = 10;
+                        lstimgSecciones.Items[indiceLista].ImageIndex = 10;
                         break;
                     default:
                         seccion = ContrasenaSegura.Instancia(conexionDB);
@@ -181,60 +181,60 @@ namespace PuntoVentas.Configuracion.UI
                         case 0:
                             seccion = _localizacion = Localizacion.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 11;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 11;
                             break;
                         case 1:
                             seccion = ContrasenaSegura.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 12;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 12;
                             break;
                         case 2:
                             seccion = Impresion.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 13;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 13;
                             break;
                         case 3:
                             seccion = Encabezado.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 14;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 14;
                             break;
                         case 4:
                             seccion = Precios.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 15;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 15;
                             break;
                         case 5:
                             seccion = CajaDiaria.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 16;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 16;
                             break;
                         case 6:
                             seccion = DefinicionMonedas.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 17;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 17;
                             break;
                         case 7:
                             // Avanzadas is created once and reused. This keeps its _balanzasMalo
                             // state across visits, and Guardar reads that state.
                             seccion = avanzadas = avanzadas == null ? Avanzadas.Instancia(conexionDB) : avanzadas;
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 18;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 18;
                             break;
                         case 8:
                             seccion = Garmevia.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 19;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 19;
                             break;
                         case 9:
                             seccion = Personalizacion.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 20;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 20;
                             break;
                         case 10:
                             seccion = FacturaELectronica = FacturaElectronica.Instancia(conexionDB);
                             ImagenporDefecto();
 
-                            lstimgSecciones.Items[detidx].ImageIndex = 10;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 10;
                             break;
                         default:
                             seccion = ContrasenaSegura.Instancia(conexionDB);
@@ -248,57 +248,57 @@ namespace PuntoVentas.Configuracion.UI
                         case 0:
                             seccion = _localizacion = Localizacion.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 11;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 11;
                             break;
                         case 1:
                             seccion = ContrasenaSegura.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 12;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 12;
                             break;
                         case 2:
                             seccion = Impresion.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 13;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 13;
                             break;
                         case 3:
                             seccion = Encabezado.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 14;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 14;
                             break;
                         case 4:
                             seccion = Precios.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 15;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 15;
                             break;
                         case 5:
                             seccion = CajaDiaria.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 16;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 16;
                             break;
                         case 6:
                             seccion = DefinicionMonedas.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 17;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 17;
                             break;
                         case 7:
                             seccion = avanzadas = avanzadas == null ? Avanzadas.Instancia(conexionDB) : avanzadas;
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 18;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 18;
                             break;
                         case 8:
                             seccion = Garmevia.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 19;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 19;
                             break;
                         case 9:
                             seccion = Personalizacion.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 20;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 20;
                             break;
                         case 10:
                             seccion = FacturaELectronica = FacturaElectronica.Instancia(conexionDB);
                             ImagenporDefecto();
-                            lstimgSecciones.Items[detidx].ImageIndex = 10;
+                            lstimgSecciones.Items[indiceLista].ImageIndex = 10;
                             break;
                         default:
                             seccion = ContrasenaSegura.Instancia(conexionDB);

@@ -402,8 +402,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 // The decimal point goes before the last spnDecimalesP digits. For example, 5
                 // digits with 2 decimals gives "xxx.yy". With 0 decimals the point lands at the
                 // end and Trim removes it.
-                int a = (int)spnCantidadDigitosP.Value - (int)spnDecimalesP.Value; //ultimo - decimales
-                codigoArticulo = codigoArticulo.Insert(a, ".");
+                int posicionPunto = (int)spnCantidadDigitosP.Value - (int)spnDecimalesP.Value; //ultimo - decimales
+                codigoArticulo = codigoArticulo.Insert(posicionPunto, ".");
                 lblEjemploPrecioPeso.Text = codigoArticulo.Trim(new char[] { '.' });
             }
             catch (Exception)

@@ -387,14 +387,14 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 // These fixed digit strings are only sample text, cut to the configured lengths
                 // for the preview.
                 string artsku = "371296841561548921863".Substring(0, (int)(spnCantidadDigitosArticulo.Value));
-                string codigoArticulo = "41582061810472478526".Substring(0, (int)(spnCantidadDigitosP.Value));
+                string digitosPrecioPeso = "41582061810472478526".Substring(0, (int)(spnCantidadDigitosP.Value));
 
                 // The ticket is built as a zero consecutive of the ticket length. Then the article
                 // code and the price or weight digits are written over it at their 1-based
                 // positions.
                 string consecutivoClienteLimpio = StringUtil.FormatearConsecutivo(0, (int)spnCantidadDigitosTicket.Value, Consecutivos.SinConsecutivo);
                 string nuevoCodigo = Splice(consecutivoClienteLimpio, (int)spnPosicionArticulo.Value, (int)spnCantidadDigitosArticulo.Value, artsku);
-                nuevoCodigo = Splice(nuevoCodigo, (int)spnPosicionDigitosP.Value, (int)spnCantidadDigitosP.Value, codigoArticulo);
+                nuevoCodigo = Splice(nuevoCodigo, (int)spnPosicionDigitosP.Value, (int)spnCantidadDigitosP.Value, digitosPrecioPeso);
 
                 lblEjemploCodigo.Text = nuevoCodigo;
                 lblEjemploCodArt.Text = artsku;
@@ -403,8 +403,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 // digits with 2 decimals gives "xxx.yy". With 0 decimals the point lands at the
                 // end and Trim removes it.
                 int posicionPunto = (int)spnCantidadDigitosP.Value - (int)spnDecimalesP.Value; //ultimo - decimales
-                codigoArticulo = codigoArticulo.Insert(posicionPunto, ".");
-                lblEjemploPrecioPeso.Text = codigoArticulo.Trim(new char[] { '.' });
+                digitosPrecioPeso = digitosPrecioPeso.Insert(posicionPunto, ".");
+                lblEjemploPrecioPeso.Text = digitosPrecioPeso.Trim(new char[] { '.' });
             }
             catch (Exception)
             {

@@ -88,7 +88,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
             listaVendedores = vendedoreDb.Select(v => new Vendedor() { Id = v.vnd_id_idt, Codigo = v.vnd_codigo_cod, Nombre = v.vnd_nombre_nbr }).ToList();
 
-            vendedorDefecto = listaVendedores.Where(x => x.Codigo.Equals("0")).FirstOrDefault();
+            vendedorDefecto = listaVendedores.Where(x => x.Codigo.Equals(CODIGO_VENDEDOR_DEFECTO)).FirstOrDefault();
 
             if (vendedorDefecto == null)
             {

@@ -76,8 +76,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         {
             Guid codigo = glkTipoIdentificacion.EditValue != null ? (Guid)glkTipoIdentificacion.EditValue : Guid.Empty;
             if (codigo == Guid.Empty) { return; }
-            var temp = clitipoidentificacionBindingSource.Cast<cli_tipo_identificacion>().Where(x => x.tdt_id_idt == codigo).FirstOrDefault();
-            validaTipo.TipoIdentificacion = Convert.ToInt32(temp.tdt_codigo_cod);
+            var tipoIdentificacion = clitipoidentificacionBindingSource.Cast<cli_tipo_identificacion>().Where(x => x.tdt_id_idt == codigo).FirstOrDefault();
+            validaTipo.TipoIdentificacion = Convert.ToInt32(tipoIdentificacion.tdt_codigo_cod);
             edtIdentificacion.Focus();
 
         }

@@ -111,12 +111,12 @@ namespace PuntoVentas.Common.Modelos
             Guid MonedaPrincipalID = controlador.ConexionDB.con_localizacion.FirstOrDefault().lcl_moneda_principal_idt;
             // Only used to tell whether this payment type has any entry today. Without one, the
             // available balance stays 0.
-            sp_formas_pago_caja_diaria_Result montonopagar = controlador.ConexionDB.sp_formas_pago_caja_diaria((int)GestorUsuarios.UsuarioLogeado.NumeroCaja).Where(x => x.tpg_id_idt == IDTipoPago).FirstOrDefault();
+            sp_formas_pago_caja_diaria_Result montonopagar = controlador.ConexionDB.sp_formas_pago_caja_diaria(GestorUsuarios.UsuarioLogeado.NumeroCaja).Where(x => x.tpg_id_idt == IDTipoPago).FirstOrDefault();
 
             // Type 1 operations are income and type 2 are outgoings, counted only in the main
             // currency for this payment type.
-            var MonedaInicial = controlador.ConexionDB.sp_formas_pago_caja_diaria((int)GestorUsuarios.UsuarioLogeado.NumeroCaja).Where(x => x.tpg_id_idt == IDTipoPago && x.mon_id_idt == MonedaPrincipalID && x.tco_tipo_operacion_cte == 1).ToList();
-            var MonedaFinal = controlador.ConexionDB.sp_formas_pago_caja_diaria((int)GestorUsuarios.UsuarioLogeado.NumeroCaja).Where(x => x.tpg_id_idt == IDTipoPago && x.mon_id_idt == MonedaPrincipalID && x.tco_tipo_operacion_cte == 2).ToList();
+            var MonedaInicial = controlador.ConexionDB.sp_formas_pago_caja_diaria(GestorUsuarios.UsuarioLogeado.NumeroCaja).Where(x => x.tpg_id_idt == IDTipoPago && x.mon_id_idt == MonedaPrincipalID && x.tco_tipo_operacion_cte == 1).ToList();
+            var MonedaFinal = controlador.ConexionDB.sp_formas_pago_caja_diaria(GestorUsuarios.UsuarioLogeado.NumeroCaja).Where(x => x.tpg_id_idt == IDTipoPago && x.mon_id_idt == MonedaPrincipalID && x.tco_tipo_operacion_cte == 2).ToList();
             decimal TotalIngreso = 0;
             decimal TotalEgreso = 0;
 

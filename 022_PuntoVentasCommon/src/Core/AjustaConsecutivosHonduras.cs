@@ -230,7 +230,7 @@ namespace PuntoVentas.Common.Core
         public static void ActualizarRangoConsecutivo(con_configuracion_cai consecutivoActual, Consecutivos consecutivo)
         {
             // Moves the counter to the first number of the range.
-            Consecutivo con = new Consecutivo() { NumeroConsecutivo = (long)consecutivoActual.cca_rango_inicial_ctg, CodigoConsecutivo = (short)consecutivo };
+            Consecutivo con = new Consecutivo() { NumeroConsecutivo = consecutivoActual.cca_rango_inicial_ctg, CodigoConsecutivo = (short)consecutivo };
             con.AsignarNuevoConsecutivo();
             // A new controller replaces the shared one so later counter reads do not see the old
             // cached state.

@@ -228,13 +228,11 @@ namespace PuntoVentas.Common.UI
             var db = new ControladorGenerico<con_localizacion>();
             var mon = db.GetFuenteDatos().FirstOrDefault();
 
-            var tcActual = db.ConexionDB.par_tipo_cambio
+            return db.ConexionDB.par_tipo_cambio
                 .Where(x => x.tca_moneda_cambiaria_idt == mon.lcl_moneda_secundaria_idt
                          && x.tca_moneda_principal_idt == mon.lcl_moneda_principal_idt)
                 .OrderByDescending(x=>x.tca_fecha_rige_tmp)
                 .Select(x=>x.tca_monto_cambiario_imp).FirstOrDefault();
-
-            return tcActual;
         }
 
         /// <summary>

@@ -483,23 +483,21 @@ namespace PuntoVentas.Common.Core
         public List<TEntity> obtieneListaMemoria()
         {
             // EF's proxies (CrearEntrada's new rows, rows loaded with lazy loading on) count too.
-            var result = db.ChangeTracker.Entries()
+            return db.ChangeTracker.Entries()
                           .Where(e => e.Entity is TEntity)
                           .Select(e => e.Entity)
                           .Cast<TEntity>()
                           .ToList();
-            return result;
 
         }
 
         public List<TEntity> obtieneListaMemoriaModificados()
         {
-            var result = db.ChangeTracker.Entries()
+            return db.ChangeTracker.Entries()
                           .Where(e => (e.State == System.Data.Entity.EntityState.Added || e.State == System.Data.Entity.EntityState.Modified) && e.Entity is TEntity)
                           .Select(e => e.Entity)
                           .Cast<TEntity>()
                           .ToList();
-            return result;
 
         }
         

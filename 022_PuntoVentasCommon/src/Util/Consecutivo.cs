@@ -167,8 +167,7 @@ namespace PuntoVentas.Common.Util
         public bool ValorConsecutivoCorrecto(long nuevoConsecutivo)
         {
             var ultimoConsecutivoUsado = ObtieneultimoConsecutivoUsado();
-            var permitido = ultimoConsecutivoUsado < nuevoConsecutivo;
-            return permitido;
+            return ultimoConsecutivoUsado < nuevoConsecutivo;
         }
 
         /// <summary>

@@ -237,7 +237,7 @@ namespace PuntoVentas.Common.UI
                 string colorCode = e.CellValue as string;
                 var bounds = e.Bounds;
 
-                var colorSize = (int)bounds.Width / 2 + bounds.Height / 1.5;
+                var colorSize = bounds.Width / 2 + bounds.Height / 1.5;
                 var colorBounds = bounds.Height - 3;
 
                 var colorRectDimension = new Rectangle()

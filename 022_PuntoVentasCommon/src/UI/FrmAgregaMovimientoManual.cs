@@ -117,24 +117,24 @@ namespace PuntoVentas.Common.UI
 
             // Incoming cash (operation type 1) and outgoing cash (type 2) are summed separately so
             // that available = in - out.
-            var listo = db.ConexionDB.sp_formas_pago_caja_diaria(cajaActual).Where(x => x.tpg_id_idt == formaPagoEfectivo.tpg_id_idt && x.mon_id_idt == idmonedaPrincipal && x.tco_tipo_operacion_cte == 1).ToList();
+            var entradas = db.ConexionDB.sp_formas_pago_caja_diaria(cajaActual).Where(x => x.tpg_id_idt == formaPagoEfectivo.tpg_id_idt && x.mon_id_idt == idmonedaPrincipal && x.tco_tipo_operacion_cte == 1).ToList();
 
-            var sale = db.ConexionDB.sp_formas_pago_caja_diaria(cajaActual).Where(x => x.tpg_id_idt == formaPagoEfectivo.tpg_id_idt && x.mon_id_idt == idmonedaPrincipal && x.tco_tipo_operacion_cte == 2).ToList();
+            var salidas = db.ConexionDB.sp_formas_pago_caja_diaria(cajaActual).Where(x => x.tpg_id_idt == formaPagoEfectivo.tpg_id_idt && x.mon_id_idt == idmonedaPrincipal && x.tco_tipo_operacion_cte == 2).ToList();
 
             // Example: entries summing 500 and exits summing 200 give 300 available. A withdrawal
             // of 350 is rejected and the field is reset to 300.
             decimal? total = null;
             decimal? totalsale = 0;
-            if (sale.Count > 0)
+            if (salidas.Count > 0)
             {
-                totalsale = sale.Sum(x => x.fpg_importe_imp);
+                totalsale = salidas.Sum(x => x.fpg_importe_imp);
             }
 
             // With no incoming rows the withdrawal is refused, even if outgoing rows exist.
-            if (listo.Count > 0)
+            if (entradas.Count > 0)
             {
                 
-                decimal? totalentra = listo.Sum(x => x.fpg_importe_imp);
+                decimal? totalentra = entradas.Sum(x => x.fpg_importe_imp);
 
                 total = totalentra - totalsale;
             }

@@ -63,11 +63,11 @@ namespace PuntoVentas.Common.UI
                     string valorFiltro = ControlName.Where(p => p == item.Name).FirstOrDefault();
                     if(valorFiltro != null)
                     {
-                        var cuantoso = item.GetType() == typeof(RepositoryItemTextEdit) ? item as RepositoryItemTextEdit : item as RepositoryItemGridLookUpEdit;
+                        var editorRepositorio = item.GetType() == typeof(RepositoryItemTextEdit) ? item as RepositoryItemTextEdit : item as RepositoryItemGridLookUpEdit;
                         string FieldName = "";
                         foreach (GridColumn cla in View.Columns.ToList())
                         {
-                            if (cla.ColumnEdit != null && cla.ColumnEdit.Name.Equals(cuantoso.Name))
+                            if (cla.ColumnEdit != null && cla.ColumnEdit.Name.Equals(editorRepositorio.Name))
                             {
                                 FieldName = cla.FieldName;
                                 this.FocusedColumn = cla;

@@ -164,16 +164,16 @@ namespace PuntoVentas.Common.UI
             //Validar datos
             if (tabDatos.SelectedTabPage == pageDatos)
             {
-                int val1 = 0;
+                int faltantes = 0;
                 int val = 0;
-                val1 += ValidacionUtil.ValorRequerido(glkTipoPersona, out val);
-                val1 += ValidacionUtil.ValorRequerido(edtNombre, out val);
-                val1 += ValidacionUtil.ValorRequerido(edtTipoDocumento, out val);
-                val1 += ValidacionUtil.ValorRequerido(edtIdentificacion, out val);
+                faltantes += ValidacionUtil.ValorRequerido(glkTipoPersona, out val);
+                faltantes += ValidacionUtil.ValorRequerido(edtNombre, out val);
+                faltantes += ValidacionUtil.ValorRequerido(edtTipoDocumento, out val);
+                faltantes += ValidacionUtil.ValorRequerido(edtIdentificacion, out val);
 
-                // Each ValorRequerido call adds to val1, so any missing field gives a total above
+                // Each ValorRequerido call adds to faltantes, so any missing field gives a total above
                 // zero.
-                if (val1 > 0)
+                if (faltantes > 0)
                 {
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjAlertCompletarCamposRequeridos, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Ok);
                     return false;

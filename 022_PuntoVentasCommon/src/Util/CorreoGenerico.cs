@@ -23,12 +23,12 @@ namespace PuntoVentas.Common.Util
         public Attachment Adjunto;
         private string documentExt;
 
-        public CorreoGenerico(string mms)
+        public CorreoGenerico(string rutaAdjunto)
         {
             //Guarda la ruta de los archivos adjuntos al mensaje
-            Adjunto = new Attachment(mms);
+            Adjunto = new Attachment(rutaAdjunto);
             // Its extension is stored in the log as the document type.
-            documentExt = Path.GetExtension(mms);
+            documentExt = Path.GetExtension(rutaAdjunto);
         }
 
         public CorreoGenerico()

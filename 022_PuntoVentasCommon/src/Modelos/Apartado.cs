@@ -64,7 +64,7 @@ namespace PuntoVentas.Common.Modelos
         {
 
             List<DetalleImpuestoResumen> impuestosFactura = new List<DetalleImpuestoResumen>();
-            bool binaMonedaExtranjera = _facturaSeleccionada.UsaMonedaExtranjera;
+            bool usaMonedaExtranjeraOriginal = _facturaSeleccionada.UsaMonedaExtranjera;
             // When processing an invoice, prices are read in the main currency. The original flag
             // is restored after the loop.
             if (procesandoFactura)
@@ -97,7 +97,7 @@ namespace PuntoVentas.Common.Modelos
 
             }
 
-            _facturaSeleccionada.UsaMonedaExtranjera = binaMonedaExtranjera;
+            _facturaSeleccionada.UsaMonedaExtranjera = usaMonedaExtranjeraOriginal;
             // Entries sharing an abbreviation are summed after masking each amount to five
             // decimals. The id and percentage are taken from the first entry in the group.
             impuestosFactura = impuestosFactura.GroupBy(b => b.Nombre).Select(

@@ -87,10 +87,10 @@ namespace PuntoVentas.Common.Modelos
 
                     nuevoImestoFactura.Nombre = impuesPa.imp_abreviatura_abr;
                     var porDesc = detalle.tfd_porcentaje_descuento_prc / 100;
-                    decimal precioUnitarioConImpuesto = 0;
-                    precioUnitarioConImpuesto = (detalle.tfd_cantidad_ctd * detalle.PrecioUnitario);
+                    decimal importeLinea = 0;
+                    importeLinea = (detalle.tfd_cantidad_ctd * detalle.PrecioUnitario);
                     nuevoImestoFactura.porc = impuesto.fim_porcentaje_por;
-                    nuevoImestoFactura.Importe = (precioUnitarioConImpuesto - (precioUnitarioConImpuesto * porDesc)) * (impuesto.fim_porcentaje_por / 100);
+                    nuevoImestoFactura.Importe = (importeLinea - (importeLinea * porDesc)) * (impuesto.fim_porcentaje_por / 100);
                     nuevoImestoFactura.IdentificadorImpuesto = impuesto.imp_id_idt;
                     impuestosFactura.Add(nuevoImestoFactura);
                 }

@@ -218,7 +218,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 strbTicket.AppendLine("----------------------------------------");
                 // ID 2 is the Star entry loaded in CargaTiposImpresoras. Every other type gets the
                 // second pair of sequences, so the IDs in that list must keep their values.
-                if (impresion.cim_tipo_impresora_ticket_cte == 2)
+                if (impresion.cim_tipo_impresora_ticket_cte == (int)TipoImpresora.STAR)
                 {
                     strbTicket.AppendLine("\x1Ba\x6");
                     strbTicket.AppendLine("\x1Bd0");

@@ -10,6 +10,7 @@ using PuntoVentas.Common.Util;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Common.UI;
 using PuntoVentas.EntidadesAccesoDatos;
+using PuntoVentas.Configuracion.Core;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 
@@ -144,8 +145,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 // its own current row. Only active countries and currencies (estado 1) are
                 // offered. Taxes and tax-ID types are not filtered.
                 bsPais.DataSource = ConexionDB.zon_pais.Where(x => x.pas_estado_boo == 1).OrderBy(x=>x.pas_nombre_nbr).ToList();       
-                bsMonedaPrimaria.DataSource = ConexionDB.par_moneda.Where(m => m.mon_estado_boo == 1).OrderBy(x => x.mon_nombre_nbr).ToList();
-                bsMonedaSecundaria.DataSource = ConexionDB.par_moneda.Where(m => m.mon_estado_boo == 1).OrderBy(x => x.mon_nombre_nbr).ToList();
+                bsMonedaPrimaria.DataSource = ConexionDB.par_moneda.Where(m => m.mon_estado_boo == (byte)Estado.Activo).OrderBy(x => x.mon_nombre_nbr).ToList();
+                bsMonedaSecundaria.DataSource = ConexionDB.par_moneda.Where(m => m.mon_estado_boo == (byte)Estado.Activo).OrderBy(x => x.mon_nombre_nbr).ToList();
                 bsInfoTributaria.DataSource = ConexionDB.par_identificacion_tributaria.OrderBy(x => x.itr_nombre_nbr).ToList();
                 bsIV.DataSource = ConexionDB.par_impuesto.OrderBy(x => x.imp_nombre_dsc).ToList();
                 

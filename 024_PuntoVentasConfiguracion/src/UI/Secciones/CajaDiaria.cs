@@ -277,11 +277,11 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         /// spinner edit. Either way _numeroCaja then takes the spinner's current value. Rows of
         /// this same machine are excluded, so keeping its own number never prompts.
         /// </summary>
-        private void RevisaConstante(short constante)
+        private void RevisaNumeroCaja(short numeroCaja)
         {
             if (chkCajasSeparadas.Checked)
             {
-                List<con_caja_diaria_numero_caja> lista = ConexionDB.con_caja_diaria_numero_caja.Where(x => (x.cnc_numero_caja_cte == constante && x.cnc_nombre_terminal_nbr != Environment.MachineName)).ToList();
+                List<con_caja_diaria_numero_caja> lista = ConexionDB.con_caja_diaria_numero_caja.Where(x => (x.cnc_numero_caja_cte == numeroCaja && x.cnc_nombre_terminal_nbr != Environment.MachineName)).ToList();
                 if (lista.Count() > 0)
                 {
                     if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._conMsjEsteCajNumer1, FrmDialogo.ImagenDialogo.Informacion, FrmDialogo.BotonDialogo.SiNo) != DialogResult.Yes)
@@ -461,7 +461,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
         private void spnCajas_Leave(object sender, EventArgs e)
         {
-            RevisaConstante(Convert.ToInt16(spnCajas.EditValue));
+            RevisaNumeroCaja(Convert.ToInt16(spnCajas.EditValue));
         }
 
         /// <summary>

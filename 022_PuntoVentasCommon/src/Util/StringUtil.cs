@@ -70,23 +70,23 @@ namespace PuntoVentas.Common.Util
         }
 
         /// <summary>
-        /// Left-pads the number with zeros up to v digits. For example, 42 with v = 8 gives
-        /// "00000042". A number already longer than v is returned as is, without padding or
+        /// Left-pads the number with zeros up to cantidadDigitos digits. For example, 42 with cantidadDigitos = 8 gives
+        /// "00000042". A number already longer than cantidadDigitos is returned as is, without padding or
         /// cutting.
         /// </summary>
-        public static string FormatearConsecutivo(this Int64 csc_consecutivo_ctg, Int32 v, Consecutivos tipo)
+        public static string FormatearConsecutivo(this Int64 csc_consecutivo_ctg, Int32 cantidadDigitos, Consecutivos tipo)
         {
             String strConsecutivo = csc_consecutivo_ctg.ToString();
-            String decenas = "";
+            String ceros = "";
             Int32 largoConsecutivo = strConsecutivo.Length;
             Int32 largoAumento = 0;
-            largoAumento = v - largoConsecutivo;
+            largoAumento = cantidadDigitos - largoConsecutivo;
 
             if (largoAumento < 0)
                 largoAumento = 0;
 
             for (int i = 0; i < largoAumento; i++)
-                decenas += "0";
+                ceros += "0";
 
             string cai = string.Empty;
 
@@ -118,7 +118,7 @@ namespace PuntoVentas.Common.Util
             }
             }
 
-            return cai + decenas + strConsecutivo;
+            return cai + ceros + strConsecutivo;
         }
 
         public static string RemoveWhitespace(this string input)

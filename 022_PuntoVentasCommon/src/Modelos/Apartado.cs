@@ -51,7 +51,7 @@ namespace PuntoVentas.Common.Modelos
                 return factura.Total;
             }
 
-            return RedondeoFactura.Redondear(factura.Total, (int)parametosSistema.avf_decimales_redoendeo_cte, (int)parametosSistema.avf_unidad_minima_redondeo_cte);
+            return RedondeoFactura.Redondear(factura.Total, parametosSistema.avf_decimales_redoendeo_cte, parametosSistema.avf_unidad_minima_redondeo_cte);
 
         }
 

@@ -157,7 +157,7 @@ namespace PuntoVentas.Common.Util
                 ssl = true;
             var sc = new SmtpClient(datos.cce_servidor_dsc);
 
-            sc.Port = (int)datos.cce_puerto_cte;
+            sc.Port = datos.cce_puerto_cte;
             sc.UseDefaultCredentials = false; 
 
             //Autentificacion del correo

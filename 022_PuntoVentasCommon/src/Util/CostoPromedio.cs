@@ -263,7 +263,7 @@ namespace PuntoVentas.Common.Util
 					MathRoundNegative.RoundTo(precioVenta.prv_precio_base_imp 
 						+ (precioVenta.prv_precio_base_imp 
 						* (porcentajeImpuesto / 100))
-						, (int)precioVenta.prv_redondeo_cte);
+						, precioVenta.prv_redondeo_cte);
 			}
         }
 		#endregion

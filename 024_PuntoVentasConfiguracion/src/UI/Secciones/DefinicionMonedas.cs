@@ -151,7 +151,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
                   // Rows whose name or symbol is still null are left out, so a freshly added row
                   // never matches itself or blocks another row before both fields are filled.
-                  List<par_moneda> moneditas = ((List<par_moneda>)parmonedaBindingSource.List.Cast<par_moneda>().Where(m => m.mon_nombre_nbr != null && m.mon_simbolo_chr != null).ToList());
+                  List<par_moneda> moneditas = parmonedaBindingSource.List.Cast<par_moneda>().Where(m => m.mon_nombre_nbr != null && m.mon_simbolo_chr != null).ToList();
 
                 if (moneditas != null)
                 {

@@ -268,10 +268,10 @@ namespace PuntoVentas.Configuracion.UI.Secciones {
             // A record with no current interest type gets type 1, so the radio group bound to it
             // always has a selection. The same default applies to late interest below.
             if (!configDocumentos.ado_tipo_interes_corriente_cte.HasValue) {
-                configDocumentos.ado_tipo_interes_corriente_cte = (short)1;
+                configDocumentos.ado_tipo_interes_corriente_cte = 1;
             }
             if (!configDocumentos.ado_tipo_interes_mora_cte.HasValue) {
-                configDocumentos.ado_tipo_interes_mora_cte = (short)1;
+                configDocumentos.ado_tipo_interes_mora_cte = 1;
             }
             // Every instalment frequency is loaded into a list before binding, so both period
             // lookups choose from the same snapshot.
@@ -318,7 +318,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones {
             MascarasUtil.AplicaMascaraImporte(edtIngresarValor);
             // The rounding decimals cannot go above the number of amount decimals set under the
             // general customisation options.
-            edtDecimales.Properties.MaxValue = (decimal)PuntoVentas.Configuracion.Core.Configuracion.Instancia(false).Personalizar.CantidadDecimalesMonto;
+            edtDecimales.Properties.MaxValue = PuntoVentas.Configuracion.Core.Configuracion.Instancia(false).Personalizar.CantidadDecimalesMonto;
 
             cmbPeropdpInteresCorriente.MejorTamanoColumna();
             cmbPeriodoInteresMora.MejorTamanoColumna();

@@ -126,12 +126,12 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 if (configFacturacion == null)
                 {
                     configFacturacion = ConexionDB.con_avanzadas_facturacion.Create();
-                    configFacturacion.avf_maximo_lienas_prefac_profor_cte = (short)100;
-                    configFacturacion.avf_maximo_lineas_factura_cte = (short)100;
-                    configFacturacion.avf_dias_defecto_apartado_cte = (short)30;
-                    configFacturacion.avf_dias_defecto_prefactura_cte = (short)30;
-                    configFacturacion.avf_decimales_redoendeo_cte = (short)2;
-                    configFacturacion.avf_unidad_minima_redondeo_cte = (short)5;
+                    configFacturacion.avf_maximo_lienas_prefac_profor_cte = 100;
+                    configFacturacion.avf_maximo_lineas_factura_cte = 100;
+                    configFacturacion.avf_dias_defecto_apartado_cte = 30;
+                    configFacturacion.avf_dias_defecto_prefactura_cte = 30;
+                    configFacturacion.avf_decimales_redoendeo_cte = 2;
+                    configFacturacion.avf_unidad_minima_redondeo_cte = 5;
                     ConexionDB.con_avanzadas_facturacion.Add(configFacturacion);
                 }
                 bsFacturacion.DataSource = configFacturacion;

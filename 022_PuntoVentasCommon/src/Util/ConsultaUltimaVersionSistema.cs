@@ -211,15 +211,15 @@ namespace PuntoVentas.Common.Util
         {
             if (File.Exists(PRActualizaPath))
             {
-                string pathUNC;
+                string rutaBase;
                 try
                 {
-                    pathUNC = AppDomain.CurrentDomain.BaseDirectory;
-                    string path2 = GetUNCPath(pathUNC);
+                    rutaBase = AppDomain.CurrentDomain.BaseDirectory;
+                    string rutaUNC = GetUNCPath(rutaBase);
 
                     // The updater is not started when the program runs from a UNC path or a mapped
                     // network drive.
-                    if (new Uri(pathUNC).IsUnc || pathUNC != path2)
+                    if (new Uri(rutaBase).IsUnc || rutaBase != rutaUNC)
                         return;
                 }
                 catch

@@ -135,19 +135,19 @@ namespace PuntoVentas.Common.Util
 
                 string datoLocal = await Task.Run(() =>
                 {
-                    var testVersionName = DatosListaLocal();
-                    testVersionName.Sort();
+                    var nombresVersion = DatosListaLocal();
+                    nombresVersion.Sort();
 
                     // The newest file is picked by its version number.
-                    return testVersionName.OrderBy(x => ParseVersion(x)).ToList().LastOrDefault();
+                    return nombresVersion.OrderBy(x => ParseVersion(x)).ToList().LastOrDefault();
                 });
 
                 string datoNube = await Task.Run(() =>
                 {
-                    var testVersionName = DatosListaNube();
-                    testVersionName.Sort();
+                    var nombresVersion = DatosListaNube();
+                    nombresVersion.Sort();
 
-                    return testVersionName.OrderBy(x => ParseVersion(x)).ToList().LastOrDefault();
+                    return nombresVersion.OrderBy(x => ParseVersion(x)).ToList().LastOrDefault();
                 });
 
                 // A name that does not parse, or is missing, counts as 0, so with no local

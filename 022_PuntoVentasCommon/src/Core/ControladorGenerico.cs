@@ -521,11 +521,11 @@ namespace PuntoVentas.Common.Core
         {
             try
             {
-                var query = db.Entry(entidad);
+                var entrada = db.Entry(entidad);
 
                 // Added and detached entities have no database row to reload from.
-                if (query.State != System.Data.Entity.EntityState.Added && query.State != System.Data.Entity.EntityState.Detached)
-                    query.Reload();
+                if (entrada.State != System.Data.Entity.EntityState.Added && entrada.State != System.Data.Entity.EntityState.Detached)
+                    entrada.Reload();
             }
             catch { }
         }

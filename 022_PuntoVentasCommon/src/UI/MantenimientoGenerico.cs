@@ -178,9 +178,9 @@ namespace PuntoVentas.Common.UI
         {
             try
             {
-                var artPro = proveedorDatos.CrearNuevaEntrada();
+                var nuevaEntrada = proveedorDatos.CrearNuevaEntrada();
 
-                fuenteDatos.Add(artPro);
+                fuenteDatos.Add(nuevaEntrada);
 
                 // Closing and reopening the editor on the detail column starts editing the new
                 // row, which AutoFocusNewRow has focused.

@@ -95,7 +95,7 @@ namespace PuntoVentas.Common.Modelos
 
                 // The reservation movement type is looked up by code 5. If none exists,
                 // ReservarStock throws after the quotation has already been saved.
-                inv_tipo_moviento_articulo tma = _conexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == 5).FirstOrDefault();
+                inv_tipo_moviento_articulo tma = _conexionDB.inv_tipo_moviento_articulo.Where(x => x.tma_codigo_cte == (int)TiposMovimiento.ReservaPrefactura).FirstOrDefault();
                 ReservarStock(_prefactura, tma);
                 _conexionDB.SaveChanges();
                 return _prefactura;
@@ -141,7 +141,7 @@ namespace PuntoVentas.Common.Modelos
             {
                 _movimiento.mar_anulado_boo = 0;
                 // Codes 5 and 14 also set the destination warehouse, equal to the origin.
-                if (tipoMov.tma_codigo_cte == 5 || tipoMov.tma_codigo_cte == 14)
+                if (tipoMov.tma_codigo_cte == (int)TiposMovimiento.ReservaPrefactura || tipoMov.tma_codigo_cte == (int)TiposMovimiento.AnulacionPrefactura)
                     _movimiento.mar_bodega_destino_idt = IdBodega;
                 _movimiento.mar_bodega_origen_idt = IdBodega;
                 _movimiento.mar_comprobante_cmp = comprobante;

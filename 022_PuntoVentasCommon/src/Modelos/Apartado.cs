@@ -322,7 +322,7 @@ namespace PuntoVentas.Common.Modelos
 
                     // For movement type code 6, the destination is set to the same warehouse as
                     // the origin.
-                    if (tipoMov.tma_codigo_cte == 6)
+                    if (tipoMov.tma_codigo_cte == (int)TiposMovimiento.ReservaApartado)
                     {
                         movimientoArt.mar_bodega_destino_idt = item.bod_id_idt;
                     }

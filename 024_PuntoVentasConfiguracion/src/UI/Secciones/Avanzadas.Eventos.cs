@@ -63,11 +63,11 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
             if(e.Page == xpDocumentos)
             {
-                // _CargaInicial is set only after the receipt controls are prepared. This keeps
+                // _documentosCargados is set only after the receipt controls are prepared. This keeps
                 // the binding of the stored value from firing the confirmation in
                 // chkRecibosAbonosManuales_EditValueChanging.
                 HabilitarReciboManulaes();
-                _CargaInicial = true;
+                _documentosCargados = true;
             }
         }
         #endregion
@@ -609,7 +609,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones
 
         private void chkRecibosAbonosManuales_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            if (_CargaInicial)
+            if (_documentosCargados)
             {
                 // Turning manual receipts on needs confirmation. Answering No cancels the change.
                 if (!Convert.ToBoolean(e.OldValue))

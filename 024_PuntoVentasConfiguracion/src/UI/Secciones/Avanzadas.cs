@@ -51,7 +51,7 @@ namespace PuntoVentas.Configuracion.UI.Secciones {
         Binding _bindMontoCorriente;
         Binding _bindMontoMora;
         bool cargandoInventario = true;
-        bool _CargaInicial;
+        bool _documentosCargados;
 
         private IContainer components;
         private PanelControl panelControl1;

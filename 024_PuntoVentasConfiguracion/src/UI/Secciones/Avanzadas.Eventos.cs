@@ -392,8 +392,8 @@ namespace PuntoVentas.Configuracion.UI.Secciones
                 // The ticket is built as a zero consecutive of the ticket length. Then the article
                 // code and the price or weight digits are written over it at their 1-based
                 // positions.
-                string consecutivoClienteLimpio = StringUtil.FormatearConsecutivo(0, (int)spnCantidadDigitosTicket.Value, Consecutivos.SinConsecutivo);
-                string nuevoCodigo = Splice(consecutivoClienteLimpio, (int)spnPosicionArticulo.Value, (int)spnCantidadDigitosArticulo.Value, artsku);
+                string ticketEnCeros = StringUtil.FormatearConsecutivo(0, (int)spnCantidadDigitosTicket.Value, Consecutivos.SinConsecutivo);
+                string nuevoCodigo = Splice(ticketEnCeros, (int)spnPosicionArticulo.Value, (int)spnCantidadDigitosArticulo.Value, artsku);
                 nuevoCodigo = Splice(nuevoCodigo, (int)spnPosicionDigitosP.Value, (int)spnCantidadDigitosP.Value, digitosPrecioPeso);
 
                 lblEjemploCodigo.Text = nuevoCodigo;

@@ -167,9 +167,9 @@ namespace PuntoVentas.EntidadesAccesoDatos
             string campopk = "";
             string valorpk = "";
             string tipomovimiento = "X";
-            string valoresanteriores = "";
+            string columnas = "";
             string valoresnuevos = "";
-            string camposmodificados = "";
+            string valoresanteriores = "";
             string[] campospk = ObtieneCamposPk(entidad);
 
             if (entidad.State == EntityState.Added)
@@ -199,12 +199,10 @@ namespace PuntoVentas.EntidadesAccesoDatos
                     }
                     if (x.ToString() != y.ToString())
                     {
-                        // Despite their names, valoresanteriores collects column names and
-                        // camposmodificados collects original values.
-                        valoresanteriores += item;
+                        columnas += item;
                         valoresnuevos += (entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString()) + "¶";
 
-                        camposmodificados += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + "¶";
+                        valoresanteriores += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + "¶";
 
                     }
                 }
@@ -220,8 +218,8 @@ namespace PuntoVentas.EntidadesAccesoDatos
             {
                 foreach (var item in entidad.OriginalValues.PropertyNames)
                 {
-                    valoresanteriores += item;
-                    camposmodificados += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + "¶";
+                    columnas += item;
+                    valoresanteriores += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + "¶";
                 }
                 // Keys of a deleted row are read from original values.
                 for (int i = 0; i < campospk.Length; i++)
@@ -237,9 +235,9 @@ namespace PuntoVentas.EntidadesAccesoDatos
             bitacora.bit_tabla_sys = tipoEntidad;
             bitacora.bit_pk_sys = valorpk;
             bitacora.bit_tipo_movimiento_chr = tipomovimiento;
-            bitacora.bit_datos_anteriores_sys = camposmodificados;
+            bitacora.bit_datos_anteriores_sys = valoresanteriores;
             bitacora.bit_datos_nuevos_sys = valoresnuevos;
-            bitacora.bit_columnas_sys = valoresanteriores;
+            bitacora.bit_columnas_sys = columnas;
             bitacora.bit_campo_pk = campopk;
 
             AgregaCampoComunes(bitacora);

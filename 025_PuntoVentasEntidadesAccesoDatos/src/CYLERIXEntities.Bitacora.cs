@@ -183,21 +183,21 @@ namespace PuntoVentas.EntidadesAccesoDatos
             // therefore not logged.
             if (entidad.State == EntityState.Modified)
             {
-                object x, y;
+                object valorActual, valorOriginal;
                 foreach (var item in entidad.CurrentValues.PropertyNames)
                 {
-                    x = entidad.CurrentValues.GetValue<Object>(item);
-                    y = entidad.OriginalValues.GetValue<Object>(item);
+                    valorActual = entidad.CurrentValues.GetValue<Object>(item);
+                    valorOriginal = entidad.OriginalValues.GetValue<Object>(item);
                     //por efectos de comparación siempre se convierte a textoo, pero los datos  en bd son y se dejan tal cual
-                    if (y == null)
+                    if (valorOriginal == null)
                     {
-                        y = "";
+                        valorOriginal = "";
                     }
-                    if (x == null)
+                    if (valorActual == null)
                     {
-                        x = "";
+                        valorActual = "";
                     }
-                    if (x.ToString() != y.ToString())
+                    if (valorActual.ToString() != valorOriginal.ToString())
                     {
                         columnas += item;
                         valoresnuevos += (entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString()) + "¶";

@@ -138,8 +138,8 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// </summary>
         private string[] ObtieneCamposPk(DbEntityEntry entidad)
         {
-            var tx = ((IObjectContextAdapter)this).ObjectContext.ObjectStateManager.GetObjectStateEntry(entidad.Entity).EntitySet;
-            return tx.ElementType.KeyMembers.Select(k => k.Name).ToArray();
+            var conjuntoEntidades = ((IObjectContextAdapter)this).ObjectContext.ObjectStateManager.GetObjectStateEntry(entidad.Entity).EntitySet;
+            return conjuntoEntidades.ElementType.KeyMembers.Select(k => k.Name).ToArray();
         }
 
         /// <summary>

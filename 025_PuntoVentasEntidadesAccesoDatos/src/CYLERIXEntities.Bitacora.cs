@@ -148,13 +148,13 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// </summary>
         private Type ObtieneTipoEntidad(DbEntityEntry entidad)
         {
-            Type p = entidad.Entity.GetType();
+            Type tipo = entidad.Entity.GetType();
             //rastreando cambios en proxies
-            if (p.BaseType != null && p.Namespace == "System.Data.Entity.DynamicProxies")
+            if (tipo.BaseType != null && tipo.Namespace == "System.Data.Entity.DynamicProxies")
             {
-                p = p.BaseType;
+                tipo = tipo.BaseType;
             }
-            return p;
+            return tipo;
         }
 
         /// <summary>

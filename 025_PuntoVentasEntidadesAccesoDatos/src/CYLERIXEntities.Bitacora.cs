@@ -274,18 +274,18 @@ namespace PuntoVentas.EntidadesAccesoDatos
             return false;
         }
 
-        private EventHandler<EntidadCambiadaEventArg> bm;
+        private EventHandler<EntidadCambiadaEventArg> manejadorCambiosEnObservados;
 
         public event EventHandler<EntidadCambiadaEventArg> OnCambiosEnObservados
         {
-            add { bm += value; }
-            remove { bm -= value; }
+            add { manejadorCambiosEnObservados += value; }
+            remove { manejadorCambiosEnObservados -= value; }
         }
 
         protected virtual void CambiosDetectados(EntidadCambiadaEventArg e)
         {
             //se hace siempre un local para que se maneje en el hilo actual
-            EventHandler<EntidadCambiadaEventArg> local = bm;
+            EventHandler<EntidadCambiadaEventArg> local = manejadorCambiosEnObservados;
             if (local != null)
             {
                 local(this, e);

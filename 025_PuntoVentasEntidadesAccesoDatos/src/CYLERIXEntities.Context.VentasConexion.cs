@@ -436,14 +436,14 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// The string goes straight to the DbContext constructor, so it may be a full connection
         /// string or "name=..." for a configured one.
         /// </summary>
-        private string p;
+        private string cadenaConexion;
 
-        public CYLERIXEntities(string p)
-            : base(p)
+        public CYLERIXEntities(string cadenaConexion)
+            : base(cadenaConexion)
         {
             // A CommandTimeout of 0 means no limit. Every procedure call from this context,
             // including long reports and the XML inventory load, waits until the database answers.
-            this.p = p;
+            this.cadenaConexion = cadenaConexion;
             ((IObjectContextAdapter)this).ObjectContext.CommandTimeout = 0;
         }
 

@@ -108,14 +108,14 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 bitacora.bit_columnas_sys += item;
                 // A null value adds only the separator, so the value list keeps one entry per
                 // column.
-                bitacora.bit_datos_nuevos_sys += (entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString()) + "¶";
+                bitacora.bit_datos_nuevos_sys += (entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString()) + Separador;
             }
             for (int i = 0; i < campospk.Length; i++)
             {
-                bitacora.bit_campo_pk += campospk[i] + "¶";
+                bitacora.bit_campo_pk += campospk[i] + Separador;
                 // Reads the key from current values, which hold the database-generated key after
                 // the first save.
-                bitacora.bit_pk_sys += entidad.CurrentValues.GetValue<Object>(campospk[i]).ToString() + "¶";
+                bitacora.bit_pk_sys += entidad.CurrentValues.GetValue<Object>(campospk[i]).ToString() + Separador;
             }
             bitacora.bit_tipo_movimiento_chr = "I";
             AgregaCampoComunes(bitacora);
@@ -200,16 +200,16 @@ namespace PuntoVentas.EntidadesAccesoDatos
                     if (valorActual.ToString() != valorOriginal.ToString())
                     {
                         columnas += item;
-                        valoresnuevos += (entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString()) + "¶";
+                        valoresnuevos += (entidad.CurrentValues.GetValue<Object>(item) == null ? null : entidad.CurrentValues.GetValue<Object>(item).ToString()) + Separador;
 
-                        valoresanteriores += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + "¶";
+                        valoresanteriores += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + Separador;
 
                     }
                 }
                 for (int i = 0; i < campospk.Length; i++)
                 {
-                    campopk += campospk[i] + "¶";
-                    valorpk += entidad.CurrentValues.GetValue<Object>(campospk[i]).ToString() + "¶";
+                    campopk += campospk[i] + Separador;
+                    valorpk += entidad.CurrentValues.GetValue<Object>(campospk[i]).ToString() + Separador;
                 }
                 tipomovimiento = "U";
             }
@@ -219,13 +219,13 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 foreach (var item in entidad.OriginalValues.PropertyNames)
                 {
                     columnas += item;
-                    valoresanteriores += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + "¶";
+                    valoresanteriores += (entidad.OriginalValues.GetValue<Object>(item) == null ? null : entidad.OriginalValues.GetValue<Object>(item).ToString()) + Separador;
                 }
                 // Keys of a deleted row are read from original values.
                 for (int i = 0; i < campospk.Length; i++)
                 {
-                    campopk += campospk[i] + "¶";
-                    valorpk += entidad.OriginalValues.GetValue<Object>(campospk[i]).ToString() + "¶";
+                    campopk += campospk[i] + Separador;
+                    valorpk += entidad.OriginalValues.GetValue<Object>(campospk[i]).ToString() + Separador;
                 }
                 tipomovimiento = "D";
             }

@@ -71,16 +71,14 @@ namespace PuntoVentas.EntidadesAccesoDatos
             // case-insensitive by upper-casing both sides, and the criterion is cut to 200
             // characters. Articles with SKU '0' are always excluded. Results are ordered by
             // article name.
-            List<inv_articulo> lstDatos = conexion.Database.SqlQuery<inv_articulo>("declare @criterioBusqueda varchar(max)\r\nset @criterioBusqueda=(cast(Upper({0}) as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS)\r\nif(isnull(@criterioBusqueda,'')='')\r\nbegin\r\n\tselect g.* from inv_articulo g \r\n\tjoin inv_producto p on g.prd_id_idt = p.prd_id_idt\r\n\twhere ((p.prd_servicio_boo =0 and g.art_compuesto_boo=1\r\n\tand g.art_compuesto_reserva_stock_boo=1) or (p.prd_servicio_boo=0))\r\n    and g.art_sku_cod != '0'\r\n\torder by g.art_nombre_nbr\r\nend\r\nelse\r\nbegin\r\n   select g.* from inv_articulo g\r\n   join inv_producto p on p.prd_id_idt = g.prd_id_idt\r\n   where ((p.prd_servicio_boo =0 and g.art_compuesto_boo=1\r\n   and g.art_compuesto_reserva_stock_boo=1) or (p.prd_servicio_boo=0))\r\n   and (   upper(CAST(g.art_nombre_nbr AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t'%'+ @criterioBusqueda +'%'\r\n       or upper(CAST(g.art_descripcion_dsl AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t    '%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(g.art_sku_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(g.art_codigo_2_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(g.art_codigo_3_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(g.art_codigo_4_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like   \t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(p.prd_codigo_barras_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like \t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(p.prd_nombre_dsc AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(p.prd_descripcion_dsc AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t'%'+ @criterioBusqueda +'%'\r\n\t   )\r\n   and g.art_sku_cod != '0'\r\n\torder by g.art_nombre_nbr\r\nend", CriterioBusqueda ?? "").ToList();
-            return lstDatos;
+            return conexion.Database.SqlQuery<inv_articulo>("declare @criterioBusqueda varchar(max)\r\nset @criterioBusqueda=(cast(Upper({0}) as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS)\r\nif(isnull(@criterioBusqueda,'')='')\r\nbegin\r\n\tselect g.* from inv_articulo g \r\n\tjoin inv_producto p on g.prd_id_idt = p.prd_id_idt\r\n\twhere ((p.prd_servicio_boo =0 and g.art_compuesto_boo=1\r\n\tand g.art_compuesto_reserva_stock_boo=1) or (p.prd_servicio_boo=0))\r\n    and g.art_sku_cod != '0'\r\n\torder by g.art_nombre_nbr\r\nend\r\nelse\r\nbegin\r\n   select g.* from inv_articulo g\r\n   join inv_producto p on p.prd_id_idt = g.prd_id_idt\r\n   where ((p.prd_servicio_boo =0 and g.art_compuesto_boo=1\r\n   and g.art_compuesto_reserva_stock_boo=1) or (p.prd_servicio_boo=0))\r\n   and (   upper(CAST(g.art_nombre_nbr AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t'%'+ @criterioBusqueda +'%'\r\n       or upper(CAST(g.art_descripcion_dsl AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t    '%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(g.art_sku_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(g.art_codigo_2_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(g.art_codigo_3_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(g.art_codigo_4_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like   \t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(p.prd_codigo_barras_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like \t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(p.prd_nombre_dsc AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t\t'%'+ @criterioBusqueda +'%'\r\n\t   or upper(CAST(p.prd_descripcion_dsc AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) like\t\t'%'+ @criterioBusqueda +'%'\r\n\t   )\r\n   and g.art_sku_cod != '0'\r\n\torder by g.art_nombre_nbr\r\nend", CriterioBusqueda ?? "").ToList();
         }
 
         public static List<DatosArticulosProductos> FiltrarArticulosInventario(string CriterioBusqueda, CYLERIXEntities conexion)
         {
             // Returns only article and product ids. Unlike the purchase search, services are
             // included, and an empty criterion matches every article except SKU '0'.
-            List<DatosArticulosProductos> lstDatos = conexion.Database.SqlQuery<DatosArticulosProductos>("declare @Criterio nvarchar(max)\r\nset @Criterio =CAST(upper({0}) AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS\r\nSELECT \r\n a.art_id_idt,\r\n p.prd_id_idt\r\nFROM inv_articulo a\r\nJOIN inv_producto p ON p.prd_id_idt = a.prd_id_idt\r\nWHERE a.art_sku_cod != '0' and(\r\nUpper(CAST(a.art_nombre_nbr AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\t\t\r\nUpper(CAST(a.art_sku_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS)\t\tLIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(a.art_codigo_2_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS)\tLIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(a.art_codigo_3_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS)\tLIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(a.art_codigo_4_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS)\tLIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(a.art_descripcion_dsl as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(p.prd_codigo_barras_cod as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(p.prd_codigo_2_cod as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(p.prd_nombre_dsc as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(p.prd_descripcion_dsc as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%'\r\n)", CriterioBusqueda ?? "").ToList();
-            return lstDatos;
+            return conexion.Database.SqlQuery<DatosArticulosProductos>("declare @Criterio nvarchar(max)\r\nset @Criterio =CAST(upper({0}) AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS\r\nSELECT \r\n a.art_id_idt,\r\n p.prd_id_idt\r\nFROM inv_articulo a\r\nJOIN inv_producto p ON p.prd_id_idt = a.prd_id_idt\r\nWHERE a.art_sku_cod != '0' and(\r\nUpper(CAST(a.art_nombre_nbr AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\t\t\r\nUpper(CAST(a.art_sku_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS)\t\tLIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(a.art_codigo_2_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS)\tLIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(a.art_codigo_3_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS)\tLIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(a.art_codigo_4_cod AS VARCHAR(200)) COLLATE SQL_Latin1_General_Cp1251_CS_AS)\tLIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(a.art_descripcion_dsl as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(p.prd_codigo_barras_cod as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(p.prd_codigo_2_cod as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(p.prd_nombre_dsc as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%' OR\r\nUpper(CAST(p.prd_descripcion_dsc as varchar(200)) collate SQL_Latin1_General_Cp1251_CS_AS) LIKE '%' + @Criterio + '%'\r\n)", CriterioBusqueda ?? "").ToList();
         }
 
         /// <summary>
@@ -126,8 +124,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 $" WHERE {campo1} NOT LIKE 'A-%' " +
                 $"UNION SELECT MAX ({campo2}) FROM {tabla2} WHERE {campo2} NOT LIKE 'A-%' ) T " + sqlAdicional;
             var registro = conexion.Database.SqlQuery<long>(consulta).ToList();
-            var consecutivoAnterior = registro.FirstOrDefault();            
-            return consecutivoAnterior;
+            return registro.FirstOrDefault();
         }
 
         public static void EliminarDetalleTemporalFactura(Guid idFacturaTemp, CYLERIXEntities conexion)
@@ -286,8 +283,7 @@ where fac.fac_fecha_hora_tmp<='" + fechaFin.ToString("yyyy-dd-MM HH:mm:ss") + @"
 set language us_english
 
 end";
-            var data = DynamicSqlQuery(conexion.Database, Consulta);
-            return data;
+            return DynamicSqlQuery(conexion.Database, Consulta);
         }
 
         public static Task<List<object>> ReporteDinamicoInventario(Guid idBodega, bool Servicios, CYLERIXEntities conexion)
@@ -425,8 +421,7 @@ Set @query+=' where sa.bod_id_idt=''"+idBodega+"''";
                 Consulta += @" ' EXECUTE(@query)";
             }
 
-            var data = DynamicSqlQuery(conexion.Database, Consulta);
-            return data;
+            return DynamicSqlQuery(conexion.Database, Consulta);
         }
 
         public static Task<List<object>> ReporteDinamicoClientes(CYLERIXEntities _conexion)
@@ -490,16 +485,14 @@ FETCH NEXT 1 ROWS ONLY) as Telefono2
 LEFT JOIN zon_zona z ON z.zon_id_idt = c.zon_id_zona_idt
 LEFT JOIN cli_cliente_dato_financiero d ON d.cli_id_cliente_idt = c.cli_id_idt 
 WHERE c.cli_codigo_cod != '0'";
-            var data = DynamicSqlQuery(_conexion.Database, Consulta);
-            return data;
+            return DynamicSqlQuery(_conexion.Database, Consulta);
         }
 
         public static Task<List<object>> ReporteDinamicoDocumentosRecibidos(DateTime fechaInicio, DateTime fechaFin)
         {
             LDocumento documento = new LDocumento();
             // Delegated entirely to LDocumento; this method opens no connection of its own.
-            var data = documento.ObtenerReporteDinamicoDocumentosRecibidos(fechaInicio, fechaFin);
-            return data;
+            return documento.ObtenerReporteDinamicoDocumentosRecibidos(fechaInicio, fechaFin);
         }
 
         /// <summary>

@@ -18,13 +18,11 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 // Factor 10^decimales * 2: 200 for 2 decimals, so results land on multiples of
                 // 0.005.
                 decimal m = Convert.ToDecimal(Math.Pow(10, decimales)) * 2;
-                decimal j = Math.Round(monto * m) / m;
-                return j;
+                return Math.Round(monto * m) / m;
             }
             else
             {
-                decimal j = Math.Round(monto * Convert.ToDecimal(Math.Pow(10, decimales))) / Convert.ToDecimal(Math.Pow(10, decimales));
-                return j;
+                return Math.Round(monto * Convert.ToDecimal(Math.Pow(10, decimales))) / Convert.ToDecimal(Math.Pow(10, decimales));
             }
         }
     }

@@ -39,13 +39,11 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 // amount already includes tax and tax is removed.
                 if (precioSinIVI)
                 {
-                    var precioGravadoIVI = (1 + (porcImpuestos / 100)) * precioCalculado;
-                    return precioGravadoIVI;
+                    return (1 + (porcImpuestos / 100)) * precioCalculado;
                 }
                 else
                 {
-                    var precioGravado = (precioCalculado / ((porcImpuestos / 100) + 1));
-                    return precioGravado;
+                    return (precioCalculado / ((porcImpuestos / 100) + 1));
                 }
             }
             else

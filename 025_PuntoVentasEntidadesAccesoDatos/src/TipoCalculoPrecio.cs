@@ -80,7 +80,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// </summary>
         public static decimal ValidarMontoIgualPrecioFinal(inv_precio_venta precioLista, decimal precioRedondea, decimal precioBase, decimal porcImp)
         {
-            if ((MathRoundNegative.RoundTo((precioRedondea * ((porcImp / 100) + 1)), (int)precioLista.prv_redondeo_cte, MidpointRounding.AwayFromZero) != precioLista.prv_precio_final_imp))
+            if ((MathRoundNegative.RoundTo((precioRedondea * ((porcImp / 100) + 1)), precioLista.prv_redondeo_cte, MidpointRounding.AwayFromZero) != precioLista.prv_precio_final_imp))
             {
                 precioRedondea = MathRoundNegative.RoundTo(precioBase, precioLista.prv_redondeo_cte + 1, MidpointRounding.AwayFromZero);
             }

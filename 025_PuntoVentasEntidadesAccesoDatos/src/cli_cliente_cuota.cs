@@ -66,7 +66,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 // 0 days.
                 decimal dias = Convert.ToDecimal(Math.Floor((DateTime.Now - ccu_fecha_fch).TotalDays));
                 // En la cuenta se me obtienen la frecuencia y el tipo de interes para el calculo
-                decimal Frecuencia = (decimal)this.cli_cliente_cuenta.ccl_frecuencia_interes_mora_cte;
+                decimal Frecuencia = this.cli_cliente_cuenta.ccl_frecuencia_interes_mora_cte;
                 //frecuencia =  1 equivale a diaria en este caso
                 if (Frecuencia == 0)
                     Frecuencia = 1;

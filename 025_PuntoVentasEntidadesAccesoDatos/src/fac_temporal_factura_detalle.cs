@@ -104,8 +104,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         {
             get
             {
-                int cantidad = SeriesAsignadas != null ? SeriesAsignadas.Count : 0;
-                return cantidad;
+                return SeriesAsignadas != null ? SeriesAsignadas.Count : 0;
             }
         }
 
@@ -262,8 +261,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
             {
                 // Rounded after subtracting, so the result stays at 2 places even if the subtotal
                 // was not rounded.
-                decimal valor = Math.Round(SubtotalSinDescuento - ImporteDescuentoTotal, redondeoDetalle, MidpointRounding.AwayFromZero);
-                return valor;
+                return Math.Round(SubtotalSinDescuento - ImporteDescuentoTotal, redondeoDetalle, MidpointRounding.AwayFromZero);
             }
         }
 
@@ -295,8 +293,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         private decimal CalcularImporteDescuentoLinea()
         {
             decimal subtotal = SubtotalSinDescuento;
-            decimal resultado = subtotal * (tfd_porcentaje_descuento_prc / 100);
-            return resultado;
+            return subtotal * (tfd_porcentaje_descuento_prc / 100);
         }
 
         /// <summary>
@@ -421,9 +418,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         private decimal CalcularPorcentajeImpuesto()
         {
             if (fac_temporal_impuesto == null) { return 0; }
-            decimal porcentajeImpuesto = fac_temporal_impuesto.Sum(i => i.fim_porcentaje_por);
-
-            return porcentajeImpuesto;
+            return fac_temporal_impuesto.Sum(i => i.fim_porcentaje_por);
         }
 
         /// <summary>
@@ -478,8 +473,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
             // In tax-exclusive mode the total has no tax in it.
             if (MostrarTotalConImpuesto)
             {
-                decimal total = Math.Round(SubtotalConDescuento + ImporteImpuesto, redondeoDetalle, MidpointRounding.AwayFromZero);
-                return total;
+                return Math.Round(SubtotalConDescuento + ImporteImpuesto, redondeoDetalle, MidpointRounding.AwayFromZero);
             }
             return SubtotalConDescuento;
         }

@@ -246,8 +246,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
 
             if (Subtotal > 0)
             {
-                decimal _porcentaje = (ImporteDescuento * 100) / Subtotal;
-                _descuento = _porcentaje;
+                _descuento = (ImporteDescuento * 100) / Subtotal;
             }
 
             return _descuento;

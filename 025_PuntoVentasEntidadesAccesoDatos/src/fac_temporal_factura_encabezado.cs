@@ -242,14 +242,14 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// </summary>
         private decimal CalcularPorcentajeDescuento()
         {
-            decimal _descuento = 0;
+            decimal _porcentaje = 0;
 
             if (Subtotal > 0)
             {
-                _descuento = (ImporteDescuento * 100) / Subtotal;
+                _porcentaje = (ImporteDescuento * 100) / Subtotal;
             }
 
-            return _descuento;
+            return _porcentaje;
         }
 
         /// <summary>

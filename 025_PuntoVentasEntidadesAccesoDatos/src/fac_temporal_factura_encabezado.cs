@@ -308,7 +308,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// </summary>
         private decimal CalcularTotal()
         {
-            decimal _impuesto = 0;
+            decimal _total = 0;
 
             if (fac_temporal_factura_detalle != null)
             {
@@ -320,23 +320,23 @@ namespace PuntoVentas.EntidadesAccesoDatos
                         // ImporteTotal is taken as already including tax here, so no tax is added,
                         // only rounding to 4 places.
                         _totaLinea = (TipoCalculoPrecio.RedondearPrecio(4, detalle.ImporteTotal));
-                        _impuesto += _totaLinea;
+                        _total += _totaLinea;
                     }
                     else if (UsaMonedaExtranjera)
                     {
                         // In foreign currency, total plus tax is rounded to 2 places per line
                         // before summing.
-                        _impuesto += TipoCalculoPrecio.RedondearPrecio(2, detalle.ImporteTotal + detalle.ImporteImpuesto);
+                        _total += TipoCalculoPrecio.RedondearPrecio(2, detalle.ImporteTotal + detalle.ImporteImpuesto);
                     }
                     else
                     {
                         // 2022-04-13: Aplicamos redondeo al importe impuesto para luego sumarlo
-                        _impuesto += detalle.ImporteTotal + Math.Round(detalle.ImporteImpuesto, 4, MidpointRounding.AwayFromZero);
+                        _total += detalle.ImporteTotal + Math.Round(detalle.ImporteImpuesto, 4, MidpointRounding.AwayFromZero);
                     }
                 }
             }
 
-            return _impuesto;
+            return _total;
         }
 
         /// <summary>

@@ -193,23 +193,23 @@ namespace PuntoVentas.EntidadesAccesoDatos
             if (PrecioPrincipal == null) { PrecioPrincipal = tfd_precio_unitario_sin_impuesto_imp; }
             // Returns 0 without a header, but only after the principal price has been seeded.
             if (fac_temporal_factura_encabezado == null) { return 0; }
-            decimal tcmoneda = 0;
+            decimal precio = 0;
             if (fac_temporal_factura_encabezado.UsaMonedaExtranjera)
             {
                 // Example: 1000 local at rate 25 shows 40. A rate of 0 throws.
-                tcmoneda = (PrecioPrincipal.HasValue ? Convert.ToDecimal(PrecioPrincipal) : 0) /
+                precio = (PrecioPrincipal.HasValue ? Convert.ToDecimal(PrecioPrincipal) : 0) /
                                     fac_temporal_factura_encabezado.CambioMonedaExtranjera;
             }
             else
             {
-                tcmoneda = PrecioPrincipal.HasValue ? Convert.ToDecimal(PrecioPrincipal) : 0;
+                precio = PrecioPrincipal.HasValue ? Convert.ToDecimal(PrecioPrincipal) : 0;
             }
 
             if (MostrarTotalConImpuesto)
             {
-                tcmoneda *= (1 + (PorcentajeImpuesto / 100));
+                precio *= (1 + (PorcentajeImpuesto / 100));
             }
-            return tcmoneda;
+            return precio;
         }
 
         /// <summary>

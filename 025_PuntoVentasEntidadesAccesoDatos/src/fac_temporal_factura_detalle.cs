@@ -383,12 +383,12 @@ namespace PuntoVentas.EntidadesAccesoDatos
             resultado = subtotal > 0 ? montoDescuento * 100 / subtotal : 0;
 
             // Para redondear
-            string dd = subtotal.ToString();
+            string textoSubtotal = subtotal.ToString();
             // Rounds the percent to as many decimals as the subtotal's text shows. Without a "."
             // IndexOf gives -1 and the whole string length is used. The result depends on the
             // current culture's decimal separator.
-            int cnt = dd.Substring(dd.IndexOf(".") + 1).Length;
-            resultado = Math.Round(resultado, cnt, MidpointRounding.AwayFromZero);
+            int decimales = textoSubtotal.Substring(textoSubtotal.IndexOf(".") + 1).Length;
+            resultado = Math.Round(resultado, decimales, MidpointRounding.AwayFromZero);
             // Going through AplicaDescuentoLinea means a percent above the limit can still ask for
             // authorization.
             AplicaDescuentoLinea(resultado);

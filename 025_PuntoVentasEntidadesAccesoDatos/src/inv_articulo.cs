@@ -181,8 +181,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
                 }
 
                 // Every row counts, including negative quantities, which lower the total.
-                var cantidad = this.inv_stock_articulo_bodega.Sum(x => x.sab_cantidad_stock_ctd);
-                return cantidad;
+                return this.inv_stock_articulo_bodega.Sum(x => x.sab_cantidad_stock_ctd);
             }
         }
 

@@ -73,8 +73,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
             {
                 // The ?? binds before the :, so the fallback applies only to the non-composite
                 // branch.
-                var nombre = inv_articulo != null ? (EsComposicion == false ? fad_nombre_articulo_dsl ?? inv_articulo.art_nombre_nbr : "*" + inv_articulo.art_nombre_nbr):"";
-                return nombre;
+                return inv_articulo != null ? (EsComposicion == false ? fad_nombre_articulo_dsl ?? inv_articulo.art_nombre_nbr : "*" + inv_articulo.art_nombre_nbr):"";
             }
         }
 

@@ -12,7 +12,7 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// Looks up the id of a price calculation type by its numeric code; returns Guid.Empty when
         /// no row matches.
         /// </summary>
-        public static Guid obtieneIdTipoMovimiento(TiposCalculoPrecio tipo, CYLERIXEntities conexion)
+        public static Guid obtieneIdTipoCalculoPrecio(TiposCalculoPrecio tipo, CYLERIXEntities conexion)
         {
             return (from t in conexion.inv_tipo_calculo_precio
                     where t.tcp_codigo_cte == (int)tipo

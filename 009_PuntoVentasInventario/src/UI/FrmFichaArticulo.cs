@@ -411,9 +411,9 @@ namespace PuntoVentas.Inventario.UI
             // so waiting keeps the UI thread off that context meanwhile.
             Task.Run(() =>
             {
-                tipoCalManual = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.Manual, controladorArticulo.ConexionDB);
-                tipoCalPrecioPorm = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.PrecioPorMayor, controladorArticulo.ConexionDB);
-                tipoCalUltPrecioCompra = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.UltimoPrecioCompra, controladorArticulo.ConexionDB);
+                tipoCalManual = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.Manual, controladorArticulo.ConexionDB);
+                tipoCalPrecioPorm = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.PrecioPorMayor, controladorArticulo.ConexionDB);
+                tipoCalUltPrecioCompra = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.UltimoPrecioCompra, controladorArticulo.ConexionDB);
             }).Wait();
 
 			// Permissions are loaded before anything else touches the data; without the add
@@ -467,9 +467,9 @@ namespace PuntoVentas.Inventario.UI
             // it still runs even when the form closes and throws for an empty id.
             Task.Run(() =>
             {
-                tipoCalManual = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.Manual, controladorArticulo.ConexionDB);
-                tipoCalPrecioPorm = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.PrecioPorMayor, controladorArticulo.ConexionDB);
-                tipoCalUltPrecioCompra = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.UltimoPrecioCompra, controladorArticulo.ConexionDB);
+                tipoCalManual = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.Manual, controladorArticulo.ConexionDB);
+                tipoCalPrecioPorm = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.PrecioPorMayor, controladorArticulo.ConexionDB);
+                tipoCalUltPrecioCompra = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.UltimoPrecioCompra, controladorArticulo.ConexionDB);
             }).Wait();
 
             // An empty id cannot name a stored record, so the form closes and a

@@ -480,8 +480,8 @@ namespace PuntoVentas.Compras.UI
         /// </summary>
         private void actualizaListaPreciosVentaArticulos(inv_articulo articulo)
         {
-            var idtipoCalculoPromedio = PuntoVentas.EntidadesAccesoDatos.TipoCalculoPrecio.obtieneIdTipoMovimiento(PuntoVentas.EntidadesAccesoDatos.TiposCalculoPrecio.PROMEDIO, controladorPrecios.ConexionDB);
-            var idtipoCalculoUltimaCompra = PuntoVentas.EntidadesAccesoDatos.TipoCalculoPrecio.obtieneIdTipoMovimiento(PuntoVentas.EntidadesAccesoDatos.TiposCalculoPrecio.ULTIMA_COMPRA, controladorPrecios.ConexionDB);
+            var idtipoCalculoPromedio = PuntoVentas.EntidadesAccesoDatos.TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(PuntoVentas.EntidadesAccesoDatos.TiposCalculoPrecio.PROMEDIO, controladorPrecios.ConexionDB);
+            var idtipoCalculoUltimaCompra = PuntoVentas.EntidadesAccesoDatos.TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(PuntoVentas.EntidadesAccesoDatos.TiposCalculoPrecio.ULTIMA_COMPRA, controladorPrecios.ConexionDB);
             decimal porcentajeImpuesto;
 
 

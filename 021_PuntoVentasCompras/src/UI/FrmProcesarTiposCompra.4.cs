@@ -374,8 +374,8 @@ namespace PuntoVentas.Compras.UI
 
                         var preciosCalculados = _controlador.ConexionDB.inv_precio_venta.Where(p => p.art_id_idt == presentacionContexto.art_id_idt).ToList();
 
-                        Guid idprecioventaPromedio = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.MARGEN_DE_GANANCIA, _controlador.ConexionDB);
-                        Guid idprecioventaCosto = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.MARGEN_DE_GANANCIA_SOBRE_COSTO, _controlador.ConexionDB);
+                        Guid idprecioventaPromedio = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.MARGEN_DE_GANANCIA, _controlador.ConexionDB);
+                        Guid idprecioventaCosto = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.MARGEN_DE_GANANCIA_SOBRE_COSTO, _controlador.ConexionDB);
 
                         // Sums every tax percentage linked to the presentation; 0 when it has
                         // none.

@@ -41,9 +41,9 @@ namespace PuntoVentas.Compras.UI
         {
             ControladorGenerico<inv_precio_venta> controladorPrecioVenta = new ControladorGenerico<inv_precio_venta>(true, true);
             Guid IdLPV = Configuracion.Core.Configuracion.Instancia(false).Inventario.LibroPrecioDefecto;
-            Guid IdTcpAplicarPrecioMasAlta = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.PrecioMasAlta, controladorPrecioVenta.ConexionDB);
-            Guid IdTcpIncremetarPorCostoCompra = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.PorcentajeDeCostoCompra, controladorPrecioVenta.ConexionDB);
-            Guid IdTcpIncremetarPorCostoPromedio = TipoCalculoPrecio.obtieneIdTipoMovimiento(TiposCalculoPrecio.PorcentajeDeCostoPromedio, controladorPrecioVenta.ConexionDB);
+            Guid IdTcpAplicarPrecioMasAlta = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.PrecioMasAlta, controladorPrecioVenta.ConexionDB);
+            Guid IdTcpIncremetarPorCostoCompra = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.PorcentajeDeCostoCompra, controladorPrecioVenta.ConexionDB);
+            Guid IdTcpIncremetarPorCostoPromedio = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(TiposCalculoPrecio.PorcentajeDeCostoPromedio, controladorPrecioVenta.ConexionDB);
             foreach (com_temporal_compra_detalle detalle in compraActual.com_temporal_compra_detalle.ToList())
                     {
                         foreach (inv_precio_venta precioVenta in controladorPrecioVenta.GetFuenteDatos().Where(p => p.art_id_idt == detalle.art_id_idt).ToList())

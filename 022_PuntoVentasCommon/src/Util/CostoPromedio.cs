@@ -41,11 +41,11 @@ namespace PuntoVentas.Common.Util
 		}
 		private void CargaIds()
 		{
-			tipoCalPrecioPorm = TipoCalculoPrecio.obtieneIdTipoMovimiento(
+			tipoCalPrecioPorm = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(
 				TiposCalculoPrecio.ConPrecioPromedio,
 				DataBaseProvider.GetNewDBInstance()
 			);
-			tipoCalUltPrecioCompra = TipoCalculoPrecio.obtieneIdTipoMovimiento(
+			tipoCalUltPrecioCompra = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio(
 				TiposCalculoPrecio.ConUltimoPrecio,
 				DataBaseProvider.GetNewDBInstance()
 			);

@@ -15,8 +15,8 @@ namespace PuntoVentas.Seguridad.Core
         public static Modelos.Usuario UsuarioLogeado { get; set; }
         public bool Login(string usuario, string password,out Modelos.Usuario informacionUsuario)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
             var ctx = new CYLERIXEntities(cadena);
             
 
@@ -282,8 +282,8 @@ namespace PuntoVentas.Seguridad.Core
                 vnd_id_idt =registroUsuario.IdVendedor
             };
 
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
 
@@ -313,8 +313,8 @@ namespace PuntoVentas.Seguridad.Core
             var p = new PasswordHash();
             var despass = p.EncriptarTexto(usuarioCambioPassword.PasswordActual);
 
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
             gestor.Id_usuario = usuarioCambioPassword.IdUsuario;
@@ -357,8 +357,8 @@ namespace PuntoVentas.Seguridad.Core
 
                 var passwordEncriptado = p.EncriptarTexto(pass2);
 
-                GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-                string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+                GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+                string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
                 var gestor = new CYLERIXEntities(cadena);
                 gestor.Id_usuario = GestorUsuarios.UsuarioLogeado.Id;
@@ -405,8 +405,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public List<seg_tienda> ObtenerTiendasDisponibles(Guid id)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
             List<seg_tienda> Tiendas = (from t in gestor.seg_perfil_usuario_tienda
@@ -417,8 +417,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public string ObtenerNombreTienda()
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
             string Nombre = (from t in gestor.seg_tienda select t.tda_nombre_nbr).First();
@@ -427,8 +427,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public bool PrimerIngresoSistema(Guid id)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
             gestor.Id_usuario = id;
@@ -445,8 +445,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public bool UtilizaPasswordSeguro()
         {
-             GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+             GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
             
@@ -462,8 +462,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public Int64 ObtieneTiempoInactividadSesion()
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
             
@@ -498,8 +498,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public bool PasswordValido(string pPassword)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
 
@@ -534,8 +534,8 @@ namespace PuntoVentas.Seguridad.Core
         }
 
         public string CantidadCaracterPassSeguro(){
-             GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+             GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
 
@@ -554,8 +554,8 @@ namespace PuntoVentas.Seguridad.Core
 
             bool PrimIng = false;
 
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
             gestor.Id_usuario = idUsr;
@@ -652,8 +652,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public List<Bodega> ObtenerBodegasDisponibles(Guid Id_Usuario,Guid Id_Tienda)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
             gestor.Id_usuario = Id_Usuario;
@@ -682,8 +682,8 @@ namespace PuntoVentas.Seguridad.Core
                
         public bool Autorizar(string usuario, string pass, int _moduloAutorizado, int _permisoAutorizado, Tienda _tiendaAutorizada, out Usuario infoUsuario, out bool _usuarioConPermiso)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var ctx = new CYLERIXEntities(cadena);
 
@@ -769,8 +769,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public void RegistrarAutorizacion(Guid idAutoriza, Guid idAutorizado, int _moduloAutorizado, int _permisoAutorizado, Tienda _tiendaAutorizada)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
 
@@ -795,8 +795,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public seg_usuario ObtenerCuentaUsuario()
         {
-          GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-         string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+          GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+         string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
           var gestor = new CYLERIXEntities(cadena);
 
@@ -808,8 +808,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public seg_usuario ObtenerUsuarioPorCorreo(string correo)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
 
@@ -826,8 +826,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public List<seg_usuario> ObtenerListaUsuarios(string correo)
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
 
@@ -844,8 +844,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public bool AceptoTerminosYCondiciones()
         {
-            GestorCadenaConexion cadenaConexionEncriptada = new GestorCadenaConexion();
-            string cadena = cadenaConexionEncriptada.CrearCadenaConexion();
+            GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
+            string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
 

@@ -311,7 +311,7 @@ namespace PuntoVentas.Seguridad.Core
         public bool CambioPassword(UsuarioCambioPassword usuarioCambioPassword)
         {
             var p = new PasswordHash();
-            var despass = p.EncriptarTexto(usuarioCambioPassword.PasswordActual);
+            var passwordActualEncriptado = p.EncriptarTexto(usuarioCambioPassword.PasswordActual);
 
             GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
             string cadena = gestorCadenaConexion.CrearCadenaConexion();
@@ -323,7 +323,7 @@ namespace PuntoVentas.Seguridad.Core
 
             var u = (from c in gestor.seg_usuario
                      where c.usr_id_idt == usuarioCambioPassword.IdUsuario
-                     && c.usr_pass_cre == despass
+                     && c.usr_pass_cre == passwordActualEncriptado
                      select c).FirstOrDefault();
 
             if (u == null)
@@ -606,11 +606,11 @@ namespace PuntoVentas.Seguridad.Core
 
             //Cuenta del usuario
             var p = new PasswordHash();
-            var despass = p.EncriptarTexto(usuarioCambioPassword.PasswordActual);
+            var passwordActualEncriptado = p.EncriptarTexto(usuarioCambioPassword.PasswordActual);
 
             var u = (from c in gestor.seg_usuario
                      where c.usr_id_idt == usuarioCambioPassword.IdUsuario
-                     && c.usr_pass_cre == despass
+                     && c.usr_pass_cre == passwordActualEncriptado
                      select c).FirstOrDefault();
 
             if (u == null)

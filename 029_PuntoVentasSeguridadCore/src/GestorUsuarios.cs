@@ -310,8 +310,8 @@ namespace PuntoVentas.Seguridad.Core
 
         public bool CambioPassword(UsuarioCambioPassword usuarioCambioPassword)
         {
-            var p = new PasswordHash();
-            var passwordActualEncriptado = p.EncriptarTexto(usuarioCambioPassword.PasswordActual);
+            var cifrador = new PasswordHash();
+            var passwordActualEncriptado = cifrador.EncriptarTexto(usuarioCambioPassword.PasswordActual);
 
             GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
             string cadena = gestorCadenaConexion.CrearCadenaConexion();
@@ -336,7 +336,7 @@ namespace PuntoVentas.Seguridad.Core
                 return false;
             }
 
-            u.usr_pass_cre = p.EncriptarTexto(usuarioCambioPassword.NuevoPassword);
+            u.usr_pass_cre = cifrador.EncriptarTexto(usuarioCambioPassword.NuevoPassword);
             u.usr_ultima_actualizacion_password_tmp = DateTime.Now;
             gestor.SaveChanges();
             return true;
@@ -353,9 +353,9 @@ namespace PuntoVentas.Seguridad.Core
                 if (!pass1.Equals(pass2))
                     throw new ArgumentException("Las contraseñas indicadas no coinciden.");
 
-                var p = new PasswordHash();
+                var cifrador = new PasswordHash();
 
-                var passwordEncriptado = p.EncriptarTexto(pass2);
+                var passwordEncriptado = cifrador.EncriptarTexto(pass2);
 
                 GestorCadenaConexion gestorCadenaConexion = new GestorCadenaConexion();
                 string cadena = gestorCadenaConexion.CrearCadenaConexion();
@@ -605,8 +605,8 @@ namespace PuntoVentas.Seguridad.Core
             gestor.seg_usuario_comunicacion.Add(comunicacion);
 
             //Cuenta del usuario
-            var p = new PasswordHash();
-            var passwordActualEncriptado = p.EncriptarTexto(usuarioCambioPassword.PasswordActual);
+            var cifrador = new PasswordHash();
+            var passwordActualEncriptado = cifrador.EncriptarTexto(usuarioCambioPassword.PasswordActual);
 
             var u = (from c in gestor.seg_usuario
                      where c.usr_id_idt == usuarioCambioPassword.IdUsuario
@@ -628,7 +628,7 @@ namespace PuntoVentas.Seguridad.Core
                 if (!PasswordValido(usuarioCambioPassword.NuevoPassword))
                     return false;
 
-            u.usr_pass_cre = p.EncriptarTexto(usuarioCambioPassword.NuevoPassword);
+            u.usr_pass_cre = cifrador.EncriptarTexto(usuarioCambioPassword.NuevoPassword);
             u.usr_ultima_actualizacion_password_tmp = DateTime.Now;
 
             if (usuario != string.Empty)

@@ -22,33 +22,33 @@ namespace PuntoVentas.Seguridad.Core
 
             var passwordHash = new PasswordHash().EncriptarTexto(password);
 
-            var u = (from c in ctx.seg_usuario
+            var usuarioBD = (from c in ctx.seg_usuario
                      where c.usr_usuario_cre == usuario && c.usr_pass_cre == passwordHash
                      select c).FirstOrDefault();
 
-            if (u == null)
+            if (usuarioBD == null)
             {
                 informacionUsuario = null;
 
                 return false;
             }
 
-            if (u.usr_usuario_cre != usuario)
+            if (usuarioBD.usr_usuario_cre != usuario)
             {
                 informacionUsuario = null;
 
                 return false;
             }
 
-            if (!Convert.ToBoolean(u.usr_administrador_boo))
+            if (!Convert.ToBoolean(usuarioBD.usr_administrador_boo))
                 throw new Exception("El usuario indicado está inactivo. Debe utilizar un usuario activo \r\npara iniciar sesión.");
 
             List<Perfil> perfiles = new List<Perfil>();
             bool UsuEspecialtorleto = false;
 
-            if (!UsuarioEspecialTorleto(u, out perfiles))
+            if (!UsuarioEspecialTorleto(usuarioBD, out perfiles))
             {
-                perfiles = CargarPerfiles(u.seg_perfil_usuario_tienda.ToList());
+                perfiles = CargarPerfiles(usuarioBD.seg_perfil_usuario_tienda.ToList());
                 UsuEspecialtorleto = false;
             }
             else
@@ -58,21 +58,21 @@ namespace PuntoVentas.Seguridad.Core
             Guid? Idcaja = null;
             Modelos.Usuario usr = new Modelos.Usuario()
             {
-                Id = u.usr_id_idt,
-                Nombre = u.usr_nombre_nbr,
+                Id = usuarioBD.usr_id_idt,
+                Nombre = usuarioBD.usr_nombre_nbr,
                 Apellidos = "",
                 Correo = "",
-                NombreUsuario = u.usr_usuario_cre,
-                PasswordHash = u.usr_pass_cre,             
+                NombreUsuario = usuarioBD.usr_usuario_cre,
+                PasswordHash = usuarioBD.usr_pass_cre,             
                 Perfiles = perfiles,
-                UsuarioActivo = Convert.ToBoolean(u.usr_administrador_boo),
-                EsVendedor = Convert.ToBoolean(u.usr_vendedor_boo),
-                PorcentajeComision = u.usr_porcentaje_comision_prc,
+                UsuarioActivo = Convert.ToBoolean(usuarioBD.usr_administrador_boo),
+                EsVendedor = Convert.ToBoolean(usuarioBD.usr_vendedor_boo),
+                PorcentajeComision = usuarioBD.usr_porcentaje_comision_prc,
                 NumeroCaja = ObtenerNumeroCaja(ctx, out Idcaja),
                 idCajaRegistradora = Idcaja,
-                IdVendedor = u.vnd_id_idt,
+                IdVendedor = usuarioBD.vnd_id_idt,
                 UsuarioEspecial = UsuEspecialtorleto,
-                PermisosTerminales = ObtenerPermisosTerminales(u, ctx)
+                PermisosTerminales = ObtenerPermisosTerminales(usuarioBD, ctx)
             };
             usr.CajaAbierta = CajaDiariaAbierta(usr.NumeroCaja,ctx);
             informacionUsuario = usr;
@@ -80,10 +80,10 @@ namespace PuntoVentas.Seguridad.Core
             return true;
         }
 
-        private List<Modelos.PermisoTerminal> ObtenerPermisosTerminales(seg_usuario u, CYLERIXEntities db)
+        private List<Modelos.PermisoTerminal> ObtenerPermisosTerminales(seg_usuario usuarioBD, CYLERIXEntities db)
         {
             var permisosTerminal = from p in db.view_permiso_usuario_terminal
-                                   where p.usr_id_idt == u.usr_id_idt
+                                   where p.usr_id_idt == usuarioBD.usr_id_idt
                                    select new Modelos.PermisoTerminal
                                    {
                                        CodigoTerminal = p.ctr_terminal_cod,
@@ -98,11 +98,11 @@ namespace PuntoVentas.Seguridad.Core
             return permisosTerminal.ToList();
         }
 
-        private bool UsuarioEspecialTorleto(seg_usuario u, out List<Perfil> perfiles)
+        private bool UsuarioEspecialTorleto(seg_usuario usuarioBD, out List<Perfil> perfiles)
         {
             var usuarioEspecial = new UsuarioEspecial();
            
-                    perfiles = usuarioEspecial.ObtenerPerfilUsuarioEspecial(u.usr_id_idt);
+                    perfiles = usuarioEspecial.ObtenerPerfilUsuarioEspecial(usuarioBD.usr_id_idt);
 
                     return perfiles != null && perfiles.Count > 0;
         }
@@ -321,12 +321,12 @@ namespace PuntoVentas.Seguridad.Core
             gestor.Cod_funcionalidad = 2;
             gestor.Cod_permiso = 1;
 
-            var u = (from c in gestor.seg_usuario
+            var usuarioBD = (from c in gestor.seg_usuario
                      where c.usr_id_idt == usuarioCambioPassword.IdUsuario
                      && c.usr_pass_cre == passwordActualEncriptado
                      select c).FirstOrDefault();
 
-            if (u == null)
+            if (usuarioBD == null)
             {
                 return false;
             }
@@ -336,8 +336,8 @@ namespace PuntoVentas.Seguridad.Core
                 return false;
             }
 
-            u.usr_pass_cre = cifrador.EncriptarTexto(usuarioCambioPassword.NuevoPassword);
-            u.usr_ultima_actualizacion_password_tmp = DateTime.Now;
+            usuarioBD.usr_pass_cre = cifrador.EncriptarTexto(usuarioCambioPassword.NuevoPassword);
+            usuarioBD.usr_ultima_actualizacion_password_tmp = DateTime.Now;
             gestor.SaveChanges();
             return true;
         }
@@ -608,12 +608,12 @@ namespace PuntoVentas.Seguridad.Core
             var cifrador = new PasswordHash();
             var passwordActualEncriptado = cifrador.EncriptarTexto(usuarioCambioPassword.PasswordActual);
 
-            var u = (from c in gestor.seg_usuario
+            var usuarioBD = (from c in gestor.seg_usuario
                      where c.usr_id_idt == usuarioCambioPassword.IdUsuario
                      && c.usr_pass_cre == passwordActualEncriptado
                      select c).FirstOrDefault();
 
-            if (u == null)
+            if (usuarioBD == null)
             {
                 return false;
             }
@@ -628,11 +628,11 @@ namespace PuntoVentas.Seguridad.Core
                 if (!PasswordValido(usuarioCambioPassword.NuevoPassword))
                     return false;
 
-            u.usr_pass_cre = cifrador.EncriptarTexto(usuarioCambioPassword.NuevoPassword);
-            u.usr_ultima_actualizacion_password_tmp = DateTime.Now;
+            usuarioBD.usr_pass_cre = cifrador.EncriptarTexto(usuarioCambioPassword.NuevoPassword);
+            usuarioBD.usr_ultima_actualizacion_password_tmp = DateTime.Now;
 
             if (usuario != string.Empty)
-                u.usr_usuario_cre = usuario;
+                usuarioBD.usr_usuario_cre = usuario;
 
             try
             {
@@ -690,7 +690,7 @@ namespace PuntoVentas.Seguridad.Core
             var passwordHash = new PasswordHash().EncriptarTexto(pass);
 
 
-            var u = (from c in ctx.seg_usuario
+            var usuarioBD = (from c in ctx.seg_usuario
                      where c.usr_usuario_cre == usuario
                      select c).FirstOrDefault();
 
@@ -699,18 +699,18 @@ namespace PuntoVentas.Seguridad.Core
             seg_permiso_usuario_tienda _permisoAutorizar = null;
             infoUsuario = null;
             _usuarioConPermiso = false;
-            if (u == null)
+            if (usuarioBD == null)
             {
                 return false;
             }
 
-            seg_perfil_usuario_tienda put = u.seg_perfil_usuario_tienda.Where(p => p.tda_id_idt == _tiendaAutorizada.Id).FirstOrDefault();
+            seg_perfil_usuario_tienda put = usuarioBD.seg_perfil_usuario_tienda.Where(p => p.tda_id_idt == _tiendaAutorizada.Id).FirstOrDefault();
 
             bool UsuEspecialtorleto = false;
 
-            if (!UsuarioEspecialTorleto(u, out perfiles))
+            if (!UsuarioEspecialTorleto(usuarioBD, out perfiles))
             {
-                perfiles = CargarPerfiles(u.seg_perfil_usuario_tienda.ToList());
+                perfiles = CargarPerfiles(usuarioBD.seg_perfil_usuario_tienda.ToList());
             }
             else
             {
@@ -742,29 +742,29 @@ namespace PuntoVentas.Seguridad.Core
 
                
 
-                perfiles = CargarPerfiles(u.seg_perfil_usuario_tienda.ToList());
+                perfiles = CargarPerfiles(usuarioBD.seg_perfil_usuario_tienda.ToList());
             }
 
             infoUsuario = new Modelos.Usuario()
             {
-                Id = u.usr_id_idt,
-                Nombre = u.usr_nombre_nbr,
+                Id = usuarioBD.usr_id_idt,
+                Nombre = usuarioBD.usr_nombre_nbr,
                 Apellidos = "",
                 Correo = "",
-                NombreUsuario = u.usr_usuario_cre,
-                PasswordHash = u.usr_pass_cre,
-                UsuarioActivo = Convert.ToBoolean(u.usr_administrador_boo),
-                EsVendedor = Convert.ToBoolean(u.usr_vendedor_boo),
-                PorcentajeComision = u.usr_porcentaje_comision_prc,
+                NombreUsuario = usuarioBD.usr_usuario_cre,
+                PasswordHash = usuarioBD.usr_pass_cre,
+                UsuarioActivo = Convert.ToBoolean(usuarioBD.usr_administrador_boo),
+                EsVendedor = Convert.ToBoolean(usuarioBD.usr_vendedor_boo),
+                PorcentajeComision = usuarioBD.usr_porcentaje_comision_prc,
                 Perfiles = perfiles,
                 tienda = GestorUsuarios.UsuarioLogeado.tienda,
                 UsuarioEspecial = UsuEspecialtorleto                     
             };
 
             bool _usuarioEcoOClip = _permisoAutorizar != null ? true : UsuEspecialtorleto;
-            _usuarioConPermiso = u.usr_usuario_cre == usuario ? _usuarioEcoOClip : false;
+            _usuarioConPermiso = usuarioBD.usr_usuario_cre == usuario ? _usuarioEcoOClip : false;
 
-            return u.usr_usuario_cre == usuario && u.usr_pass_cre == passwordHash && _usuarioEcoOClip;
+            return usuarioBD.usr_usuario_cre == usuario && usuarioBD.usr_pass_cre == passwordHash && _usuarioEcoOClip;
         }
 
         public void RegistrarAutorizacion(Guid idAutoriza, Guid idAutorizado, int _moduloAutorizado, int _permisoAutorizado, Tienda _tiendaAutorizada)

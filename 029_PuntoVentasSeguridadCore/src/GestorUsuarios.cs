@@ -110,8 +110,8 @@ namespace PuntoVentas.Seguridad.Core
         
         private bool CajaDiariaAbierta(int NUmeroCaja, CYLERIXEntities db)
         {
-            bool NumctaUnica = db.con_caja_diaria.FirstOrDefault().cjd_permite_facturar_sin_apertura_boo == 1;
-            if (NumctaUnica)
+            bool permiteFacturarSinApertura = db.con_caja_diaria.FirstOrDefault().cjd_permite_facturar_sin_apertura_boo == 1;
+            if (permiteFacturarSinApertura)
             {
                 return true;
             }

@@ -450,10 +450,10 @@ namespace PuntoVentas.Seguridad.Core
 
             var gestor = new CYLERIXEntities(cadena);
             
-            var password = from p in gestor.con_constrasena_segura
+            var usaPasswordSeguro = from p in gestor.con_constrasena_segura
                            select p.csg_usa_password_seguro_boo;
 
-            if (password.FirstOrDefault() == 1)
+            if (usaPasswordSeguro.FirstOrDefault() == 1)
             {
                 return true;
             }
@@ -467,10 +467,10 @@ namespace PuntoVentas.Seguridad.Core
 
             var gestor = new CYLERIXEntities(cadena);
             
-            var password = (from p in gestor.con_constrasena_segura
+            var tiempoInactividad = (from p in gestor.con_constrasena_segura
                            select p.csg_tiempo_inactividad_ctd).FirstOrDefault();           
 
-            return (int)password;
+            return (int)tiempoInactividad;
         }
 
         public bool PasswordVigente(Guid pId)

@@ -470,7 +470,7 @@ namespace PuntoVentas.Seguridad.Core
             var tiempoInactividad = (from p in gestor.con_constrasena_segura
                            select p.csg_tiempo_inactividad_ctd).FirstOrDefault();           
 
-            return (int)tiempoInactividad;
+            return tiempoInactividad;
         }
 
         public bool PasswordVigente(Guid pId)

@@ -188,11 +188,11 @@ namespace PuntoVentas.Seguridad.Core
         private Modulo NotificacionesAdd()
         {
             List<Permiso> listapermisos = new List<Permiso>();
-            Permiso permisos = new Permiso();
-            permisos.Codigo = 1;
-            permisos.Id = new Guid("54F8937B-6E90-4002-99B6-4F463190DD74");
-            listapermisos.Add(permisos);
-            permisos.Nombre = "Ver";
+            Permiso permiso = new Permiso();
+            permiso.Codigo = 1;
+            permiso.Id = new Guid("54F8937B-6E90-4002-99B6-4F463190DD74");
+            listapermisos.Add(permiso);
+            permiso.Nombre = "Ver";
             Modulo modulo = new Modulo
             {
                 Id = new Guid("F8FB7D0B-598E-4B70-9DC6-7717D19BEF21"),

@@ -409,10 +409,9 @@ namespace PuntoVentas.Seguridad.Core
             string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
-            List<seg_tienda> Tiendas = (from t in gestor.seg_perfil_usuario_tienda
+            return (from t in gestor.seg_perfil_usuario_tienda
                                           where t.usr_id_idt==id && t.seg_perfil.pfl_estado_boo==1
                                           select t.seg_tienda).ToList<seg_tienda>();
-            return Tiendas;
         }
 
         public string ObtenerNombreTienda()
@@ -421,8 +420,7 @@ namespace PuntoVentas.Seguridad.Core
             string cadena = gestorCadenaConexion.CrearCadenaConexion();
 
             var gestor = new CYLERIXEntities(cadena);
-            string Nombre = (from t in gestor.seg_tienda select t.tda_nombre_nbr).First();
-            return Nombre;
+            return (from t in gestor.seg_tienda select t.tda_nombre_nbr).First();
         }
 
         public bool PrimerIngresoSistema(Guid id)
@@ -467,10 +465,8 @@ namespace PuntoVentas.Seguridad.Core
 
             var gestor = new CYLERIXEntities(cadena);
             
-            var tiempoInactividad = (from p in gestor.con_constrasena_segura
-                           select p.csg_tiempo_inactividad_ctd).FirstOrDefault();           
-
-            return tiempoInactividad;
+            return (from p in gestor.con_constrasena_segura
+                           select p.csg_tiempo_inactividad_ctd).FirstOrDefault();
         }
 
         public bool PasswordVigente(Guid pId)
@@ -509,10 +505,8 @@ namespace PuntoVentas.Seguridad.Core
             var MaximoCaracteres = (from p in gestor.con_constrasena_segura
                                      select p.csg_maximo_caracteres_ctd).FirstOrDefault();
 
-                        bool valido = (pPassword.Length >= MinimoCaracteres &&
+                        return (pPassword.Length >= MinimoCaracteres &&
                                                          pPassword.Length <= MaximoCaracteres && ContenidoPassValido(pPassword));
-                        
-            return valido;
 
         }
 
@@ -544,8 +538,7 @@ namespace PuntoVentas.Seguridad.Core
 
             var MaximoCaracteres = (from p in gestor.con_constrasena_segura
                                      select p.csg_maximo_caracteres_ctd).FirstOrDefault();
-            string texto = MinimoCaracteres + " y " + MaximoCaracteres + ".";
-            return texto;
+            return MinimoCaracteres + " y " + MaximoCaracteres + ".";
 
         }
 
@@ -800,10 +793,8 @@ namespace PuntoVentas.Seguridad.Core
 
           var gestor = new CYLERIXEntities(cadena);
 
-          var usuario = (from p in gestor.seg_usuario                      
+          return (from p in gestor.seg_usuario                      
                          select p).FirstOrDefault();
-
-          return usuario;
         }
 
         public seg_usuario ObtenerUsuarioPorCorreo(string correo)

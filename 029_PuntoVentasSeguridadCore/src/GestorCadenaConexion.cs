@@ -41,8 +41,7 @@ namespace PuntoVentas.Seguridad.Core
             }
             // The order of arguments must match placeholders {0} to {4} in the template: server,
             // catalog, user, password, application name.
-            string cadenaConexion = string.Format(cadenaConexionTemplate, GlobalDBServer, baseDatos, usuarioBD, contraseniaBD, aplicacion);
-            return cadenaConexion;
+            return string.Format(cadenaConexionTemplate, GlobalDBServer, baseDatos, usuarioBD, contraseniaBD, aplicacion);
         }
         
         public string ServidorDB(string host)

@@ -46,10 +46,10 @@ namespace PuntoVentas.Centralizacion.UI
             {
                 viewStock.ShowLoadingPanel();
 
-                ManejoCentralizacion m = new ManejoCentralizacion();
+                ManejoCentralizacion manejoCentral = new ManejoCentralizacion();
 
                 List<StoreStockModel> lstStoreStock
-                    = await m.GetData<List<StoreStockModel>>("/api/Stock/GetStockFromStores/" + idArticulo.ToString());
+                    = await manejoCentral.GetData<List<StoreStockModel>>("/api/Stock/GetStockFromStores/" + idArticulo.ToString());
 
                 bsStockTiendas.DataSource = lstStoreStock;
             }

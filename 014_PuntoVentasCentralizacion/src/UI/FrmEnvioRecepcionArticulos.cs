@@ -1309,11 +1309,11 @@ namespace PuntoVentas.Centralizacion.UI
                 // Header ids go to the procedure as a table-valued parameter of type GuidList, one
                 // row per id.
                 SqlMetaData[] metaData = new List<SqlMetaData> { new SqlMetaData("Id", SqlDbType.UniqueIdentifier) }.ToArray();
-                Guid[] idArticulos = _encabezadosMovimientos.Select(e => e.cen_id_idt).ToArray();
-                for (int i = 0; i < idArticulos.Count(); i++)
+                Guid[] idMovimientos = _encabezadosMovimientos.Select(e => e.cen_id_idt).ToArray();
+                for (int i = 0; i < idMovimientos.Count(); i++)
                 {
                     SqlDataRecord newRecord = new SqlDataRecord(metaData);
-                    newRecord.SetGuid(0, idArticulos[i]);
+                    newRecord.SetGuid(0, idMovimientos[i]);
 
                     dataRecords.Add(newRecord);
                 }

@@ -665,15 +665,15 @@ namespace PuntoVentas.Centralizacion.UI
                 {
                     ManejoCentralizacion manejoCentral = new ManejoCentralizacion();
                     //ENVIA LOS MOVIMIENTOS A LAS RESPECTIVAS TIENDAS
-                    Voucher encabezado =  await manejoCentral.SendData<StockSendModel, Voucher>("api/Stock/SendStockToStore", item);
+                    Voucher comprobante =  await manejoCentral.SendData<StockSendModel, Voucher>("api/Stock/SendStockToStore", item);
 
                     // A null voucher stops processing. The remaining stores keep their draft
                     // state.
-                    if (encabezado.voucher != null)
+                    if (comprobante.voucher != null)
                     {
                         cen_movimiento_articulo_tienda encabezadoActual = _encabezadosMovimientos.Where(x => x.cen_tienda_idt == item.IdTargetStore).FirstOrDefault();
                         
-                        encabezadoActual.cen_comprobante_cmp = encabezado.voucher;
+                        encabezadoActual.cen_comprobante_cmp = comprobante.voucher;
                         // The inventory movement is registered only after the service returned a
                         // voucher.
                         GenerarMovimientoInventario(movimientoActual, encabezadoActual);

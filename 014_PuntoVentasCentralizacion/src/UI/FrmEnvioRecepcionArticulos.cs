@@ -825,7 +825,7 @@ namespace PuntoVentas.Centralizacion.UI
 
                 // The object is not kept. Its effect comes only from construction, using the
                 // context passed in.
-                CostoPromedio c = new CostoPromedio(itemDetalle.art_id_idt, Convert.ToDecimal(precio), stock, _ctrlArticulos.ConexionDB, false, Common.Util.FormularioMovimiento.MovimientosTiendas);
+                CostoPromedio c = new CostoPromedio(itemDetalle.art_id_idt, precio, stock, _ctrlArticulos.ConexionDB, false, Common.Util.FormularioMovimiento.MovimientosTiendas);
             }
         }
 

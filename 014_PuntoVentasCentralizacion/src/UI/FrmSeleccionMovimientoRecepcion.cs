@@ -141,7 +141,7 @@ namespace PuntoVentas.Centralizacion.UI
         private void srhBuscaComprobante_KeyPress(object sender, KeyPressEventArgs e)
         {
             // The search only runs when Enter is pressed, not on each keystroke.
-            if (e.KeyChar == (char)'\r') { CargarDatos(); }
+            if (e.KeyChar == '\r') { CargarDatos(); }
         }
 
         private void grdComprobantes_DoubleClick(object sender, EventArgs e)

@@ -74,7 +74,7 @@ namespace PuntoVentas.Centralizacion.UI
             ManejoCentralizacion IngresoAlmacenConnectionManager = new ManejoCentralizacion();
             try
             {
-                var objectReturn =  await IngresoAlmacenConnectionManager.GetData<List<RemainingReceptionModel>>("api/Stock/RemainingStockReceptions");
+                var recepcionesPendientes =  await IngresoAlmacenConnectionManager.GetData<List<RemainingReceptionModel>>("api/Stock/RemainingStockReceptions");
                 var voucher = srhBuscaComprobante.Text;
                 DateTime fechaInicio = dtpDesde.DateTime.HoraMinima();
 
@@ -89,8 +89,8 @@ namespace PuntoVentas.Centralizacion.UI
                 // search text (ignoring case, and skipped when the search is empty), its
                 // PublishDate falls in the range, and its FromStoreCode equals codigo. When codigo
                 // is null, no row matches.
-                if (objectReturn != null)
-                   remainingReceptionModelBindingSource.DataSource = objectReturn.Where(x => ((voucher != string.Empty) ? x.Voucher.ToUpper().Contains(voucher.ToUpper()) : true) && ((x.PublishDate >= fechaInicio && x.PublishDate <= fechaFin) && ((x.FromStoreCode == codigo) ))).OrderBy(x => x.Voucher).ToList();
+                if (recepcionesPendientes != null)
+                   remainingReceptionModelBindingSource.DataSource = recepcionesPendientes.Where(x => ((voucher != string.Empty) ? x.Voucher.ToUpper().Contains(voucher.ToUpper()) : true) && ((x.PublishDate >= fechaInicio && x.PublishDate <= fechaFin) && ((x.FromStoreCode == codigo) ))).OrderBy(x => x.Voucher).ToList();
             }
             catch
             {

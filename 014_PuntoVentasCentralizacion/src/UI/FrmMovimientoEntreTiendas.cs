@@ -241,23 +241,23 @@ namespace PuntoVentas.Centralizacion.UI
         {
             // The movement is read again with user, details and articles included, because the
             // grid rows only loaded the user.
-            cen_movimiento_articulo_tienda DatosFactura = new ControladorGenerico<inv_articulo>(false, true).ConexionDB.cen_movimiento_articulo_tienda
+            cen_movimiento_articulo_tienda datosMovimiento = new ControladorGenerico<inv_articulo>(false, true).ConexionDB.cen_movimiento_articulo_tienda
                 .Include(x => x.seg_usuario)
                 .Include(x => x.cen_movimiento_articulo_tienda_detalle)
                 .Include(x => x.cen_movimiento_articulo_tienda_detalle.Select(c => c.inv_articulo))
                 .Where(x => x.cen_id_idt == item.cen_id_idt).FirstOrDefault();
-            new DocumentoEnvioEntreTiendas().ImprimeReporteEnvio(DatosFactura, "");
+            new DocumentoEnvioEntreTiendas().ImprimeReporteEnvio(datosMovimiento, "");
         }
 
         void ImprimirTickets(cen_movimiento_articulo_tienda item)
         {
-            cen_movimiento_articulo_tienda DatosFactura = new ControladorGenerico<inv_articulo>(false, true).ConexionDB.cen_movimiento_articulo_tienda
+            cen_movimiento_articulo_tienda datosMovimiento = new ControladorGenerico<inv_articulo>(false, true).ConexionDB.cen_movimiento_articulo_tienda
                 .Include(x => x.seg_usuario)
                 .Include(x => x.cen_movimiento_articulo_tienda_detalle)
                 .Include(x => x.cen_movimiento_articulo_tienda_detalle.Select(c => c.inv_articulo))
                 .Where(x => x.cen_id_idt == item.cen_id_idt).FirstOrDefault();
 
-            TicketEnvioEntreTiendas facturaTicket = new TicketEnvioEntreTiendas(DatosFactura);
+            TicketEnvioEntreTiendas facturaTicket = new TicketEnvioEntreTiendas(datosMovimiento);
             facturaTicket.Impimir();
         }
 

@@ -257,8 +257,8 @@ namespace PuntoVentas.Centralizacion.UI
                 .Include(x => x.cen_movimiento_articulo_tienda_detalle.Select(c => c.inv_articulo))
                 .Where(x => x.cen_id_idt == item.cen_id_idt).FirstOrDefault();
 
-            TicketEnvioEntreTiendas facturaTicket = new TicketEnvioEntreTiendas(datosMovimiento);
-            facturaTicket.Impimir();
+            TicketEnvioEntreTiendas ticket = new TicketEnvioEntreTiendas(datosMovimiento);
+            ticket.Impimir();
         }
 
         /// <summary>

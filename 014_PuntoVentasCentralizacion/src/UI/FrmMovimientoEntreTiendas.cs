@@ -161,13 +161,13 @@ namespace PuntoVentas.Centralizacion.UI
         /// </summary>
         private void gridviewMovimientos_MasterRowGetChildList(object sender, DevExpress.XtraGrid.Views.Grid.MasterRowGetChildListEventArgs e)
         {
-            var view = gridviewMovimientos.GetRow(e.RowHandle) as cen_movimiento_articulo_tienda;
-            if (view == null) return;
+            var movimiento = gridviewMovimientos.GetRow(e.RowHandle) as cen_movimiento_articulo_tienda;
+            if (movimiento == null) return;
 
             // Details are read from the database on each expansion, ordered by article name, with
             // article and warehouse loaded for the nested detail columns.
-            if (view != null)
-                e.ChildList = ObtieneDetalleMovimiento(view.cen_id_idt);
+            if (movimiento != null)
+                e.ChildList = ObtieneDetalleMovimiento(movimiento.cen_id_idt);
         }
 
         private List<cen_movimiento_articulo_tienda_detalle> ObtieneDetalleMovimiento(Guid guid)
@@ -211,9 +211,9 @@ namespace PuntoVentas.Centralizacion.UI
         {
 
             // Nothing is printed when no movement row has focus.
-            var view = gridviewMovimientos.GetFocusedRow() as cen_movimiento_articulo_tienda;
-            if (view != null && view != null)
-                Imprimir(view);
+            var movimiento = gridviewMovimientos.GetFocusedRow() as cen_movimiento_articulo_tienda;
+            if (movimiento != null && movimiento != null)
+                Imprimir(movimiento);
 
         }
 

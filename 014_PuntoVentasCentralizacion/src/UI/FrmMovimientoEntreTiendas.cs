@@ -170,10 +170,10 @@ namespace PuntoVentas.Centralizacion.UI
                 e.ChildList = ObtieneDetalleMovimiento(movimiento.cen_id_idt);
         }
 
-        private List<cen_movimiento_articulo_tienda_detalle> ObtieneDetalleMovimiento(Guid guid)
+        private List<cen_movimiento_articulo_tienda_detalle> ObtieneDetalleMovimiento(Guid idMovimiento)
         {
             ControladorGenerico<cen_movimiento_articulo_tienda_detalle> cgm = new ControladorGenerico<cen_movimiento_articulo_tienda_detalle>(true, true);
-            return cgm.GetFuenteDatos().Include(x => x.inv_articulo).Include(x => x.inv_bodega).Where(x => x.cen_id_idt == guid).OrderBy(x => x.inv_articulo.art_nombre_nbr).ToList();
+            return cgm.GetFuenteDatos().Include(x => x.inv_articulo).Include(x => x.inv_bodega).Where(x => x.cen_id_idt == idMovimiento).OrderBy(x => x.inv_articulo.art_nombre_nbr).ToList();
 
         }
 

@@ -193,7 +193,7 @@ namespace PuntoVentas.Impresion.Documentos
                     // When the frequency is null, no Frecuencia parameter is set.
                     if (FrecuenciaPago != 0)
                     {
-                        TipoCuota = _conexionDatos.fac_frecuencia_cuota.Where(x => (short)x.fcu_codigo_cte == FrecuenciaPago).FirstOrDefault();
+                        TipoCuota = _conexionDatos.fac_frecuencia_cuota.Where(x => x.fcu_codigo_cte == FrecuenciaPago).FirstOrDefault();
                         reporte.SetParameterValue("Frecuencia", TipoCuota.fcu_cantidad_dias_cte);
                     }
                     else

@@ -126,7 +126,7 @@ namespace PuntoVentas.Impresion.Modelos
             {
                 if (lineasEnBlanco > 0)
                 {
-                    ticket.AgregaLineasEnBlanco((short)Convert.ToInt16(lineasEnBlanco));
+                    ticket.AgregaLineasEnBlanco(Convert.ToInt16(lineasEnBlanco));
                 }
             }
             if (Configuracion.Core.Configuracion.Instancia().Impresion.CortaPapel)

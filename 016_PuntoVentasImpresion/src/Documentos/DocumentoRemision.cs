@@ -83,8 +83,7 @@ namespace PuntoVentas.Impresion.Documentos
                                                                                                 {
                                                                                                     decimal cant = x.mad_cantidad_ctd;
                                                                                                     decimal precio = x.inv_articulo.art_precio_compra_imp.HasValue ? x.inv_articulo.art_precio_compra_imp.Value : 0;
-                                                                                                   var total = cant * precio;
-                                                                                                       return total;
+                                                                                                   return cant * precio;
                                                                                                 
 
                                                                                                 }).DefaultIfEmpty(0).Sum();

@@ -171,7 +171,7 @@ namespace PuntoVentas.Impresion
             string NometextoIzq;
             string NometextoDer;
             string finalIzq ="";
-            string num = "";
+            string espacios = "";
 
             if(textoIzquierdo.Length > 18)
             {
@@ -197,13 +197,13 @@ namespace PuntoVentas.Impresion
            
             // Gives 40 - (left + right) spaces. For "Total" and "150.00" that is 40 - (5 + 6) =
             // 29. If the result is negative the loop does not run and no space is added.
-            int cab = (LargoCaracteres) - (NometextoIzq.Length + NometextoDer.Length);
-            for (var i = 0; i < cab; i++)
+            int cantidadEspacios = (LargoCaracteres) - (NometextoIzq.Length + NometextoDer.Length);
+            for (var i = 0; i < cantidadEspacios; i++)
             {
-                num += " ";
+                espacios += " ";
             }
 
-            finalIzq = finalIzq + num + textoDerecho;
+            finalIzq = finalIzq + espacios + textoDerecho;
 
             return retorno.AppendLine(finalIzq);
         }
@@ -217,7 +217,7 @@ namespace PuntoVentas.Impresion
             string NometextoIzq;
             string NometextoDer;
             string finalIzq = "";
-            string num = "";
+            string espacios = "";
 
             if (textoIzquierdo.Length > 30)
             {
@@ -241,13 +241,13 @@ namespace PuntoVentas.Impresion
             }
 
 
-            int cab = (LargoCaracteres) - (NometextoIzq.Length + NometextoDer.Length);
-            for (var i = 0; i < cab; i++)
+            int cantidadEspacios = (LargoCaracteres) - (NometextoIzq.Length + NometextoDer.Length);
+            for (var i = 0; i < cantidadEspacios; i++)
             {
-                num += " ";
+                espacios += " ";
             }
 
-            finalIzq = finalIzq + num + textoDerecho;
+            finalIzq = finalIzq + espacios + textoDerecho;
 
             return retorno.AppendLine(finalIzq);
         }

@@ -216,12 +216,12 @@ namespace PuntoVentas.Impresion.Documentos
         /// For type code 1, the document text holds the amount tendered. Anything else, or text
         /// that does not parse, gives 0.
         /// </summary>
-        private decimal ObtenerPagaCon(int p1, string p2)
+        private decimal ObtenerPagaCon(int codigoTipoPago, string documento)
         {
             decimal respuesta = default(decimal);
-            if (p1 == 1)
+            if (codigoTipoPago == 1)
             {
-                if (decimal.TryParse(p2, out respuesta))
+                if (decimal.TryParse(documento, out respuesta))
                 {
                     return respuesta;
                 }

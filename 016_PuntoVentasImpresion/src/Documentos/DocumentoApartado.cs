@@ -219,7 +219,7 @@ namespace PuntoVentas.Impresion.Documentos
         private decimal ObtenerPagaCon(int codigoTipoPago, string documento)
         {
             decimal respuesta = default(decimal);
-            if (codigoTipoPago == 1)
+            if (codigoTipoPago == (int)Aplicacion.TipoPago.TipoPagoEnum.Efectivo)
             {
                 if (decimal.TryParse(documento, out respuesta))
                 {

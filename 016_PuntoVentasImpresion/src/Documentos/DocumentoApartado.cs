@@ -37,8 +37,8 @@ namespace PuntoVentas.Impresion.Documentos
         /// </summary>
         public TicketApartado ObtenerTicketApartado(Guid IdApartado, int numeroCaja)
         {
-            var q = new ControladorGenerico<fac_apartado>(true, true);
-            var apartado = q.GetFuenteDatos().Include(a => a.fac_vendedor).Include(a => a.cli_cliente).Include(a => a.seg_usuario)
+            var controladorApartado = new ControladorGenerico<fac_apartado>(true, true);
+            var apartado = controladorApartado.GetFuenteDatos().Include(a => a.fac_vendedor).Include(a => a.cli_cliente).Include(a => a.seg_usuario)
                 .Include(a => a.fac_apartado_detalle).Include(a => a.fac_apartado_detalle.Select(d => d.inv_articulo))
                 .Where(a => a.apa_id_idt == IdApartado)
                 .FirstOrDefault();

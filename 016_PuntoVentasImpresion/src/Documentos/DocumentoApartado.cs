@@ -119,16 +119,16 @@ namespace PuntoVentas.Impresion.Documentos
                 Cantidad = d.apa_cantidad_ctd,
                 CodigoArticulo = d.inv_articulo.art_sku_cod,
                 NombreArticulo = d.inv_articulo.art_nombre_nbr,
-                PrecioUnitario = d.apa_precio_unitario_sin_impuesto_imp / valorCambioActual, //Es solo para imprimir, evitar100292
+                PrecioUnitario = d.apa_precio_unitario_sin_impuesto_imp / valorCambioActual, //Es solo para imprimir
                 Ubicacion = Configuracion.Core.Configuracion.Instancia(false).Impresion.ImprimeUbicacionArtTicket ? ConsultaImpresion.ObtenerUbicacionArticulo(d.art_id_idt, d.bod_id_idt) : string.Empty,
                 PorcentajeDescuento = d.apa_porcentaje_descuento_prc,
                 Gravado = Convert.ToBoolean(d.inv_articulo.art_gravado_boo),
-                Total = d.apa_importe_total_imp / valorCambioActual //Es solo para imprimir, evitar100292
+                Total = d.apa_importe_total_imp / valorCambioActual //Es solo para imprimir
             }).ToList();
 
             // Example: a stored total of 10000 at a rate of 500 prints as 20. The stored amount is
             // not changed.
-            ticket.Total = apartado.apa_importe_total_imp / valorCambioActual; //Es solo para imprimir, evitar100292
+            ticket.Total = apartado.apa_importe_total_imp / valorCambioActual; //Es solo para imprimir
 
             ticket.FechaVencimiento = apartado.apa_fecha_vencimineto_fch;
 
@@ -177,7 +177,7 @@ namespace PuntoVentas.Impresion.Documentos
             ticket.ComprobanteApartado = apartado.apa_comprobante_cpb;
             ticket.Total = pago;
             ticket.PagoCuenta = pago;
-            ticket.Saldo = apartado.apa_saldo_imp / valorCambioActual;//Es solo para imprimir, evitar100292
+            ticket.Saldo = apartado.apa_saldo_imp / valorCambioActual;//Es solo para imprimir
             // The assignment inside the initializer stores each payment's type code in cod before
             // Cambio and PagaCon read it. Member initializers run in order, so CodTipoPago must
             // stay first.

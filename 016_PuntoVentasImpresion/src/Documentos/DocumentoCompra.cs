@@ -39,7 +39,7 @@ namespace PuntoVentas.Impresion.Documentos
             var formaPagos = contFormaPago.GetFuenteDatos().Include("fac_tipo_pago").Where(x => x.fpc_comprobante_cpb == compra.com_comprobante_cpb).ToList();
 
             ControladorGenerico<com_proveedor_comunicacion> contProvCom = new ControladorGenerico<com_proveedor_comunicacion>(true, true);
-            var telefonosCorreos = contProvCom.GetFuenteDatos().Where(x => x.pro_id_idt == compra.pro_id_idt && (x.par_tipo_comunicacion.tmc_codigo_cte == 2 || x.par_tipo_comunicacion.tmc_codigo_cte == 1)).Select(x => x.pcm_comunicacion_dsl).ToList();
+            var telefonosCorreos = contProvCom.GetFuenteDatos().Where(x => x.pro_id_idt == compra.pro_id_idt && (x.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Celular || x.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Telefono)).Select(x => x.pcm_comunicacion_dsl).ToList();
             string telefonos = string.Join(",", telefonosCorreos);
 
             decimal importeEfectivo = 0;

@@ -65,7 +65,7 @@ namespace PuntoVentas.Impresion.Documentos
                 // Takes the first communication whose type code is 1 or 2. With none, an empty
                 // phone string is printed.
                 var telefono = ctrl.ConexionDB.cli_cliente_comunicacion
-                          .Where(c => c.cli_id_cliente_idt == _nota.cli_id_idt && (c.par_tipo_comunicacion.tmc_codigo_cte == 2 || c.par_tipo_comunicacion.tmc_codigo_cte == 1)).FirstOrDefault();
+                          .Where(c => c.cli_id_cliente_idt == _nota.cli_id_idt && (c.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Celular || c.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Telefono)).FirstOrDefault();
                 var comunicacion = telefono != null ? telefono.cmc_comunicacion_dsl : string.Empty;
                 bool montoLetras = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.ImprimeMontoLetras;
                 // Customer identification is taken from identification type code "1"; when absent,
@@ -122,7 +122,7 @@ namespace PuntoVentas.Impresion.Documentos
                 bs.DataSource = typeof(cli_nota_debito);
 
                 var telefono = ctrl.ConexionDB.cli_cliente_comunicacion
-                           .Where(c => c.cli_id_cliente_idt == _nota.cli_id_idt && (c.par_tipo_comunicacion.tmc_codigo_cte == 2 || c.par_tipo_comunicacion.tmc_codigo_cte == 1)).FirstOrDefault();
+                           .Where(c => c.cli_id_cliente_idt == _nota.cli_id_idt && (c.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Celular || c.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Telefono)).FirstOrDefault();
 
                 bool montoLetras = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.ImprimeMontoLetras;
 

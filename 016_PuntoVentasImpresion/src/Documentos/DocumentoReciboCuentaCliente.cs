@@ -59,7 +59,7 @@ namespace PuntoVentas.Impresion.Documentos
                     var idcliente = this._conexionDatos.cli_recibo.Where(x => x.crc_comprobante_cpb == this.Comprobante).FirstOrDefault().cli_id_idt;
                     // The phone is the client's first communication whose type code is 1; none
                     // gives an empty string.
-                    var comunicaciones = this._conexionDatos.cli_cliente_comunicacion.Where(x => x.cli_id_cliente_idt == idcliente && x.par_tipo_comunicacion.tmc_codigo_cte ==1 ).FirstOrDefault();
+                    var comunicaciones = this._conexionDatos.cli_cliente_comunicacion.Where(x => x.cli_id_cliente_idt == idcliente && x.par_tipo_comunicacion.tmc_codigo_cte ==(int)TiposComunicacion.Telefono ).FirstOrDefault();
                     telefono = comunicaciones != null ? comunicaciones.cmc_comunicacion_dsl : string.Empty;
                 }
 

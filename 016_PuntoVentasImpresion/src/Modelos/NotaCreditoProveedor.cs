@@ -104,7 +104,7 @@ namespace PuntoVentas.Impresion.Modelos
             ControladorGenerico<com_proveedor_comunicacion> controlador = new ControladorGenerico<com_proveedor_comunicacion>(true, true);
             // Takes the first communication of type code 1 or 2 with no ordering, so which one
             // prints is not fixed when both exist.
-            com_proveedor_comunicacion oComunicacion = controlador.GetFuenteDatos().Include(c => c.par_tipo_comunicacion).Where(c => c.pro_id_idt == IdProveedor && (c.par_tipo_comunicacion.tmc_codigo_cte == 2 || c.par_tipo_comunicacion.tmc_codigo_cte == 1)).FirstOrDefault();
+            com_proveedor_comunicacion oComunicacion = controlador.GetFuenteDatos().Include(c => c.par_tipo_comunicacion).Where(c => c.pro_id_idt == IdProveedor && (c.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Celular || c.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Telefono)).FirstOrDefault();
             return oComunicacion != null ? oComunicacion.pcm_comunicacion_dsl : string.Empty;
         }
 

@@ -73,7 +73,7 @@ namespace PuntoVentas.Impresion.Modelos
             DateTime _fechacomprobante = DateTime.Now;
 
             // Se obtienen los numeros de telefono
-            List<cli_cliente_comunicacion> telefonos = controlador.ConexionDB.cli_cliente_comunicacion.Include("par_tipo_comunicacion").Where(x => x.cli_id_cliente_idt == DatosNc.cli_id_idt && (x.par_tipo_comunicacion.tmc_codigo_cte == 1 || x.par_tipo_comunicacion.tmc_codigo_cte == 2)).OrderBy(x => x.par_tipo_comunicacion.tmc_codigo_cte).ToList();
+            List<cli_cliente_comunicacion> telefonos = controlador.ConexionDB.cli_cliente_comunicacion.Include("par_tipo_comunicacion").Where(x => x.cli_id_cliente_idt == DatosNc.cli_id_idt && (x.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Telefono || x.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Celular)).OrderBy(x => x.par_tipo_comunicacion.tmc_codigo_cte).ToList();
             string _Telefono = string.Empty;
             if (telefonos.Count > 0)
                 _Telefono = telefonos.FirstOrDefault().cmc_comunicacion_dsl;

@@ -55,7 +55,7 @@ namespace PuntoVentas.Impresion.Modelos
                 _idCliente = _ListaRecibo.FirstOrDefault().cli_id_idt;
                 // Takes the customer's first communication entry whose type code is 1; if there is
                 // none, the phone prints blank.
-                var comunica = _conexionDatos.cli_cliente_comunicacion.Where(x => x.cli_id_cliente_idt == _idCliente && x.par_tipo_comunicacion.tmc_codigo_cte == 1).FirstOrDefault();
+                var comunica = _conexionDatos.cli_cliente_comunicacion.Where(x => x.cli_id_cliente_idt == _idCliente && x.par_tipo_comunicacion.tmc_codigo_cte == (int)TiposComunicacion.Telefono).FirstOrDefault();
                 _tel = comunica != null ? comunica.cmc_comunicacion_dsl : string.Empty;
                 _NombreCliente = _ListaRecibo.FirstOrDefault().cli_nombre_dsc;
                 // Prefers the logged-in user's seller and falls back to the configured default

@@ -117,7 +117,7 @@ namespace PuntoVentas.Impresion.Modelos
                 ticket.AgregaLineaTicket(string.Format("{0,23}{1,17}", Formapago.NombrePago, MascarasUtil.ToMaskedString(Formapago.MontoTotal.ToString(), "", "C5")));
                 // Codes 3 and 7 are cheque and transfer; only these carry a document number and
                 // bank.
-                if (CodigoTipoPago == 3 | CodigoTipoPago == 7)//Cheque | Transferencia
+                if (CodigoTipoPago == (int)Aplicacion.TipoPago.TipoPagoEnum.Cheque | CodigoTipoPago == (int)Aplicacion.TipoPago.TipoPagoEnum.Transferencia)//Cheque | Transferencia
                 {
                     // Identical document and bank pairs collapse into one printed line even when
                     // entered several times.
@@ -125,7 +125,7 @@ namespace PuntoVentas.Impresion.Modelos
                     for (int j = 0; j < DetallePago.Count; j++)
                     {
                         var item = DetallePago[j];
-                        ticket.AgregaLineaTicket(string.Format("{0,23}{1}", CodigoTipoPago == 3 ? StringFormsUtil._impReciboProNumeroCheque : StringFormsUtil._impReciboProNumeroTransferencia, " " + item.NumeroDocumento));
+                        ticket.AgregaLineaTicket(string.Format("{0,23}{1}", CodigoTipoPago == (int)Aplicacion.TipoPago.TipoPagoEnum.Cheque ? StringFormsUtil._impReciboProNumeroCheque : StringFormsUtil._impReciboProNumeroTransferencia, " " + item.NumeroDocumento));
                         // The bank line is skipped when no bank name was given, as with a transfer
                         // recorded without one.
                         if (!string.IsNullOrWhiteSpace(item.NombreBanco))

@@ -57,13 +57,13 @@ namespace PuntoVentas.Impresion.Modelos
             // Operation 1 marks income and 2 expense. DefaultIfEmpty(0) makes an empty list sum to
             // 0.
             return listaPagosCaja
-                .Where(x => x.TipoComprobanteOperacion == 1).Select(x=> (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum();
+                .Where(x => x.TipoComprobanteOperacion == (short)ComprobanteOperacionesTipos.ComprobanteTipoOperacionIngreso).Select(x=> (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum();
         }
 
         private decimal? SubTotalIngresosEfectivo()
         {
             return listaPagosCaja
-                .Where(x => x.TipoComprobanteOperacion == 1 && x.TipoPagoCodigo == "1" && (x.TipoComprobanteCodigo == "1" || x.TipoComprobanteCodigo == "17" || x.TipoComprobanteCodigo == "6" || x.TipoComprobanteCodigo == "15")).Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum();
+                .Where(x => x.TipoComprobanteOperacion == (short)ComprobanteOperacionesTipos.ComprobanteTipoOperacionIngreso && x.TipoPagoCodigo == "1" && (x.TipoComprobanteCodigo == "1" || x.TipoComprobanteCodigo == "17" || x.TipoComprobanteCodigo == "6" || x.TipoComprobanteCodigo == "15")).Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum();
         }
 
         private decimal? SubTotalEgresos()
@@ -137,7 +137,7 @@ namespace PuntoVentas.Impresion.Modelos
                 }
                 // Currency subtotal counts income rows only (operation 1), so the expense lines
                 // printed above do not reduce it.
-                decimal subtotal = listaPagosCaja.Where(x => x.MonedaId == moneda.MonedaId && x.TipoComprobanteOperacion == 1).Select(x => x.Importe).DefaultIfEmpty(0).Sum();
+                decimal subtotal = listaPagosCaja.Where(x => x.MonedaId == moneda.MonedaId && x.TipoComprobanteOperacion == (short)ComprobanteOperacionesTipos.ComprobanteTipoOperacionIngreso).Select(x => x.Importe).DefaultIfEmpty(0).Sum();
                 t.AgregaLineaTicket(t.LineaCarateres('-'));                
                 t.AgregaLineaTicket(t.TextoExtremos(StringFormsUtil._apaTextPrinTotalAbono + " " + moneda.MonedaNombre, MascarasUtil.ToMaskedString(subtotal.ToString(), "", "C5")));
                 t.AgregaLineaTicket(t.LineaCarateres('-'));
@@ -161,7 +161,7 @@ namespace PuntoVentas.Impresion.Modelos
             // Grand total is the opening amount plus every income except type "16" (the opening
             // already counted), minus only expense types "14", "11" and "12", converted to the
             // main currency. Example: opening 100, income 500, those expenses 50, prints 550.
-            t.AgregaLineaTicket(t.TextoExtremos(StringFormsUtil._tcCierreTotGeneral, MascarasUtil.ToMaskedString((ImporteInicialCaja + listaPagosCaja.Where(x => x.TipoComprobanteOperacion == 1 && x.TipoComprobanteCodigo != "16").Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum() -
+            t.AgregaLineaTicket(t.TextoExtremos(StringFormsUtil._tcCierreTotGeneral, MascarasUtil.ToMaskedString((ImporteInicialCaja + listaPagosCaja.Where(x => x.TipoComprobanteOperacion == (short)ComprobanteOperacionesTipos.ComprobanteTipoOperacionIngreso && x.TipoComprobanteCodigo != "16").Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum() -
                 listaPagosCaja.Where(x => x.TipoComprobanteOperacion == 2 && (x.TipoComprobanteCodigo == "14" || x.TipoComprobanteCodigo == "11" || x.TipoComprobanteCodigo == "12")).Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum()).ToString(), "", "C5")));
 
             t.AgregaLineaTicket(t.LineaCarateres('-'));
@@ -172,22 +172,22 @@ namespace PuntoVentas.Impresion.Modelos
 
             // Cash sales exclude types "15" and "16", unlike SubTotalIngresosEfectivo, which
             // includes "15" but only types "1", "17", "6" and "15".
-            var VentasEfectivo = listaPagosCaja.Where(x => x.TipoPagoId == idPagoEfectivo.tpg_id_idt && x.TipoComprobanteOperacion == 1 && x.TipoComprobanteCodigo != "15" && x.TipoComprobanteCodigo != "16")
+            var VentasEfectivo = listaPagosCaja.Where(x => x.TipoPagoId == idPagoEfectivo.tpg_id_idt && x.TipoComprobanteOperacion == (short)ComprobanteOperacionesTipos.ComprobanteTipoOperacionIngreso && x.TipoComprobanteCodigo != "15" && x.TipoComprobanteCodigo != "16")
                 .Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum();
 
             t.AgregaLineaTicket(t.TextoExtremosIzq(StringFormsUtil._tcCierreVentasEfectivo, MascarasUtil.ToMaskedString(VentasEfectivo.ToString(), "", "C5")));
 
-            var VentasTarjeta = listaPagosCaja.Where(x => x.TipoPagoId == idPagoTarjeta.tpg_id_idt && x.TipoComprobanteOperacion == 1)
+            var VentasTarjeta = listaPagosCaja.Where(x => x.TipoPagoId == idPagoTarjeta.tpg_id_idt && x.TipoComprobanteOperacion == (short)ComprobanteOperacionesTipos.ComprobanteTipoOperacionIngreso)
                 .Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum();
 
             t.AgregaLineaTicket(t.TextoExtremosIzq(StringFormsUtil._tcCierreVentasTarjeta, MascarasUtil.ToMaskedString(VentasTarjeta.ToString(), "", "C5")));           
 
-            var VentasCheque = listaPagosCaja.Where(x => x.TipoPagoId == idPagoCheque.tpg_id_idt && x.TipoComprobanteOperacion == 1)
+            var VentasCheque = listaPagosCaja.Where(x => x.TipoPagoId == idPagoCheque.tpg_id_idt && x.TipoComprobanteOperacion == (short)ComprobanteOperacionesTipos.ComprobanteTipoOperacionIngreso)
                 .Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum();
 
             t.AgregaLineaTicket(t.TextoExtremos(StringFormsUtil._tcCierreVentasCheque, MascarasUtil.ToMaskedString(VentasCheque.ToString(), "", "C5")));
 
-            var VentasTransferencia = listaPagosCaja.Where(x => x.TipoPagoId == idPagoTransferencia.tpg_id_idt && x.TipoComprobanteOperacion == 1)
+            var VentasTransferencia = listaPagosCaja.Where(x => x.TipoPagoId == idPagoTransferencia.tpg_id_idt && x.TipoComprobanteOperacion == (short)ComprobanteOperacionesTipos.ComprobanteTipoOperacionIngreso)
                 .Select(x => (x.MonedaId == idMonedaPrincipal ? x.Importe : x.TipoCambio * x.Importe)).DefaultIfEmpty(0).Sum();
 
             t.AgregaLineaTicket(t.TextoExtremos(StringFormsUtil._tcCierreVentasTransferencia, MascarasUtil.ToMaskedString(VentasTransferencia.ToString(), "", "C5")));

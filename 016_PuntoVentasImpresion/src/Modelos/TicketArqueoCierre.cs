@@ -40,19 +40,19 @@ namespace PuntoVentas.Impresion.Modelos
 
         private void AsignaArqueo()
         {
-            var bh = new ControladorGenerico<caj_arqueo_cabecera>(true, true);
+            var controlador = new ControladorGenerico<caj_arqueo_cabecera>(true, true);
             // This takes the most recent cash count for the register, eagerly loading its details,
             // currency and denomination. If none exists, _Arqueo becomes null and building the
             // ticket will fail when the details are read.
-            this._Arqueo = bh.GetFuenteDatos().Include("caj_arqueo_detalle").Include("caj_arqueo_detalle.par_moneda").Include("caj_arqueo_detalle.con_caja_diaria_moneda").Where(x => x.caj_id_cte == this._NumeroCaja).OrderByDescending(x => x.arc_fecha_hora_tmp).FirstOrDefault();
+            this._Arqueo = controlador.GetFuenteDatos().Include("caj_arqueo_detalle").Include("caj_arqueo_detalle.par_moneda").Include("caj_arqueo_detalle.con_caja_diaria_moneda").Where(x => x.caj_id_cte == this._NumeroCaja).OrderByDescending(x => x.arc_fecha_hora_tmp).FirstOrDefault();
         }
 
         private void AsignaCierre()
         {
-            var bh = new ControladorGenerico<caj_caja_diaria_historico_encabezado>(true, true);
+            var controlador = new ControladorGenerico<caj_caja_diaria_historico_encabezado>(true, true);
             // This takes the most recent closing header for the register. If none exists, _Cierre
             // is null and ArmarTicket will fail on its first field access.
-            this._Cierre = bh.GetFuenteDatos().Include("caj_caja_diaria_historico").Where(x => x.che_numero_caja_cte == this._NumeroCaja).OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault();
+            this._Cierre = controlador.GetFuenteDatos().Include("caj_caja_diaria_historico").Where(x => x.che_numero_caja_cte == this._NumeroCaja).OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault();
         }
 
         private System.Collections.Generic.List<System.Collections.Generic.List<TotalesMonedaTipo>> ListaArqueoDetalle()

@@ -120,13 +120,13 @@ namespace PuntoVentas.Impresion.Modelos
            if(formaPago != null)
             {
                 tipo = formaPago.fac_tipo_comprobante.tco_nombre_nbr;
-                var paso = formaPago.fac_tipo_comprobante.tco_codigo_cod;
+                var codigoTipoComprobante = formaPago.fac_tipo_comprobante.tco_codigo_cod;
                 lista.Add(tipo);
 
                 // Only codes "1" (invoice) and "17" (receipt) give a number; for other codes, or
                 // when the document is missing, the number stays empty but the list still has two
                 // items.
-                switch (paso)
+                switch (codigoTipoComprobante)
                 {
                     case "1":
                         var fact = _ctrl.ConexionDB.fac_factura.Where(x => x.fac_id_idt == formaPago.fpg_comprobante_idt).FirstOrDefault();

@@ -115,7 +115,7 @@ namespace PuntoVentas.Impresion.Modelos
             var formaPago = _ctrl.ConexionDB.fac_forma_pago
                 .Include("fac_tipo_comprobante").Where(x => x.trt_id_idt == idTransaccion).FirstOrDefault();
             var tipo = string.Empty;
-            var id = "";
+            var numeroComprobante = "";
             var lista = new List<string>();
            if(formaPago != null)
             {
@@ -132,14 +132,14 @@ namespace PuntoVentas.Impresion.Modelos
                         var fact = _ctrl.ConexionDB.fac_factura.Where(x => x.fac_id_idt == formaPago.fpg_comprobante_idt).FirstOrDefault();
                         if(fact != null)
                         {
-                            id = StringUtil.RemoveWhitespace(fact.fac_comprobante_cpb);
+                            numeroComprobante = StringUtil.RemoveWhitespace(fact.fac_comprobante_cpb);
                         }
                         break;
                     case "17":
                         var rec = _ctrl.ConexionDB.cli_recibo.Where(x => x.crc_id_idt == formaPago.fpg_comprobante_idt).FirstOrDefault();
                         if(rec != null)
                         {
-                            id = StringUtil.RemoveWhitespace(rec.crc_comprobante_cpb);
+                            numeroComprobante = StringUtil.RemoveWhitespace(rec.crc_comprobante_cpb);
                         }
                         break;
                     default:
@@ -149,9 +149,9 @@ namespace PuntoVentas.Impresion.Modelos
            else
             {
                 lista.Clear();
-                id = StringFormsUtil._vComprobanteNoRegistrado;
+                numeroComprobante = StringFormsUtil._vComprobanteNoRegistrado;
             }
-            lista.Add(id);
+            lista.Add(numeroComprobante);
             return lista;
         }
 

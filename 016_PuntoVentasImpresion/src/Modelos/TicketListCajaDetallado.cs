@@ -59,11 +59,11 @@ namespace PuntoVentas.Impresion.Modelos
 
         private void AsignarListaFormasPago(Guid IdHistorico)
         {
-            ControladorGenerico<sp_formas_pago_Historico_Result> c = new ControladorGenerico<sp_formas_pago_Historico_Result>(true, true);
+            ControladorGenerico<sp_formas_pago_Historico_Result> controlador = new ControladorGenerico<sp_formas_pago_Historico_Result>(true, true);
 
-            ListaFormasPagoCierre = c.ConexionDB.sp_formas_pago_Historico(IdHistorico).ToList();
+            ListaFormasPagoCierre = controlador.ConexionDB.sp_formas_pago_Historico(IdHistorico).ToList();
 
-            var item = c.ConexionDB.caj_caja_diaria_historico_encabezado.Where(e => e.che_id_idt == IdHistorico).FirstOrDefault();
+            var item = controlador.ConexionDB.caj_caja_diaria_historico_encabezado.Where(e => e.che_id_idt == IdHistorico).FirstOrDefault();
 
             // The header is assumed to exist. A missing closing id leaves item null and the
             // assignment throws.
@@ -71,7 +71,7 @@ namespace PuntoVentas.Impresion.Modelos
             _Comprobante = item.che_comprobante_cpb;
 
             Guid idMonPricipal = Configuracion.Core.Configuracion.Instancia(false).Localizacion.MonedaPrincipal.Id;
-            tiposCambio = c.ConexionDB.view_tipo_cambio.Where(v => v.tca_moneda_principal_idt == idMonPricipal).ToList();
+            tiposCambio = controlador.ConexionDB.view_tipo_cambio.Where(v => v.tca_moneda_principal_idt == idMonPricipal).ToList();
         }
 
         private decimal? SubTotalIngresosEfectivo()

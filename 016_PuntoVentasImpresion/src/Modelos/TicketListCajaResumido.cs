@@ -45,11 +45,11 @@ namespace PuntoVentas.Impresion.Modelos
 
         private void AsignaComprobante()
         {
-            ControladorGenerico<caj_caja_diaria_historico_encabezado> c = new ControladorGenerico<caj_caja_diaria_historico_encabezado>(true, true);
+            ControladorGenerico<caj_caja_diaria_historico_encabezado> controlador = new ControladorGenerico<caj_caja_diaria_historico_encabezado>(true, true);
             short ncja = Convert.ToInt16(_NumeroCaja);
             // Closing number is the receipt of the latest header for this register, not
             // necessarily the header passed in. _NumeroCaja must parse as a short.
-            _NumeroCierre = c.ConexionDB.caj_caja_diaria_historico_encabezado.Where(x => x.che_numero_caja_cte == ncja).OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault().che_comprobante_cpb;
+            _NumeroCierre = controlador.ConexionDB.caj_caja_diaria_historico_encabezado.Where(x => x.che_numero_caja_cte == ncja).OrderByDescending(x => x.che_fecha_hora_tmp).FirstOrDefault().che_comprobante_cpb;
         }
 
         private decimal? SubTotalIngresos()

@@ -95,15 +95,15 @@ namespace PuntoVentas.Impresion.Modelos
 
             ticket.AgregaLineaTicket(ticket.LineaCarateres('-'));
 
-            foreach (var movimientos in _ListaMovimientos)
+            foreach (var movimiento in _ListaMovimientos)
             {
                 string codigoart = string.Empty;
                 string nombreart = string.Empty;
                 //si se configura que se muestre el código del arículo
                 if (Core.Configuracion.Instancia().Impresion.ImprimeCodigoArtTicket)
-                    codigoart = movimientos.CodigoArticulo + " ";
+                    codigoart = movimiento.CodigoArticulo + " ";
 
-                nombreart = movimientos.NombreArt;
+                nombreart = movimiento.NombreArt;
 
                 //si se configura que se muestre el nombre completo del artículo o continuo en la siguiente linea
                 if (Core.Configuracion.Instancia().Impresion.ImprimeNombreArtCompleto)
@@ -111,7 +111,7 @@ namespace PuntoVentas.Impresion.Modelos
                     if (_configSistema.Inventario.MuestraCostoEnEntradaSalida)
                     {
                         ticket.AgregaLineaTicket(string.Format(FORMATO_DETALLE,
-                        MascarasUtil.TextFormateado(9, MascarasUtil.ToMaskedCantString(movimientos.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(14, codigoart + nombreart, false), MascarasUtil.TextFormateado(15, MascarasUtil.ToMaskedString(movimientos.CostoUnit.ToString(), "", "C5"), false)));
+                        MascarasUtil.TextFormateado(9, MascarasUtil.ToMaskedCantString(movimiento.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(14, codigoart + nombreart, false), MascarasUtil.TextFormateado(15, MascarasUtil.ToMaskedString(movimiento.CostoUnit.ToString(), "", "C5"), false)));
                         string nombreFormato = codigoart + nombreart;
                         // The first line shows 14 characters of code plus name; the rest, from
                         // index 13 on, goes out in 30-character lines. For a 40-character name,
@@ -131,7 +131,7 @@ namespace PuntoVentas.Impresion.Modelos
                     else
                     {
                         ticket.AgregaLineaTicket(string.Format(FORMATO_DETALLE2,
-                        MascarasUtil.TextFormateado(9, MascarasUtil.ToMaskedCantString(movimientos.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(29, codigoart + nombreart, false)));
+                        MascarasUtil.TextFormateado(9, MascarasUtil.ToMaskedCantString(movimiento.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(29, codigoart + nombreart, false)));
                         string nombreFormato = codigoart + nombreart;
                         // Same wrapping with no cost column: 29 characters on the first line, the
                         // rest from index 28 in 30-character pieces.
@@ -153,32 +153,32 @@ namespace PuntoVentas.Impresion.Modelos
                     {
                         // Without full names the name is cut to 25 characters, and the line shows
                         // at most 14 of code plus name, so anything beyond is not printed.
-                        nombreart = movimientos.NombreArt.Length > 25 ? movimientos.NombreArt.Substring(0, 25) : movimientos.NombreArt;
+                        nombreart = movimiento.NombreArt.Length > 25 ? movimiento.NombreArt.Substring(0, 25) : movimiento.NombreArt;
                         // In Honduras the cost is prefixed with "L"; every other country prints
                         // the masked value alone.
                         if (PaisSistema.Pais != EntidadesAccesoDatos.PaisEjecutando.HONDURAS)
                             ticket.AgregaLineaTicket(string.Format(FORMATO_DETALLE,
-                            MascarasUtil.TextFormateado(9, MascarasUtil.ToMaskedCantString(movimientos.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(14, codigoart + nombreart, false), MascarasUtil.TextFormateado(15, MascarasUtil.ToMaskedString(movimientos.CostoUnit.ToString(), "", "C5"), false)));
+                            MascarasUtil.TextFormateado(9, MascarasUtil.ToMaskedCantString(movimiento.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(14, codigoart + nombreart, false), MascarasUtil.TextFormateado(15, MascarasUtil.ToMaskedString(movimiento.CostoUnit.ToString(), "", "C5"), false)));
                         else
                             ticket.AgregaLineaTicket(string.Format(FORMATO_DETALLE,
-                            MascarasUtil.TextFormateado(9, MascarasUtil.ToMaskedCantString(movimientos.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(14, codigoart + nombreart, false), MascarasUtil.TextFormateado(15, "L" + MascarasUtil.ToMaskedString(movimientos.CostoUnit.ToString(), "", "C5"), false)));
+                            MascarasUtil.TextFormateado(9, MascarasUtil.ToMaskedCantString(movimiento.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(14, codigoart + nombreart, false), MascarasUtil.TextFormateado(15, "L" + MascarasUtil.ToMaskedString(movimiento.CostoUnit.ToString(), "", "C5"), false)));
                     }
                     else
                     {
-                        nombreart = movimientos.NombreArt.Length > 25 ? movimientos.NombreArt.Substring(0, 25) : movimientos.NombreArt;
+                        nombreart = movimiento.NombreArt.Length > 25 ? movimiento.NombreArt.Substring(0, 25) : movimiento.NombreArt;
                         ticket.AgregaLineaTicket(string.Format(FORMATO_DETALLE2,
-                        MascarasUtil.TextFormateado(9,  MascarasUtil.ToMaskedCantString(movimientos.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(14, codigoart + nombreart, false)));
+                        MascarasUtil.TextFormateado(9,  MascarasUtil.ToMaskedCantString(movimiento.cantidad.ToString(),""), false), MascarasUtil.TextFormateado(14, codigoart + nombreart, false)));
 
                     }
                 }
 
                 // Serials print one per line, below their article, only when the setting allows it
                 // and the movement has any.
-                if (_configSistema.Impresion.ImprimeSeriesEnFactura && movimientos.Series.Count > 0)
+                if (_configSistema.Impresion.ImprimeSeriesEnFactura && movimiento.Series.Count > 0)
                 {
                     ticket.AgregaLineaTicket(StringFormsUtil._tckMovEntradaSalida[11]);
 
-                    foreach (var items in movimientos.Series)
+                    foreach (var items in movimiento.Series)
                     {
                         ticket.AgregaLineaTicket(items.Codigo);
                     }
@@ -191,13 +191,13 @@ namespace PuntoVentas.Impresion.Modelos
                     // in the origin warehouse; an empty result prints no line.
                     if (_tipo == TipoTicket.Entrada)
                     {
-                        string ubi = Ubicacion(movimientos.IdArt, movimientos.idBodegaD);
+                        string ubi = Ubicacion(movimiento.IdArt, movimiento.idBodegaD);
                         if (ubi != string.Empty)
                             ticket.AgregaLineaTicket(StringFormsUtil._tckMovEntradaSalida[16] + ": " + ubi);
                     }
                     else
                     {
-                        string ubi = Ubicacion(movimientos.IdArt, movimientos.idBodegaO);
+                        string ubi = Ubicacion(movimiento.IdArt, movimiento.idBodegaO);
                         if (ubi != string.Empty)
                             ticket.AgregaLineaTicket(StringFormsUtil._tckMovEntradaSalida[16] + ": " + ubi);
                     }

@@ -29,17 +29,17 @@ namespace PuntoVentas.Impresion.Modelos
             // empty name rather than an error.
             switch (this.CodTipoPago)
             {
-                case 1:
+                case (int)Aplicacion.TipoPago.TipoPagoEnum.Efectivo:
                     return StringFormsUtil._impPagEfectivo;
-                case 2:
+                case (int)Aplicacion.TipoPago.TipoPagoEnum.Tarjeta:
                     return StringFormsUtil._impPagTarjeta;
-                case 3:
+                case (int)Aplicacion.TipoPago.TipoPagoEnum.Cheque:
                     return StringFormsUtil._impPagCheque;
-                case 4:
+                case (int)Aplicacion.TipoPago.TipoPagoEnum.Credito:
                     return StringFormsUtil._impPagCredito;
                 case 5:
                     return StringFormsUtil._impPagNotaCredito;
-                case 7:
+                case (int)Aplicacion.TipoPago.TipoPagoEnum.Transferencia:
                     return StringFormsUtil._impPagTransferencia;
                 default:
                     return string.Empty;

@@ -481,14 +481,14 @@ namespace PuntoVentas.Impresion.Modelos
                 descripcion = linea.NombreArticulo;
                 ticket.AgregaLineaTicket(string.Format(FORMATO_DETALLE, TextFormateado(9, MascarasUtil.ToMaskedCantString(linea.Cantidad.ToString(), "")), TextFormateado(13, esGravado + codigo + descripcion), TextFormateado(15, MascarasUtil.ToMaskedString(linea.Total.ToString(), "", "C5"))));
 
-                var test = esGravado + codigo + descripcion;
-                if(test.Length + 1 > 14)
+                var textoProducto = esGravado + codigo + descripcion;
+                if(textoProducto.Length + 1 > 14)
                 {
                     // The first 13 characters of the text already went into the 13-wide product
                     // column above, so only the remainder is wrapped here in 30-character rows
                     // indented past the quantity column; the guard uses Length + 1 > 14, so any
                     // text of 14 or more characters wraps.
-                    var list = StringUtil.splitByLength(test.Substring(13, test.Length-13), 30);
+                    var list = StringUtil.splitByLength(textoProducto.Substring(13, textoProducto.Length-13), 30);
                     for (int i = 0; i < list.Count; i++)
                     {
                         var item = list[i];

@@ -293,14 +293,14 @@ namespace PuntoVentas.Impresion.Modelos
         /// </summary>
         protected string TextFormateado(int cantDigitos, string texto)
         {
-            string name = string.Empty;
+            string textoCortado = string.Empty;
             if (texto != null)
             {
-                name = texto;
+                textoCortado = texto;
                 if (texto.Length > cantDigitos)
-                    name = texto.Substring(0, cantDigitos);
+                    textoCortado = texto.Substring(0, cantDigitos);
             }
-            return name;
+            return textoCortado;
         }
 
         protected virtual void ArmarTotalesImpresion(Ticket ticket)

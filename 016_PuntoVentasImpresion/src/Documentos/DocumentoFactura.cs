@@ -265,17 +265,17 @@ namespace PuntoVentas.Impresion.Documentos
             // The header totals on the first row are replaced with their masked values before
             // display. Everything computed from the raw totals must therefore run before this
             // point.
-            var DatosFactura2 = DatosFactura.FirstOrDefault();
+            var filaEncabezado = DatosFactura.FirstOrDefault();
 
-            DatosFactura2.fac_subtotal_sin_descuento_imp = MascarasUtil.ToMaskedDecimal(DatosFactura2.fac_subtotal_sin_descuento_imp);
-            DatosFactura2.fac_monto_descuento_imp = MascarasUtil.ToMaskedDecimal(DatosFactura2.fac_monto_descuento_imp);
-            DatosFactura2.fac_subtotal_con_descuento_imp = MascarasUtil.ToMaskedDecimal(DatosFactura2.fac_subtotal_con_descuento_imp);
-            DatosFactura2.fac_monto_total_imp = MascarasUtil.ToMaskedDecimal(DatosFactura2.fac_monto_total_imp);
-            DatosFactura2.fac_importe_impuesto_imp = MascarasUtil.ToMaskedDecimal(DatosFactura2.fac_importe_impuesto_imp);
+            filaEncabezado.fac_subtotal_sin_descuento_imp = MascarasUtil.ToMaskedDecimal(filaEncabezado.fac_subtotal_sin_descuento_imp);
+            filaEncabezado.fac_monto_descuento_imp = MascarasUtil.ToMaskedDecimal(filaEncabezado.fac_monto_descuento_imp);
+            filaEncabezado.fac_subtotal_con_descuento_imp = MascarasUtil.ToMaskedDecimal(filaEncabezado.fac_subtotal_con_descuento_imp);
+            filaEncabezado.fac_monto_total_imp = MascarasUtil.ToMaskedDecimal(filaEncabezado.fac_monto_total_imp);
+            filaEncabezado.fac_importe_impuesto_imp = MascarasUtil.ToMaskedDecimal(filaEncabezado.fac_importe_impuesto_imp);
 
             if (PaisSistema.Pais == PaisEjecutando.Honduras)
             {
-                ReporteExtensiones.CargarEncabezadoHonduras(reporte, "", "", TiposComprobante.Factura, DatosFactura2.cca_id_idt);
+                ReporteExtensiones.CargarEncabezadoHonduras(reporte, "", "", TiposComprobante.Factura, filaEncabezado.cca_id_idt);
             }
             else
             {
@@ -291,8 +291,8 @@ namespace PuntoVentas.Impresion.Documentos
             // The secondary symbol is the opposite of the one being printed. If the invoice prints
             // in the principal symbol it shows the secondary one, and otherwise the principal one.
             reporte.SetParameterValue("SimboloSMoneda", (simboloMoneda == string.Empty || simboloMoneda == _config.Localizacion.MonedaPrincipal.SimboloMoneda) ? _config.Localizacion.MonedaSecundaria.SimboloMoneda : _config.Localizacion.MonedaPrincipal.SimboloMoneda);
-            reporte.SetParameterValue("AbreviaturaMoneda", ObtenerAbreviaturaMonedaFactura(DatosFactura2.mon_id_idt));
-            reporte.SetParameterValue("MedioPago", ObtenerMediosPagos(DatosFactura2.fac_id_idt));
+            reporte.SetParameterValue("AbreviaturaMoneda", ObtenerAbreviaturaMonedaFactura(filaEncabezado.mon_id_idt));
+            reporte.SetParameterValue("MedioPago", ObtenerMediosPagos(filaEncabezado.fac_id_idt));
             reporte.SetParameterValue("RegimenSimplificado", _config.General.RegimenSimplificado);
             reporte.SetParameterValue("TipoCambio", TipoCambioFac);
             reporte.SetParameterValue("TotalGravado", TotalGravado);
@@ -302,7 +302,7 @@ namespace PuntoVentas.Impresion.Documentos
             // title, and everyone else gets the electronic ticket title.
             if (_config.FacturaElectronica.UtilizaFacturaElectronica)
             {
-                if (DatosFactura2.cli_factura_electronica_boo == 1)
+                if (filaEncabezado.cli_factura_electronica_boo == 1)
                 {
                     reporte.SetParameterValue("NombreComprobante", StringFormsUtil._impFacFacturaElectronica);
                 }

@@ -384,7 +384,7 @@ INSERT INTO "con_avanzadas_documentos" ("ado_id_idt", "ado_muestra_cuentas_cobra
 INSERT INTO "seg_negocio" ("neg_id_idt", "neg_nombre_dsc", "neg_regimen", "neg_cedula_juridica", "neg_email", "neg_sitio_web", "neg_codigo_casa_matriz_cod", "neg_nombre_casa_matriz_nbr", "neg_direccion_casa_matriz_dsl") VALUES ('00000000-0000-4000-8000-000000000056', 'Mi negocio', 0, '', '', '', '', '', '');
 INSERT INTO "con_correo_electronico" ("cce_id_idt", "cce_puerto_cte", "cce_utiliza_ssl_boo") VALUES ('00000000-0000-4000-8000-000000000057', 587, 0);
 INSERT INTO "con_centralizacion" ("cct_id_idt", "cct_numero_tienda_cte", "cct_utiliza_centralizacion_boo", "cct_frecuencia_cte", "cct_restringe_agregar_articulos_boo") VALUES ('00000000-0000-4000-8000-000000000058', 1, 0, 5, 0);
--- Security and configuration (issue 16): the administrator profile's template holds every permission
+-- Security and configuration: the administrator profile's template holds every permission
 -- its user holds (Perfil seguridad shows it, a new user of the profile gets it), and the one row of
 -- the secure-password settings that Configuración > Contraseñas seguras edits (off; the section's
 -- own defaults: 45 days, 8 to 12 characters, 15 minutes).

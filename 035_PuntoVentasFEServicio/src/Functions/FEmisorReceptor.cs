@@ -85,7 +85,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     if (String.IsNullOrWhiteSpace(documento.EmisorFaxNumTelefono)) {
                         // Only the link is cleared. The telephone row it pointed to is left as it
                         // is.
-                        persona.mer_fax_idt = (Guid?)null;
+                        persona.mer_fax_idt = null;
                     } else {
                         FTelefono.ActualizaTelefonoTemporal(db, persona.mer_fax_idt.Value, documento.EmisorFaxNumTelefono, documento.EmisorFaxCodigo);
                     }
@@ -118,7 +118,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     // The receiver's identification is optional. A blank number unlinks the
                     // identification record without deleting it.
                     if (persona.idt_id_idt != null) {
-                        persona.idt_id_idt = (Guid?)null;
+                        persona.idt_id_idt = null;
                     }
                 } else {
                     // The identification record is updated in place when already linked, and
@@ -133,7 +133,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 // half-filled from the remaining fields.
                 if (String.IsNullOrWhiteSpace(documento.ReceptorUbicacionProvincia)) {
                     if (persona.ubc_id_idt != null) {
-                        persona.ubc_id_idt = (Guid?)null;
+                        persona.ubc_id_idt = null;
                     }
                 } else {
                     if (persona.ubc_id_idt == null) {
@@ -153,7 +153,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     // For receivers, a phone that disappears from the header also unlinks the
                     // stored phone, the same as the fax.
                     if (String.IsNullOrWhiteSpace(documento.ReceptorTelefonoNumTelefono)) {
-                        persona.tel_id_idt = (Guid?)null;
+                        persona.tel_id_idt = null;
                     } else {
                         FTelefono.ActualizaTelefonoTemporal(db, persona.tel_id_idt.Value, documento.ReceptorTelefonoNumTelefono, documento.ReceptorTelefonoCodigoPais);
                     }
@@ -164,7 +164,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     }
                 } else {
                     if (String.IsNullOrWhiteSpace(documento.ReceptorFaxNumTelefono)) {
-                        persona.mer_fax_idt = (Guid?)null;
+                        persona.mer_fax_idt = null;
                     } else {
                         FTelefono.ActualizaTelefonoTemporal(db, persona.mer_fax_idt.Value, documento.ReceptorFaxNumTelefono, documento.ReceptorFaxCodigoPais);
                     }
@@ -254,7 +254,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     }
                 } else {
                     if (String.IsNullOrWhiteSpace(documento.EMISORFAXNUMTELEFONO)) {
-                        persona.mer_fax_idt = (Guid?)null;
+                        persona.mer_fax_idt = null;
                     } else {
                         FTelefono.ActualizaTelefonoTemporal(db, persona.mer_fax_idt.Value, documento.EMISORFAXNUMTELEFONO, documento.EMISORFAXCODIGO);
                     }
@@ -282,7 +282,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 // Identificacion
                 if (String.IsNullOrWhiteSpace(documento.RECEPTORIDENTIFICACIONNUMERO)) {
                     if (persona.idt_id_idt != null) {
-                        persona.idt_id_idt = (Guid?)null;
+                        persona.idt_id_idt = null;
                     }
                 } else {
                     if (persona.idt_id_idt != null) {
@@ -293,7 +293,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 }
                 if (String.IsNullOrWhiteSpace(documento.RECEPTORUBICACIONPROVINCIA)) {
                     if (persona.ubc_id_idt != null) {
-                        persona.ubc_id_idt = (Guid?)null;
+                        persona.ubc_id_idt = null;
                     }
                 } else {
                     if (persona.ubc_id_idt == null) {
@@ -311,7 +311,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     }
                 } else {
                     if (String.IsNullOrWhiteSpace(documento.RECEPTORTELEFONONUMTELEFONO)) {
-                        persona.tel_id_idt = (Guid?)null;
+                        persona.tel_id_idt = null;
                     } else {
                         FTelefono.ActualizaTelefonoTemporal(db, persona.tel_id_idt.Value, documento.RECEPTORTELEFONONUMTELEFONO, documento.RECEPTORTELEFONOCODIGOPAIS);
                     }
@@ -322,7 +322,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     }
                 } else {
                     if (String.IsNullOrWhiteSpace(documento.RECEPTORFAXNUMTELEFONO)) {
-                        persona.mer_fax_idt = (Guid?)null;
+                        persona.mer_fax_idt = null;
                     } else {
                         FTelefono.ActualizaTelefonoTemporal(db, persona.mer_fax_idt.Value, documento.RECEPTORFAXNUMTELEFONO, documento.RECEPTORFAXCODIGOPAIS);
                     }
@@ -425,7 +425,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 } else {
                     // Setting this explicitly keeps the fax link empty when no fax number is
                     // given.
-                    persona.mer_fax_idt = (Guid?)null;
+                    persona.mer_fax_idt = null;
                 }
                 // Correo electronico
                 if (String.IsNullOrWhiteSpace(documento.EmisorCorreoElectronico)) {
@@ -458,34 +458,34 @@ namespace PuntoVentas.FE.Servicio.Functions
                 persona.mer_identificacion_extranjero_vrh = String.IsNullOrWhiteSpace(documento.ReceptorIdentificacionExtranjero) ? null : documento.ReceptorIdentificacionExtranjero;
                 //Identificacion
                 if (String.IsNullOrWhiteSpace(documento.ReceptorIdentificacionNumero)) {
-                    persona.idt_id_idt = (Guid?)null;
+                    persona.idt_id_idt = null;
                 } else {
                     bool identificacionNueva = new FIdentificacion().NuevaIdentificacionTemporal(db, persona, documento.ReceptorIdentificacionTipo, documento.ReceptorIdentificacionNumero);
                     // A failed identification helper clears the link instead of failing, unlike
                     // the issuer path.
                     if (!identificacionNueva) {
-                        persona.idt_id_idt = (Guid?)null;
+                        persona.idt_id_idt = null;
                     }
                 }
                 //Ubicacion
                 if (String.IsNullOrWhiteSpace(documento.ReceptorUbicacionProvincia)) {
-                    persona.ubc_id_idt = (Guid?)null;
+                    persona.ubc_id_idt = null;
                 } else {
                     bool ubicacionNuevaReceptor = FUbicacion.NuevaUbicacionTemporal(db, persona, documento.ReceptorUbicacionProvincia, documento.ReceptorUbicacionCanton, documento.ReceptorUbicacionDistrito, documento.ReceptorUbicacionOtrasSenas, documento.ReceptorUbicacionBarrio);
                     // A location the helper rejects is dropped, and the receiver is kept without
                     // one.
                     if (!ubicacionNuevaReceptor) {
-                        persona.ubc_id_idt = (Guid?)null;
+                        persona.ubc_id_idt = null;
                     }
                 }
                 // Telefono / Fax
                 if (String.IsNullOrWhiteSpace(documento.ReceptorTelefonoNumTelefono)) {
-                    persona.tel_id_idt = (Guid?)null;
+                    persona.tel_id_idt = null;
                 } else {
                     FTelefono.NuevoTelefonoTemporal(db, persona, documento.ReceptorTelefonoNumTelefono, documento.ReceptorTelefonoCodigoPais, false);
                 }
                 if (String.IsNullOrWhiteSpace(documento.ReceptorFaxNumTelefono)) {
-                    persona.mer_fax_idt = (Guid?)null;
+                    persona.mer_fax_idt = null;
                 } else {
                     FTelefono.NuevoTelefonoTemporal(db, persona, documento.ReceptorFaxNumTelefono, documento.ReceptorFaxCodigoPais, true);
                 }
@@ -565,7 +565,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 if (!String.IsNullOrWhiteSpace(documento.EMISORFAXNUMTELEFONO)) {
                     FTelefono.NuevoTelefonoTemporal(db, persona, documento.EMISORFAXNUMTELEFONO, documento.EMISORFAXCODIGO, true);
                 } else {
-                    persona.mer_fax_idt = (Guid?)null;
+                    persona.mer_fax_idt = null;
                 }
                 // Correo electronico
                 if (String.IsNullOrWhiteSpace(documento.EMISORCORREOELECTRONICO)) {
@@ -600,30 +600,30 @@ namespace PuntoVentas.FE.Servicio.Functions
                 persona.mer_identificacion_extranjero_vrh = String.IsNullOrWhiteSpace(documento.RECEPTORIDENTIFICACIONEXTRANJ) ? null : documento.RECEPTORIDENTIFICACIONEXTRANJ;
                 //Identificacion
                 if (String.IsNullOrWhiteSpace(documento.RECEPTORIDENTIFICACIONNUMERO)) {
-                    persona.idt_id_idt = (Guid?)null;
+                    persona.idt_id_idt = null;
                 } else {
                     bool identificacionNueva = new FIdentificacion().NuevaIdentificacionTemporal(db, persona, documento.RECEPTORIDENTIFICACIONTIPO, documento.RECEPTORIDENTIFICACIONNUMERO);
                     if (!identificacionNueva) {
-                        persona.idt_id_idt = (Guid?)null;
+                        persona.idt_id_idt = null;
                     }
                 }
                 //Ubicacion
                 if (String.IsNullOrWhiteSpace(documento.RECEPTORUBICACIONPROVINCIA)) {
-                    persona.ubc_id_idt = (Guid?)null;
+                    persona.ubc_id_idt = null;
                 } else {
                     bool ubicacionNuevaReceptor = FUbicacion.NuevaUbicacionTemporal(db, persona, documento.RECEPTORUBICACIONPROVINCIA, documento.RECEPTORUBICACIONCANTON, documento.RECEPTORUBICACIONDISTRITO, documento.RECEPTORUBICACIONOTRASSENAS, documento.RECEPTORUBICACIONBARRIO);
                     if (!ubicacionNuevaReceptor) {
-                        persona.ubc_id_idt = (Guid?)null;
+                        persona.ubc_id_idt = null;
                     }
                 }
                 // Telefono / Fax
                 if (String.IsNullOrWhiteSpace(documento.RECEPTORTELEFONONUMTELEFONO)) {
-                    persona.tel_id_idt = (Guid?)null;
+                    persona.tel_id_idt = null;
                 } else {
                     FTelefono.NuevoTelefonoTemporal(db, persona, documento.RECEPTORTELEFONONUMTELEFONO, documento.RECEPTORTELEFONOCODIGOPAIS, false);
                 }
                 if (String.IsNullOrWhiteSpace(documento.RECEPTORFAXNUMTELEFONO)) {
-                    persona.mer_fax_idt = (Guid?)null;
+                    persona.mer_fax_idt = null;
                 } else {
                     FTelefono.NuevoTelefonoTemporal(db, persona, documento.RECEPTORFAXNUMTELEFONO, documento.RECEPTORFAXCODIGOPAIS, true);
                 }

@@ -49,12 +49,12 @@ namespace PuntoVentas.FE.Servicio.Functions
             {
                 ccr_id_idt = Guid.NewGuid(),
                 crr_condiciones_dsl = Condicion.CONDICIONES,
-                ccr_cantidad_cuotas_idt = (Int32)(Condicion.CANTIDADCUOTAS.Value),
+                ccr_cantidad_cuotas_idt = Condicion.CANTIDADCUOTAS.Value,
                 crr_porc_interes_corriente = (decimal)(Condicion.PORCENTAJEINTERESCORRIENTE.Value),
                 ccr_interes_corriente = (decimal)(Condicion.INTERESCORRIENTE.Value),
                 crr_frecuencia_pago_dsc = Convert.ToInt32(Condicion.FRECUENCIAPAGO).ToString(),
                 crr_proximo_pago_tms = Condicion.PROXIMOPAGO.Value,
-                crr_monto_cuota = (decimal)Condicion.MONTOCUOTA.Value,
+                crr_monto_cuota = Condicion.MONTOCUOTA.Value,
                 doc_id_idt = DocumentoId
             };
             db.fae_condicion_credito.Add(NuevaCondicion);

@@ -54,9 +54,7 @@ namespace PuntoVentas.FE.Servicio.Functions
 
             // True when a document of that number and type is already stored. If the type name is
             // not recognised, TipoDoc is null and dereferencing it inside the query fails.
-            bool existe = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_numero_factura_vrh == numeroComprobante && x.tpd_id_idt == TipoDoc.tpd_id_idt).FirstOrDefault() != null;
-
-            return existe;
+            return _dbPvsfe.fae_documento_principal.Where(x => x.dcp_numero_factura_vrh == numeroComprobante && x.tpd_id_idt == TipoDoc.tpd_id_idt).FirstOrDefault() != null;
         }
 
 
@@ -362,8 +360,7 @@ namespace PuntoVentas.FE.Servicio.Functions
             }
             // Any name other than FE, ND, NC or TE leaves tipo null, so the lookup matches no code
             // and the method returns null. Callers must check for null before reading tpd_id_idt.
-            fae_tipo_documento TipoDoc = _dbPvsfe.fae_tipo_documento.Where(x => x.tpd_codigo_cod == tipo).FirstOrDefault();
-            return TipoDoc;
+            return _dbPvsfe.fae_tipo_documento.Where(x => x.tpd_codigo_cod == tipo).FirstOrDefault();
         }
 
 
@@ -375,8 +372,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         /// <returns>RETORNA EL TIPO DE DOCUMENTO</returns>
         public fae_tipo_documento ObtenerTipoDocumento(string CodigoDocumento)
         {
-            fae_tipo_documento TipoDoc = _dbPvsfe.fae_tipo_documento.Where(x => x.tpd_codigo_cod == CodigoDocumento).FirstOrDefault();
-            return TipoDoc;
+            return _dbPvsfe.fae_tipo_documento.Where(x => x.tpd_codigo_cod == CodigoDocumento).FirstOrDefault();
         }
 
 

@@ -112,7 +112,7 @@ namespace PuntoVentas.FE.Servicio.Classes
             fae_referencia Referencia = null;
             fae_documento DocumentoFactElectr = null;
             fae_documento_principal DocumentoFactElectrPrincipal = null;
-            Boolean ErrorCorreo;
+            Boolean entidadValida;
 
             // NumeroConsecutivo is sorted as a string, which is the same as numeric order only
             // when all values have the same width.
@@ -140,7 +140,7 @@ namespace PuntoVentas.FE.Servicio.Classes
                 }
                 else
                 {
-                    Emisor = new FEmisorReceptor().NuevaEntidadTemporal(DbServices, documento, true, out ErrorCorreo);
+                    Emisor = new FEmisorReceptor().NuevaEntidadTemporal(DbServices, documento, true, out entidadValida);
                     if (Emisor == null)
                         break;
                 }
@@ -154,10 +154,10 @@ namespace PuntoVentas.FE.Servicio.Classes
                 }
                 else
                 {
-                    Receptor = new FEmisorReceptor().NuevaEntidadTemporal(DbServices, documento, false, out ErrorCorreo);
-                    // A receiver that could not be created only because of its email still goes
+                    Receptor = new FEmisorReceptor().NuevaEntidadTemporal(DbServices, documento, false, out entidadValida);
+                    // A receiver that comes back empty but valid (the walk-in customer) still goes
                     // ahead, and the document gets Guid.Empty as its receiver.
-                    if (Receptor == null && ErrorCorreo != true)
+                    if (Receptor == null && entidadValida != true)
                         break;
                 }
 

@@ -111,7 +111,7 @@ namespace PuntoVentas.FE.Servicio.Classes
             AdministradorDb.Db.fae_referencia r = null;
             AdministradorDb.Db.fae_documento doc = null;
             AdministradorDb.Db.fae_documento_principal dc = null;
-            bool execpt;
+            bool entidadValida;
 
             #endregion
 
@@ -142,7 +142,7 @@ namespace PuntoVentas.FE.Servicio.Classes
                 }
                 else
                 {
-                    em = new FEmisorReceptor().NuevaEntidadTemporal(DbServices, item, true, out execpt);
+                    em = new FEmisorReceptor().NuevaEntidadTemporal(DbServices, item, true, out entidadValida);
                     if (em == null)
                     {
                         break;
@@ -165,12 +165,11 @@ namespace PuntoVentas.FE.Servicio.Classes
                 }
                 else
                 {
-                    re = new FEmisorReceptor().NuevaEntidadTemporal(DbServices, item, false, out execpt);
+                    re = new FEmisorReceptor().NuevaEntidadTemporal(DbServices, item, false, out entidadValida);
 
-                    // Unlike the issuer, a receiver that fails to be created only stops the batch
-                    // when no exception was reported; otherwise the document continues with an
-                    // empty receiver id.
-                    if ((re == null) && (execpt == false))
+                    // Unlike the issuer, a receiver that comes back empty but valid (the walk-in
+                    // customer) still goes ahead, and the document gets an empty receiver id.
+                    if ((re == null) && (entidadValida == false))
                     {
                         break;
                     }

@@ -43,7 +43,7 @@ namespace PuntoVentas.FE.Servicio.Classes
             string consecutivo = null;
             // Twelve zeros sort below any non-empty consecutive number, so an empty target table
             // makes every source document newer than the mark.
-            string place = "000000000000";
+            string consecutivoInicial = "000000000000";
             string fechafe = ObtenerFechaFEConfig();
             List<AdministradorFb.Db.VIEW_FE_ENCABEZADOS> Documentos = null;
 
@@ -56,7 +56,7 @@ namespace PuntoVentas.FE.Servicio.Classes
                          .Max(x => x.dcp_numero_factura_vrh);
             if (string.IsNullOrWhiteSpace(consecutivo))
             {
-                consecutivo = place;
+                consecutivo = consecutivoInicial;
             }
 
             // NUMEROCONSECUTIVO and FECHAEMISION are compared as strings, so the ordering is only
@@ -75,7 +75,7 @@ namespace PuntoVentas.FE.Servicio.Classes
 
             if (string.IsNullOrWhiteSpace(consecutivo))
             {
-                consecutivo = place;
+                consecutivo = consecutivoInicial;
             }
 
             Documentos = _DbFrb.VIEW_FE_ENCABEZADOS.Where(x => ((x.TIPOCOMPROBANTE == EnumTipoDoc.NC.ToString()) && (x.NUMEROCONSECUTIVO.CompareTo(consecutivo) > 0))
@@ -89,7 +89,7 @@ namespace PuntoVentas.FE.Servicio.Classes
                         .Max(x => x.dcp_numero_factura_vrh);
             if (string.IsNullOrWhiteSpace(consecutivo))
             {
-                consecutivo = place;
+                consecutivo = consecutivoInicial;
             }
 
             Documentos = _DbFrb.VIEW_FE_ENCABEZADOS.Where(x => ((x.TIPOCOMPROBANTE == EnumTipoDoc.ND.ToString()) && (x.NUMEROCONSECUTIVO.CompareTo(consecutivo) > 0))

@@ -91,15 +91,15 @@ namespace PuntoVentas.FE.Servicio.Functions
 
             // The tax lines are loaded into memory before taking the maximum, so Max runs in LINQ
             // to Objects instead of on the Firebird provider.
-            var MaxExoneracionPorcentaje = DbVistas.VIEW_FE_DETALLE_IMPUESTOS
+            var ImpuestosDetalle = DbVistas.VIEW_FE_DETALLE_IMPUESTOS
                                                 .Where(x => x.COMPROBANTE == NumeroComprobante && x.TIPOCOMPROBANTE == TipoComprobante)
                                                 .ToList();
 
             decimal? MaxExoneracion = new decimal(0);
 
-            if(MaxExoneracionPorcentaje != null && MaxExoneracionPorcentaje.Count > 0)
+            if(ImpuestosDetalle != null && ImpuestosDetalle.Count > 0)
             {
-                MaxExoneracion = MaxExoneracionPorcentaje
+                MaxExoneracion = ImpuestosDetalle
                                     .Select(x => x.EXONERACIONPORCENTAJECOMPRA)
                                     .DefaultIfEmpty(new decimal(0))
                                     .Max();

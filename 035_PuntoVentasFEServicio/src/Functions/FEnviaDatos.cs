@@ -88,7 +88,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 estado = _dbPvsfe.fae_tipo_estado.Where(x => x.tpe_codigo_cod == "04").FirstOrDefault();
                 _ctrlEstado.ModificaEstadoCompra(doc.fae_recepcion_compra_principal.rcp_id_idt, estado.tpe_id_idt);
 
-                MensajeReceptorV4 mensaje1 = new MensajeReceptorV4
+                MensajeReceptorV4 mensajeV4 = new MensajeReceptorV4
                 {
                     Clave = doc.rcd_clave_numerica_vrh,
                     NumeroCedulaEmisor = doc.rcd_cedula_emisor_vrh.PadLeft(12, '0'),
@@ -100,12 +100,12 @@ namespace PuntoVentas.FE.Servicio.Functions
                     NumeroCedulaReceptor = doc.rcd_cedula_receptor_vrh.PadLeft(12, '0')
                 };
 
-                var consecutivo1 = await new EnvioRespuestaParcial().EnvioRecepcionFactura(mensaje1, doc.fae_recepcion_compra_principal.rcp_casa_matriz_vrh,
+                var consecutivoV4 = await new EnvioRespuestaParcial().EnvioRecepcionFactura(mensajeV4, doc.fae_recepcion_compra_principal.rcp_casa_matriz_vrh,
                        doc.fae_recepcion_compra_principal.rcp_terminal_vrh, doc.fae_recepcion_compra_principal.rcp_codigo_cliente_cod, doc.rcd_correo_emisor_vrh, 1, "v3");
 
-                if (consecutivo1 != null)
+                if (consecutivoV4 != null)
                 {
-                    new ReferenciaConsecutivo().LigarConsecutivoRecepcion(doc.fae_recepcion_compra_principal.rcp_id_idt, consecutivo1.consecutivo, consecutivo1.clave);
+                    new ReferenciaConsecutivo().LigarConsecutivoRecepcion(doc.fae_recepcion_compra_principal.rcp_id_idt, consecutivoV4.consecutivo, consecutivoV4.clave);
                     estado = _dbPvsfe.fae_tipo_estado.Where(x => x.tpe_codigo_cod == "02").FirstOrDefault();
                     _ctrlEstado.ModificaEstadoCompra(doc.fae_recepcion_compra_principal.rcp_id_idt, estado.tpe_id_idt);
                 }

@@ -138,8 +138,8 @@ namespace PuntoVentas.FE.Servicio.Functions
                 return true;
             }
 
-            var estadoId1 = db.fae_tipo_estado.Where(est => est.tpe_codigo_cod == "03").Select(est => est.tpe_id_idt).SingleOrDefault();
-            _ctrlEstado.ModificaEstado(DocPrincipalIdt, estadoId1);
+            var estadoFallidoId = db.fae_tipo_estado.Where(est => est.tpe_codigo_cod == "03").Select(est => est.tpe_id_idt).SingleOrDefault();
+            _ctrlEstado.ModificaEstado(DocPrincipalIdt, estadoFallidoId);
             return false;
         }
 
@@ -158,8 +158,8 @@ namespace PuntoVentas.FE.Servicio.Functions
             }
             else
             {
-                var estadoId1 = db.fae_tipo_estado.Where(est => est.tpe_codigo_cod == "03").Select(est => est.tpe_id_idt).SingleOrDefault();
-                _ctrlEstado.ModificaEstado(DocPrincipalIdt, estadoId1);
+                var estadoFallidoId = db.fae_tipo_estado.Where(est => est.tpe_codigo_cod == "03").Select(est => est.tpe_id_idt).SingleOrDefault();
+                _ctrlEstado.ModificaEstado(DocPrincipalIdt, estadoFallidoId);
                 return false;
             }
         }

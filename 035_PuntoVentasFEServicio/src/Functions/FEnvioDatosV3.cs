@@ -217,14 +217,14 @@ namespace PuntoVentas.FE.Servicio.Functions
 
                     // The row is read into the procedure's result class: SqlQuery<dynamic> makes bare objects, without Ventas
                     // or Compras.
-                    var result2 = _dbPvsfe.Database.SqlQuery<sp_fae_obtener_datos_documento_Result>("execute dbo.sp_fae_obtener_datos_documento {0}, {1}, {2}, {3}", fae_documento.doc_id_idt, fae_documento.emi_id_idt, fae_documento.rcp_id_idt, telefonoId);
+                    var datosDocumento = _dbPvsfe.Database.SqlQuery<sp_fae_obtener_datos_documento_Result>("execute dbo.sp_fae_obtener_datos_documento {0}, {1}, {2}, {3}", fae_documento.doc_id_idt, fae_documento.emi_id_idt, fae_documento.rcp_id_idt, telefonoId);
 
-                    foreach (var var in result2)
+                    foreach (var totales in datosDocumento)
                     {
-                        if (var.Compras > 0)
+                        if (totales.Compras > 0)
                         {
-                            otrosData.TotalVentas = var.Ventas;
-                            otrosData.TotalCompras = var.Compras;
+                            otrosData.TotalVentas = totales.Ventas;
+                            otrosData.TotalCompras = totales.Compras;
                         }
                     }
 
@@ -263,14 +263,14 @@ namespace PuntoVentas.FE.Servicio.Functions
 
                     if (fae_documento.doc_condicion_cod == "99")
                     {
-                        var result3 = _dbPvsfe.fae_condicion_credito.Where(x => x.doc_id_idt == documento.doc_id_idt).SingleOrDefault();
+                        var condicion = _dbPvsfe.fae_condicion_credito.Where(x => x.doc_id_idt == documento.doc_id_idt).SingleOrDefault();
 
                         CondicionCredito CondicionCreditoData = new CondicionCredito()
                         {
-                            PlazoCredito = result3.crd_plazo_credito_int,
-                            Codigo = result3.crd_codigo_credito_cod,
-                            Monto = result3.crd_monto_intd,
-                            Detalle = result3.crd_detalle_credito_nbr
+                            PlazoCredito = condicion.crd_plazo_credito_int,
+                            Codigo = condicion.crd_codigo_credito_cod,
+                            Monto = condicion.crd_monto_intd,
+                            Detalle = condicion.crd_detalle_credito_nbr
                         };
 
                         DocumentoCreditoV4 DocumentoCreditoData = new DocumentoCreditoV4()

@@ -179,7 +179,7 @@ namespace PuntoVentas.FE.Servicio.Functions
 
                     Otros otrosData = new Otros();
 
-                    var sequence = _dbPvsfe.fae_detalle.Where(x => x.doc_id_idt == documento.doc_id_idt).Select(x => x).ToList();
+                    var detalles = _dbPvsfe.fae_detalle.Where(x => x.doc_id_idt == documento.doc_id_idt).Select(x => x).ToList();
 
                     // SingleOrDefault throws if a document has more than one Rechazado row; with
                     // one, its XML is carried as additional text.
@@ -213,24 +213,24 @@ namespace PuntoVentas.FE.Servicio.Functions
                         }
                     }
 
-                    // bandera1 and bandera2 read the flag from the projection taken before it was
+                    // contadoSinNotaLegal and otrosSinNotaLegal read the flag from the projection taken before it was
                     // set to "1", so a document whose stored flag was "0" with condition "01" or
                     // "99" is marked ProcesadoOK instead of being sent.
-                    bool bandera1 = false;
+                    bool contadoSinNotaLegal = false;
                     if (documento.doc_condicion_cod == "01" && documento.doc_nota_legal_int == "0")
                     {
-                        bandera1 = true;
+                        contadoSinNotaLegal = true;
                     }
 
-                    bool bandera2 = false;
+                    bool otrosSinNotaLegal = false;
                     if (documento.doc_condicion_cod == "99" && documento.doc_nota_legal_int == "0")
                     {
-                        bandera2 = true;
+                        otrosSinNotaLegal = true;
                     }
 
                     Documento documentoData;
 
-                    if (bandera1 == false && bandera2 == false)
+                    if (contadoSinNotaLegal == false && otrosSinNotaLegal == false)
                     {
                         documentoData = new Documento()
                         {
@@ -258,7 +258,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                         
                         // Lines are added in det_numero_linea_cte order, so both DetalleServicio
                         // and ResumenFactura are filled in that order.
-                        foreach (var item in sequence.OrderBy(x => x.det_numero_linea_cte))
+                        foreach (var item in detalles.OrderBy(x => x.det_numero_linea_cte))
                         {
                             await EnviaDatosLineaDetalle(item.det_id_idt, documentoData.DetalleServicio, documentoData.ResumenFactura);
                         }

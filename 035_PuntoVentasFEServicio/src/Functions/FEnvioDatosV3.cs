@@ -193,7 +193,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                         TotalExento = 0
                     };
 
-                    var sequence = _dbPvsfe.fae_detalle.Where(x => x.doc_id_idt == documento.doc_id_idt).Select(x => x).ToList();
+                    var detalles = _dbPvsfe.fae_detalle.Where(x => x.doc_id_idt == documento.doc_id_idt).Select(x => x).ToList();
 
                     var mensaje = _dbPvsfe.fae_estado_hacienda.Where(x => x.doc_id_idt == documento.doc_id_idt && x.esh_ind_estado_vrh == EstadosHacienda.Rechazado.ToString()).Select(x => x).SingleOrDefault();
 
@@ -256,7 +256,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                         documentoData.Otros = null;
                     }
 
-                    foreach (var item in sequence.OrderBy(x => x.det_numero_linea_cte))
+                    foreach (var item in detalles.OrderBy(x => x.det_numero_linea_cte))
                     {
                         await EnviaDatosLineaDetalleV4(item.det_id_idt, documentoData.DetalleServicio, documentoData.ResumenFactura);
                     }
@@ -295,20 +295,20 @@ namespace PuntoVentas.FE.Servicio.Functions
                     }
                     // These flags read the stale projected flag, so a stored "0" with condition
                     // "01" or "99" marks the document ProcesadoOK without sending it.
-                    bool bandera1 = false;
+                    bool contadoSinNotaLegal = false;
                     if (documento.doc_condicion_cod == "01" && documento.doc_nota_legal_int == "0")
                     {
-                        bandera1 = true;
+                        contadoSinNotaLegal = true;
                     }
 
-                    bool bandera2 = false;
+                    bool otrosSinNotaLegal = false;
                     if (documento.doc_condicion_cod == "99" && documento.doc_nota_legal_int == "0")
                     {
-                        bandera2 = true;
+                        otrosSinNotaLegal = true;
                     }
 
                     
-                    if (bandera1 == false && bandera2 == false)
+                    if (contadoSinNotaLegal == false && otrosSinNotaLegal == false)
                     {
                         await _hacienda.Enviar(documentoData);
                     }

@@ -56,8 +56,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         /// </summary>
         public fae_identificacion BuscarIdentificacion(string NumeroIdentificacion)
         {
-            var existe = _dbPvsfe.fae_identificacion.Where(x => x.idt_numero_Identificacion_vrh == NumeroIdentificacion).FirstOrDefault();
-            return existe;
+            return _dbPvsfe.fae_identificacion.Where(x => x.idt_numero_Identificacion_vrh == NumeroIdentificacion).FirstOrDefault();
         }
 
         /// <summary>

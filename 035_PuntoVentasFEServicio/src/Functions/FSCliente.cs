@@ -21,8 +21,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         /// </summary>
         public string ObtenerCodigoCliente()
         {
-            var codigo = _dbPvsfe.fae_cliente.Select(x => x.cli_codigo_cod).FirstOrDefault();
-            return codigo;
+            return _dbPvsfe.fae_cliente.Select(x => x.cli_codigo_cod).FirstOrDefault();
         }
     }
 }

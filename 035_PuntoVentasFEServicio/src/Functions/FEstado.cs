@@ -42,8 +42,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         {
             var pendiente = "01";
             // Returns null when no state has code "01".
-            var estado = db.fae_tipo_estado.Where(x => x.tpe_codigo_cod == pendiente).FirstOrDefault();
-            return estado;
+            return db.fae_tipo_estado.Where(x => x.tpe_codigo_cod == pendiente).FirstOrDefault();
         }
 
         public async Task ValidarEstadoHacienda()

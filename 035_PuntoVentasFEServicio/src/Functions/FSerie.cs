@@ -44,8 +44,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 }
                 // Removes the final newline: for two series "A" and "B" the result is "# de serie:
                 // A" + NewLine + "# de serie: B".
-                var substring = sb.ToString().Substring(0, sb.ToString().LastIndexOf(Environment.NewLine));
-                return substring;
+                return sb.ToString().Substring(0, sb.ToString().LastIndexOf(Environment.NewLine));
             }
             else return string.Empty;
         }

@@ -89,8 +89,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         /// </summary>
         public static string ObtenerTipoDoc(string consecutivo)
         {
-            string tipo = consecutivo.Substring(8, 2);
-            return tipo;
+            return consecutivo.Substring(8, 2);
         }
     }
 }

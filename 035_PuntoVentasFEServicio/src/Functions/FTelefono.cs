@@ -93,12 +93,12 @@ namespace PuntoVentas.FE.Servicio.Functions
         /// </summary>
         private static int ParseInt32(string str, int defaultValue = 0)
         {
-            var cosa = 0;
-            if (!int.TryParse(str, out cosa))
+            var valor = 0;
+            if (!int.TryParse(str, out valor))
             {
                 return defaultValue;
             }
-            return cosa;
+            return valor;
         }
     }
 }

@@ -62,7 +62,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         public string ConsecutivoReferencia(string NumeroFactura)
         {
             var d = new fae_documento_principal();
-            string n = "";
+            string consecutivo = "";
             // Only documents of these two type ids are searched, so a reference can only resolve
             // to one of those types.
             Guid GuidFE = new Guid("0AE7669F-2F87-495F-9D42-9A20C35B2CE0");
@@ -73,14 +73,14 @@ namespace PuntoVentas.FE.Servicio.Functions
                 .SingleOrDefault();
             if(d != null)
             {
-                n = d.dcp_consecutivo_vrh;
+                consecutivo = d.dcp_consecutivo_vrh;
             }
             else
             {
                 return null;
             }
                 
-            return n;
+            return consecutivo;
         }
 
         /// <summary>

@@ -21,15 +21,15 @@ namespace PuntoVentas.FE.Servicio.Functions
             if(ReferenciaDocumentoVista != null)
             {
                 var dbTipos = db.fae_tipo_documento.Where(x => x.tpd_codigo_cod == ReferenciaDocumentoVista.TipoDoc).FirstOrDefault();
-                var consecutivotodevelve = new Ayudas.ReferenciaConsecutivo().ConsecutivoReferencia(ReferenciaDocumentoVista.Numero);
+                var consecutivo = new Ayudas.ReferenciaConsecutivo().ConsecutivoReferencia(ReferenciaDocumentoVista.Numero);
                 var referencia = new fae_referencia();
                 referencia.ref_id_idt = Guid.NewGuid();
                 // When a consecutive can be derived from the referenced number, the document type
                 // comes from that consecutive; otherwise it is taken from the view.
-                referencia.ref_tipo_doc_vrh = string.IsNullOrWhiteSpace(consecutivotodevelve) ? ReferenciaDocumentoVista.TipoDoc : Ayudas.ReferenciaConsecutivo.ObtenerTipoDoc(consecutivotodevelve);
+                referencia.ref_tipo_doc_vrh = string.IsNullOrWhiteSpace(consecutivo) ? ReferenciaDocumentoVista.TipoDoc : Ayudas.ReferenciaConsecutivo.ObtenerTipoDoc(consecutivo);
                 referencia.ref_numero_vrh = ReferenciaDocumentoVista.Numero;
                 // A blank result is stored as null, not as an empty string.
-                referencia.ref_consecutivo_vrh = string.IsNullOrWhiteSpace(consecutivotodevelve) ? null : consecutivotodevelve;
+                referencia.ref_consecutivo_vrh = string.IsNullOrWhiteSpace(consecutivo) ? null : consecutivo;
                 referencia.ref_fecha_emision_vrh = ReferenciaDocumentoVista.FechaEmision;
                 referencia.ref_codigo_cod = ReferenciaDocumentoVista.Codigo;
                 referencia.ref_razon_vrh = ReferenciaDocumentoVista.Razon;
@@ -49,12 +49,12 @@ namespace PuntoVentas.FE.Servicio.Functions
             if (ReferenciaDocumentoVista != null)
             {
                 var dbTipos = db.fae_tipo_documento.Where(x => x.tpd_codigo_cod == ReferenciaDocumentoVista.TIPODOC).SingleOrDefault();
-                var consecutivotodevelve = new Ayudas.ReferenciaConsecutivo().ConsecutivoReferencia(ReferenciaDocumentoVista.NUMERO);
+                var consecutivo = new Ayudas.ReferenciaConsecutivo().ConsecutivoReferencia(ReferenciaDocumentoVista.NUMERO);
                 var referencia = new fae_referencia();
                 referencia.ref_id_idt = Guid.NewGuid();
-                referencia.ref_tipo_doc_vrh = string.IsNullOrWhiteSpace(consecutivotodevelve) ? ReferenciaDocumentoVista.TIPODOC : Ayudas.ReferenciaConsecutivo.ObtenerTipoDoc(consecutivotodevelve);
+                referencia.ref_tipo_doc_vrh = string.IsNullOrWhiteSpace(consecutivo) ? ReferenciaDocumentoVista.TIPODOC : Ayudas.ReferenciaConsecutivo.ObtenerTipoDoc(consecutivo);
                 referencia.ref_numero_vrh = ReferenciaDocumentoVista.NUMERO;
-                referencia.ref_consecutivo_vrh = string.IsNullOrWhiteSpace(consecutivotodevelve) ? null : consecutivotodevelve;
+                referencia.ref_consecutivo_vrh = string.IsNullOrWhiteSpace(consecutivo) ? null : consecutivo;
                 referencia.ref_fecha_emision_vrh = ReferenciaDocumentoVista.FECHAEMISION;
                 referencia.ref_codigo_cod = ReferenciaDocumentoVista.CODIGO;
                 referencia.ref_razon_vrh = ReferenciaDocumentoVista.RAZON;

@@ -35,18 +35,18 @@ namespace PuntoVentas.FE.Servicio.Functions
             }
             // The lookup matches on number only, so an existing record keeps its stored type even
             // if a different type is passed.
-            var i = db.fae_identificacion.Where(x => x.idt_numero_Identificacion_vrh == NumeroIdentificacion).FirstOrDefault();
-            if (i != null)
+            var identificacion = db.fae_identificacion.Where(x => x.idt_numero_Identificacion_vrh == NumeroIdentificacion).FirstOrDefault();
+            if (identificacion != null)
             {
-                entidad.idt_id_idt = i.idt_id_idt;
+                entidad.idt_id_idt = identificacion.idt_id_idt;
                 return true;
             }
-            i = new fae_identificacion();
-            i.idt_id_idt = Guid.NewGuid();
-            i.idt_tipo_Identificacion_vrh = TipoIdentificacion;
-            i.idt_numero_Identificacion_vrh = NumeroIdentificacion;
-            db.fae_identificacion.Add(i);
-            entidad.idt_id_idt = i.idt_id_idt;
+            identificacion = new fae_identificacion();
+            identificacion.idt_id_idt = Guid.NewGuid();
+            identificacion.idt_tipo_Identificacion_vrh = TipoIdentificacion;
+            identificacion.idt_numero_Identificacion_vrh = NumeroIdentificacion;
+            db.fae_identificacion.Add(identificacion);
+            entidad.idt_id_idt = identificacion.idt_id_idt;
             return true;
         }
 

@@ -33,8 +33,8 @@ namespace PuntoVentas.FE.Servicio.Functions
                 .Include(x => x.fae_recepcion_compra_principal)
                 .Include(x => x.fae_recepcion_compra_principal.fae_tipo_estado)
                 .OrderBy(x => x.rcd_fecha_emision_tms)
-                .Where(x => x.fae_recepcion_compra_principal.fae_tipo_estado.tpe_codigo_cod == "01" ||
-                    x.fae_recepcion_compra_principal.fae_tipo_estado.tpe_codigo_cod == "03").ToList();
+                .Where(x => x.fae_recepcion_compra_principal.fae_tipo_estado.tpe_codigo_cod == FSSituacion.CODIGO_PENDIENTE ||
+                    x.fae_recepcion_compra_principal.fae_tipo_estado.tpe_codigo_cod == FSSituacion.CODIGO_FALLIDO).ToList();
 
             foreach (var doc in docRecepcion)
             {
@@ -78,7 +78,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                         continue;
                     }
 
-                    estado = _dbPvsfe.fae_tipo_estado.Where(x => x.tpe_codigo_cod == "03").FirstOrDefault();
+                    estado = _dbPvsfe.fae_tipo_estado.Where(x => x.tpe_codigo_cod == FSSituacion.CODIGO_FALLIDO).FirstOrDefault();
                     _ctrlEstado.ModificaEstadoCompra(doc.fae_recepcion_compra_principal.rcp_id_idt, estado.tpe_id_idt);
                     // The loop stops at the first rejected or failed send. Later rows keep state
                     // "01" or "03" and are retried on the next run, in emission-date order.
@@ -111,7 +111,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 }
                 else
                 {
-                    estado = _dbPvsfe.fae_tipo_estado.Where(x => x.tpe_codigo_cod == "03").FirstOrDefault();
+                    estado = _dbPvsfe.fae_tipo_estado.Where(x => x.tpe_codigo_cod == FSSituacion.CODIGO_FALLIDO).FirstOrDefault();
                     _ctrlEstado.ModificaEstadoCompra(doc.fae_recepcion_compra_principal.rcp_id_idt, estado.tpe_id_idt);
                     break;
                 }
@@ -138,7 +138,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 return true;
             }
 
-            var estadoFallidoId = db.fae_tipo_estado.Where(est => est.tpe_codigo_cod == "03").Select(est => est.tpe_id_idt).SingleOrDefault();
+            var estadoFallidoId = db.fae_tipo_estado.Where(est => est.tpe_codigo_cod == FSSituacion.CODIGO_FALLIDO).Select(est => est.tpe_id_idt).SingleOrDefault();
             _ctrlEstado.ModificaEstado(DocPrincipalIdt, estadoFallidoId);
             return false;
         }
@@ -158,7 +158,7 @@ namespace PuntoVentas.FE.Servicio.Functions
             }
             else
             {
-                var estadoFallidoId = db.fae_tipo_estado.Where(est => est.tpe_codigo_cod == "03").Select(est => est.tpe_id_idt).SingleOrDefault();
+                var estadoFallidoId = db.fae_tipo_estado.Where(est => est.tpe_codigo_cod == FSSituacion.CODIGO_FALLIDO).Select(est => est.tpe_id_idt).SingleOrDefault();
                 _ctrlEstado.ModificaEstado(DocPrincipalIdt, estadoFallidoId);
                 return false;
             }

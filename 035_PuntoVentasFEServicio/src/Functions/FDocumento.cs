@@ -383,7 +383,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         {
             // Code "01" is taken as the pending state. If that row is missing, FirstOrDefault
             // returns null and reading tpe_id_idt throws before any document is touched.
-            var EstadoPendienteId = _dbPvsfe.fae_tipo_estado.Where(x => x.tpe_codigo_cod == "01").FirstOrDefault().tpe_id_idt;
+            var EstadoPendienteId = _dbPvsfe.fae_tipo_estado.Where(x => x.tpe_codigo_cod == FSSituacion.CODIGO_PENDIENTE).FirstOrDefault().tpe_id_idt;
 
             // Every document in state "04", in either table, is returned to pending in memory.
             // Nothing is written until the single SaveChanges below, so a failure there leaves

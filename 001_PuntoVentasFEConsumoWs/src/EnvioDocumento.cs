@@ -85,9 +85,7 @@ namespace PuntoVentas.FE.ConsumoWs
 
                                 int estado = Convert.ToInt32(response.StatusCode);
 
-                                ConsecutivoReferencia consecutivoReferencia =
-                                    (ConsecutivoReferencia)Generador.GenerarModelo(result.Result, typeof(ConsecutivoReferencia));
-                                return consecutivoReferencia;
+                                return (ConsecutivoReferencia)Generador.GenerarModelo(result.Result, typeof(ConsecutivoReferencia));
                             }
                             else if (response.StatusCode == HttpStatusCode.Unauthorized) //StatusCode == 401 --> Token expirado
                             {
@@ -107,8 +105,7 @@ namespace PuntoVentas.FE.ConsumoWs
                                 // request made just before it carries over. A first call with the
                                 // default 1 gets at most three 401 responses: attempts 1 and 2
                                 // retry, attempt 3 stops.
-                                ConsecutivoReferencia resultado = await EnviarDatosDocumento(documento, NumeroComprobante, TipoDocumento, situacion, CodigoCliente, CasaMatriz, terminal, NumeroIntentos += 1);
-                                return resultado;
+                                return await EnviarDatosDocumento(documento, NumeroComprobante, TipoDocumento, situacion, CodigoCliente, CasaMatriz, terminal, NumeroIntentos += 1);
                             }
                             else if (response.StatusCode == HttpStatusCode.NotFound) //StatusCode == 404 --> Cliente o comprobante no existen
                             {
@@ -197,9 +194,7 @@ namespace PuntoVentas.FE.ConsumoWs
 
                                 credencialesToken.SolicitarCredencialesToken();
 
-                                bool res = await EnviarDatosDocumento(documento, NumeroComprobante, TipoDocumento, CodigoCliente, NumeroIntentos += 1);
-
-                                return res;
+                                return await EnviarDatosDocumento(documento, NumeroComprobante, TipoDocumento, CodigoCliente, NumeroIntentos += 1);
                             }
                             else if (response.StatusCode == HttpStatusCode.NotFound) //StatusCode == 404 --> Cliente o comprobante no existen
                             {

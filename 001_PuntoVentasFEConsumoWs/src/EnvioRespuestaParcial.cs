@@ -106,8 +106,7 @@ namespace PuntoVentas.FE.ConsumoWs
                                 // as the reference number. Text that is not a number throws, and
                                 // the catch below turns that into 4, the same code as a failed
                                 // HTTP status.
-                                var respuesta = Convert.ToInt32(respService);
-                                return respuesta;
+                                return Convert.ToInt32(respService);
                             }
                             return 4;
                         }
@@ -182,8 +181,7 @@ namespace PuntoVentas.FE.ConsumoWs
                             {
                                 // respuesta exitosa.
                                 var respService = await response.Content.ReadAsStringAsync();
-                                var respuesta = (ConsecutivoReferencia)Generador.GenerarModelo(respService, typeof(ConsecutivoReferencia));
-                                return respuesta;
+                                return (ConsecutivoReferencia)Generador.GenerarModelo(respService, typeof(ConsecutivoReferencia));
                             }
                             if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                             {
@@ -200,9 +198,8 @@ namespace PuntoVentas.FE.ConsumoWs
                                 // because that call builds a new CredencialesToken and reads the
                                 // token again through ValidaToken and ObtenerToken.
                                 credenciales.SolicitarCredencialesToken();
-                                var reenvio = await EnvioRecepcionFactura(FacturaRecepcion, CasaMatriz, terminal, codCliente, 
+                                return await EnvioRecepcionFactura(FacturaRecepcion, CasaMatriz, terminal, codCliente, 
                                     CorreoReceptor, (NumeroIntentos + 1), version);
-                                return reenvio;
                             }
                             // A 400 response is logged with the client-data message and is not
                             // retried.
@@ -281,8 +278,7 @@ namespace PuntoVentas.FE.ConsumoWs
                             {
                                 // respuesta exitosa.
                                 var respService = await response.Content.ReadAsStringAsync();
-                                var respuesta = (ConsecutivoReferencia)Generador.GenerarModelo(respService, typeof(ConsecutivoReferencia));
-                                return respuesta;
+                                return (ConsecutivoReferencia)Generador.GenerarModelo(respService, typeof(ConsecutivoReferencia));
                             }
                             if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                             {
@@ -295,9 +291,8 @@ namespace PuntoVentas.FE.ConsumoWs
                                     return null;
                                 }
                                 credenciales.SolicitarCredencialesToken();
-                                var reenvio = await EnvioRecepcionFactura(FacturaRecepcion, CasaMatriz, terminal, codCliente,
+                                return await EnvioRecepcionFactura(FacturaRecepcion, CasaMatriz, terminal, codCliente,
                                     CorreoReceptor, (NumeroIntentos + 1), version);
-                                return reenvio;
                             }
                             if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
                             {

@@ -52,20 +52,20 @@ namespace PuntoVentas.FE.ConsumoWs
                 string correo = string.IsNullOrWhiteSpace(documentoDecodificado.Emisor.CorreoElectronico) 
                     ? null : documentoDecodificado.Emisor.CorreoElectronico;
                 
-                MensajeReceptor receptor = new MensajeReceptor();
+                MensajeReceptor mensaje = new MensajeReceptor();
 
-                receptor.Clave = clave;
-                receptor.NumeroCedulaEmisor = emisor.Identificacion.Numero;
-                receptor.FechaEmisionDoc = Convert.ToDateTime(FechaEmisionDoc);
+                mensaje.Clave = clave;
+                mensaje.NumeroCedulaEmisor = emisor.Identificacion.Numero;
+                mensaje.FechaEmisionDoc = Convert.ToDateTime(FechaEmisionDoc);
                 // A non-numeric estado throws here, and the catch returns 4. The value is not
                 // checked against the range 1 to 3.
-                receptor.Mensaje = int.Parse(estado);
-                receptor.DetalleMensaje = DetalleError;
-                receptor.MontoTotalImpuesto = MontoTotalImpuesto;
-                receptor.TotalFactura = Convert.ToDecimal(TotalFactura);
-                receptor.NumeroCedulaReceptor = cedula;
+                mensaje.Mensaje = int.Parse(estado);
+                mensaje.DetalleMensaje = DetalleError;
+                mensaje.MontoTotalImpuesto = MontoTotalImpuesto;
+                mensaje.TotalFactura = Convert.ToDecimal(TotalFactura);
+                mensaje.NumeroCedulaReceptor = cedula;
                 // The receiver's consecutive number is always sent empty from this method.
-                receptor.NumeroConsecutivoReceptor = "";
+                mensaje.NumeroConsecutivoReceptor = "";
 
                 // Connectivity is checked only after the message is built, so a bad document or a
                 // missing cedula is reported as 2 or 6 even when the machine is offline.
@@ -84,7 +84,7 @@ namespace PuntoVentas.FE.ConsumoWs
                     // Inicia la lectura del archivo
                     Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
 
-                    var jsonFactura = JsonConvert.SerializeObject(receptor);
+                    var jsonFactura = JsonConvert.SerializeObject(mensaje);
                     using (var conetenidoFactura = new StringContent(jsonFactura, Encoding.UTF8, "application/json"))
                     {
                         clientApi.Timeout = TimeSpan.FromMinutes(5);

@@ -85,7 +85,7 @@ namespace PuntoVentas.FE.ConsumoWs
                     Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
 
                     var jsonFactura = JsonConvert.SerializeObject(mensaje);
-                    using (var conetenidoFactura = new StringContent(jsonFactura, Encoding.UTF8, "application/json"))
+                    using (var contenidoFactura = new StringContent(jsonFactura, Encoding.UTF8, "application/json"))
                     {
                         clientApi.Timeout = TimeSpan.FromMinutes(5);
                         // This route has no version segment and sends no Authorization header,
@@ -95,7 +95,7 @@ namespace PuntoVentas.FE.ConsumoWs
                                       "&CasaMatriz=" + CasaMatriz +
                                       "&terminal=" + terminal +
                                       "&codCliente=" + codCliente;
-                        var respuestaEnvia = await clientApi.PostAsync(ruta, conetenidoFactura);
+                        var respuestaEnvia = await clientApi.PostAsync(ruta, contenidoFactura);
                         using (var response = respuestaEnvia)
                         {
                             if (response.IsSuccessStatusCode)
@@ -146,7 +146,7 @@ namespace PuntoVentas.FE.ConsumoWs
                     Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
 
                     var jsonFactura = JsonConvert.SerializeObject(FacturaRecepcion);
-                    using (var conetenidoFactura = new StringContent(jsonFactura, Encoding.UTF8, "application/json"))
+                    using (var contenidoFactura = new StringContent(jsonFactura, Encoding.UTF8, "application/json"))
                     {
                         //Obtiene el token para acceso a la api
                         if (credenciales.ValidaToken())
@@ -171,7 +171,7 @@ namespace PuntoVentas.FE.ConsumoWs
                                       "&terminal=" + terminal +
                                       "&codCliente=" + codCliente;
 
-                        var respuestaEnvia = await clientApi.PostAsync(ruta, conetenidoFactura);
+                        var respuestaEnvia = await clientApi.PostAsync(ruta, contenidoFactura);
                         using (var response = respuestaEnvia)
                         {
                             // Only 200 counts as success here. Other 2xx codes fall through to the
@@ -250,7 +250,7 @@ namespace PuntoVentas.FE.ConsumoWs
                     Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
 
                     var jsonFactura = JsonConvert.SerializeObject(FacturaRecepcion);
-                    using (var conetenidoFactura = new StringContent(jsonFactura, Encoding.UTF8, "application/json"))
+                    using (var contenidoFactura = new StringContent(jsonFactura, Encoding.UTF8, "application/json"))
                     {
                         //Obtiene el token para acceso a la api
                         if (credenciales.ValidaToken())
@@ -271,7 +271,7 @@ namespace PuntoVentas.FE.ConsumoWs
                                       "&terminal=" + terminal +
                                       "&codCliente=" + codCliente;
 
-                        var respuestaEnvia = await clientApi.PostAsync(ruta, conetenidoFactura);
+                        var respuestaEnvia = await clientApi.PostAsync(ruta, contenidoFactura);
                         using (var response = respuestaEnvia)
                         {
                             if (response.StatusCode == System.Net.HttpStatusCode.OK)

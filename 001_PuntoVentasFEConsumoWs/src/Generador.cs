@@ -49,15 +49,15 @@ namespace PuntoVentas.FE.ConsumoWs
         /// </summary>
         /// <typeparam name="T">Tipo de documento generico</typeparam>
         /// <param name="base64EncodedData">Computante en base64</param>
-        /// <param name="vesionApi">Version de la api en la cual esta 
+        /// <param name="versionApi">Version de la api en la cual esta 
         /// escrito el documento</param>
         /// <returns>Tipo generico con la estructura del documento</returns>
         public static T DescodificarDocumento<T>(string base64EncodedData
-            , out string vesionApi) where T : class
+            , out string versionApi) where T : class
         {
             // Defaults to v4.2. It changes to v4.3 only when the 4.2 attempt yields null, so a
             // failure under both versions still reports v4.3.
-            vesionApi = "v4.2";
+            versionApi = "v4.2";
             try
             {
                 var base64EncodedBytes = Convert.FromBase64String(base64EncodedData);
@@ -105,7 +105,7 @@ namespace PuntoVentas.FE.ConsumoWs
                 if (mret == null)
                 {
                     mret = DescodificarDocumento<T>(xmlDocTemp, tipodocumentoGenerico, "4.3");
-                    vesionApi = "v4.3";
+                    versionApi = "v4.3";
                 }
 
                 return mret;

@@ -61,12 +61,12 @@ namespace PuntoVentas.FE.ConsumoWs
             try
             {
                 var base64EncodedBytes = Convert.FromBase64String(base64EncodedData);
-                string tipodoc = Encoding.UTF8.GetString(base64EncodedBytes);
+                string textoXml = Encoding.UTF8.GetString(base64EncodedBytes);
 
                 XmlDocument xmlDocTemp = new XmlDocument();
                 try
                 {
-                    xmlDocTemp.LoadXml(tipodoc);
+                    xmlDocTemp.LoadXml(textoXml);
                 }
                 catch (Exception)
                 {
@@ -74,16 +74,16 @@ namespace PuntoVentas.FE.ConsumoWs
                     // string is stripped before retrying. Any other parse error is thrown again by
                     // the second LoadXml and ends up in the outer catch.
                     var unicodeEncodedDeclaration = Encoding.UTF8.GetString(Encoding.UTF8.GetPreamble());
-                    if (tipodoc.StartsWith(unicodeEncodedDeclaration))
+                    if (textoXml.StartsWith(unicodeEncodedDeclaration))
                     {
-                        tipodoc = tipodoc.Remove(0, unicodeEncodedDeclaration.Length);
+                        textoXml = textoXml.Remove(0, unicodeEncodedDeclaration.Length);
                     }
                 }
 
 
                 // This second load runs even after a successful first load, so the document is
                 // parsed twice on the normal path.
-                xmlDocTemp.LoadXml(tipodoc);
+                xmlDocTemp.LoadXml(textoXml);
                 XmlNodeList nodeList = xmlDocTemp.GetElementsByTagName("NumeroConsecutivo");
 
                 // Without a NumeroConsecutivo element the document type cannot be found, so null

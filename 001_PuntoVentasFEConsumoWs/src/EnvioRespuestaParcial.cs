@@ -32,7 +32,7 @@ namespace PuntoVentas.FE.ConsumoWs
                 // Return codes of this method: 2 means the document could not be decoded, 6 means
                 // no receiver id, 3 means no internet, and 4 means an HTTP failure or any
                 // exception. On success the number returned by the API is passed on.
-                var documentoDecodificado = Generador.DescodificarDocumento<Documento>(documento, out string xmlDecodificado);
+                var documentoDecodificado = Generador.DescodificarDocumento<Documento>(documento, out string versionApi);
                 if (documentoDecodificado == null) return 2;
 
                 if (string.IsNullOrWhiteSpace(cedula)) return 6;

@@ -145,14 +145,14 @@ namespace FacturacionElectronica.UI
 
                 string contenidoBase64 = Convert.ToBase64String(contentFile);
 
-                string Xml = "";
-                _ObjDocumento = Generador.DescodificarDocumento<Documento>(contenidoBase64, out Xml);
+                string versionApi = "";
+                _ObjDocumento = Generador.DescodificarDocumento<Documento>(contenidoBase64, out versionApi);
 
-                // The schema version is taken from a plain text search of the decoded XML. Any
-                // document that contains "v4.3" anywhere counts as 4.3, and everything else falls
+                // The schema version is taken from the API version the decoder reports. A
+                // version that contains "v4.3" counts as 4.3, and everything else falls
                 // back to 4.2. It is reset on every load, so a previous file's version never
                 // carries over.
-                if(Xml.Contains("v4.3"))
+                if(versionApi.Contains("v4.3"))
                 {
                     VersionSchema = "4.3";
                 }

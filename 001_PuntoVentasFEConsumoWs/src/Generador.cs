@@ -21,8 +21,7 @@ namespace PuntoVentas.FE.ConsumoWs
         {
             try
             {
-                object oObject = JsonConvert.DeserializeObject(ModeloJson, TipoModelo);
-                return oObject;
+                return JsonConvert.DeserializeObject(ModeloJson, TipoModelo);
             }
             catch (Exception ex)
             {

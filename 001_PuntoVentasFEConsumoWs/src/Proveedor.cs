@@ -22,7 +22,7 @@ namespace PuntoVentas.FE.ConsumoWs
         {
             // Groups by both cedula and name, so a cedula stored under two different names
             // produces two suppliers.
-            var listaProveedores = _dbPvsfe.fae_recepcion_compra_detalle
+            return _dbPvsfe.fae_recepcion_compra_detalle
                 .GroupBy(x => new { x.rcd_cedula_emisor_vrh, x.rcd_nombre_emisor_vrh })
                 .Select(x => new ProveedorModelo
                 {
@@ -30,8 +30,6 @@ namespace PuntoVentas.FE.ConsumoWs
                     Cedula = x.Key.rcd_cedula_emisor_vrh
                 })
                 .ToList();
-
-            return listaProveedores;
         }
     }
 }

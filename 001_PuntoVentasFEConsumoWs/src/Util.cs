@@ -101,8 +101,7 @@ namespace PuntoVentas.FE.ConsumoWs
 
             // Reads UrlApi from the same file on every call, with no caching. Throws if the key is
             // missing.
-            var url = oConfig.AppSettings.Settings["UrlApi"].Value;
-            return url;
+            return oConfig.AppSettings.Settings["UrlApi"].Value;
         }
     }
 }

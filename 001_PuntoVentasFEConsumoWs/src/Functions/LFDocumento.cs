@@ -36,10 +36,10 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         {
             // A download of a document adds one to that day's count and stamps the time. That
             // stamp is what the daily reset and the limit check compare against.
-            var existenteClave = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_clave_numerica_vrh == clave).FirstOrDefault();            
+            var documento = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_clave_numerica_vrh == clave).FirstOrDefault();            
 
-            existenteClave.dcp_conteo_descarga_int += 1;
-            existenteClave.dcp_fecha_descarga_tms = DateTime.Now;
+            documento.dcp_conteo_descarga_int += 1;
+            documento.dcp_fecha_descarga_tms = DateTime.Now;
 
             _dbPvsfe.SaveChanges();
         }
@@ -52,10 +52,10 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         {
             // This mirrors AumentarConsecutivo, but for received purchase documents. The count and
             // date are kept in separate rcp_ columns.
-            var existenteClave = _dbPvsfe.fae_recepcion_compra_principal.Where(x => x.rcp_clave_numerica_vrh == clave).FirstOrDefault();            
+            var recepcion = _dbPvsfe.fae_recepcion_compra_principal.Where(x => x.rcp_clave_numerica_vrh == clave).FirstOrDefault();            
 
-            existenteClave.rcp_conteo_descarga_int += 1;
-            existenteClave.rcp_fecha_descarga_tms = DateTime.Now;
+            recepcion.rcp_conteo_descarga_int += 1;
+            recepcion.rcp_fecha_descarga_tms = DateTime.Now;
 
             _dbPvsfe.SaveChanges();
         }
@@ -69,9 +69,9 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
             // The count is reset only when the last download was on an earlier calendar day. This
             // should run before ValidarLimiteDescarga, so that yesterday's count does not block
             // today.
-            var existenteClave = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_clave_numerica_vrh == clave).FirstOrDefault();
+            var documento = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_clave_numerica_vrh == clave).FirstOrDefault();
 
-            var fecha = existenteClave.dcp_fecha_descarga_tms.Date;
+            var fecha = documento.dcp_fecha_descarga_tms.Date;
 
             var fechaHoy = DateTime.Now.Date;
 
@@ -80,8 +80,8 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
             // same day does nothing.
             if (fecha < fechaHoy)
             {
-                existenteClave.dcp_conteo_descarga_int = 0;
-                existenteClave.dcp_fecha_descarga_tms = DateTime.Now;
+                documento.dcp_conteo_descarga_int = 0;
+                documento.dcp_fecha_descarga_tms = DateTime.Now;
                 _dbPvsfe.SaveChanges();
             }
         }
@@ -94,16 +94,16 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         {
             // This is the received-document counterpart of LimpiarConsecutivo, with the same
             // same-day rule.
-            var existenteClave = _dbPvsfe.fae_recepcion_compra_principal.Where(x => x.rcp_clave_numerica_vrh == clave).FirstOrDefault();
+            var recepcion = _dbPvsfe.fae_recepcion_compra_principal.Where(x => x.rcp_clave_numerica_vrh == clave).FirstOrDefault();
 
-            var fecha = existenteClave.rcp_fecha_descarga_tms.Date;
+            var fecha = recepcion.rcp_fecha_descarga_tms.Date;
 
             var fechaHoy = DateTime.Now.Date;
 
             if (fecha < fechaHoy)
             {
-                existenteClave.rcp_conteo_descarga_int = 0;
-                existenteClave.rcp_fecha_descarga_tms = DateTime.Now;
+                recepcion.rcp_conteo_descarga_int = 0;
+                recepcion.rcp_fecha_descarga_tms = DateTime.Now;
                 _dbPvsfe.SaveChanges();
             }
         }
@@ -115,13 +115,13 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         /// <returns></returns>
         public bool ValidarLimiteDescarga(string clave)
         {
-            var existenteClave = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_clave_numerica_vrh == clave).FirstOrDefault();            
+            var documento = _dbPvsfe.fae_documento_principal.Where(x => x.dcp_clave_numerica_vrh == clave).FirstOrDefault();            
 
-            var fecha = existenteClave.dcp_fecha_descarga_tms.Date;
+            var fecha = documento.dcp_fecha_descarga_tms.Date;
             var fechaHoy = DateTime.Now.Date;
 
             if(fecha > fechaHoy)
-            if(existenteClave.dcp_conteo_descarga_int >= 3)
+            if(documento.dcp_conteo_descarga_int >= 3)
             {
                 return false;
             }
@@ -137,7 +137,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
             // through, and 3 or more refuses it.
             if (fecha == fechaHoy)
             {
-                if (existenteClave.dcp_conteo_descarga_int >= 3)
+                if (documento.dcp_conteo_descarga_int >= 3)
                 {
                     return false;
                 }
@@ -157,13 +157,13 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         /// <returns></returns>
         public bool ValidarLimiteDescargaRecepcion(string clave)
         {
-            var existenteClave = _dbPvsfe.fae_recepcion_compra_principal.Where(x => x.rcp_clave_numerica_vrh == clave).FirstOrDefault();
+            var recepcion = _dbPvsfe.fae_recepcion_compra_principal.Where(x => x.rcp_clave_numerica_vrh == clave).FirstOrDefault();
 
-            var fecha = existenteClave.rcp_fecha_descarga_tms.Date;
+            var fecha = recepcion.rcp_fecha_descarga_tms.Date;
             var fechaHoy = DateTime.Now.Date;
 
             if (fecha > fechaHoy)
-                if (existenteClave.rcp_conteo_descarga_int >= 3)
+                if (recepcion.rcp_conteo_descarga_int >= 3)
                 {
                     return false;
                 }
@@ -176,7 +176,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
 
             if (fecha == fechaHoy)
             {
-                if (existenteClave.rcp_conteo_descarga_int >= 3)
+                if (recepcion.rcp_conteo_descarga_int >= 3)
                 {
                     return false;
                 }

@@ -116,10 +116,10 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         {
             // The estado Guid is written as the foreign key without checking it, and the save is
             // immediate. If the document id is not found, nothing changes and no error is raised.
-            var serv = _dbPvsfe.fae_documento_principal.Where(EstMod => EstMod.dcp_id_idt == documento).FirstOrDefault();
-            if (serv != null)
+            var documentoPrincipal = _dbPvsfe.fae_documento_principal.Where(EstMod => EstMod.dcp_id_idt == documento).FirstOrDefault();
+            if (documentoPrincipal != null)
             {
-                serv.tpe_id_idt = estado;
+                documentoPrincipal.tpe_id_idt = estado;
                 _dbPvsfe.SaveChanges();
             }
         }
@@ -132,10 +132,10 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
         {
             // This works the same way for received purchase documents: an unknown id is ignored
             // silently.
-            var objr = _dbPvsfe.fae_recepcion_compra_principal.Where(x => x.rcp_id_idt == RecepcionIdt).FirstOrDefault();
-            if (objr != null)
+            var recepcion = _dbPvsfe.fae_recepcion_compra_principal.Where(x => x.rcp_id_idt == RecepcionIdt).FirstOrDefault();
+            if (recepcion != null)
             {
-                objr.tpe_id_idt = estado;
+                recepcion.tpe_id_idt = estado;
                 _dbPvsfe.SaveChanges();
             }
         }

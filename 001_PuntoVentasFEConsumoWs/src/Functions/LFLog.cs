@@ -19,7 +19,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
                 sSource = "PuntoVentas.FE";
                 sLog = "LogFE";
 
-                EventLog EventLogTest = new EventLog(sLog, ".", sSource);
+                EventLog eventLog = new EventLog(sLog, ".", sSource);
 
                 // This checks a source named after the log name (sLog), not sSource, so
                 // CreateEventSource can run on every call; if it throws, the message goes to the
@@ -30,7 +30,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
                     EventLog.CreateEventSource(sSource, sLog);
                 }
 
-                EventLogTest.WriteEntry(Message, EventLogEntryType.Error);
+                eventLog.WriteEntry(Message, EventLogEntryType.Error);
             }
             catch (Exception)
             {

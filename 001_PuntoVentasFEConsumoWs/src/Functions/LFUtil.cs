@@ -31,8 +31,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
 
             using (StringReader sr = new StringReader(input))
             {
-                T obj = (T)ser.Deserialize(sr);
-                return obj;
+                return (T)ser.Deserialize(sr);
             }
         }
 
@@ -73,9 +72,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
 
             // Whatever encoding the document declares is kept as written, even though the text is
             // held as a UTF-16 string.
-            string str = sw.ToString(); // Your XML
-
-            return str;
+            return sw.ToString(); // Your XML
         }
 
 

@@ -66,8 +66,7 @@ namespace PuntoVentas.FE.ConsumoWs.Functions
             string contraseña = objEncriptador.DesencriptarTexto(db.password);
             string nombreBase = "PVSFE";
             string conexionDb = string.Format(Resources.ConnectionDbPVSFE, db.servidor, nombreBase, db.usuario, contraseña);
-            LPVSFEEntities objDb = new LPVSFEEntities(conexionDb);
-            return objDb;
+            return new LPVSFEEntities(conexionDb);
         }
     }
 }

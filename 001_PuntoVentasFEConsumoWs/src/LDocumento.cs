@@ -360,7 +360,7 @@ namespace PuntoVentas.FE.ConsumoWs
             try
             {
                 //Obtener facturas sin clave electrónica
-                var Facturas = _dbPvsfe.fae_documento_principal.Include(x => x.fae_tipo_documento)
+                return _dbPvsfe.fae_documento_principal.Include(x => x.fae_tipo_documento)
                       .Include(x => x.fae_tipo_estado).OrderBy(x => x.dcp_numero_factura_vrh)
                       .Where(x => (x.fae_tipo_estado.tpe_codigo_cod == "01" || x.fae_tipo_estado.tpe_codigo_cod == "03") && x.dcp_clave_numerica_vrh == null).Select(x => new ComprobanteSinClave
                       {
@@ -368,9 +368,6 @@ namespace PuntoVentas.FE.ConsumoWs
                           NumeroComprobante = x.dcp_numero_factura_vrh,
                           CodigoComprobanteElectronico = x.fae_tipo_documento.tpd_codigo_cod
                       }).ToList();
-
-
-                return Facturas;
             }
             catch (Exception ex)
             {
@@ -599,8 +596,7 @@ namespace PuntoVentas.FE.ConsumoWs
                                 var res = response.Content.ReadAsStringAsync();
                                 res.Wait();
 
-                                var estado = (EstadoHacienda)Generador.GenerarModelo(res.Result, typeof(EstadoHacienda));
-                                return estado;
+                                return (EstadoHacienda)Generador.GenerarModelo(res.Result, typeof(EstadoHacienda));
                             }
                             else if (response.StatusCode == HttpStatusCode.Unauthorized)
                             {

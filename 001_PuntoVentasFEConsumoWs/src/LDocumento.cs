@@ -657,45 +657,45 @@ namespace PuntoVentas.FE.ConsumoWs
                 var ListaCodigoDocumento = ListaTipoDocumento != null ? LFDocumento.ObtenerListaCodigoDocumento(ListaTipoDocumento) : null;
                 var ListaCodigoEstado = ListaTipoEstado != null ? LFEstado.ObtenerListaCodigoEstado(ListaTipoEstado) : null;
 
-                var Conslta = _dbPvsfe.fae_documento_principal.Include(x => x.fae_documento).Include(x => x.fae_tipo_documento)
+                var Consulta = _dbPvsfe.fae_documento_principal.Include(x => x.fae_documento).Include(x => x.fae_tipo_documento)
                     .Include(x => x.fae_tipo_estado).Include(x => x.fae_documento.fae_resumen_documento).AsQueryable();
 
                 if (!string.IsNullOrWhiteSpace(FechaInicioFormato))
                 {
                     // String.CompareTo inside the query is translated by Entity Framework into a
                     // SQL string comparison.
-                    Conslta = Conslta.Where(x => x.fae_documento.doc_fecha_emision_vrh.CompareTo(FechaInicioFormato) >= 0);
+                    Consulta = Consulta.Where(x => x.fae_documento.doc_fecha_emision_vrh.CompareTo(FechaInicioFormato) >= 0);
                 }
                 if (!string.IsNullOrWhiteSpace(FechaFinalFormato))
                 {
-                    Conslta = Conslta.Where(x => x.fae_documento.doc_fecha_emision_vrh.CompareTo(FechaFinalFormato) <= 0);
+                    Consulta = Consulta.Where(x => x.fae_documento.doc_fecha_emision_vrh.CompareTo(FechaFinalFormato) <= 0);
                 }
                 if (ListaCodigoEstado != null)
                 {
                     // This is a substring match, not equality: a listed code matches any status
                     // code that contains it.
-                    Conslta = Conslta.Where(x => ListaCodigoEstado.Any(e => x.fae_tipo_estado.tpe_codigo_cod.Contains(e)));
+                    Consulta = Consulta.Where(x => ListaCodigoEstado.Any(e => x.fae_tipo_estado.tpe_codigo_cod.Contains(e)));
                 }
                 if (ListaCodigoDocumento != null)
                 {
                     // Document types are matched the same way, by substring.
-                    Conslta = Conslta.Where(x => ListaCodigoDocumento.Any(d => x.fae_tipo_documento.tpd_codigo_cod.Contains(d)));
+                    Consulta = Consulta.Where(x => ListaCodigoDocumento.Any(d => x.fae_tipo_documento.tpd_codigo_cod.Contains(d)));
                 }
                 if (CodigoEstado != null)
                 {
                     // Each filter is applied only when its argument is given. Null arguments add
                     // no condition, so calling with all nulls returns every document.
-                    Conslta = Conslta.Where(x => x.dcp_codigo_respuesta_hacienda_int == CodigoEstado);
+                    Consulta = Consulta.Where(x => x.dcp_codigo_respuesta_hacienda_int == CodigoEstado);
                 }
                 if (!string.IsNullOrWhiteSpace(AbreviaturaMoneda))
                 {
-                    Conslta = Conslta.Where(x => x.fae_documento.fae_resumen_documento.dtr_codigo_moneda_cod == AbreviaturaMoneda);
+                    Consulta = Consulta.Where(x => x.fae_documento.fae_resumen_documento.dtr_codigo_moneda_cod == AbreviaturaMoneda);
                 }
 
 
                 // Null navigation values project as nulls in SQL, so documents without a summary
                 // row get a null currency abbreviation instead of throwing.
-                lista = Conslta.Select(x => new DocumentoEstado()
+                lista = Consulta.Select(x => new DocumentoEstado()
                 {
                     NumeroComprobante = x.dcp_numero_factura_vrh,
                     NumeroConsecutivo = x.dcp_consecutivo_vrh,
@@ -741,7 +741,7 @@ namespace PuntoVentas.FE.ConsumoWs
                 var ListaCodigoEstado = ListaTipoEstado != null ? LFEstado.ObtenerListaCodigoEstado(ListaTipoEstado) : null;
 
                 //Iniciar la consulta con el Query
-                var Conslta = _dbPvsfe.fae_recepcion_compra_detalle.Include(x => x.fae_recepcion_compra_principal)
+                var Consulta = _dbPvsfe.fae_recepcion_compra_detalle.Include(x => x.fae_recepcion_compra_principal)
                     .Include(x => x.fae_recepcion_compra_principal.fae_tipo_estado).AsQueryable();
 
                 //Validar FechaInicio no sea nulo
@@ -749,30 +749,30 @@ namespace PuntoVentas.FE.ConsumoWs
                 {
                     // Here the dates are real timestamps, so the comparisons are on date values,
                     // not strings.
-                    Conslta = Conslta.Where(x => x.rcd_fecha_emision_tms >= FechaInicio);
+                    Consulta = Consulta.Where(x => x.rcd_fecha_emision_tms >= FechaInicio);
                 }
 
                 //Validar FechaFin no sea nulo
                 if (FechaFinal != null)
                 {
-                    Conslta = Conslta.Where(x => x.rcd_fecha_emision_tms <= FechaFinal);
+                    Consulta = Consulta.Where(x => x.rcd_fecha_emision_tms <= FechaFinal);
                 }
 
                 //Validar ListaCodigoEstado
                 if (ListaCodigoEstado != null)
                 {
                     // Status codes are matched by substring, as in ListaEstadoDocumento.
-                    Conslta = Conslta.Where(x => ListaCodigoEstado.Any(e => x.fae_recepcion_compra_principal.fae_tipo_estado.tpe_codigo_cod.Contains(e)));
+                    Consulta = Consulta.Where(x => ListaCodigoEstado.Any(e => x.fae_recepcion_compra_principal.fae_tipo_estado.tpe_codigo_cod.Contains(e)));
                 }
 
                 //Validar CodigoEstado
                 if (CodigoEstado != null)
                 {
-                    Conslta = Conslta.Where(x => x.fae_recepcion_compra_principal.rcp_codigo_respuesta_hacienda_int == CodigoEstado);
+                    Consulta = Consulta.Where(x => x.fae_recepcion_compra_principal.rcp_codigo_respuesta_hacienda_int == CodigoEstado);
                 }
 
                 //Actualizar el listado con el resultado de la consulta
-                lista = Conslta.Select(x => new CompraEstado()
+                lista = Consulta.Select(x => new CompraEstado()
                 {
                     NombreEmisor = x.rcd_nombre_emisor_vrh,
                     NumeroConsecutivoCompra = x.rcd_consecutivo_vrh,
@@ -802,21 +802,21 @@ namespace PuntoVentas.FE.ConsumoWs
         /// </summary>
         public List<ReporteDocumentoRecibido> ObtenerReporteDocumentosRecibidos(DateTime FechaInicio, DateTime FechaFinal, List<string> ListaCedulaProveedores, bool SoloDocumentosAceptados)
         {
-            var Conslta = _dbPvsfe.view_reporte_documentos_recibidos
+            var Consulta = _dbPvsfe.view_reporte_documentos_recibidos
                 .Where(x => x.Fecha >= FechaInicio && x.Fecha <= FechaFinal && x.CodigoAceptacion != 3);
 
             if (ListaCedulaProveedores.Count > 0)
             {
-                Conslta = Conslta.Where(x => ListaCedulaProveedores.Contains(x.CedulaEmisor));
+                Consulta = Consulta.Where(x => ListaCedulaProveedores.Contains(x.CedulaEmisor));
             }
 
             if (SoloDocumentosAceptados)
             {
                 // The filter keeps only rows where the tax authority's response code is 1.
-                Conslta = Conslta.Where(x => x.CodigoRespuestaHacienda == 1);
+                Consulta = Consulta.Where(x => x.CodigoRespuestaHacienda == 1);
             }
 
-            return Conslta.AsNoTracking()
+            return Consulta.AsNoTracking()
                 .OrderBy(x => new { x.CodigoMoneda, x.NombreEmisor })
                 .Select(x => new ReporteDocumentoRecibido
                 {

@@ -104,44 +104,44 @@ namespace PELNODEX.EMV.InteropEXE.BL
         {
           if (EXEInterop.merchconf.enable_mag_stripe)
           {
-            FrmVerifoneRead frmVerifoneRead2 = new FrmVerifoneRead();
-            frmVerifoneRead2.port = EXEInterop.param.device.port;
-            frmVerifoneRead2.speed = EXEInterop.param.device.speed;
-            frmVerifoneRead2.data = EXEInterop.param.device.data;
-            frmVerifoneRead2.parity = EXEInterop.param.device.parity;
-            frmVerifoneRead2.stop = EXEInterop.param.device.stop;
-            frmVerifoneRead2.amount = this.request.totalAmount;
-            frmVerifoneRead2.ShowDialog();
-            if (frmVerifoneRead2.ok)
+            FrmVerifoneRead frmVerifoneRead = new FrmVerifoneRead();
+            frmVerifoneRead.port = EXEInterop.param.device.port;
+            frmVerifoneRead.speed = EXEInterop.param.device.speed;
+            frmVerifoneRead.data = EXEInterop.param.device.data;
+            frmVerifoneRead.parity = EXEInterop.param.device.parity;
+            frmVerifoneRead.stop = EXEInterop.param.device.stop;
+            frmVerifoneRead.amount = this.request.totalAmount;
+            frmVerifoneRead.ShowDialog();
+            if (frmVerifoneRead.ok)
             {
               // The display is reset and the port closed before the host call, so the device is
               // released even if authorization fails.
-              frmVerifoneRead2.verifoneread.resetDisplay();
-              ((PinPadDriver) frmVerifoneRead2.verifoneread).closePort();
-              frmVerifoneRead2.Close();
+              frmVerifoneRead.verifoneread.resetDisplay();
+              ((PinPadDriver) frmVerifoneRead.verifoneread).closePort();
+              frmVerifoneRead.Close();
               LoadReader.wsRequest = new ws_TrnService.clsWSRequestData();
-              LoadReader.wsRequest.track1 = frmVerifoneRead2.verifoneread.track1;
-              LoadReader.wsRequest.track2 = frmVerifoneRead2.verifoneread.track2;
+              LoadReader.wsRequest.track1 = frmVerifoneRead.verifoneread.track1;
+              LoadReader.wsRequest.track2 = frmVerifoneRead.verifoneread.track2;
               // An empty PIN working key means no PIN is sent. Otherwise the PIN block is attached
               // and pinEntry is marked "Y".
               if (EXEInterop.merchconf.pin_working_key != "")
               {
-                LoadReader.wsRequest.pinBlock = frmVerifoneRead2.verifoneread.pinBlock;
+                LoadReader.wsRequest.pinBlock = frmVerifoneRead.verifoneread.pinBlock;
                 LoadReader.wsRequest.pinEntry = "Y";
               }
               this.request.entryMode = "MSE";
               LoadReader.wsRequest.keyLabel = EXEInterop.merchconf.hsm_ms_label;
               if (EXEInterop.merchconf.check_last_digits)
               {
-                FrmLastDigits frmLastDigits = new FrmLastDigits(frmVerifoneRead2.verifoneread.lastFourDigits);
+                FrmLastDigits frmLastDigits = new FrmLastDigits(frmVerifoneRead.verifoneread.lastFourDigits);
                 frmLastDigits.ShowDialog();
                 if (frmLastDigits.state)
                 {
                   this.response = ExecuteTrxn.DoTrxn(LoadReader.wsRequest, this.request);
                   if (this.response.responseCode == "00")
                   {
-                    this.response.cardHolderName = frmVerifoneRead2.verifoneread.cardHolderName;
-                    this.response.maskedCardNumber = frmVerifoneRead2.verifoneread.cardNumber;
+                    this.response.cardHolderName = frmVerifoneRead.verifoneread.cardHolderName;
+                    this.response.maskedCardNumber = frmVerifoneRead.verifoneread.cardNumber;
                   }
                   this.response.entryMode = "MSE";
                   EXEInterop.nresponse = this.response;
@@ -154,8 +154,8 @@ namespace PELNODEX.EMV.InteropEXE.BL
                 this.response = ExecuteTrxn.DoTrxn(LoadReader.wsRequest, this.request);
                 if (this.response.responseCode == "00")
                 {
-                  this.response.cardHolderName = frmVerifoneRead2.verifoneread.cardHolderName;
-                  this.response.maskedCardNumber = frmVerifoneRead2.verifoneread.cardNumber;
+                  this.response.cardHolderName = frmVerifoneRead.verifoneread.cardHolderName;
+                  this.response.maskedCardNumber = frmVerifoneRead.verifoneread.cardNumber;
                 }
                 this.response.entryMode = "MSE";
                 EXEInterop.nresponse = this.response;
@@ -164,9 +164,9 @@ namespace PELNODEX.EMV.InteropEXE.BL
             else
             {
               // The port is closed on a failed read too, so a later attempt can open it again.
-              frmVerifoneRead2.verifoneread.resetDisplay();
-              ((PinPadDriver) frmVerifoneRead2.verifoneread).closePort();
-              frmVerifoneRead2.Close();
+              frmVerifoneRead.verifoneread.resetDisplay();
+              ((PinPadDriver) frmVerifoneRead.verifoneread).closePort();
+              frmVerifoneRead.Close();
               this.GenError();
               EXEInterop.nresponse = this.errresponse;
               EXEInterop.doLog.ErrorLog("Error de lectura Verifone");

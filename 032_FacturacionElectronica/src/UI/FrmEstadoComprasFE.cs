@@ -96,12 +96,12 @@ namespace FacturacionElectronica.UI
         /// </summary>
         public List<EnumsDocs> Documentos()
         {
-            var pendiente = new EnumsDocs { desc = StringFormsUtil._facCmpFacturaElectronica, tipo = EnumTipoDocumento.FacturaElectronica };
-            var enviado = new EnumsDocs { desc = StringFormsUtil._facCmpNotaDebito, tipo = EnumTipoDocumento.NotaDebito };
-            var fallido = new EnumsDocs { desc = StringFormsUtil._facCmpNotaCredito, tipo = EnumTipoDocumento.NotaCredito };
-            var enProceso = new EnumsDocs { desc = StringFormsUtil._facCmpTiqueteElectronico, tipo = EnumTipoDocumento.TiqueteElectronico };
+            var factura = new EnumsDocs { desc = StringFormsUtil._facCmpFacturaElectronica, tipo = EnumTipoDocumento.FacturaElectronica };
+            var notaDebito = new EnumsDocs { desc = StringFormsUtil._facCmpNotaDebito, tipo = EnumTipoDocumento.NotaDebito };
+            var notaCredito = new EnumsDocs { desc = StringFormsUtil._facCmpNotaCredito, tipo = EnumTipoDocumento.NotaCredito };
+            var tiquete = new EnumsDocs { desc = StringFormsUtil._facCmpTiqueteElectronico, tipo = EnumTipoDocumento.TiqueteElectronico };
             var todos = new EnumsDocs { desc = StringFormsUtil._genTextTodos, tipo = (EnumTipoDocumento?)null };
-            return new List<EnumsDocs> { pendiente, enviado, fallido, enProceso, todos };
+            return new List<EnumsDocs> { factura, notaDebito, notaCredito, tiquete, todos };
         }
 
         private void CargaDatasources()

@@ -87,7 +87,7 @@ namespace FacturacionElectronica.UI
             var enProceso = new EnumsEstados { desc = StringFormsUtil._facCmpEnProceso, tipo = EnumTipoEstado.EnProceso };
             // The "all" entry carries a null tipo. Because the editor's ValueMember is "tipo",
             // choosing it makes EditValue null, which the query treats as no state filter.
-            var todos = new EnumsEstados { desc = StringFormsUtil._genTextTodos, tipo = (EnumTipoEstado?)null };
+            var todos = new EnumsEstados { desc = StringFormsUtil._genTextTodos, tipo = null };
             return new List<EnumsEstados> { pendiente, enviado, fallido, enProceso, todos };
         }
         /// <summary>
@@ -100,7 +100,7 @@ namespace FacturacionElectronica.UI
             var notaDebito = new EnumsDocs { desc = StringFormsUtil._facCmpNotaDebito, tipo = EnumTipoDocumento.NotaDebito };
             var notaCredito = new EnumsDocs { desc = StringFormsUtil._facCmpNotaCredito, tipo = EnumTipoDocumento.NotaCredito };
             var tiquete = new EnumsDocs { desc = StringFormsUtil._facCmpTiqueteElectronico, tipo = EnumTipoDocumento.TiqueteElectronico };
-            var todos = new EnumsDocs { desc = StringFormsUtil._genTextTodos, tipo = (EnumTipoDocumento?)null };
+            var todos = new EnumsDocs { desc = StringFormsUtil._genTextTodos, tipo = null };
             return new List<EnumsDocs> { factura, notaDebito, notaCredito, tiquete, todos };
         }
 

@@ -126,7 +126,7 @@ namespace FacturacionElectronica.UI
             // 200 is the code this form treats as "no authority-response filter";
             // ConsultaEstadosFactura turns it into a null parameter, so this default lists every
             // response.
-            glkEstadosHacienda.EditValue = (int?)200;
+            glkEstadosHacienda.EditValue = 200;
             glkEstado.EditValue = null;
 
             glkDocumento.Properties.DataSource = Documentos();
@@ -391,7 +391,7 @@ namespace FacturacionElectronica.UI
             dtFin.DateTime = DateTime.Now;
             glkEstado.EditValue = null;
             glkDocumento.EditValue = null;
-            glkEstadosHacienda.EditValue = (int?)200;
+            glkEstadosHacienda.EditValue = 200;
             edtComprobante.ClearFilter();
             CargaInicial = false;
 

@@ -306,18 +306,18 @@ namespace FacturacionElectronica.UI
             else
                 documentos = null;
 
-            List<TipoEstado.EnumTipoEstado> estado = new List<TipoEstado.EnumTipoEstado>();
-            TipoEstado.EnumTipoEstado tipo = TipoEstado.EnumTipoEstado.Enviado;
+            List<TipoEstado.EnumTipoEstado> estados = new List<TipoEstado.EnumTipoEstado>();
+            TipoEstado.EnumTipoEstado estado = TipoEstado.EnumTipoEstado.Enviado;
 
             // Same rule as the document type: null selection sends a null list meaning every
             // sending state, and the Enviado default is never sent on its own.
             if (glkEstado.EditValue != null)
-                tipo = (TipoEstado.EnumTipoEstado)glkEstado.EditValue;
+                estado = (TipoEstado.EnumTipoEstado)glkEstado.EditValue;
 
             if (glkEstado.EditValue != null)
-                estado.Add(tipo);
+                estados.Add(estado);
             else
-                estado = null;
+                estados = null;
 
             int? EstadoHacienda = null;
 
@@ -334,7 +334,7 @@ namespace FacturacionElectronica.UI
             // minus one millisecond, which is 23:59:59.999 on 5 March.
             DateTime FechaFin = DateUtil.HoraMinima(dtFin.DateTime).AddDays(1).AddMilliseconds(-1);
 
-            var documentoEstados = new LDocumento().ListaEstadoDocumento(FechaInicio, FechaFin, documentos, estado, EstadoHacienda, string.Empty);
+            var documentoEstados = new LDocumento().ListaEstadoDocumento(FechaInicio, FechaFin, documentos, estados, EstadoHacienda, string.Empty);
 
             // The voucher-number filter is applied locally on the returned list, not passed to the
             // service, which receives string.Empty; it is a substring match on the trimmed text.

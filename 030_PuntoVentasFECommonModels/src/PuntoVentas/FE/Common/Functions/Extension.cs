@@ -27,9 +27,7 @@ namespace PuntoVentas.FE.Common.Functions
                 info = TimeZoneInfo.FindSystemTimeZoneById("America/Costa_Rica");
             }
 
-            var MyDateTime = TimeZoneInfo.ConvertTime(fecha, info);
-
-            return MyDateTime;
+            return TimeZoneInfo.ConvertTime(fecha, info);
         }
 
         /// <summary>

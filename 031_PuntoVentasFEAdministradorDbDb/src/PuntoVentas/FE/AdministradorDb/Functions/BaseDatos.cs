@@ -34,9 +34,7 @@ namespace PuntoVentas.FE.AdministradorDb.Functions
             /* Se crea una nueva instancia de la base de datos para que la conexión
                 * sea a la adecuada.
                 */
-            PVSFEEntities dbContext = new PVSFEEntities(connectionString);
-
-            return dbContext;
+            return new PVSFEEntities(connectionString);
         }
         /// <summary>
         /// Obtiene la Base de Datos del contenedor (SQL Server)

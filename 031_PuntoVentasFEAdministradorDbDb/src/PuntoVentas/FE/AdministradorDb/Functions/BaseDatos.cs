@@ -21,7 +21,7 @@ namespace PuntoVentas.FE.AdministradorDb.Functions
             var datosConf = ObtenerDatosConf();
 
             // Decrypting on every call keeps the plain password only in local strings.
-            string contrasenaDescoficada = new Encriptador.Encriptador().DesencriptarTexto(datosConf.password);
+            string contrasenaDescifrada = new Encriptador.Encriptador().DesencriptarTexto(datosConf.password);
 
             // This context always targets PVSFE and ignores the pv:database setting.
             string BaseDatos = "PVSFE";
@@ -29,7 +29,7 @@ namespace PuntoVentas.FE.AdministradorDb.Functions
             * en tiempo de compilación
             */
             var connectionString = string.Format(Resources.ConnectionDbPVSFE,
-                datosConf.servidor, BaseDatos, datosConf.usuario, contrasenaDescoficada);
+                datosConf.servidor, BaseDatos, datosConf.usuario, contrasenaDescifrada);
 
             /* Se crea una nueva instancia de la base de datos para que la conexión
                 * sea a la adecuada.

@@ -359,11 +359,11 @@ namespace PuntoVentas.FE.Servicio.Functions
         #region METODOS DE ADICION DE NUEVAS ENTIDADES AL CONTEXTO
 
         /// <summary>
-        /// Creates a new issuer or receiver from an AdministradorDb header. EntidadValidad
+        /// Creates a new issuer or receiver from an AdministradorDb header. EntidadValida
         /// separates the two kinds of null return. Null with true means no record is needed. Null
         /// with false means validation failed and the error was logged.
         /// </summary>
-        public fae_emisor_receptor NuevaEntidadTemporal(PVSFEEntities db, AdministradorDb.Db.view_fe_encabezados documento, bool EsEmisor, out bool EntidadValidad)
+        public fae_emisor_receptor NuevaEntidadTemporal(PVSFEEntities db, AdministradorDb.Db.view_fe_encabezados documento, bool EsEmisor, out bool EntidadValida)
         {
             //Regex
             var validadorGeneral = new FRegexUtil();
@@ -379,7 +379,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 //Nombre
                 if (String.IsNullOrWhiteSpace(documento.EmisorNombre)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_NombreRequerido);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     persona.mer_nombre_nbr = documento.EmisorNombre;
@@ -387,7 +387,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                 //Identificacion
                 if (String.IsNullOrWhiteSpace(documento.EmisorIdentificacionNumero)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_IdentificacionRequerida);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     // The identification helper reports failure by returning false. For an issuer
@@ -395,20 +395,20 @@ namespace PuntoVentas.FE.Servicio.Functions
                     bool identificacionNueva = new FIdentificacion().NuevaIdentificacionTemporal(db, persona, documento.EmisorIdentificacionTipo, documento.EmisorIdentificacionNumero);
                     if (!identificacionNueva) {
                         LFLog.EscribirErrorLog(Properties.Resources.MsjError_IdentificacionRequerida);
-                        EntidadValidad = false;
+                        EntidadValida = false;
                         return null;
                     }
                 }
                 //Ubicacion
                 if (String.IsNullOrWhiteSpace(documento.EmisorUbicacionProvincia)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_UbicacionRequerida);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     bool ubicacionNuevaEmisor = FUbicacion.NuevaUbicacionTemporal(db, persona, documento.EmisorUbicacionProvincia, documento.EmisorUbicacionCanton, documento.EmisorUbicacionDistrito, documento.EmisorUbicacionOtrasSenas, documento.EmisorUbicacionBarrio);
                     if (!ubicacionNuevaEmisor) {
                         LFLog.EscribirErrorLog(Properties.Resources.MsjError_UbicacionRequerida);
-                        EntidadValidad = false;
+                        EntidadValida = false;
                         return null;
                     }
                 }
@@ -417,7 +417,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     FTelefono.NuevoTelefonoTemporal(db, persona, documento.EmisorTelefonoNumTelefono, documento.EmisorTelefonoCodigo, false);
                 } else {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_TelefonoRequerido);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 }
                 if (!String.IsNullOrWhiteSpace(documento.EmisorFaxNumTelefono)) {
@@ -430,25 +430,25 @@ namespace PuntoVentas.FE.Servicio.Functions
                 // Correo electronico
                 if (String.IsNullOrWhiteSpace(documento.EmisorCorreoElectronico)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_CorreoRequerido);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     if (validadorGeneral.ValidarCorreo(documento.EmisorCorreoElectronico)) {
                         persona.mer_correo_electronico_vrh = documento.EmisorCorreoElectronico;
                     } else {
                         LFLog.EscribirErrorLog(Properties.Resources.MsjError_FormatoCorreo);
-                        EntidadValidad = false;
+                        EntidadValida = false;
                         return null;
                     }
                 }
             } else {//Si es Receptor
                 //Nombre
                 if (String.Equals(documento.ReceptorNombre, "CLIENTE CONTADO", StringComparison.OrdinalIgnoreCase)) {
-                    EntidadValidad = true;
+                    EntidadValida = true;
                     return null;
                 } else if (String.IsNullOrWhiteSpace(documento.ReceptorNombre)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_NombreRequerido);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     persona.mer_nombre_nbr = documento.ReceptorNombre;
@@ -504,15 +504,15 @@ namespace PuntoVentas.FE.Servicio.Functions
             // records are never added, although rows created by helpers before a failure may
             // already be tracked.
             db.fae_emisor_receptor.Add(persona);
-            EntidadValidad = true;
+            EntidadValida = true;
             return persona;
         }
 
         /// <summary>
-        /// Same rules as the overload above, for AdministradorFb headers. Null with EntidadValidad
+        /// Same rules as the overload above, for AdministradorFb headers. Null with EntidadValida
         /// true again means a cash customer with no receiver record.
         /// </summary>
-        public fae_emisor_receptor NuevaEntidadTemporal(PVSFEEntities db, AdministradorFb.Db.VIEW_FE_ENCABEZADOS documento, bool EsEmisor, out bool EntidadValidad)
+        public fae_emisor_receptor NuevaEntidadTemporal(PVSFEEntities db, AdministradorFb.Db.VIEW_FE_ENCABEZADOS documento, bool EsEmisor, out bool EntidadValida)
         {
             //Regex
             var validadorGeneral = new FRegexUtil();
@@ -523,7 +523,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                            //Nombre
                 if (String.IsNullOrWhiteSpace(documento.EMISORNOMBRE)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_NombreRequerido);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     persona.mer_nombre_nbr = documento.EMISORNOMBRE;
@@ -531,26 +531,26 @@ namespace PuntoVentas.FE.Servicio.Functions
                 //Identificacion
                 if (String.IsNullOrWhiteSpace(documento.EMISORIDENTIFICACIONNUMERO)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_IdentificacionRequerida);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     bool identificacionNueva = new FIdentificacion().NuevaIdentificacionTemporal(db, persona, documento.EMISORIDENTIFICACIONTIPO, documento.EMISORIDENTIFICACIONNUMERO);
                     if (!identificacionNueva) {
                         LFLog.EscribirErrorLog(Properties.Resources.MsjError_IdentificacionRequerida);
-                        EntidadValidad = false;
+                        EntidadValida = false;
                         return null;
                     }
                 }
                 //Ubicacion
                 if (String.IsNullOrWhiteSpace(documento.EMISORUBICACIONPROVINCIA)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_UbicacionRequerida);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     bool ubicacionNuevaEmisor = FUbicacion.NuevaUbicacionTemporal(db, persona, documento.EMISORUBICACIONPROVINCIA, documento.EMISORUBICACIONCANTON, documento.EMISORUBICACIONDISTRITO, documento.EMISORUBICACIONOTRASSENAS, documento.EMISORUBICACIONBARRIO);
                     if (!ubicacionNuevaEmisor) {
                         LFLog.EscribirErrorLog(Properties.Resources.MsjError_UbicacionRequerida);
-                        EntidadValidad = false;
+                        EntidadValida = false;
                         return null;
                     }
                 }
@@ -559,7 +559,7 @@ namespace PuntoVentas.FE.Servicio.Functions
                     FTelefono.NuevoTelefonoTemporal(db, persona, documento.EMISORTELEFONONUMTELEFONO, documento.EMISORTELEFONOCODIGO, false);
                 } else {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_TelefonoRequerido);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 }
                 if (!String.IsNullOrWhiteSpace(documento.EMISORFAXNUMTELEFONO)) {
@@ -570,25 +570,25 @@ namespace PuntoVentas.FE.Servicio.Functions
                 // Correo electronico
                 if (String.IsNullOrWhiteSpace(documento.EMISORCORREOELECTRONICO)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_CorreoRequerido);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     if (validadorGeneral.ValidarCorreo(documento.EMISORCORREOELECTRONICO)) {
                         persona.mer_correo_electronico_vrh = documento.EMISORCORREOELECTRONICO;
                     } else {
                         LFLog.EscribirErrorLog(Properties.Resources.MsjError_FormatoCorreo);
-                        EntidadValidad = false;
+                        EntidadValida = false;
                         return null;
                     }
                 }
             } else {//Si es Receptor
                     //Nombre
                 if (String.Equals(documento.RECEPTORNOMBRE, "CLIENTE CONTADO", StringComparison.OrdinalIgnoreCase)) {
-                    EntidadValidad = true;
+                    EntidadValida = true;
                     return null;
                 } else if (String.IsNullOrWhiteSpace(documento.RECEPTORNOMBRE)) {
                     LFLog.EscribirErrorLog(Properties.Resources.MsjError_NombreRequerido);
-                    EntidadValidad = false;
+                    EntidadValida = false;
                     return null;
                 } else {
                     persona.mer_nombre_nbr = documento.RECEPTORNOMBRE;
@@ -641,7 +641,7 @@ namespace PuntoVentas.FE.Servicio.Functions
             // The record is added only after all the checks above pass. The caller still has to
             // save the context.
             db.fae_emisor_receptor.Add(persona);
-            EntidadValidad = true;
+            EntidadValida = true;
             return persona;
         }
         #endregion

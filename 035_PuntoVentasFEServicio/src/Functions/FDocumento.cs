@@ -47,9 +47,9 @@ namespace PuntoVentas.FE.Servicio.Functions
         /// <summary>
         /// Función para validar emisiones dobles
         /// </summary>
-        public bool validarDocumentoRepetido(String numeroComprobante, string tipoComprabante)
+        public bool validarDocumentoRepetido(String numeroComprobante, string tipoComprobante)
         {
-            fae_tipo_documento TipoDoc = TipoDocumento(tipoComprabante);
+            fae_tipo_documento TipoDoc = TipoDocumento(tipoComprobante);
 
 
             // True when a document of that number and type is already stored. If the type name is

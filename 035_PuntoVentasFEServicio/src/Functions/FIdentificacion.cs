@@ -63,7 +63,7 @@ namespace PuntoVentas.FE.Servicio.Functions
         /// Marks the record for deletion in the given context; it is removed only when that context
         /// is saved.
         /// </summary>
-        public void ElimnarIdentificacion(PVSFEEntities db, Guid? IdentificacionId)
+        public void EliminarIdentificacion(PVSFEEntities db, Guid? IdentificacionId)
         {
             var identificacion = db.fae_identificacion.Where(x => x.idt_id_idt == IdentificacionId).FirstOrDefault();
             if (identificacion != null)

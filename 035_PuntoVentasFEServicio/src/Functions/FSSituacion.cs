@@ -26,10 +26,10 @@ namespace PuntoVentas.FE.Servicio.Functions
             // The cutoff is 30 minutes before now, in the same text format as
             // doc_fecha_emision_vrh, so it can be compared as a string; this holds only if the
             // stored dates use the same pattern and offset.
-            var FechaActual = DateTime.Now.AddMinutes(-30).ToString("yyyy-MM-ddTHH\\:mm\\:sszzz");
+            var FechaCorte = DateTime.Now.AddMinutes(-30).ToString("yyyy-MM-ddTHH\\:mm\\:sszzz");
 
             var result = await (from x in _dbPvsfe.fae_documento_principal.Include(x => x.fae_documento).Include(x => x.fae_tipo_estado)
-                                where (x.fae_tipo_estado.tpe_codigo_cod == CODIGO_PENDIENTE || x.fae_tipo_estado.tpe_codigo_cod == CODIGO_FALLIDO) && (x.fae_documento.doc_fecha_emision_vrh.CompareTo(FechaActual) <= 0)
+                                where (x.fae_tipo_estado.tpe_codigo_cod == CODIGO_PENDIENTE || x.fae_tipo_estado.tpe_codigo_cod == CODIGO_FALLIDO) && (x.fae_documento.doc_fecha_emision_vrh.CompareTo(FechaCorte) <= 0)
                                 select x).ToListAsync();
 
             foreach (var item in result)

@@ -231,8 +231,7 @@ namespace PuntoVentas.FE.Servicio.Classes
             Configuration configuration = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
             // Throws if the FechaFE key is absent. The string is passed as a SQL parameter, so its
             // format has to convert to a date in the query.
-            var fecha = configuration.AppSettings.Settings["FechaFE"].Value;
-            return fecha;
+            return configuration.AppSettings.Settings["FechaFE"].Value;
         }
 
         public bool UtilizaFE()

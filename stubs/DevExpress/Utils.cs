@@ -254,8 +254,7 @@ namespace DevExpress.Utils.Menu
         public event EventHandler Click;
         internal virtual ToolStripItem ToToolStrip()
         {
-            var m = new ToolStripMenuItem(Caption, Image, (s, e) => Click?.Invoke(this, EventArgs.Empty)) { Enabled = Enabled, Visible = Visible, Tag = Tag };
-            return m;
+            return new ToolStripMenuItem(Caption, Image, (s, e) => Click?.Invoke(this, EventArgs.Empty)) { Enabled = Enabled, Visible = Visible, Tag = Tag };
         }
     }
     public class DXMenuItemCollection : List<DXMenuItem> { }

@@ -115,72 +115,72 @@ namespace PuntoVentas.CajaDiaria.UI
 
             //TipoComprobante
 
-            decimal Variable58 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
+            decimal totalEfectivoVentas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
                                                             .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito;
             // Cash collections are the cash receipt movements plus the cash parts of combined
             // receipts.
-            decimal Variable59 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
+            decimal totalEfectivoCobranzas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
                                                             .Select(x => x.cad_importe_imp).Sum()+ nls_EfectivoCobro;
             // Opening, refund, withdrawal and purchase cash are taken only from direct movements
             // and have no combined part added.
-            decimal Variable72 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "16")
+            decimal totalEfectivoApertura = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "16")
                                                             .Select(x => x.cad_importe_imp).Sum();
 
             // These three totals use document types "15", "14" and "11" in turn.
-            decimal Variable73 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "15")
+            decimal totalEfectivoReintegro = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "15")
                                                             .Select(x => x.cad_importe_imp).Sum();
-            decimal Variable74 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "14")
+            decimal totalEfectivoRetiro = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "14")
                                                             .Select(x => x.cad_importe_imp).Sum();
-            decimal Variable78 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "11")
+            decimal totalEfectivoCompras = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "11")
                                                             .Select(x => x.cad_importe_imp).Sum();
 
             // Document types "18" and "19" are reported together as one total.
-            decimal Variable83 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && (x.fac_tipo_comprobante.tco_codigo_cod == "19" || x.fac_tipo_comprobante.tco_codigo_cod == "18"))
+            decimal totalEfectivoRedAlo = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && (x.fac_tipo_comprobante.tco_codigo_cod == "19" || x.fac_tipo_comprobante.tco_codigo_cod == "18"))
                                                             .Select(x => x.cad_importe_imp).Sum();
 
             // The card, cheque and transfer totals follow the same sales and collections split as
             // cash.
-            decimal Variable92 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
+            decimal totalTarjetaVentas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
                                                             .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito1;
-            decimal Variable93 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
+            decimal totalTarjetaCobranzas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
                                                             .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro1;
-            decimal Variable95 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
+            decimal totalChequeVentas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
                                                             .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito2;
-            decimal Variable96 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
+            decimal totalChequeCobranzas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
                                                             .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro2;
-            decimal Variable102 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
+            decimal totalTransferenciasCobranzas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
                                                             .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro5;
 
 
             //VariablesCruzadas
 
-            decimal Variable47 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_tipo_operacion_cte == 1 && x.caj_anulado_boo == 0)
+            decimal totalEfectivo = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_tipo_operacion_cte == 1 && x.caj_anulado_boo == 0)
                                 .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito + nls_EfectivoCobro
                                 - listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_tipo_operacion_cte == 2 && x.caj_anulado_boo == 0)
                                                             .Select(x => x.cad_importe_imp).DefaultIfEmpty(0).Sum();
 
             // The total for each payment method covers every document type. Only the cash total
             // below subtracts outflows or leaves out voided movements.
-            decimal Variable48 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" )
+            decimal totalTarjeta = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" )
                                 .Select(x => x.cad_importe_imp).Sum() 
                + linSumFacturasCredito1 + nls_EfectivoCobro1;
             // Cheque parts of combined receipts are added to the cheque collections and to this
             // total.
-            decimal Variable49 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
+            decimal totalCheque = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
                                 .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito2 + nls_EfectivoCobro2;
             // Code "4" is credit, completed with the amount from MontoTotalFacturasCreditoMemoria.
-            decimal Variable50 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "4")
+            decimal totalCredito = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "4")
                                 .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito3;
             // Transfer total: direct transfers plus transfer parts of combined invoices and
             // receipts.
-            decimal Variable51 = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
+            decimal totalTransferencia = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
                                 .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito4 + nls_EfectivoCobro5;
 
             // Grand total of all five payment methods.
-            decimal Variable116 = Variable47 + Variable48 + Variable49 + Variable50 + Variable51;
+            decimal totalidadImportes = totalEfectivo + totalTarjeta + totalCheque + totalCredito + totalTransferencia;
             // Sum of cash, card and cheque sales. Transfer sales are not included.
-            decimal Variable117 = Variable58 + Variable92 + Variable95;
-            decimal Variable118 = Variable59 + Variable93 + Variable96 + Variable102;
+            decimal totalidadVentas = totalEfectivoVentas + totalTarjetaVentas + totalChequeVentas;
+            decimal totalidadCobranzas = totalEfectivoCobranzas + totalTarjetaCobranzas + totalChequeCobranzas + totalTransferenciasCobranzas;
 
             // The next closing number is the stored daily-closing sequence plus one. It is shown
             // only and never saved. A missing sequence row throws.
@@ -204,26 +204,26 @@ namespace PuntoVentas.CajaDiaria.UI
             repImprimirCajaDiaria.SetParameterValue("DecCant", MascarasUtil.DecimalesCantidadReporte());
             repImprimirCajaDiaria.SetParameterValue("NCaja", _NumeroCaja);
             repImprimirCajaDiaria.SetParameterValue("Num_Cierre", ls_Comprobante);
-            repImprimirCajaDiaria.SetParameterValue("TotalEfectivo", Variable47);
-            repImprimirCajaDiaria.SetParameterValue("TotalTarjeta", Variable48);
-            repImprimirCajaDiaria.SetParameterValue("TotalCheque", Variable49);
-            repImprimirCajaDiaria.SetParameterValue("TotalCredito", Variable50);
-            repImprimirCajaDiaria.SetParameterValue("TotalTransferencia", Variable51);
-            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoVentas", Variable58);
-            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoCobranzas", Variable59);
-            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoApertura", Variable72);
-            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoReintegro", Variable73);
-            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoRetiro", Variable74);
-            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoCompras", Variable78);
-            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoRedAlo", Variable83);
-            repImprimirCajaDiaria.SetParameterValue("TotalTarjetaVentas", Variable92);
-            repImprimirCajaDiaria.SetParameterValue("TotalTarjetaCobranzas", Variable93);
-            repImprimirCajaDiaria.SetParameterValue("TotalChequeVentas", Variable95);
-            repImprimirCajaDiaria.SetParameterValue("TotalChequeCobranzas", Variable96);
-            repImprimirCajaDiaria.SetParameterValue("TotalTransferenciasCobranzas", Variable102);
-            repImprimirCajaDiaria.SetParameterValue("TotalidadImportes", Variable116);
-            repImprimirCajaDiaria.SetParameterValue("TotalidadVentas", Variable117);
-            repImprimirCajaDiaria.SetParameterValue("TotalidadCheque", Variable118);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivo", totalEfectivo);
+            repImprimirCajaDiaria.SetParameterValue("TotalTarjeta", totalTarjeta);
+            repImprimirCajaDiaria.SetParameterValue("TotalCheque", totalCheque);
+            repImprimirCajaDiaria.SetParameterValue("TotalCredito", totalCredito);
+            repImprimirCajaDiaria.SetParameterValue("TotalTransferencia", totalTransferencia);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoVentas", totalEfectivoVentas);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoCobranzas", totalEfectivoCobranzas);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoApertura", totalEfectivoApertura);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoReintegro", totalEfectivoReintegro);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoRetiro", totalEfectivoRetiro);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoCompras", totalEfectivoCompras);
+            repImprimirCajaDiaria.SetParameterValue("TotalEfectivoRedAlo", totalEfectivoRedAlo);
+            repImprimirCajaDiaria.SetParameterValue("TotalTarjetaVentas", totalTarjetaVentas);
+            repImprimirCajaDiaria.SetParameterValue("TotalTarjetaCobranzas", totalTarjetaCobranzas);
+            repImprimirCajaDiaria.SetParameterValue("TotalChequeVentas", totalChequeVentas);
+            repImprimirCajaDiaria.SetParameterValue("TotalChequeCobranzas", totalChequeCobranzas);
+            repImprimirCajaDiaria.SetParameterValue("TotalTransferenciasCobranzas", totalTransferenciasCobranzas);
+            repImprimirCajaDiaria.SetParameterValue("TotalidadImportes", totalidadImportes);
+            repImprimirCajaDiaria.SetParameterValue("TotalidadVentas", totalidadVentas);
+            repImprimirCajaDiaria.SetParameterValue("TotalidadCheque", totalidadCobranzas);
             // Any error raised while showing the report is swallowed and the form stays open.
             try { repImprimirCajaDiaria.Show(); }
             catch { }

@@ -85,42 +85,42 @@ namespace PuntoVentas.CajaDiaria.UI
             }
 
             // Se calculan los montos por forma de pago de las facturas con pago combinado
-            decimal linSumFacturasCredito = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
+            decimal combinadoFacturasEfectivo = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
                                                             .Select(x => x.fpg_importe_imp).Sum();
             // In these sums "1" is cash, "2" card, "3" cheque and "7" transfer, matching the
             // report parameters they feed. Summing an empty sequence gives 0.
-            decimal linSumFacturasCredito1 = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
+            decimal combinadoFacturasTarjeta = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
                                                             .Select(x => x.fpg_importe_imp).Sum();
-            decimal linSumFacturasCredito2 = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
+            decimal combinadoFacturasCheque = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
                                                             .Select(x => x.fpg_importe_imp).Sum();
             // Credit is not taken from the combined payment parts. It comes from
             // MontoTotalFacturasCreditoMemoria over the same date range and register.
-            decimal linSumFacturasCredito3 = MontoTotalFacturasCreditoMemoria(ldtm_FechaConv, ldtm_FechaConv2, nn_Caja);
-            decimal linSumFacturasCredito4 = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
+            decimal facturasCredito = MontoTotalFacturasCreditoMemoria(ldtm_FechaConv, ldtm_FechaConv2, nn_Caja);
+            decimal combinadoFacturasTransferencia = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
                                                             .Select(x => x.fpg_importe_imp).Sum();
 
             //FormasDePagoCobranzas
             //Se calcula el monto efectivo cobranza
-            decimal nls_EfectivoCobro = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
+            decimal combinadoRecibosEfectivo = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
                                                             .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
             // Receipt payment parts are kept apart from invoice payment parts so they can be added
             // to the collections totals (document type "17") instead of the sales totals (document
             // type "1").
-            decimal nls_EfectivoCobro1 = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
+            decimal combinadoRecibosTarjeta = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
                                                             .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
-            decimal nls_EfectivoCobro5 = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
+            decimal combinadoRecibosTransferencia = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
                                                             .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
-            decimal nls_EfectivoCobro2 = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
+            decimal combinadoRecibosCheque = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
                                                             .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
 
             //TipoComprobante
 
             decimal totalEfectivoVentas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
-                                                            .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito;
+                                                            .Select(x => x.cad_importe_imp).Sum() + combinadoFacturasEfectivo;
             // Cash collections are the cash receipt movements plus the cash parts of combined
             // receipts.
             decimal totalEfectivoCobranzas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
-                                                            .Select(x => x.cad_importe_imp).Sum()+ nls_EfectivoCobro;
+                                                            .Select(x => x.cad_importe_imp).Sum()+ combinadoRecibosEfectivo;
             // Opening, refund, withdrawal and purchase cash are taken only from direct movements
             // and have no combined part added.
             decimal totalEfectivoApertura = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_codigo_cod == "16")
@@ -141,21 +141,21 @@ namespace PuntoVentas.CajaDiaria.UI
             // The card, cheque and transfer totals follow the same sales and collections split as
             // cash.
             decimal totalTarjetaVentas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
-                                                            .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito1;
+                                                            .Select(x => x.cad_importe_imp).Sum() + combinadoFacturasTarjeta;
             decimal totalTarjetaCobranzas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
-                                                            .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro1;
+                                                            .Select(x => x.cad_importe_imp).Sum() + combinadoRecibosTarjeta;
             decimal totalChequeVentas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3" && x.fac_tipo_comprobante.tco_codigo_cod == "1")
-                                                            .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito2;
+                                                            .Select(x => x.cad_importe_imp).Sum()+ combinadoFacturasCheque;
             decimal totalChequeCobranzas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
-                                                            .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro2;
+                                                            .Select(x => x.cad_importe_imp).Sum() + combinadoRecibosCheque;
             decimal totalTransferenciasCobranzas = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7" && x.fac_tipo_comprobante.tco_codigo_cod == "17")
-                                                            .Select(x => x.cad_importe_imp).Sum() + nls_EfectivoCobro5;
+                                                            .Select(x => x.cad_importe_imp).Sum() + combinadoRecibosTransferencia;
 
 
             //VariablesCruzadas
 
             decimal totalEfectivo = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_tipo_operacion_cte == 1 && x.caj_anulado_boo == 0)
-                                .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito + nls_EfectivoCobro
+                                .Select(x => x.cad_importe_imp).Sum()+ combinadoFacturasEfectivo + combinadoRecibosEfectivo
                                 - listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1" && x.fac_tipo_comprobante.tco_tipo_operacion_cte == 2 && x.caj_anulado_boo == 0)
                                                             .Select(x => x.cad_importe_imp).DefaultIfEmpty(0).Sum();
 
@@ -163,18 +163,18 @@ namespace PuntoVentas.CajaDiaria.UI
             // below subtracts outflows or leaves out voided movements.
             decimal totalTarjeta = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2" )
                                 .Select(x => x.cad_importe_imp).Sum() 
-               + linSumFacturasCredito1 + nls_EfectivoCobro1;
+               + combinadoFacturasTarjeta + combinadoRecibosTarjeta;
             // Cheque parts of combined receipts are added to the cheque collections and to this
             // total.
             decimal totalCheque = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
-                                .Select(x => x.cad_importe_imp).Sum()+ linSumFacturasCredito2 + nls_EfectivoCobro2;
+                                .Select(x => x.cad_importe_imp).Sum()+ combinadoFacturasCheque + combinadoRecibosCheque;
             // Code "4" is credit, completed with the amount from MontoTotalFacturasCreditoMemoria.
             decimal totalCredito = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "4")
-                                .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito3;
+                                .Select(x => x.cad_importe_imp).Sum() + facturasCredito;
             // Transfer total: direct transfers plus transfer parts of combined invoices and
             // receipts.
             decimal totalTransferencia = listaCajaDiaria.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
-                                .Select(x => x.cad_importe_imp).Sum() + linSumFacturasCredito4 + nls_EfectivoCobro5;
+                                .Select(x => x.cad_importe_imp).Sum() + combinadoFacturasTransferencia + combinadoRecibosTransferencia;
 
             // Grand total of all five payment methods.
             decimal totalidadImportes = totalEfectivo + totalTarjeta + totalCheque + totalCredito + totalTransferencia;

@@ -55,14 +55,14 @@ namespace PuntoVentas.CajaDiaria.UI
             List<Guid> listaRecibos = BRTipo.ConexionDB.cli_recibo.Where(x => listaCombinados.Contains(x.crc_comprobante_cpb)).Select(x => x.crc_id_idt).ToList();
 
             //Se trae las formas de pago de la lista de facturas
-            List<fac_forma_pago> listaFormaPago = BRTipo.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaFacturas.Contains(x.fpg_comprobante_idt)).ToList();
+            List<fac_forma_pago> listaFormaPagoFacturas = BRTipo.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaFacturas.Contains(x.fpg_comprobante_idt)).ToList();
             //Se trae las formas de pago de la lista de recibos
-            List<fac_forma_pago> listaFormaPago1 = BRTipo.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaRecibos.Contains(x.fpg_comprobante_idt)).ToList();
+            List<fac_forma_pago> listaFormaPagoRecibos = BRTipo.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaRecibos.Contains(x.fpg_comprobante_idt)).ToList();
             // Takes the main currency from the first localization row. An empty localization table
             // throws here.
             var monedaPrincipal = BRTipo.ConexionDB.con_localizacion.FirstOrDefault().lcl_moneda_principal_idt;
             //Convertir lo importes de las formas de pago a la moneda principal
-            foreach(var item in listaFormaPago1)
+            foreach(var item in listaFormaPagoRecibos)
             {
                 // Each foreign-currency amount is multiplied by the current rate of its currency,
                 // so the entity in memory now holds the converted value. With a rate of 500, an
@@ -75,7 +75,7 @@ namespace PuntoVentas.CajaDiaria.UI
             }
             // Applies the same conversion to the invoice payment parts, with the same rule for
             // missing rates.
-            foreach (var item in listaFormaPago)
+            foreach (var item in listaFormaPagoFacturas)
             {
                 if (item.mon_id_idt != monedaPrincipal)
                 {
@@ -85,32 +85,32 @@ namespace PuntoVentas.CajaDiaria.UI
             }
 
             // Se calculan los montos por forma de pago de las facturas con pago combinado
-            decimal combinadoFacturasEfectivo = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
+            decimal combinadoFacturasEfectivo = listaFormaPagoFacturas.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
                                                             .Select(x => x.fpg_importe_imp).Sum();
             // In these sums "1" is cash, "2" card, "3" cheque and "7" transfer, matching the
             // report parameters they feed. Summing an empty sequence gives 0.
-            decimal combinadoFacturasTarjeta = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
+            decimal combinadoFacturasTarjeta = listaFormaPagoFacturas.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
                                                             .Select(x => x.fpg_importe_imp).Sum();
-            decimal combinadoFacturasCheque = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
+            decimal combinadoFacturasCheque = listaFormaPagoFacturas.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
                                                             .Select(x => x.fpg_importe_imp).Sum();
             // Credit is not taken from the combined payment parts. It comes from
             // MontoTotalFacturasCreditoMemoria over the same date range and register.
             decimal facturasCredito = MontoTotalFacturasCreditoMemoria(ldtm_FechaConv, ldtm_FechaConv2, nn_Caja);
-            decimal combinadoFacturasTransferencia = listaFormaPago.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
+            decimal combinadoFacturasTransferencia = listaFormaPagoFacturas.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
                                                             .Select(x => x.fpg_importe_imp).Sum();
 
             //FormasDePagoCobranzas
             //Se calcula el monto efectivo cobranza
-            decimal combinadoRecibosEfectivo = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
+            decimal combinadoRecibosEfectivo = listaFormaPagoRecibos.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "1")
                                                             .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
             // Receipt payment parts are kept apart from invoice payment parts so they can be added
             // to the collections totals (document type "17") instead of the sales totals (document
             // type "1").
-            decimal combinadoRecibosTarjeta = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
+            decimal combinadoRecibosTarjeta = listaFormaPagoRecibos.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2")
                                                             .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
-            decimal combinadoRecibosTransferencia = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
+            decimal combinadoRecibosTransferencia = listaFormaPagoRecibos.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
                                                             .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
-            decimal combinadoRecibosCheque = listaFormaPago1.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
+            decimal combinadoRecibosCheque = listaFormaPagoRecibos.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3")
                                                             .Select(x => x.fpg_importe_imp).DefaultIfEmpty(0).Sum();
 
             //TipoComprobante

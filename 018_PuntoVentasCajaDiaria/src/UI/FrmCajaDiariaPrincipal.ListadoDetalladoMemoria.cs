@@ -28,11 +28,11 @@ namespace PuntoVentas.CajaDiaria.UI
         {
             ControladorGenerico<caj_caja_diaria> BRTipo = new ControladorGenerico<caj_caja_diaria>(true, true);
             short nn_Caja = _NumeroCaja;
-            DateTime ldtm_FechaConv = DateUtil.HoraMinima(dtpDesde.DateTime);
+            DateTime fechaMinima = DateUtil.HoraMinima(dtpDesde.DateTime);
             // The upper bound is midnight of the day after dtpHasta, so the whole last day is
             // included. With dtpDesde 3 May and dtpHasta 5 May the range runs from 3 May 00:00 up
             // to and including 6 May 00:00.
-            DateTime ldtm_FechaConv2 = DateUtil.HoraMinima(dtpHasta.DateTime.AddDays(1));
+            DateTime fechaMaxima = DateUtil.HoraMinima(dtpHasta.DateTime.AddDays(1));
             // The user and document filters apply only when their text is not empty, and both
             // match case-insensitively by substring. The included payment type, document type and
             // user are read later without null checks, so every movement must have all three.
@@ -40,7 +40,7 @@ namespace PuntoVentas.CajaDiaria.UI
                 .Include("fac_tipo_pago")
                 .Include("fac_tipo_comprobante")
                 .Include("seg_usuario")
-                .Where(x => x.cad_fecha_hora_tmp <= ldtm_FechaConv2 && x.cad_fecha_hora_tmp >= ldtm_FechaConv && x.caj_id_cte == nn_Caja && (srhUsuario.Text!=string.Empty?x.seg_usuario.usr_nombre_nbr.ToUpper().Contains(srhUsuario.Text.ToUpper()):true) && (srhComprobante.Text!=string.Empty?x.cad_comprobante_cpb.ToUpper().Contains(srhComprobante.Text.ToUpper()):true)).ToList();
+                .Where(x => x.cad_fecha_hora_tmp <= fechaMaxima && x.cad_fecha_hora_tmp >= fechaMinima && x.caj_id_cte == nn_Caja && (srhUsuario.Text!=string.Empty?x.seg_usuario.usr_nombre_nbr.ToUpper().Contains(srhUsuario.Text.ToUpper()):true) && (srhComprobante.Text!=string.Empty?x.cad_comprobante_cpb.ToUpper().Contains(srhComprobante.Text.ToUpper()):true)).ToList();
             // Payment code "8" marks a combined payment. Its document numbers are used to find the
             // matching invoices and receipts so their individual payment parts can be added to the
             // totals. The combined movement itself is not placed in any per-method total, since no
@@ -95,7 +95,7 @@ namespace PuntoVentas.CajaDiaria.UI
                                                             .Select(x => x.fpg_importe_imp).Sum();
             // Credit is not taken from the combined payment parts. It comes from
             // MontoTotalFacturasCreditoMemoria over the same date range and register.
-            decimal facturasCredito = MontoTotalFacturasCreditoMemoria(ldtm_FechaConv, ldtm_FechaConv2, nn_Caja);
+            decimal facturasCredito = MontoTotalFacturasCreditoMemoria(fechaMinima, fechaMaxima, nn_Caja);
             decimal combinadoFacturasTransferencia = listaFormaPagoFacturas.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
                                                             .Select(x => x.fpg_importe_imp).Sum();
 

@@ -26,8 +26,8 @@ namespace PuntoVentas.CajaDiaria.UI
         /// </summary>
         private void ImprimeListadoCajaDetalladoMemoria()
         {
-            ControladorGenerico<caj_caja_diaria> BRTipo = new ControladorGenerico<caj_caja_diaria>(true, true);
-            short nn_Caja = _NumeroCaja;
+            ControladorGenerico<caj_caja_diaria> ctrlGenerico = new ControladorGenerico<caj_caja_diaria>(true, true);
+            short numCaja = _NumeroCaja;
             DateTime fechaMinima = DateUtil.HoraMinima(dtpDesde.DateTime);
             // The upper bound is midnight of the day after dtpHasta, so the whole last day is
             // included. With dtpDesde 3 May and dtpHasta 5 May the range runs from 3 May 00:00 up
@@ -36,11 +36,11 @@ namespace PuntoVentas.CajaDiaria.UI
             // The user and document filters apply only when their text is not empty, and both
             // match case-insensitively by substring. The included payment type, document type and
             // user are read later without null checks, so every movement must have all three.
-            List<caj_caja_diaria> listaCajaDiaria = ((DbQuery<caj_caja_diaria>)BRTipo.GetFuenteDatos())
+            List<caj_caja_diaria> listaCajaDiaria = ((DbQuery<caj_caja_diaria>)ctrlGenerico.GetFuenteDatos())
                 .Include("fac_tipo_pago")
                 .Include("fac_tipo_comprobante")
                 .Include("seg_usuario")
-                .Where(x => x.cad_fecha_hora_tmp <= fechaMaxima && x.cad_fecha_hora_tmp >= fechaMinima && x.caj_id_cte == nn_Caja && (srhUsuario.Text!=string.Empty?x.seg_usuario.usr_nombre_nbr.ToUpper().Contains(srhUsuario.Text.ToUpper()):true) && (srhComprobante.Text!=string.Empty?x.cad_comprobante_cpb.ToUpper().Contains(srhComprobante.Text.ToUpper()):true)).ToList();
+                .Where(x => x.cad_fecha_hora_tmp <= fechaMaxima && x.cad_fecha_hora_tmp >= fechaMinima && x.caj_id_cte == numCaja && (srhUsuario.Text!=string.Empty?x.seg_usuario.usr_nombre_nbr.ToUpper().Contains(srhUsuario.Text.ToUpper()):true) && (srhComprobante.Text!=string.Empty?x.cad_comprobante_cpb.ToUpper().Contains(srhComprobante.Text.ToUpper()):true)).ToList();
             // Payment code "8" marks a combined payment. Its document numbers are used to find the
             // matching invoices and receipts so their individual payment parts can be added to the
             // totals. The combined movement itself is not placed in any per-method total, since no
@@ -49,18 +49,18 @@ namespace PuntoVentas.CajaDiaria.UI
                                         .Select(x => x.cad_comprobante_cpb)
                                         .ToList();
             //Se obtiene los Ids de facturas y recibos mediante las listaCombinados
-            List<Guid> listaFacturas = BRTipo.ConexionDB.fac_factura.Where(x => listaCombinados.Contains(x.fac_comprobante_cpb)).Select(x => x.fac_id_idt).ToList();
+            List<Guid> listaFacturas = ctrlGenerico.ConexionDB.fac_factura.Where(x => listaCombinados.Contains(x.fac_comprobante_cpb)).Select(x => x.fac_id_idt).ToList();
             // Invoices and receipts are matched on document number alone. A number that appears in
             // both tables brings in the payment parts of both documents.
-            List<Guid> listaRecibos = BRTipo.ConexionDB.cli_recibo.Where(x => listaCombinados.Contains(x.crc_comprobante_cpb)).Select(x => x.crc_id_idt).ToList();
+            List<Guid> listaRecibos = ctrlGenerico.ConexionDB.cli_recibo.Where(x => listaCombinados.Contains(x.crc_comprobante_cpb)).Select(x => x.crc_id_idt).ToList();
 
             //Se trae las formas de pago de la lista de facturas
-            List<fac_forma_pago> listaFormaPagoFacturas = BRTipo.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaFacturas.Contains(x.fpg_comprobante_idt)).ToList();
+            List<fac_forma_pago> listaFormaPagoFacturas = ctrlGenerico.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaFacturas.Contains(x.fpg_comprobante_idt)).ToList();
             //Se trae las formas de pago de la lista de recibos
-            List<fac_forma_pago> listaFormaPagoRecibos = BRTipo.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaRecibos.Contains(x.fpg_comprobante_idt)).ToList();
+            List<fac_forma_pago> listaFormaPagoRecibos = ctrlGenerico.ConexionDB.fac_forma_pago.Include("fac_tipo_pago").Where(x => listaRecibos.Contains(x.fpg_comprobante_idt)).ToList();
             // Takes the main currency from the first localization row. An empty localization table
             // throws here.
-            var monedaPrincipal = BRTipo.ConexionDB.con_localizacion.FirstOrDefault().lcl_moneda_principal_idt;
+            var monedaPrincipal = ctrlGenerico.ConexionDB.con_localizacion.FirstOrDefault().lcl_moneda_principal_idt;
             //Convertir lo importes de las formas de pago a la moneda principal
             foreach(var item in listaFormaPagoRecibos)
             {
@@ -69,7 +69,7 @@ namespace PuntoVentas.CajaDiaria.UI
                 // amount of 20 becomes 10000. A currency with no rate in view_tipo_cambio throws.
                 if(item.mon_id_idt!=monedaPrincipal)
                 {
-                    decimal tasa = BRTipo.ConexionDB.view_tipo_cambio.Where(x => x.tca_moneda_cambiaria_idt == item.mon_id_idt).FirstOrDefault().tca_monto_cambiario_imp;
+                    decimal tasa = ctrlGenerico.ConexionDB.view_tipo_cambio.Where(x => x.tca_moneda_cambiaria_idt == item.mon_id_idt).FirstOrDefault().tca_monto_cambiario_imp;
                     item.fpg_importe_imp = item.fpg_importe_imp * tasa;
                 }
             }
@@ -79,7 +79,7 @@ namespace PuntoVentas.CajaDiaria.UI
             {
                 if (item.mon_id_idt != monedaPrincipal)
                 {
-                    decimal tasa = BRTipo.ConexionDB.view_tipo_cambio.Where(x => x.tca_moneda_cambiaria_idt == item.mon_id_idt).FirstOrDefault().tca_monto_cambiario_imp;
+                    decimal tasa = ctrlGenerico.ConexionDB.view_tipo_cambio.Where(x => x.tca_moneda_cambiaria_idt == item.mon_id_idt).FirstOrDefault().tca_monto_cambiario_imp;
                     item.fpg_importe_imp = item.fpg_importe_imp * tasa;
                 }
             }
@@ -95,7 +95,7 @@ namespace PuntoVentas.CajaDiaria.UI
                                                             .Select(x => x.fpg_importe_imp).Sum();
             // Credit is not taken from the combined payment parts. It comes from
             // MontoTotalFacturasCreditoMemoria over the same date range and register.
-            decimal facturasCredito = MontoTotalFacturasCreditoMemoria(fechaMinima, fechaMaxima, nn_Caja);
+            decimal facturasCredito = MontoTotalFacturasCreditoMemoria(fechaMinima, fechaMaxima, numCaja);
             decimal combinadoFacturasTransferencia = listaFormaPagoFacturas.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7")
                                                             .Select(x => x.fpg_importe_imp).Sum();
 
@@ -184,12 +184,12 @@ namespace PuntoVentas.CajaDiaria.UI
 
             // The next closing number is the stored daily-closing sequence plus one. It is shown
             // only and never saved. A missing sequence row throws.
-            string ls_Comprobante = (BRTipo.ConexionDB.con_consecutivo
+            string ls_Comprobante = (ctrlGenerico.ConexionDB.con_consecutivo
                 .Where(x => x.csc_codigo_cte == (int)Consecutivos.CierreCaja).FirstOrDefault().csc_consecutivo_ctg + 1).ToString();
 
             // Pads the closing number to the number of document digits set for the country.
             ls_Comprobante = StringUtil.FormatearConsecutivo(Convert.ToInt32(ls_Comprobante), PaisSistema.CantidadDigitosComprobante, Consecutivos.CierreCaja);
-            string ls_Simbolo_Moneda = BRTipo.ConexionDB.par_moneda.Where(x => x.mon_id_idt == monedaPrincipal).FirstOrDefault().mon_simbolo_chr;
+            string ls_Simbolo_Moneda = ctrlGenerico.ConexionDB.par_moneda.Where(x => x.mon_id_idt == monedaPrincipal).FirstOrDefault().mon_simbolo_chr;
             
             // The report reads its detail rows from this binding source, so it must be set before
             // the report is shown.

@@ -94,8 +94,8 @@ namespace PuntoVentas.CajaDiaria.UI
             // Grand total over every payment type, using the direction-aware cash figure.
             var totalidadImportes = totalEfectivoVentas + totalTarjetaVentas + totalChequeVentas + totalCredito + totalTransferencia;
             var totalidadVentas = totalEfectivoVenta + totalTarjetaVenta + totalChequeVenta;
-            // Despite its name, this sums the collections of every payment type.
-            var totalidadCheque = totalEfectivoCobranzas + totalTarjetaCobranzas + totalChequeCobranzas;
+            // Sums the collections of every payment type; the report still calls it TotalidadCheque.
+            var totalidadCobranzas = totalEfectivoCobranzas + totalTarjetaCobranzas + totalChequeCobranzas;
 
 
 
@@ -140,7 +140,7 @@ namespace PuntoVentas.CajaDiaria.UI
             rpListadoCajDetallado.SetParameterValue("TotalChequeCobranzas", totalChequeCobranzas);
             rpListadoCajDetallado.SetParameterValue("TotalidadImportes", totalidadImportes);
             rpListadoCajDetallado.SetParameterValue("TotalidadVentas", totalidadVentas);
-            rpListadoCajDetallado.SetParameterValue("TotalidadCheque", totalidadCheque);
+            rpListadoCajDetallado.SetParameterValue("TotalidadCheque", totalidadCobranzas);
             // Errors from showing the report are swallowed; the closing total has already been
             // saved by this point.
             try

@@ -410,11 +410,11 @@ namespace PuntoVentas.CajaDiaria.UI
 
             bool facturaSinApertura = Configuracion.Core.Configuracion.Instancia(false).CajaDiaria.FacturaSinApertura;
 
-            var aperturasViernes = cajaTerminalAccede == null ? new List<caj_caja_diaria>() : controladorGenerico.GetFuenteDatos().Where(x => x.caj_id_cte == cajaTerminalAccede.cnc_numero_caja_cte).ToList();
+            var movimientosCaja = cajaTerminalAccede == null ? new List<caj_caja_diaria>() : controladorGenerico.GetFuenteDatos().Where(x => x.caj_id_cte == cajaTerminalAccede.cnc_numero_caja_cte).ToList();
 
             // The register counts as open when an opening exists, or when billing without opening
             // is allowed and the register has any movement at all.
-            if (cajaAbierta != null || (facturaSinApertura && aperturasViernes.Count > 0))
+            if (cajaAbierta != null || (facturaSinApertura && movimientosCaja.Count > 0))
             {
                 btnApertura.Image = Resources.AbrirCajaDiaria;
                 btnApertura.Text = StringFormsUtil._genTextoBotonCierre;

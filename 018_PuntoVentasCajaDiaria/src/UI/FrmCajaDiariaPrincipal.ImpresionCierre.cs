@@ -115,14 +115,14 @@ namespace PuntoVentas.CajaDiaria.UI
             ControladorGenerico<caj_caja_diaria> agenteCaja = new ControladorGenerico<caj_caja_diaria>(true, true);
             // The lookup uses the _NumeroCaja field, not the NumeroCaja parameter; SingleOrDefault
             // throws if more than one row matches.
-            caj_caja_diaria IdCaja = agenteCaja.GetFuenteDatos().Where(x => x.fac_tipo_comprobante.tco_codigo_cod == "16" && x.caj_id_cte == _NumeroCaja).SingleOrDefault();
+            caj_caja_diaria aperturaCaja = agenteCaja.GetFuenteDatos().Where(x => x.fac_tipo_comprobante.tco_codigo_cod == "16" && x.caj_id_cte == _NumeroCaja).SingleOrDefault();
 
-            if (IdCaja != null)
+            if (aperturaCaja != null)
             {
                 // Moves the lower bound forward to the register's opening time, so only sales
                 // since it was opened count, e.g. minimum 08:00 and opening 09:30 gives 09:30.
-                if (IdCaja.cad_fecha_hora_tmp > FechaMinima)
-                    FechaMinima = IdCaja.cad_fecha_hora_tmp;
+                if (aperturaCaja.cad_fecha_hora_tmp > FechaMinima)
+                    FechaMinima = aperturaCaja.cad_fecha_hora_tmp;
             }
             else
             {

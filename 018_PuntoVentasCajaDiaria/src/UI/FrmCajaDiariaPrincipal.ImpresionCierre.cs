@@ -150,12 +150,9 @@ namespace PuntoVentas.CajaDiaria.UI
 
 
                 // Sums only payments of type code "4" belonging to the selected invoices.
-                var ListaN = (from tipopago in agenteFactura.ConexionDB.fac_forma_pago.Include(x => x.fac_tipo_pago)
+                return (from tipopago in agenteFactura.ConexionDB.fac_forma_pago.Include(x => x.fac_tipo_pago)
                               where (tipopago.fac_tipo_pago.tpg_codigo_cod == "4" && ListaFacturaCredito.Contains(tipopago.fpg_comprobante_idt))
                               select (decimal?)tipopago.fpg_importe_imp).Sum() ?? 0;
-
-
-                return ListaN;
             }
         }
 

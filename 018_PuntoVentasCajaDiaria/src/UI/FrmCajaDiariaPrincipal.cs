@@ -322,13 +322,13 @@ namespace PuntoVentas.CajaDiaria.UI
             var itemCajaSeleccionado = (conCajaIdBindingSource.DataSource as List<ConCajaId>).Where(c => c.idConCaja == numeroCaja).FirstOrDefault();
             // -1 is what the stored procedure receives when no specific register is selected,
             // either because the "all" option is chosen or because the id is not in the list.
-            short? payload = -1;
+            short? cajaFiltro = -1;
             if (itemCajaSeleccionado != null && itemCajaSeleccionado.idConCaja != Guid.Empty)
             {
                 // The register number is recovered from the text value. This throws if that text
                 // is not a valid Int16.
-                payload = Convert.ToInt16(itemCajaSeleccionado.valor);
-                _CajaSeleccionada = Convert.ToInt32(payload);
+                cajaFiltro = Convert.ToInt16(itemCajaSeleccionado.valor);
+                _CajaSeleccionada = Convert.ToInt32(cajaFiltro);
             }
             // Guid.Empty is the "all" option added in CargaDatasources. It maps to a null payment
             // type, which the procedure receives as no filter.
@@ -341,7 +341,7 @@ namespace PuntoVentas.CajaDiaria.UI
             // filters date, voucher, user and movement type in memory. The upper bound is
             // inclusive, so a movement stamped exactly at midnight of the following day is also
             // listed.
-            List<sp_ObtieneCajaDiaria_Result> list = qb.ConexionDB.sp_ObtieneCajaDiaria(payload, tipoSaldo).Where(x =>
+            List<sp_ObtieneCajaDiaria_Result> list = qb.ConexionDB.sp_ObtieneCajaDiaria(cajaFiltro, tipoSaldo).Where(x =>
                     x.cad_fecha_hora_tmp <= fechaHasta &&
                     x.cad_fecha_hora_tmp >= fechaDesde
                     && (comprobante != String.Empty ? x.cad_comprobante_cpb.ToUpper().Contains(comprobante.ToUpper()) : true)

@@ -96,12 +96,12 @@ namespace PuntoVentas.CajaDiaria.UI
             // Handlers are detached while the initial values are assigned, so setting defaults and
             // data sources does not fire a reload for each control. They are reattached only after
             // the user's register has been selected.
-            Eventoff(0);
+            ActivaDesactivaEventos(0);
             asignaDatosIniciales();
             CargaFechas();
             CargaDatasources();
             AsignaCajaTerminalAccede();
-            Eventoff(1);
+            ActivaDesactivaEventos(1);
 
             // This runs after the handlers are reattached, so moving the "from" date to the
             // register's first movement triggers the date change handler.
@@ -193,7 +193,7 @@ namespace PuntoVentas.CajaDiaria.UI
         /// A value of 1 attaches the filter handlers and any other value detaches them. Calls must
         /// stay paired, because attaching twice would fire each reload twice.
         /// </summary>
-        private void Eventoff(int on)
+        private void ActivaDesactivaEventos(int on)
         {
             if (on == 1)
             {

@@ -39,7 +39,7 @@ namespace PuntoVentas.CajaDiaria.UI
             InitializeComponent();
             MascarasUtil.AplicaMascaraImporte(repositoryItemimporte, false);
             AsignarTextoControles();
-            Eventoff(0);
+            ActivaDesactivaEventos(0);
             asignaDatosIniciales();
             CargaFechas();
             CargaDatasources();
@@ -47,7 +47,7 @@ namespace PuntoVentas.CajaDiaria.UI
             // register does not trigger a query before the dates and lookups are ready; the single
             // load happens in CargaCajaDiaria below.
             AsignaCajaTerminalAccede();
-            Eventoff(1);
+            ActivaDesactivaEventos(1);
 
             CargaCajaDiaria();
         }
@@ -139,7 +139,7 @@ namespace PuntoVentas.CajaDiaria.UI
         /// detaches it. The designer already attaches it once, so the first call with 0 removes
         /// that copy and the later call with 1 adds exactly one back.
         /// </summary>
-        private void Eventoff(int on) //al 0 apagar ese si el 1 encender
+        private void ActivaDesactivaEventos(int on) //al 0 apagar ese si el 1 encender
         {
             if (on == 1)
             {
@@ -559,7 +559,7 @@ namespace PuntoVentas.CajaDiaria.UI
         {
             // Handlers are detached while every filter is reset so only the single reload at the
             // end runs.
-            Eventoff(0);
+            ActivaDesactivaEventos(0);
             dtpDesde.DateTime = DateTime.Now;
             dtpHasta.DateTime = DateTime.Now;
             srhComprobante.Text = string.Empty;
@@ -567,7 +567,7 @@ namespace PuntoVentas.CajaDiaria.UI
             // null rather than Guid.Empty; CargaCajaDiaria treats both as "all".
             this.glkNCaja.EditValue = null;
             this.glkTipoMov.EditValue = null;
-            Eventoff(1);
+            ActivaDesactivaEventos(1);
             CargaCajaDiaria();
         }
         #endregion

@@ -428,7 +428,7 @@ namespace PuntoVentas.Facturacion.UI
             var articuloDb = _conexionDatos.inv_articulo.Include(x => x.inv_precio_venta).Where(a => a.art_id_idt == articulo.Id).FirstOrDefault();
             _conexionDatos.Entry(articuloDb).Reload();
             //INICIO Contar cantidad de líneas por tipo de comprobante
-            int Cantidad = 0;
+            int maximoLineas = 0;
             var numeroDetallesLineas = this._facturaSeleccionada.fac_temporal_factura_detalle.Count;
             // Line limits: proformas and pre-invoices (type "3") use their own setting and the
             // others use the invoice setting. With electronic invoicing the limit is capped at 60
@@ -440,39 +440,39 @@ namespace PuntoVentas.Facturacion.UI
                 {
                     if (_facturaSeleccionada.cli_cliente.cli_factura_electronica_boo == 1)
                     {
-                        Cantidad = Math.Min((int)_config.Facturacion.MaximoLineasProformaPrefactura,
+                        maximoLineas = Math.Min((int)_config.Facturacion.MaximoLineasProformaPrefactura,
                             60);
                     }
                     else
                     {
-                        Cantidad = Math.Min((int)_config.Facturacion.MaximoLineasProformaPrefactura, 1000);
+                        maximoLineas = Math.Min((int)_config.Facturacion.MaximoLineasProformaPrefactura, 1000);
                     }
                 }
                 else
                 {
-                    Cantidad = _config.Facturacion.MaximoLineasProformaPrefactura;
+                    maximoLineas = _config.Facturacion.MaximoLineasProformaPrefactura;
                 }
             }
             else if (_config.FacturaElectronica.UtilizaFacturaElectronica)
             {
                 if (_facturaSeleccionada.cli_cliente.cli_factura_electronica_boo == 1)
                 {
-                    Cantidad = Math.Min((int)_config.Facturacion.MaximoLineasFactura,
+                    maximoLineas = Math.Min((int)_config.Facturacion.MaximoLineasFactura,
                         60);
                 }
                 else
                 {
-                    Cantidad = Math.Min((int)_config.Facturacion.MaximoLineasFactura, 1000);
+                    maximoLineas = Math.Min((int)_config.Facturacion.MaximoLineasFactura, 1000);
                 }
             }
             else
             {
-                Cantidad = _config.Facturacion.MaximoLineasFactura;
+                maximoLineas = _config.Facturacion.MaximoLineasFactura;
             }
 
             // The count includes component lines, so articles with components use up the limit
             // faster.
-            if (numeroDetallesLineas >= Cantidad)
+            if (numeroDetallesLineas >= maximoLineas)
             {
                 new FrmDialogo().Show("Atención", "Se ha alcanzado el máximo de lineas para el comprobante", FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
                 return null;

@@ -145,12 +145,12 @@ namespace PuntoVentas.Facturacion.UI
                     // value does not remain.
                     if (PaisSistema.Pais == PaisEjecutando.Honduras)
                     {
-                        var identificacionRUC =
+                        var identificacionRtn =
                         cliente.cli_cliente_identificacion.Where(x => x.cli_tipo_identificacion.tdt_codigo_cod == "5")
                             .FirstOrDefault();
-                        if (identificacionRUC != null)
+                        if (identificacionRtn != null)
                         {
-                            _facturaSeleccionada.tfe_rtn_hn_dsl = identificacionRUC.cid_identificacion_cod;
+                            _facturaSeleccionada.tfe_rtn_hn_dsl = identificacionRtn.cid_identificacion_cod;
                         }
                         else
                         {

@@ -407,7 +407,7 @@ namespace PuntoVentas.Facturacion.UI
             if (!e.Autorizado)
             {
                 FrmLogin login = new FrmLogin(GestorUsuarios.UsuarioLogeado, Seguridad.Modelos.Modulo.EmisionComprobantes, (int)Seguridad.Modelos.TiposPermiso.MODIFICAR_PRECIO);
-                login._tipoLogueo = 5;
+                login._tipoLogueo = FrmLogin.TipoDeLogueo.AutorizarOperacion;
                 // Approval is granted only when the supervisor login dialog closes with OK;
                 // cancelling leaves the discount unauthorized.
                 e.Autorizado = login.ShowDialog() == DialogResult.OK;

@@ -123,7 +123,7 @@ namespace PuntoVentas.Facturacion.UI
                     // Reached only when the user does not pick Cancel on the warning, so Cancel
                     // here opens the authorization login and any result other than OK leaves the
                     // line in place; picking the other option returns at once without deleting.
-                    if ((new FrmLogin(GestorUsuarios.UsuarioLogeado, 51, 29) { _tipoLogueo = FrmLogin.TipoDeLogueo.AutorizarOperacion }).ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    if ((new FrmLogin(GestorUsuarios.UsuarioLogeado, Seguridad.Modelos.Modulo.FACTURACION, (int)Seguridad.Modelos.TiposPermiso.ELIMINAR_LINEA) { _tipoLogueo = FrmLogin.TipoDeLogueo.AutorizarOperacion }).ShowDialog() != System.Windows.Forms.DialogResult.OK)
                         return;
                 }
                 else

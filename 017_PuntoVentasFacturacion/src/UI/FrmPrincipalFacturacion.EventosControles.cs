@@ -250,9 +250,7 @@ namespace PuntoVentas.Facturacion.UI
         {
             // Fixed threshold in lempiras; an invoice whose total is above 10000 (for example
             // 10000.01) triggers the customer RTN request, while exactly 10000 does not.
-            decimal lpsProcesar = 10000;
-
-            return lpsProcesar;
+            return 10000;
         }
 
         private Boolean ValidarMontoHonduras(Boolean forzarLevantado = false)

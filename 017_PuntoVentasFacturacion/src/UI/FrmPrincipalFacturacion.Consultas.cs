@@ -31,27 +31,24 @@ namespace PuntoVentas.Facturacion.UI
     {
         private List<Pais> TraerPaises()
         {
-            var p = (from zp in _conexionDatos.zon_pais
+            return (from zp in _conexionDatos.zon_pais
                      where zp.pas_estado_boo == 1
                      select new Pais()
                      {
                          Id = zp.pas_id_idt,
                          Nombre = zp.pas_nombre_nbr
                      }).OrderBy(zp => zp.Nombre).ToList();
-            return p;
         }
 
         private List<ListaPrecio> TraerListaPreciosVenta()
         {
-            var precio = (from p in _conexionDatos.inv_libro_precio_venta
+            return (from p in _conexionDatos.inv_libro_precio_venta
                 where p.lpv_estado_boo == 1
                 select new ListaPrecio()
                 {
                     Id = p.lpv_id_idt,
                     Nombre = p.lpv_nombre_nbr
                 }).OrderBy(x => x.Nombre).ToList();
-
-            return precio;
         }
 
         /// <summary>
@@ -172,7 +169,7 @@ namespace PuntoVentas.Facturacion.UI
         {
             // Unknown codes are simply absent from the result; an empty code array yields an empty
             // list.
-            var tiposComprobante = (from c in _conexionDatos.fac_tipo_comprobante
+            return (from c in _conexionDatos.fac_tipo_comprobante
                                     where codigosComprobantes.Contains(c.tco_codigo_cod)
                                     select new TipoComprobante()
                                     {
@@ -180,7 +177,6 @@ namespace PuntoVentas.Facturacion.UI
                                         Codigo = c.tco_codigo_cod,
                                         Nombre = c.tco_nombre_nbr,
                                     }).OrderBy(x => x.Nombre).ToList();
-            return tiposComprobante;
         }
     }
 }

@@ -66,7 +66,7 @@ namespace PuntoVentas.Facturacion.UI
                 string mensaje = string.Empty;
                 // Module 1051 gets its own confirmation text, and on confirm the form is closed
                 // before the invoice is voided.
-                if (Modulo.Codigo == 1051)
+                if (Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
                 {
                     mensaje = StringFormsUtil._fadMsjAnularFacturaMovimiento;
                 }
@@ -76,7 +76,7 @@ namespace PuntoVentas.Facturacion.UI
                 }
                 if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, mensaje, FrmDialogo.ImagenDialogo.Question, FrmDialogo.BotonDialogo.YesNo) == DialogResult.Yes)
                 {
-                    if (Modulo.Codigo == 1051)
+                    if (Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
                     {
                         // Marks the close as automatic so the closing logic can tell it apart from
                         // a user close.

@@ -158,7 +158,7 @@ namespace PuntoVentas.Facturacion.UI
                 .Include("cli_cliente").Include("cli_cliente.cli_cliente_dato_financiero")
                 .Where(f => f.tfe_codigo_terminal == codigoTerminal).AsQueryable();
             // For module 1051 only pending headers whose client code is 9999 are kept.
-            if (Modulo.Codigo == 1051)
+            if (Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
             {
                 temporales = temporales.Where(d => d.tfe_codigo_cte == 9999);
             }

@@ -167,7 +167,7 @@ namespace PuntoVentas.Facturacion.UI
                 // Module 1051 turns the screen into a read-only view of a single invoice. It hides
                 // the invoice list and line deletion, blocks adding articles, changing quantity,
                 // warehouse or price list, and removes the double-click handler on the grid.
-                if (this.Modulo.Codigo == 1051)
+                if (this.Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
                 {
                     this.imgListBoxComprobantes.Visible = false;
                     grdcolEliminar.Visible = false;
@@ -210,7 +210,7 @@ namespace PuntoVentas.Facturacion.UI
                 codigosComprobantes = new string[] {1.ToString()};
             }
 
-            if (Modulo.Codigo == 1051)
+            if (Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
             {
                 codigosComprobantes = new string[] { 1.ToString() };
             }

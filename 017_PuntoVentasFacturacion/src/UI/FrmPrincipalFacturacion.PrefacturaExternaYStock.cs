@@ -244,7 +244,7 @@ namespace PuntoVentas.Facturacion.UI
         private void HabilitacionControles(TipoComprobante tipoComprobante)
         {
             // Module 1051 keeps its controls unchanged whatever the document type.
-            if (Modulo.Codigo == 1051) return;
+            if (Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS) return;
             controlesHabilitados = tipoComprobante.Codigo != "6" && tipoComprobante.Codigo != "8";
 
             foreach (Control control in pnlCabecera.Controls)

@@ -342,7 +342,7 @@ namespace PuntoVentas.Facturacion.UI
         {
             // Module 1051 asks for confirmation before closing unless the close was automatic.
             // Answering No cancels the close before any temporary data is touched.
-            if (Modulo.Codigo == 1051)
+            if (Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
             {
                 if (!cerradoAutomatico)
                 {

@@ -154,7 +154,7 @@ namespace PuntoVentas.Facturacion.UI
 			}
 			// Module 1051 sells without a stock check, and it also closes the form after each
 			// invoice.
-			if (this.Modulo.Codigo == 1051)
+			if (this.Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
 			{
 				return false;
 			}
@@ -401,7 +401,7 @@ namespace PuntoVentas.Facturacion.UI
 			AdministradorFacturas.AnularFacturaTemporal(this._facturaSeleccionada, this.TraerVendedorPorDefecto().vnd_id_idt, this.clienteContado, this._conexionDatos,false);
 			// The temporary invoice reset is saved without an audit entry.
 			this._conexionDatos.SaveChangesWitOutAudit();
-			if (this.Modulo.Codigo == 1051)
+			if (this.Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
 			{
 				this.cerradoAutomatico = true;
 				base.Close();

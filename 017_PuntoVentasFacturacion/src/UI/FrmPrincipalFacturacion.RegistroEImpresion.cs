@@ -393,7 +393,7 @@ namespace PuntoVentas.Facturacion.UI
 				prefactura.FacturarPrefactura(nuevaEntrada, prefacturaSeleccionada);
 				this.prefacturaSeleccionada = null;
 			}
-			else if (Modulo.Codigo == 51)
+			else if (Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION)
 			{
 				AdministradorFacturas.RegistrarSalidaInventarario(nuevaEntrada, this._conexionDatos);
 			}

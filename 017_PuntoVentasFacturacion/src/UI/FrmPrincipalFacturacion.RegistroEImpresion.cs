@@ -64,7 +64,7 @@ namespace PuntoVentas.Facturacion.UI
 			// its reservation are saved together before printing, so a print failure does not lose
 			// them.
 			inv_tipo_moviento_articulo tipoMovimientoArticulo = (from x in this._conexionDatos.inv_tipo_moviento_articulo
-			where x.tma_codigo_cte == 6
+			where x.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.ReservaApartado
 			select x).FirstOrDefault<inv_tipo_moviento_articulo>();
 			apartado.ReservarStock(tipoMovimientoArticulo);
 			this._conexionDatos.SaveChanges();

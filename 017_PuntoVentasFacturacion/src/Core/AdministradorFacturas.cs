@@ -168,7 +168,7 @@ namespace PuntoVentas.Facturacion.Core
         {
             // The first movement type with code 3 is used for every line. If none exists, this is
             // null.
-            var idTipoMoviento = conexion.inv_tipo_moviento_articulo.Where(m => m.tma_codigo_cte == 3).FirstOrDefault();
+            var idTipoMoviento = conexion.inv_tipo_moviento_articulo.Where(m => m.tma_codigo_cte == (int)TiposMovimiento.Venta).FirstOrDefault();
             var lstMovimientos = new List<inv_movimiento_articulo>();
             foreach (var linea in nuevaFactura.fac_factura_detalle)
             {

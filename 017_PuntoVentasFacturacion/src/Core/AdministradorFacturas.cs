@@ -52,8 +52,9 @@ namespace PuntoVentas.Facturacion.Core
                     comprobante = GenerarNuevoComprobanteFactura();
                 }
 
-                // RegistrarFactura also refills ImpuestosLigadosFactura. Step 60 reads that map,
-                // so this call has to finish first. Blocking on GetResult keeps that order.
+                // RegistrarFactura also refills ImpuestosLigadosFactura. ImpuestosDetalleFactura, called
+                // below, reads that map, so this call has to finish first. Blocking on GetResult keeps
+                // that order.
                 var nuevaFactura = Task.Run(() => RegistrarFactura(factura, comprobante, caja)).GetAwaiter().GetResult();
                 conexion.fac_factura.Add(nuevaFactura);
                 // The electronic key is generated only when this first save wrote at least one

@@ -41,7 +41,7 @@ namespace PuntoVentas.Facturacion.UI
 		private void ProcesarAbono()
 		{
 			this.AsignaOrdenLineas();
-			FrmAbonoApartado formAbono = new FrmAbonoApartado(this._conexionDatos, this._facturaSeleccionada.IdProforma, this._facturaSeleccionada.cli_cliente.cli_nombre_dsc, (short)this._numeroCaja);
+			FrmAbonoApartado formAbono = new FrmAbonoApartado(this._conexionDatos, this._facturaSeleccionada.IdProforma, this._facturaSeleccionada.cli_cliente.cli_nombre_dsc, this._numeroCaja);
 			formAbono.factura = this._facturaSeleccionada;
 			AdministradorFacturas administradorFacturas = new AdministradorFacturas(this._conexionDatos, this._config);
 			formAbono.listaImpuestos = administradorFacturas.ListaImpuestosFactura(this._facturaSeleccionada, true);

@@ -212,7 +212,7 @@ namespace PuntoVentas.Facturacion.UI
 
             if (Modulo.Codigo == Seguridad.Modelos.Modulo.FACTURACION_HONDURAS)
             {
-                codigosComprobantes = new string[] { 1.ToString() };
+                codigosComprobantes = new string[] { ((int)Common.TiposComprobante.Factura).ToString() };
             }
             // The connection is opened by hand so that the queries below share one connection
             // until it is closed after loading. The early return for a user with no warehouses
@@ -222,7 +222,7 @@ namespace PuntoVentas.Facturacion.UI
 
             // The default receipt is code 1. It can be null if code 1 is not registered even
             // though other codes are, and later dereferences of it would then fail.
-            comprobanteDefault = _listadoTiposComprobantes.Where(x => x.Codigo.Equals(1.ToString())).FirstOrDefault();
+            comprobanteDefault = _listadoTiposComprobantes.Where(x => x.Codigo.Equals(((int)Common.TiposComprobante.Factura).ToString())).FirstOrDefault();
 
             if (this._listadoTiposComprobantes.Count <= 0)
             {

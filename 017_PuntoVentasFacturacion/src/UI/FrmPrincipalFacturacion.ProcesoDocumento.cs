@@ -213,7 +213,7 @@ namespace PuntoVentas.Facturacion.UI
             // through; every other shortcut is ignored.
             if (!controlesHabilitados && ((e.KeyCode != Keys.F9) && (e.KeyCode != Keys.F11))) return;
 
-            if (e.KeyCode == Keys.F2) { btBusquedaProductoArticulo_Click(sender, e); }//FACFM-54541: Feauture: Nueva pantalla de Busqueda de Articulos
+            if (e.KeyCode == Keys.F2) { btBusquedaProductoArticulo_Click(sender, e); }//Nueva pantalla de Busqueda de Articulos
 
             if (PaisSistema.Pais == PaisEjecutando.Honduras && e.KeyCode == Keys.F3) this.ValidarMontoHonduras(true);
 
@@ -442,7 +442,7 @@ namespace PuntoVentas.Facturacion.UI
                 return;
             }
 
-            //FACFM-72757: Acuerdo Empresarial - PuntoVenta - Cotizador - Emision de Factura y otros DTE
+            //Acuerdo Empresarial - PuntoVenta - Cotizador - Emision de Factura y otros DTE
             if (!this._config.Facturacion.PermiteFacturarArticulosImporteCero)
             {
                 if (!ValidarImporteArticulos())

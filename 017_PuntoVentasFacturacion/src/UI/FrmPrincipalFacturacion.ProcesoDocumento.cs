@@ -575,16 +575,16 @@ namespace PuntoVentas.Facturacion.UI
                 return;
 
             decimal montoAbono;
-            int consecutivo;
-            Guid codTipoRecibo;
+            int diasVence;
+            Guid idMoneda;
             string clientenombre = this._facturaSeleccionada.cli_cliente.cli_nombre_dsc;
             string comprobanteRecibo = "";
             // Runs only when the layaway is confirmed. Line order is fixed before the layaway is
-            // created from the consecutive number.
-            if (EmisionApartado(out consecutivo, out montoAbono, out codTipoRecibo, out comprobanteRecibo))
+            // created with its days until due.
+            if (EmisionApartado(out diasVence, out montoAbono, out idMoneda, out comprobanteRecibo))
             {
                 AsignaOrdenLineas();
-                fac_apartado apartado = ProcesaApartado(consecutivo);
+                fac_apartado apartado = ProcesaApartado(diasVence);
                 // An initial deposit is recorded only when it is positive. The cash and payment
                 // identifiers are updated only if the deposit was saved, each through a new
                 // context.

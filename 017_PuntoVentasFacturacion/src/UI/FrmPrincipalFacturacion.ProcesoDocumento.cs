@@ -299,7 +299,7 @@ namespace PuntoVentas.Facturacion.UI
             if (!this._config.Facturacion.MuestraComposicion)
             {
                 //Si tiene composion el articulo validamos la composion para que pida series
-                if (detalleSeleccionado.inv_articulo.art_compuesto_boo == (short)1 || detalleSeleccionado.inv_articulo.art_presentacion_boo == 1)
+                if (detalleSeleccionado.inv_articulo.art_compuesto_boo == 1 || detalleSeleccionado.inv_articulo.art_presentacion_boo == 1)
                 {
                     var Comps = this._conexionDatos.inv_compuesto_detalle.Include(i => i.inv_articulo1).Where(c => c.sku_id_compuesto_idt == detalleSeleccionado.art_id_idt).ToList();
 
@@ -314,7 +314,7 @@ namespace PuntoVentas.Facturacion.UI
                             // quantity per unit. Example: 3 kits with 2 serialized units each need
                             // 6 numbers. The dialog opens only when fewer are assigned, unless
                             // forzar is set.
-                            decimal CantidadSeriesRequeridas = Convert.ToDecimal(detalleSeleccionado.tfd_cantidad_ctd) * Convert.ToDecimal(composicion.cdt_cantidad_ctd);
+                            decimal CantidadSeriesRequeridas = detalleSeleccionado.tfd_cantidad_ctd * composicion.cdt_cantidad_ctd;
                             if (SeriesFactura < CantidadSeriesRequeridas || forzar)
                             {
                                 FrmSeries frmSeries = new FrmSeries(this._conexionDatos, detalleSeleccionado, this.SeriesEnFacturas(composicion.inv_articulo1.art_id_idt), composicion.inv_articulo1, CantidadSeriesRequeridas, true);

@@ -561,7 +561,7 @@ namespace PuntoVentas.Facturacion.UI
                     }
                     this.btnProcesar.Text = StringFormsUtil._facTipoComprobanteFacturarPrefacturas;
                 }
-                //CR - Punto 5294 - Facturación - Apartados - no se permite agregar datos adicionales como opcion en la catidad por pagar.
+                //CR - Facturación - Apartados - no se permite agregar datos adicionales como opcion en la catidad por pagar.
                 else if (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.AbonoApartado).ToString()))//6
                 {
                     CargarDetalleApartado();

@@ -555,10 +555,10 @@ namespace PuntoVentas.Facturacion.UI
             if (!_config.Facturacion.PermitePagoMultimonedas)
                 return;
 
-            Guid idMonedaDolar = _config.Localizacion.MonedaPrincipal.Id;
+            Guid idMonedaPrincipal = _config.Localizacion.MonedaPrincipal.Id;
             // Opens on the foreign currency already chosen, or on the main currency when none is
             // set.
-            FrmCambiarMoneda frm = new FrmCambiarMoneda(_conexionDatos, _facturaSeleccionada.IdMonedaExtranjera != Guid.Empty ? _facturaSeleccionada.IdMonedaExtranjera : idMonedaDolar);
+            FrmCambiarMoneda frm = new FrmCambiarMoneda(_conexionDatos, _facturaSeleccionada.IdMonedaExtranjera != Guid.Empty ? _facturaSeleccionada.IdMonedaExtranjera : idMonedaPrincipal);
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.OK)
             {
@@ -566,7 +566,7 @@ namespace PuntoVentas.Facturacion.UI
                 _valorCambiario = frm.MontoCambiario;
                 _facturaSeleccionada.IdMonedaExtranjera = frm.IdMonedaExtranjera;
                 // Choosing the main currency counts as using no foreign currency.
-                _facturaSeleccionada.UsaMonedaExtranjera = frm.IdMonedaExtranjera != idMonedaDolar;
+                _facturaSeleccionada.UsaMonedaExtranjera = frm.IdMonedaExtranjera != idMonedaPrincipal;
                 _facturaSeleccionada.NombreMoneda = frm.NombreMoneda;
                 CargarNombreMoneda();
                 RefrescarImportes();

@@ -457,12 +457,12 @@ namespace PuntoVentas.Facturacion.UI
 
             // For a pre-invoice or layaway this asks whether to discard the receipt; for any other
             // type, or when nothing is selected, it returns true with no prompt.
-            var precagada = AnularComprobantesTemporales(true);
+            var cambioAceptado = AnularComprobantesTemporales(true);
 
             // When the user declines, the previous receipt is reloaded and the selection is moved
             // back. The handler is detached during that move so that setting SelectedIndex does
             // not run this method again and ask a second time.
-            if (precagada == false)
+            if (cambioAceptado == false)
             {
                 CargarDatosFactura(anterior);
                 imgListBoxComprobantes.SelectedIndexChanged -= imgListBoxComprobantes_SelectedIndexChanged;

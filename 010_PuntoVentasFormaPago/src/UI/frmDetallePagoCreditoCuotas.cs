@@ -703,7 +703,7 @@ namespace PuntoVentas.FormaPago.UI
                 if (resultado == DialogResult.Cancel)
                 {
                     FrmLogin frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 51, 28);
-                    frmLogin._tipoLogueo = 5;
+                    frmLogin._tipoLogueo = FrmLogin.TipoDeLogueo.AutorizarOperacion;
 
                     DialogResult result = frmLogin.ShowDialog();
                     if (result == DialogResult.OK)

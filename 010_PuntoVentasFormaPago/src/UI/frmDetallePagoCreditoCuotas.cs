@@ -702,7 +702,7 @@ namespace PuntoVentas.FormaPago.UI
                     FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.ReintentarCancelar);
                 if (resultado == DialogResult.Cancel)
                 {
-                    FrmLogin frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, 51, 28);
+                    FrmLogin frmLogin = new FrmLogin(GestorUsuarios.UsuarioLogeado, PuntoVentas.Seguridad.Modelos.Modulo.FACTURACION, (int)PuntoVentas.Seguridad.Modelos.TiposPermiso.SUPERAR_CREDITO);
                     frmLogin._tipoLogueo = FrmLogin.TipoDeLogueo.AutorizarOperacion;
 
                     DialogResult result = frmLogin.ShowDialog();

@@ -43,12 +43,12 @@ namespace PuntoVentas.FormaPago
 
                 decimal TotalPago = Pagos.Sum(p => p.Monto);
 
-                decimal D = PagaCon - TotalPago;
+                decimal cambio = PagaCon - TotalPago;
 
-                if (D <= 0)
+                if (cambio <= 0)
                     return 0;
                 else
-                    return D;
+                    return cambio;
             }
         }
 

@@ -133,10 +133,10 @@ namespace PuntoVentas.FormaPago.UI
                     // The saved detail holds clones, so the matching live note is looked up by id
                     // and added in place of the clone. This keeps the detail pointing at the same
                     // objects as the list.
-                    var m = NotasCredito.Where(n => n.IdNotaCredito == det.IdNotaCredito).First();
+                    var notaCredito = NotasCredito.Where(n => n.IdNotaCredito == det.IdNotaCredito).First();
 
-                    m.ImporteUtilizado = det.ImporteUtilizado;
-                    Detalle.NotasCredito.Add(m);
+                    notaCredito.ImporteUtilizado = det.ImporteUtilizado;
+                    Detalle.NotasCredito.Add(notaCredito);
                 }
 
                 DialogResult = DialogResult.Cancel;

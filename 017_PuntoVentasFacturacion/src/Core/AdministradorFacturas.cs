@@ -499,8 +499,7 @@ namespace PuntoVentas.Facturacion.Core
         public string GenerarNuevoComprobanteFactura()
         {
             int codigoComprobante = (int)Consecutivos.Factura;
-            string consecutivo = GenerarConsecutivo(codigoComprobante);
-            return consecutivo;
+            return GenerarConsecutivo(codigoComprobante);
         }
 
         public string GenerarClaveNumerica(Guid ClienteIdt)

@@ -81,17 +81,17 @@ namespace PuntoVentas.Facturacion.UI
         {
             try
             {
-                fac_vendedor v = _conexionDatos.fac_vendedor.Where(x => x.vnd_id_idt == llave)
+                fac_vendedor vendedor = _conexionDatos.fac_vendedor.Where(x => x.vnd_id_idt == llave)
                         .FirstOrDefault();
 
-                if (v == null)
+                if (vendedor == null)
                 {
                     return false;
                 }
 
                 // Lines are reassigned and discounts re-checked only when the seller really
                 // changes. Picking the same seller again just refreshes the display.
-                if (_facturaSeleccionada.vnd_id_idt != v.vnd_id_idt)
+                if (_facturaSeleccionada.vnd_id_idt != vendedor.vnd_id_idt)
                 {
                     MaximoDescuentoSuperadoArg arg = new MaximoDescuentoSuperadoArg();
                     // Solo si es una factura con detalles confirmados
@@ -99,7 +99,7 @@ namespace PuntoVentas.Facturacion.UI
                     {
                         // Max throws on an empty sequence, so this relies on DetalleAsignado being
                         // true only when the invoice has at least one line.
-                        if (_facturaSeleccionada.fac_temporal_factura_detalle.Max(d => d.tfd_porcentaje_descuento_prc) > v.vnd_max_desc_prc)
+                        if (_facturaSeleccionada.fac_temporal_factura_detalle.Max(d => d.tfd_porcentaje_descuento_prc) > vendedor.vnd_max_desc_prc)
                         {
                             // Raising the event gives a handler the chance to set arg.Autorizado.
                             // Without authorisation, the loop below caps each line at its
@@ -108,8 +108,8 @@ namespace PuntoVentas.Facturacion.UI
                         }
                         foreach (fac_temporal_factura_detalle d in _facturaSeleccionada.fac_temporal_factura_detalle)
                         {
-                            d.vnd_id_idt = v.vnd_id_idt;
-                            d.fac_vendedor = v;
+                            d.vnd_id_idt = vendedor.vnd_id_idt;
+                            d.fac_vendedor = vendedor;
                             // Each line is compared with its own MaximoDescuentoPermitido, which
                             // is read after the new seller is set on the line.
                             if (d.tfd_porcentaje_descuento_prc > d.MaximoDescuentoPermitido && !arg.Autorizado)
@@ -120,8 +120,8 @@ namespace PuntoVentas.Facturacion.UI
                     }
                 }
 
-                _facturaSeleccionada.vnd_id_idt = v.vnd_id_idt;
-                _facturaSeleccionada.fac_vendedor = v;
+                _facturaSeleccionada.vnd_id_idt = vendedor.vnd_id_idt;
+                _facturaSeleccionada.fac_vendedor = vendedor;
                 edtVendedor.Text = _facturaSeleccionada.fac_vendedor.vnd_nombre_nbr;
                 grdDetalleFacturacion.RefreshData();
                 RefrescarTotales();

@@ -46,7 +46,7 @@ namespace PuntoVentas.Facturacion.UI
             if (AccesoMetodosExpuestos.idPrefactura != Guid.Empty)
             {
                 int cantFacturasAdicionales = 0;
-                bool pre = false;
+                bool esPrefactura = false;
 
                 if (_config.Facturacion.PermiteFacturasAdicionales)
                 {
@@ -62,7 +62,7 @@ namespace PuntoVentas.Facturacion.UI
                             // zero-based index.
                             int indexDetalle = detalles.tfe_codigo_cte - 1;
                             CargarDatosFactura(indexDetalle);
-                            pre = detalles.tco_id_idt == tcPre.ID;
+                            esPrefactura = detalles.tco_id_idt == tcPre.ID;
                             _facturaSeleccionada.tco_id_idt = tcPre.ID;
                             break;
                         }
@@ -81,7 +81,7 @@ namespace PuntoVentas.Facturacion.UI
 
                 if (limite)
                 {
-                    if (pre)
+                    if (esPrefactura)
                     {
                         // The temporary invoice is cancelled before the pre-invoice is loaded into
                         // the same object, so its old lines do not mix with the loaded ones.

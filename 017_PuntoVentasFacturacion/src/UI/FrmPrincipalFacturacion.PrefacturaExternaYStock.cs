@@ -51,18 +51,18 @@ namespace PuntoVentas.Facturacion.UI
                 if (_config.Facturacion.PermiteFacturasAdicionales)
                 {
 
-                    foreach (fac_temporal_factura_encabezado detalles in _listadoFacturas)
+                    foreach (fac_temporal_factura_encabezado encabezado in _listadoFacturas)
                     {
-                        if (detalles.fac_temporal_factura_detalle == null) continue;
+                        if (encabezado.fac_temporal_factura_detalle == null) continue;
                         // The first empty invoice or existing pre-invoice is reused. The loop
                         // breaks there, so the count covers only the invoices before it.
-                        if (detalles.fac_temporal_factura_detalle.Count == 0 || detalles.tco_id_idt == tcPre.ID)
+                        if (encabezado.fac_temporal_factura_detalle.Count == 0 || encabezado.tco_id_idt == tcPre.ID)
                         {
                             // tfe_codigo_cte is one-based, and CargarDatosFactura takes a
                             // zero-based index.
-                            int indexDetalle = detalles.tfe_codigo_cte - 1;
+                            int indexDetalle = encabezado.tfe_codigo_cte - 1;
                             CargarDatosFactura(indexDetalle);
-                            esPrefactura = detalles.tco_id_idt == tcPre.ID;
+                            esPrefactura = encabezado.tco_id_idt == tcPre.ID;
                             _facturaSeleccionada.tco_id_idt = tcPre.ID;
                             break;
                         }

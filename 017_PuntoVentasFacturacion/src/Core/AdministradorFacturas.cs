@@ -543,12 +543,10 @@ namespace PuntoVentas.Facturacion.Core
 
         private string GenerarConsecutivo(int codigoComprobante)
         {
-            string nuevoConsecutivoFactura =
-                StringUtil.FormatearConsecutivo(
+            return StringUtil.FormatearConsecutivo(
                     Consecutivo.ObtenerConsecutivo(Consecutivos.Facturas),
                     PaisSistema.CantidadDigitosComprobante,
                     Consecutivos.Facturas);
-            return nuevoConsecutivoFactura;
         }
 
         public static void AnularFacturaTemporal(fac_temporal_factura_encabezado factura, Guid idVendedor,
@@ -618,12 +616,10 @@ namespace PuntoVentas.Facturacion.Core
 
         internal string GenerarNuevoComprobanteProforma()
         {
-            string nuevoConsecutivoProforma =
-                StringUtil.FormatearConsecutivo(
+            return StringUtil.FormatearConsecutivo(
                     Consecutivo.ObtenerConsecutivo(Consecutivos.Proformas),
                     PaisSistema.CantidadDigitosComprobante,
                     Consecutivos.Proformas);
-            return nuevoConsecutivoProforma;
         }
 
         internal void RegistrarProforma(fac_temporal_factura_encabezado factura, DatosProforma datosProforma, CYLERIXEntities conexionDatos, List<DetalleImpuestoResumen> Impuestos)

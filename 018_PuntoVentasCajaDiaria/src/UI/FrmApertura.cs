@@ -36,10 +36,9 @@ namespace PuntoVentas.CajaDiaria.UI
         {
             var cajaController = new ControladorGenerico<caj_caja_diaria>(true, true);
 
-            short nCaja =(from x in cajaController.ConexionDB.con_caja_diaria_numero_caja
+            return (from x in cajaController.ConexionDB.con_caja_diaria_numero_caja
                           where x.cnc_nombre_terminal_nbr.Equals(Environment.MachineName)
                          select x.cnc_numero_caja_cte).FirstOrDefault();
-            return nCaja;
         }
 
         private void AsignarTextoControles()
@@ -70,12 +69,11 @@ namespace PuntoVentas.CajaDiaria.UI
             var cajaController = new ControladorGenerico<con_localizacion>(true, true);
             var mon = cajaController.GetFuenteDatos().FirstOrDefault();
 
-            var moneda = (from x in cajaController.ConexionDB.par_tipo_cambio
+            return (from x in cajaController.ConexionDB.par_tipo_cambio
                           where (x.tca_moneda_cambiaria_idt == mon.lcl_moneda_secundaria_idt
                           && x.tca_moneda_principal_idt == mon.lcl_moneda_principal_idt)
                           orderby x.tca_fecha_rige_tmp descending
                           select x.tca_monto_cambiario_imp).FirstOrDefault();
-            return moneda;
         }
 
         /// <summary>

@@ -67,11 +67,11 @@ namespace PuntoVentas.CajaDiaria.UI
 
         {
             var cajaController = new ControladorGenerico<con_localizacion>(true, true);
-            var mon = cajaController.GetFuenteDatos().FirstOrDefault();
+            var localizacion = cajaController.GetFuenteDatos().FirstOrDefault();
 
             return (from x in cajaController.ConexionDB.par_tipo_cambio
-                          where (x.tca_moneda_cambiaria_idt == mon.lcl_moneda_secundaria_idt
-                          && x.tca_moneda_principal_idt == mon.lcl_moneda_principal_idt)
+                          where (x.tca_moneda_cambiaria_idt == localizacion.lcl_moneda_secundaria_idt
+                          && x.tca_moneda_principal_idt == localizacion.lcl_moneda_principal_idt)
                           orderby x.tca_fecha_rige_tmp descending
                           select x.tca_monto_cambiario_imp).FirstOrDefault();
         }

@@ -82,9 +82,9 @@ namespace PuntoVentas.CajaDiaria.UI
             var totalTarjeta = lista.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "2").Sum(x => x.cdh_importe_imp) + totalTarjetaCobro;
             var totalCheque = lista.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "3").Sum(x => x.cdh_importe_imp) + totalChequeCobro;
             var totalCredito = lista.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "4").Sum(x => x.cdh_importe_imp) + totalCreditoCobro;
-            var totalTransferenciasCobro = lista.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7").Sum(x => x.cdh_importe_imp) + totalTransferenciaCobro;
+            var totalTransferencias = lista.Where(x => x.fac_tipo_pago.tpg_codigo_cod == "7").Sum(x => x.cdh_importe_imp) + totalTransferenciaCobro;
 
-            var totalidad = totalEfectivo + totalTarjeta + totalCheque + totalCredito + totalTransferenciasCobro;
+            var totalidad = totalEfectivo + totalTarjeta + totalCheque + totalCredito + totalTransferencias;
 
             decimal? totalEfectivoCierre = 0;
             // Cash total kept in a nullable variable; Convert.ToDecimal turns a null into zero
@@ -113,7 +113,7 @@ namespace PuntoVentas.CajaDiaria.UI
             rpListadoCajResumido.SetParameterValue("TotalTarjeta", totalTarjeta);
             rpListadoCajResumido.SetParameterValue("TotalCheque", totalCheque);
             rpListadoCajResumido.SetParameterValue("TotalCredito", totalCredito);
-            rpListadoCajResumido.SetParameterValue("TotalTransferencias", totalTransferenciasCobro);
+            rpListadoCajResumido.SetParameterValue("TotalTransferencias", totalTransferencias);
             rpListadoCajResumido.SetParameterValue("TotalidadImportes", totalidad);
 
             // A failure while showing the report is caught here and does not propagate to the

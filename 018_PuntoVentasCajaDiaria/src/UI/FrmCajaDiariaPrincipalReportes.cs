@@ -92,10 +92,10 @@ namespace PuntoVentas.CajaDiaria.UI
             totalEfectivoCierre = totalEfectivo;
 
             listaHE = controladorHE.GetFuenteDatos().Where(c => c.che_id_idt == enc.che_id_idt).ToList();
-            var tra = listaHE.Where(c => c.che_id_idt == enc.che_id_idt).FirstOrDefault();
+            var encabezadoCierre = listaHE.Where(c => c.che_id_idt == enc.che_id_idt).FirstOrDefault();
             // Stores the closing cash net of the opening float: with 1500 counted cash and an
             // opening amount of 200, 1300 is saved on the header.
-            tra.che_total_efectivo_imp = Convert.ToDecimal(totalEfectivoCierre) - enc.che_importe_apertura_imp;
+            encabezadoCierre.che_total_efectivo_imp = Convert.ToDecimal(totalEfectivoCierre) - enc.che_importe_apertura_imp;
 
             // The net cash is saved before the report is shown, so it stays stored even if
             // displaying the report fails.

@@ -260,16 +260,16 @@ namespace PuntoVentas.CajaDiaria.UI
             Guid numeroCaja = glkNCaja.EditValue != null ? (Guid)glkNCaja.EditValue : Guid.Empty;
             Guid tipoMovimiento = glkTipoMov.EditValue != null ? (Guid)glkTipoMov.EditValue : Guid.Empty;
 
-            var c = (conCajaIdBindingSource.DataSource as List<ConCajaId>)
+            var itemCajaSeleccionado = (conCajaIdBindingSource.DataSource as List<ConCajaId>)
                 .Where(x => x.idConCaja == numeroCaja)
                 .FirstOrDefault();
 
             // -1 means no register filter. The "all" option carries Guid.Empty, and an unmatched
-            // Guid also leaves c null, so both end up unfiltered.
+            // Guid also leaves itemCajaSeleccionado null, so both end up unfiltered.
             int ncaja = -1;
-            if (c != null && c.idConCaja != Guid.Empty)
+            if (itemCajaSeleccionado != null && itemCajaSeleccionado.idConCaja != Guid.Empty)
             {
-                ncaja = Convert.ToInt32(c.valor);
+                ncaja = Convert.ToInt32(itemCajaSeleccionado.valor);
             }
             var qb = new ControladorGenerico<caj_caja_diaria_historico>();
             List<caj_caja_diaria_historico> caja = qb.GetFuenteDatos()

@@ -396,19 +396,19 @@ namespace PuntoVentas.Facturacion.Core
                 // The exempt percent is the share of the original rate not applied. For example,
                 // an original rate of 13 with 6.5 applied gives 50.
                 decimal porcentajeExcento= Math.Round(100 - (impuesto.fim_porcentaje_por / valorImpuesto) * 100, 2);
-                var i = new fac_detalle_impuesto_detalle();
+                var detalleImpuesto = new fac_detalle_impuesto_detalle();
 
-                i.imp_id_idt = impuesto.imp_id_idt;
-                i.did_porcentaje_impuesto_prc = valorImpuesto;
+                detalleImpuesto.imp_id_idt = impuesto.imp_id_idt;
+                detalleImpuesto.did_porcentaje_impuesto_prc = valorImpuesto;
                 decimal montoSinImpuesto = detalle.tfd_precio_unitario_sin_impuesto_imp * detalle.tfd_cantidad_ctd;
                 // The tax is computed on price times quantity, minus the line discount, at the
                 // original rate. For example, (100 - 0) × 13% = 13.00.
-                i.did_importe_impuesto_imp = Math.Round((montoSinImpuesto - detalle.ImporteDescuentoTotal) * (valorImpuesto / 100), detalle.Redondeo, MidpointRounding.AwayFromZero);
-                i.did_porcentaje_excento_prc = porcentajeExcento;
+                detalleImpuesto.did_importe_impuesto_imp = Math.Round((montoSinImpuesto - detalle.ImporteDescuentoTotal) * (valorImpuesto / 100), detalle.Redondeo, MidpointRounding.AwayFromZero);
+                detalleImpuesto.did_porcentaje_excento_prc = porcentajeExcento;
                 // The exempt amount is that share of the full tax. For example, 13.00 × 50% =
                 // 6.50.
-                i.did_importe_excento_imp = Math.Round(i.did_importe_impuesto_imp * (porcentajeExcento / 100), detalle.Redondeo, MidpointRounding.AwayFromZero);
-                retorno.Add(i);
+                detalleImpuesto.did_importe_excento_imp = Math.Round(detalleImpuesto.did_importe_impuesto_imp * (porcentajeExcento / 100), detalle.Redondeo, MidpointRounding.AwayFromZero);
+                retorno.Add(detalleImpuesto);
             }
             return retorno;
         }
@@ -430,24 +430,24 @@ namespace PuntoVentas.Facturacion.Core
             {
                 decimal valorImpuesto = impuesto.ImpuestoOriginal;
                 decimal porcentajeExcento = Math.Round(100 - (impuesto.fim_porcentaje_por / valorImpuesto) * 100, 4);
-                var i = new fac_detalle_impuesto_detalle();
+                var detalleImpuesto = new fac_detalle_impuesto_detalle();
 
-                i.imp_id_idt = impuesto.imp_id_idt;
-                i.did_porcentaje_impuesto_prc = valorImpuesto;
+                detalleImpuesto.imp_id_idt = impuesto.imp_id_idt;
+                detalleImpuesto.did_porcentaje_impuesto_prc = valorImpuesto;
                 decimal montoSinImpuesto = detalle.tfd_precio_unitario_sin_impuesto_imp * detalle.tfd_cantidad_ctd;
                 var importeImpuestoLinea = Math.Round((montoSinImpuesto - detalle.ImporteDescuentoTotal) * (valorImpuesto / 100), 4, MidpointRounding.AwayFromZero);
-                i.did_porcentaje_excento_prc = porcentajeExcento;
+                detalleImpuesto.did_porcentaje_excento_prc = porcentajeExcento;
 
                 // The exempt part is the full tax at the original rate minus this tax's share of
                 // the tax charged on the line. For example, 13.0000 - 6.5000 = 6.5000.
                 var porcentajeTotal = detalle.fac_temporal_impuesto.Sum(x => x.fim_porcentaje_por);
                 var importeCobrado = porcentajeTotal == 0 ? 0m : detalle.ImporteImpuesto * impuesto.fim_porcentaje_por / porcentajeTotal;
                 var montoExcento = importeImpuestoLinea - importeCobrado;
-                i.did_importe_excento_imp = porcentajeExcento > 0 ? montoExcento : 0m;
+                detalleImpuesto.did_importe_excento_imp = porcentajeExcento > 0 ? montoExcento : 0m;
                 // The stored imposed amount is charged plus exempt, which is the full tax. The
                 // invoice sum subtracts the exempt part back out.
-                i.did_importe_impuesto_imp = importeCobrado + i.did_importe_excento_imp;
-                retorno.Add(i);
+                detalleImpuesto.did_importe_impuesto_imp = importeCobrado + detalleImpuesto.did_importe_excento_imp;
+                retorno.Add(detalleImpuesto);
             }
             return retorno;
         }

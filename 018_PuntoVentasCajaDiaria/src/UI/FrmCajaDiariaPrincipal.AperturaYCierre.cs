@@ -352,9 +352,9 @@ namespace PuntoVentas.CajaDiaria.UI
             // Type 1 prints a ticket built with 1, any other type one built with 0; the date
             // printed is the print time, not the movement's.
             if (tipo == 1)
-                printApperturaOCierre = new TicketReintegroRetiro(1);     //Reintegro
+                printApperturaOCierre = new TicketReintegroRetiro(TicketReintegroRetiro.Tipos.Reintegro);     //Reintegro
             else
-                printApperturaOCierre = new TicketReintegroRetiro(0);       //Retiro
+                printApperturaOCierre = new TicketReintegroRetiro(TicketReintegroRetiro.Tipos.Retiro);       //Retiro
 
             printApperturaOCierre.concepto = registro.cad_descripcion_dsl;
             printApperturaOCierre.fecha = DateTime.Now;

@@ -272,10 +272,10 @@ namespace PuntoVentas.FormaPago {
         private void LogResultado(string response) {
             try {
                 using (StreamWriter writer = new StreamWriter("Log_SolsaTec.txt", true)) {
-                    String S = "<--------------------------------" + DateTime.Now.ToString() + " ----------------------------------> \n \n";
+                    String lineaLog = "<--------------------------------" + DateTime.Now.ToString() + " ----------------------------------> \n \n";
 
-                    S += response;
-                    writer.WriteLine(S);
+                    lineaLog += response;
+                    writer.WriteLine(lineaLog);
                 }
             } catch (System.Exception) { }
         }

@@ -202,15 +202,15 @@ namespace PuntoVentas.FormaPago {
             Entrada.trt_fecha_hora_creado_tmp = DateTime.Now;            
             Entrada.trt_importe_imp = monto;
             if (PaisSistema.Pais == PaisEjecutando.Guatemala) {
-                decimal d = 0M;                
+                decimal descuentoImpuesto = 0M;                
                 // The tax discount has two implied decimals, e.g. "1250" becomes 12.50. A value
                 // that cannot be parsed leaves 0.
                 if (!String.IsNullOrEmpty(response.taxDiscount)) {                    
                     string taxDiscount = response.taxDiscount.PadLeft(3, '0');
-                    Decimal.TryParse(taxDiscount.Insert(taxDiscount.Length - 2, "."), out d);
+                    Decimal.TryParse(taxDiscount.Insert(taxDiscount.Length - 2, "."), out descuentoImpuesto);
                 }
 
-                Entrada.trt_descuento_impuesto_imp = d;
+                Entrada.trt_descuento_impuesto_imp = descuentoImpuesto;
                 Entrada.trt_importe_impuesto_imp = montoImpuesto;
             }           
 

@@ -467,7 +467,7 @@ namespace PuntoVentas.Facturacion.UI
 
 		private void SeleccionarCompronanteFactura()
 		{
-			TipoComprobante comprobanteSeleccionado = this.TraerTipoComprobanteSeleccionado(new Guid?(Guid.Empty));
+			TipoComprobante comprobanteSeleccionado = this.TraerTipoComprobanteSeleccionado(Guid.Empty);
 			// Document types 6, 7 and 8, or a setting that does not keep the document, reset the
 			// selector to the default type after each sale.
 			if (comprobanteSeleccionado == null || (comprobanteSeleccionado != null && (comprobanteSeleccionado.Codigo.Equals(((int)TiposComprobante.AbonoApartado).ToString()) || comprobanteSeleccionado.Codigo == ((int)TiposComprobante.FacturarPrefactura).ToString() || !this._config.Facturacion.MantieneDocumento || comprobanteSeleccionado.Codigo == ((int)TiposComprobante.FacturarProforma).ToString())))

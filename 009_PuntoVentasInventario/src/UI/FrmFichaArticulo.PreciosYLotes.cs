@@ -368,7 +368,7 @@ namespace PuntoVentas.Inventario.UI
                 lblNombreArtPresentacion.Text = articulo.art_nombre_nbr;
             }
         }
-        /* Cierre UAT 073 */
+        /* Cierre eventos de compuestos y presentación */
 
         /* Eventos relacionados con el manejo de lotes de vencimiento */
 

@@ -313,7 +313,7 @@ namespace PuntoVentas.Inventario.UI
                 }
 
                 // Rows whose calculation type has code 2 always get rounding set to 2.
-                if ((precio != null) && precio.inv_tipo_calculo_precio != null && precio.inv_tipo_calculo_precio.tcp_codigo_cte == (short)2)
+                if ((precio != null) && precio.inv_tipo_calculo_precio != null && precio.inv_tipo_calculo_precio.tcp_codigo_cte == (int)TiposCalculoPrecio.Manual)
                 {
                     precio.prv_redondeo_cte = 2;
                 }
@@ -327,8 +327,8 @@ namespace PuntoVentas.Inventario.UI
         /// </summary>
         private void RefrescarPrecioUltimaCompra()
         {
-            inv_tipo_calculo_precio ultimoPrecioCompra = invtipocalculoprecioBindingSource.Cast<inv_tipo_calculo_precio>().Where(x => x.tcp_codigo_cte == 3).FirstOrDefault();
-            inv_tipo_calculo_precio precioPromedio = invtipocalculoprecioBindingSource.Cast<inv_tipo_calculo_precio>().Where(x => x.tcp_codigo_cte == 1).FirstOrDefault();
+            inv_tipo_calculo_precio ultimoPrecioCompra = invtipocalculoprecioBindingSource.Cast<inv_tipo_calculo_precio>().Where(x => x.tcp_codigo_cte == (int)TiposCalculoPrecio.UltimoPrecioCompra).FirstOrDefault();
+            inv_tipo_calculo_precio precioPromedio = invtipocalculoprecioBindingSource.Cast<inv_tipo_calculo_precio>().Where(x => x.tcp_codigo_cte == (int)TiposCalculoPrecio.PrecioPromedio).FirstOrDefault();
             List<inv_precio_venta> upc = invprecioventaBindingSource.Cast<inv_precio_venta>().Where(x => x.tcp_id_idt == ultimoPrecioCompra.tcp_id_idt).ToList();
             List<inv_precio_venta> pp = invprecioventaBindingSource.Cast<inv_precio_venta>().Where(x => x.tcp_id_idt == precioPromedio.tcp_id_idt).ToList();
             foreach (inv_precio_venta p in upc)

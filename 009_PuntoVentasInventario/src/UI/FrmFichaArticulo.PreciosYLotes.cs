@@ -63,7 +63,7 @@ namespace PuntoVentas.Inventario.UI
                 decimal costoPromedio = (edtCostoPromedio.Text != string.Empty) ? Convert.ToDecimal(edtCostoPromedio.Text) : decimal.Zero;
                 // Defaults to 1 (average cost) when the row's calculation type is not found in the
                 // binding source.
-                int base_calc = 1;
+                int base_calc = (int)TiposCalculoPrecio.PrecioPromedio;
 
                 inv_tipo_calculo_precio tipoCalculo = this.invtipocalculoprecioBindingSource
                     .Cast<inv_tipo_calculo_precio>()
@@ -79,11 +79,11 @@ namespace PuntoVentas.Inventario.UI
                 // The calculation type code picks the starting value: 1 uses average cost, 3 uses
                 // the manually entered purchase price, and any other code uses the row's own base
                 // price.
-                if (base_calc == 1)
+                if (base_calc == (int)TiposCalculoPrecio.PrecioPromedio)
                 {
                     CalcularPrecios(costoPromedio, precio, e.Column);
                 }
-                else if (base_calc == 3)
+                else if (base_calc == (int)TiposCalculoPrecio.UltimoPrecioCompra)
                 {
                     CalcularPrecios(precioManual, precio, e.Column);
                 }
@@ -376,7 +376,7 @@ namespace PuntoVentas.Inventario.UI
         {
             tabLotesVencimiento.PageVisible = chkControlLotes.Checked;
             // A null view selection is read as value 0 of TipoVistaLoteVencimiento.
-            CargarLotesVencimiento(srhBuscaLoteVencimiento.Text, (TipoVistaLoteVencimiento)(cmbVerVencimiento.EditValue != null ? cmbVerVencimiento.EditValue : 0));
+            CargarLotesVencimiento(srhBuscaLoteVencimiento.Text, (TipoVistaLoteVencimiento)(cmbVerVencimiento.EditValue != null ? cmbVerVencimiento.EditValue : TipoVistaLoteVencimiento.Todo));
         }
 
         private void btnAgregarVencimiento_Click(object sender, EventArgs e)
@@ -563,7 +563,7 @@ namespace PuntoVentas.Inventario.UI
 
         private void srhBuscaLoteVencimiento_EditValueChanged(object sender, EventArgs e)
         {
-            CargarLotesVencimiento(srhBuscaLoteVencimiento.Text, (TipoVistaLoteVencimiento)(cmbVerVencimiento.EditValue != null ? cmbVerVencimiento.EditValue : 0));
+            CargarLotesVencimiento(srhBuscaLoteVencimiento.Text, (TipoVistaLoteVencimiento)(cmbVerVencimiento.EditValue != null ? cmbVerVencimiento.EditValue : TipoVistaLoteVencimiento.Todo));
         }
 
         private void btnEliminarLote_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)

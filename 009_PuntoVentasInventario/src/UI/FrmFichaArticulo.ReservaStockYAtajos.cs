@@ -551,7 +551,7 @@ namespace PuntoVentas.Inventario.UI
 
 		private void MostrarDetalleVenta(string comprobante)
 		{
-			if (!GestorUsuarios.UsuarioLogeado.tienePermiso(42, 1))
+			if (!GestorUsuarios.UsuarioLogeado.tienePermiso(Modulo.VENTAS, (int)TiposPermiso.LISTAR))
 			{
 				return;
 			}
@@ -571,10 +571,10 @@ namespace PuntoVentas.Inventario.UI
 				{
 					return;
 				}
-				seg_funcionalidad funcionalidad = controladorFuncionalidad.GetFuenteDatos().Where((seg_funcionalidad x) => x.fun_codigo_cte == 42).FirstOrDefault<seg_funcionalidad>();
+				seg_funcionalidad funcionalidad = controladorFuncionalidad.GetFuenteDatos().Where((seg_funcionalidad x) => x.fun_codigo_cte == Modulo.VENTAS).FirstOrDefault<seg_funcionalidad>();
 				Modulo modulo = new Modulo();
 				modulo.Id = funcionalidad.fun_id_idt;
-				modulo.Codigo = 42;
+				modulo.Codigo = Modulo.VENTAS;
 				modulo.Nombre = funcionalidad.fun_nombre_nbr;
 				AccesoMetodosExpuestos.LLamandoFormulario = true;
 				AccesoMetodosExpuestos.AgregarTabFormulario(modulo, GestorUsuarios.UsuarioLogeado);
@@ -594,7 +594,7 @@ namespace PuntoVentas.Inventario.UI
 			{
 				// The voucher link is editable only for movements whose type code is 3 or 15;
 				// other rows have no sale to open.
-				this.clmComprobanteMovimiento.OptionsColumn.AllowEdit = (inv_serie_articulo.inv_movimiento_articulo != null && (inv_serie_articulo.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == 3 || inv_serie_articulo.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == 15));
+				this.clmComprobanteMovimiento.OptionsColumn.AllowEdit = (inv_serie_articulo.inv_movimiento_articulo != null && (inv_serie_articulo.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.Venta || inv_serie_articulo.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.VentaPrefactura));
 				return;
 			}
 		}

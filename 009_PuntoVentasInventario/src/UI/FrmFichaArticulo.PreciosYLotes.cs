@@ -115,7 +115,7 @@ namespace PuntoVentas.Inventario.UI
                     // / (1 + t/100) * (t/100), rounded, and the base is what remains. With 13% tax
                     // and a final price of 113, the tax share is 13 and the base 100.
                     decimal prv_precio_final_imp = precio.prv_precio_final_imp / ((decimal)1.0 + (impuestosArticulo / new decimal(100))) * (impuestosArticulo / new decimal(100));
-                    prv_precio_final_imp = MathRoundNegative.RoundTo(prv_precio_final_imp, (int)precio.prv_redondeo_cte);
+                    prv_precio_final_imp = MathRoundNegative.RoundTo(prv_precio_final_imp, precio.prv_redondeo_cte);
                     precio.prv_precio_base_imp = precio.prv_precio_final_imp - prv_precio_final_imp;
                 }
                 else
@@ -171,7 +171,7 @@ namespace PuntoVentas.Inventario.UI
 
                 // Only the tax is rounded on this path; the base and margins stay unrounded, so
                 // the final price is the exact subtotal plus the rounded tax.
-                impuesto = MathRoundNegative.RoundTo(impuesto, (int)precio.prv_redondeo_cte);
+                impuesto = MathRoundNegative.RoundTo(impuesto, precio.prv_redondeo_cte);
                 //Se guarda el precio final con impuesto
                 precio.prv_precio_final_imp = valor + precioA + precioB + sumaFija + impuesto;
                 //Se guardan los valores de los campos de precio base e impuesto
@@ -205,7 +205,7 @@ namespace PuntoVentas.Inventario.UI
                     impuesto = decimal.Zero;
 
                 //Se guarda el precio final con impuesto
-                precio.prv_precio_final_imp = MathRoundNegative.RoundTo(valor + precioA + precioB + sumaFija + impuesto, (int)precio.prv_redondeo_cte);
+                precio.prv_precio_final_imp = MathRoundNegative.RoundTo(valor + precioA + precioB + sumaFija + impuesto, precio.prv_redondeo_cte);
 
                 // Se pregunta si existe algún impuesto aplicado
                 if (chkGravado.Checked && impuestosArticulo != decimal.Zero)

@@ -53,7 +53,7 @@ namespace PuntoVentas.Inventario.UI
 						precio.prv_porcentaje_ganancia_a_prc = configuracionPrecioDefecto.PorcentajeGananciaA;
 						precio.prv_porcentaje_ganancia_b_prc = configuracionPrecioDefecto.PorcentajeGananciaB;
 						precio.prv_suma_fija_imp = configuracionPrecioDefecto.SumaFija;
-						precio.prv_redondeo_cte = (short)configuracionPrecioDefecto.Redondeo;
+						precio.prv_redondeo_cte = configuracionPrecioDefecto.Redondeo;
 						// The base-calculation editor is focused and opened before the change
 						// handler is invoked, because that handler works on the binding source's
 						// current row and expects the grid to be editing it.

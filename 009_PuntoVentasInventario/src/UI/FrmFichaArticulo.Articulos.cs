@@ -209,11 +209,11 @@ namespace PuntoVentas.Inventario.UI
         /// Candidates leave out the current variant and any variant whose presentation chain
         /// already leads back to it, because choosing one of those would close a loop.
         /// </summary>
-        private void filtrarListaArticulosPresentacion(string p)
+        private void filtrarListaArticulosPresentacion(string criterio)
         {
             lstListaArtPresentacion.DataSource = producto.inv_articulo.Where(a =>
                   (a.art_id_idt != articulo.art_id_idt) &&
-                (p != string.Empty ? a.art_nombre_nbr.ToUpper().Contains(p.ToUpper()) : true) &&
+                (criterio != string.Empty ? a.art_nombre_nbr.ToUpper().Contains(criterio.ToUpper()) : true) &&
                   !ProduceReferenciaCircular(a, articulo, producto.inv_articulo)
                 ).ToList();
         }

@@ -269,30 +269,30 @@ namespace PuntoVentas.Inventario.UI
         }
 
         /// <summary>
-        /// p true makes controls editable, so ReadOnly receives the opposite value.
+        /// editable true makes controls editable, so ReadOnly receives the opposite value.
         /// </summary>
-        private void inactivarControles(bool p)
+        private void inactivarControles(bool editable)
         {
-            PuntoVentas.Common.Util.ValidacionUtil.ValidarTabs(tabControl, "ReadOnly", !p);
-            PuntoVentas.Common.Util.ValidacionUtil.CambiaPropiedadControles(pnlProducto, "ReadOnly", !p);
+            PuntoVentas.Common.Util.ValidacionUtil.ValidarTabs(tabControl, "ReadOnly", !editable);
+            PuntoVentas.Common.Util.ValidacionUtil.CambiaPropiedadControles(pnlProducto, "ReadOnly", !editable);
 
-            btnAgregaImagen.Enabled = p;
-            btnEliminaImagen.Enabled = p;
+            btnAgregaImagen.Enabled = editable;
+            btnEliminaImagen.Enabled = editable;
 
-            btnAgregarProveedor.Enabled = p;
-            viewProveedores.OptionsBehavior.Editable = p;
+            btnAgregarProveedor.Enabled = editable;
+            viewProveedores.OptionsBehavior.Editable = editable;
 
-            btnAgregaStockBodega.Enabled = p;
-            viewStockBodega.OptionsBehavior.Editable = p;
+            btnAgregaStockBodega.Enabled = editable;
+            viewStockBodega.OptionsBehavior.Editable = editable;
 
-            btnAgregarImpuesto.Enabled = p;
-            viewImpuestos.OptionsBehavior.Editable = p;
+            btnAgregarImpuesto.Enabled = editable;
+            viewImpuestos.OptionsBehavior.Editable = editable;
 
-            btnAgregaNumSerie.Enabled = p;
-            viewNumSeries.OptionsBehavior.Editable = p;
+            btnAgregaNumSerie.Enabled = editable;
+            viewNumSeries.OptionsBehavior.Editable = editable;
 
-            lstArticuloComposicion.Enabled = p;
-            viewCompuestos.OptionsBehavior.Editable = p;
+            lstArticuloComposicion.Enabled = editable;
+            viewCompuestos.OptionsBehavior.Editable = editable;
 
         }
 

@@ -521,21 +521,21 @@ namespace PuntoVentas.Inventario.UI
 
             for (int i = 0; i < saCount; i++)
             {
-                inv_serie_articulo art = _articulo.inv_serie_articulo.FirstOrDefault();
-                if (art != null)
+                inv_serie_articulo serie = _articulo.inv_serie_articulo.FirstOrDefault();
+                if (serie != null)
                 {
-                    controladorArticulo.ConexionDB.Entry(art).State = EntityState.Detached;
-                    _articulo.inv_serie_articulo.Remove(art);
+                    controladorArticulo.ConexionDB.Entry(serie).State = EntityState.Detached;
+                    _articulo.inv_serie_articulo.Remove(serie);
                 }
             }
 
             for (int i = 0; i < compCount1; i++)
             {
-                inv_compuesto_detalle pro = _articulo.inv_compuesto_detalle.FirstOrDefault();
-                if (pro != null)
+                inv_compuesto_detalle componente = _articulo.inv_compuesto_detalle.FirstOrDefault();
+                if (componente != null)
                 {
-                    controladorArticulo.ConexionDB.Entry(pro).State = EntityState.Detached;
-                    _articulo.inv_compuesto_detalle.Remove(pro);
+                    controladorArticulo.ConexionDB.Entry(componente).State = EntityState.Detached;
+                    _articulo.inv_compuesto_detalle.Remove(componente);
                 }
             }
 

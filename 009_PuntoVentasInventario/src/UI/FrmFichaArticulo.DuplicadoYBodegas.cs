@@ -151,7 +151,7 @@ namespace PuntoVentas.Inventario.UI
 
                 foreach (var a in artTemp.inv_compuesto_detalle)
                 {
-                    inv_articulo inv;
+                    inv_articulo parteArticulo;
 
                     // Parts are looked up in the composite list when the old product is composite
                     // (flag 1) and in the presentation list otherwise; if the id is not in that
@@ -159,19 +159,19 @@ namespace PuntoVentas.Inventario.UI
                     if (artTemp.art_compuesto_boo == 1)
                     {
                         lstArticuloComposicion.SelectedValue = a.sku_id_parte_compuesto_idt;
-                        inv = lstArticuloComposicion.SelectedItem as inv_articulo;
+                        parteArticulo = lstArticuloComposicion.SelectedItem as inv_articulo;
                     }
                     else
                     {
                         lstListaArtPresentacion.SelectedValue = a.sku_id_parte_compuesto_idt;
-                        inv = lstListaArtPresentacion.SelectedItem as inv_articulo;
+                        parteArticulo = lstListaArtPresentacion.SelectedItem as inv_articulo;
                     }
 
                     // agregarParteCompuesto adds the part with quantity 1, so the old quantity is
                     // written right after it.
-                    agregarParteCompuesto(inv);
+                    agregarParteCompuesto(parteArticulo);
 
-                    inv_compuesto_detalle parte = inv == null ? null : articuloParteCompuesto(inv);
+                    inv_compuesto_detalle parte = parteArticulo == null ? null : articuloParteCompuesto(parteArticulo);
                     if (parte != null)
                         parte.cdt_cantidad_ctd = a.cdt_cantidad_ctd;
                 }

@@ -170,7 +170,7 @@ namespace PuntoVentas.Inventario.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnBorrarComunicacion_Click(object sender, ButtonPressedEventArgs e)
+        private void btnEliminarPrecio_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             borrarListaPrecio();
         }

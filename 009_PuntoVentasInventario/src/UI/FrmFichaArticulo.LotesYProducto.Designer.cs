@@ -582,7 +582,7 @@ namespace PuntoVentas.Inventario.UI
             this.btnCerrarForm.TabIndex = 6;
             this.btnCerrarForm.ToolTip = "Salir";
             this.btnCerrarForm.Visible = false;
-            this.btnCerrarForm.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnCerrarForm.Click += new System.EventHandler(this.btnCerrarForm_Click);
             // 
             // btnDuplicar
             // 

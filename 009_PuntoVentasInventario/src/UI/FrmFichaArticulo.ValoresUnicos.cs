@@ -191,7 +191,7 @@ namespace PuntoVentas.Inventario.UI
             cambiarNombreFormulario();
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnCerrarForm_Click(object sender, EventArgs e)
         {
             Close();
         }

@@ -329,13 +329,13 @@ namespace PuntoVentas.Inventario.UI
         {
             inv_tipo_calculo_precio ultimoPrecioCompra = invtipocalculoprecioBindingSource.Cast<inv_tipo_calculo_precio>().Where(x => x.tcp_codigo_cte == (int)TiposCalculoPrecio.UltimoPrecioCompra).FirstOrDefault();
             inv_tipo_calculo_precio precioPromedio = invtipocalculoprecioBindingSource.Cast<inv_tipo_calculo_precio>().Where(x => x.tcp_codigo_cte == (int)TiposCalculoPrecio.PrecioPromedio).FirstOrDefault();
-            List<inv_precio_venta> upc = invprecioventaBindingSource.Cast<inv_precio_venta>().Where(x => x.tcp_id_idt == ultimoPrecioCompra.tcp_id_idt).ToList();
-            List<inv_precio_venta> pp = invprecioventaBindingSource.Cast<inv_precio_venta>().Where(x => x.tcp_id_idt == precioPromedio.tcp_id_idt).ToList();
-            foreach (inv_precio_venta p in upc)
+            List<inv_precio_venta> preciosUltimaCompra = invprecioventaBindingSource.Cast<inv_precio_venta>().Where(x => x.tcp_id_idt == ultimoPrecioCompra.tcp_id_idt).ToList();
+            List<inv_precio_venta> preciosPromedio = invprecioventaBindingSource.Cast<inv_precio_venta>().Where(x => x.tcp_id_idt == precioPromedio.tcp_id_idt).ToList();
+            foreach (inv_precio_venta p in preciosUltimaCompra)
             {
                 CalcularPrecios(Convert.ToDecimal(edtPrecioCompraArticulo.Text), p, colBaseCalcPrecios);
             }
-            foreach (inv_precio_venta p in pp)
+            foreach (inv_precio_venta p in preciosPromedio)
             {
                 CalcularPrecios(Convert.ToDecimal(edtCostoPromedio.Text), p, colBaseCalcPrecios);
             }

@@ -218,11 +218,11 @@ namespace PuntoVentas.Inventario.UI
             // before the new one is added.
             if (articulo.inv_impuesto_articulo.Count > 0)
             {
-                inv_impuesto_articulo ia = articulo.inv_impuesto_articulo.Where(x => x.imp_id_idt == Guid.Empty).FirstOrDefault();
-                if (ia != null)
+                inv_impuesto_articulo impuestoSinAsignar = articulo.inv_impuesto_articulo.Where(x => x.imp_id_idt == Guid.Empty).FirstOrDefault();
+                if (impuestoSinAsignar != null)
                 {
-                    articulo.inv_impuesto_articulo.Remove(ia);
-                    invimpuestoarticuloBindingSource.Remove(ia);
+                    articulo.inv_impuesto_articulo.Remove(impuestoSinAsignar);
+                    invimpuestoarticuloBindingSource.Remove(impuestoSinAsignar);
                 }
             }
 

@@ -114,13 +114,13 @@ namespace PuntoVentas.Inventario.UI
 
         private void agregarProveedor(com_proveedor proveedor)
         {
-            inv_proveedor_articulo inv_proveedor_articulo = new inv_proveedor_articulo();
-            inv_proveedor_articulo.pro_id_idt = proveedor.pro_id_idt;
-            articulo.inv_proveedor_articulo.Add(inv_proveedor_articulo);
-            invproveedorarticuloBindingSource.Add(inv_proveedor_articulo);
+            inv_proveedor_articulo proveedorArticulo = new inv_proveedor_articulo();
+            proveedorArticulo.pro_id_idt = proveedor.pro_id_idt;
+            articulo.inv_proveedor_articulo.Add(proveedorArticulo);
+            invproveedorarticuloBindingSource.Add(proveedorArticulo);
             // The supplier reference is loaded after the row is attached so the grid can show the
             // supplier's code and name instead of an empty link.
-            controladorArticulo.ConexionDB.Entry(inv_proveedor_articulo).Reference(a => a.com_proveedor).Load();
+            controladorArticulo.ConexionDB.Entry(proveedorArticulo).Reference(a => a.com_proveedor).Load();
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace PuntoVentas.Inventario.UI
             {
                 // These fields must hold text Convert.ToDecimal can read; only an empty field is
                 // mapped to zero.
-                decimal precioManual = (edtPrecioCompraArticulo.Text != string.Empty) ? Convert.ToDecimal(edtPrecioCompraArticulo.Text) : decimal.Zero;
+                decimal precioCompra = (edtPrecioCompraArticulo.Text != string.Empty) ? Convert.ToDecimal(edtPrecioCompraArticulo.Text) : decimal.Zero;
                 decimal costoPromedio = (edtCostoPromedio.Text != string.Empty) ? Convert.ToDecimal(edtCostoPromedio.Text) : decimal.Zero;
                 // Defaults to 1 (average cost) when the row's calculation type is not found in the
                 // binding source.
@@ -85,7 +85,7 @@ namespace PuntoVentas.Inventario.UI
                 }
                 else if (base_calc == (int)TiposCalculoPrecio.UltimoPrecioCompra)
                 {
-                    CalcularPrecios(precioManual, precio, e.Column);
+                    CalcularPrecios(precioCompra, precio, e.Column);
                 }
                 else
                 {

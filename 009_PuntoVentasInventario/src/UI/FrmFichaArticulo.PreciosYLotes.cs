@@ -114,9 +114,9 @@ namespace PuntoVentas.Inventario.UI
                     // Manual calculation: the tax share is pulled out of the final price as final
                     // / (1 + t/100) * (t/100), rounded, and the base is what remains. With 13% tax
                     // and a final price of 113, the tax share is 13 and the base 100.
-                    decimal prv_precio_final_imp = precio.prv_precio_final_imp / ((decimal)1.0 + (impuestosArticulo / new decimal(100))) * (impuestosArticulo / new decimal(100));
-                    prv_precio_final_imp = MathRoundNegative.RoundTo(prv_precio_final_imp, precio.prv_redondeo_cte);
-                    precio.prv_precio_base_imp = precio.prv_precio_final_imp - prv_precio_final_imp;
+                    decimal montoImpuesto = precio.prv_precio_final_imp / ((decimal)1.0 + (impuestosArticulo / new decimal(100))) * (impuestosArticulo / new decimal(100));
+                    montoImpuesto = MathRoundNegative.RoundTo(montoImpuesto, precio.prv_redondeo_cte);
+                    precio.prv_precio_base_imp = precio.prv_precio_final_imp - montoImpuesto;
                 }
                 else
                     if (precio != null)

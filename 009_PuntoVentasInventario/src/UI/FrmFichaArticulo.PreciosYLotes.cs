@@ -238,14 +238,14 @@ namespace PuntoVentas.Inventario.UI
         {
             // For manual calculation only the base and final prices are editable; for every other
             // type only the margins, rounding and fixed amount are editable.
-            bool flg = (tipoCalManual != tipoCalc);
+            bool editaMargenes = (tipoCalManual != tipoCalc);
 
-            colCoef1Precios.OptionsColumn.AllowEdit = flg;
-            colCoef2Precios.OptionsColumn.AllowEdit = flg;
-            colRedPrecios.OptionsColumn.AllowEdit = flg;
-            colSumFijPrecios.OptionsColumn.AllowEdit = flg;
-            colPrecioBase.OptionsColumn.AllowEdit = !flg;
-            colPrecioFinal.OptionsColumn.AllowEdit = !flg;
+            colCoef1Precios.OptionsColumn.AllowEdit = editaMargenes;
+            colCoef2Precios.OptionsColumn.AllowEdit = editaMargenes;
+            colRedPrecios.OptionsColumn.AllowEdit = editaMargenes;
+            colSumFijPrecios.OptionsColumn.AllowEdit = editaMargenes;
+            colPrecioBase.OptionsColumn.AllowEdit = !editaMargenes;
+            colPrecioFinal.OptionsColumn.AllowEdit = !editaMargenes;
         }
 
         private void viewNumSeries_MasterRowEmpty(object sender, MasterRowEmptyEventArgs e)

@@ -517,7 +517,7 @@ namespace PuntoVentas.Inventario.UI
             return cantStock - cantLote;
         }
 
-        private bool CodigoLoteDuplicado(string p, inv_lote_vencimiento lote, inv_articulo articulo, List<inv_stock_articulo_bodega> articulo_bodega)
+        private bool CodigoLoteDuplicado(string codigo, inv_lote_vencimiento lote, inv_articulo articulo, List<inv_stock_articulo_bodega> articulo_bodega)
         {
             bool existe = false;
             List<inv_lote_vencimiento> lotesArticulo = invlotevencimientoBindingSource.DataSource as List<inv_lote_vencimiento>;
@@ -533,7 +533,7 @@ namespace PuntoVentas.Inventario.UI
                 existe =
                 lotesArticulo
                     .Where(l => l !=
-                            lote && l.lve_codigo_dsc.ToUpper() == p.ToUpper() && l.bod_id_idt == lote.bod_id_idt)
+                            lote && l.lve_codigo_dsc.ToUpper() == codigo.ToUpper() && l.bod_id_idt == lote.bod_id_idt)
                             .FirstOrDefault() == null ? false : true;
                     
             }
@@ -547,7 +547,7 @@ namespace PuntoVentas.Inventario.UI
                 if (articuloBodegaLote != null)
                 {
                     listaLV = controladorLV.GetFuenteDatos()
-                                        .Where(l => l.lve_codigo_dsc.ToUpper() == p.ToUpper()
+                                        .Where(l => l.lve_codigo_dsc.ToUpper() == codigo.ToUpper()
                                             && l.art_id_idt == articuloBodegaLote.art_id_idt
                                             && l.bod_id_idt == articuloBodegaLote.bod_id_idt).ToList();
 

@@ -595,11 +595,11 @@ namespace PuntoVentas.Inventario.UI
             {
                 // A lot with no id has not been saved yet; only unsaved lots allow code, warehouse
                 // and current quantity to be edited.
-                bool EstaGuardado = lote.lve_id_idt == Guid.Empty ? true : false;
+                bool esNuevo = lote.lve_id_idt == Guid.Empty ? true : false;
                 PermiteEditarLotes();
-                clmCodigoLoteVencimiento.OptionsColumn.AllowEdit = EstaGuardado;
-                clmBodegaLoteVencimiento.OptionsColumn.AllowEdit = EstaGuardado;
-                clmCantidadActualVencimiento.OptionsColumn.AllowEdit = EstaGuardado;
+                clmCodigoLoteVencimiento.OptionsColumn.AllowEdit = esNuevo;
+                clmBodegaLoteVencimiento.OptionsColumn.AllowEdit = esNuevo;
+                clmCantidadActualVencimiento.OptionsColumn.AllowEdit = esNuevo;
             }
         }
 

@@ -74,12 +74,12 @@ namespace PuntoVentas.Inventario.UI
 		/// </summary>
 		private bool existeListaLibroPrecioDuplicado(Guid idLibro, inv_precio_venta precio)
 		{
-			List<inv_precio_venta> list = this.invprecioventaBindingSource.DataSource as List<inv_precio_venta>;
-			if (list != null)
+			List<inv_precio_venta> precios = this.invprecioventaBindingSource.DataSource as List<inv_precio_venta>;
+			if (precios != null)
 			{
-				foreach (inv_precio_venta inv_precio_venta in list)
+				foreach (inv_precio_venta precioExistente in precios)
 				{
-					if (inv_precio_venta.lpv_id_idt == idLibro && inv_precio_venta != precio)
+					if (precioExistente.lpv_id_idt == idLibro && precioExistente != precio)
 					{
 						return true;
 					}
@@ -127,13 +127,13 @@ namespace PuntoVentas.Inventario.UI
 
 		private void cmbBaseCalculo_EditValueChanging(object sender, ChangingEventArgs e)
 		{
-			inv_precio_venta inv_precio_venta = this.invprecioventaBindingSource.Current as inv_precio_venta;
-			if (inv_precio_venta != null)
+			inv_precio_venta precio = this.invprecioventaBindingSource.Current as inv_precio_venta;
+			if (precio != null)
 			{
 				Guid guid = (Guid)e.NewValue;
 				// The base recalculation only runs with modify permission, or with add permission
 				// on a row not yet saved; the base price and totals below are set regardless.
-				if (this._premisoModificarPrecio || (this._permisoAgregarPrecio && inv_precio_venta.prv_id_idt == Guid.Empty))
+				if (this._premisoModificarPrecio || (this._permisoAgregarPrecio && precio.prv_id_idt == Guid.Empty))
 				{
 					this.CambioEnBaseCalculo(guid);
 				}
@@ -141,23 +141,23 @@ namespace PuntoVentas.Inventario.UI
 				{
 					// An empty field gives a base of zero; non-numeric text makes
 					// Convert.ToDecimal throw.
-					inv_precio_venta.prv_precio_base_imp = ((this.edtCostoPromedio.Text != string.Empty) ? Convert.ToDecimal(this.edtCostoPromedio.Text) : 0.0000m);
+					precio.prv_precio_base_imp = ((this.edtCostoPromedio.Text != string.Empty) ? Convert.ToDecimal(this.edtCostoPromedio.Text) : 0.0000m);
 				}
 				else if (guid == this.tipoCalUltPrecioCompra)
 				{
-					inv_precio_venta.prv_precio_base_imp = ((this.edtPrecioCompraArticulo.Text != string.Empty) ? Convert.ToDecimal(this.edtPrecioCompraArticulo.Text) : 0.0000m);
+					precio.prv_precio_base_imp = ((this.edtPrecioCompraArticulo.Text != string.Empty) ? Convert.ToDecimal(this.edtPrecioCompraArticulo.Text) : 0.0000m);
 				}
 				else if (guid == this.tipoCalManual)
 				{
 					// Manual pricing clears both margins and the fixed sum and sets rounding to 2,
 					// so the entered price is not altered by leftover settings.
-					inv_precio_venta.prv_porcentaje_ganancia_a_prc = 0.00m;
-					inv_precio_venta.prv_porcentaje_ganancia_b_prc = 0.00m;
-					inv_precio_venta.prv_suma_fija_imp = new decimal?(0.0000m);
-					inv_precio_venta.prv_redondeo_cte = 2;
+					precio.prv_porcentaje_ganancia_a_prc = 0.00m;
+					precio.prv_porcentaje_ganancia_b_prc = 0.00m;
+					precio.prv_suma_fija_imp = new decimal?(0.0000m);
+					precio.prv_redondeo_cte = 2;
 				}
-				inv_precio_venta.tcp_id_idt = guid;
-				this.CalcularPrecios(inv_precio_venta.prv_precio_base_imp, inv_precio_venta, this.colBaseCalcPrecios);
+				precio.tcp_id_idt = guid;
+				this.CalcularPrecios(precio.prv_precio_base_imp, precio, this.colBaseCalcPrecios);
 				this.viewListaPrecios.RefreshRow(this.viewListaPrecios.FocusedRowHandle);
 			}
 		}
@@ -169,10 +169,10 @@ namespace PuntoVentas.Inventario.UI
 		/// </summary>
 		private bool verificaStockComposiciones(Guid IdArticulo, Guid IdBodega, decimal cantidad)
 		{
-			inv_stock_articulo_bodega inv_stock_articulo_bodega = (from s in this.controladorArticulo.ConexionDB.inv_stock_articulo_bodega
+			inv_stock_articulo_bodega stock = (from s in this.controladorArticulo.ConexionDB.inv_stock_articulo_bodega
 			where s.art_id_idt == IdArticulo && s.bod_id_idt == IdBodega
 			select s).FirstOrDefault<inv_stock_articulo_bodega>();
-			if (inv_stock_articulo_bodega == null)
+			if (stock == null)
 			{
 				this.controladorArticulo.ConexionDB.inv_stock_articulo_bodega.Add(new inv_stock_articulo_bodega
 				{
@@ -181,7 +181,7 @@ namespace PuntoVentas.Inventario.UI
 				});
 				return true;
 			}
-			return inv_stock_articulo_bodega.sab_cantidad_stock_ctd >= cantidad;
+			return stock.sab_cantidad_stock_ctd >= cantidad;
 		}
 
 		/// <summary>
@@ -193,24 +193,24 @@ namespace PuntoVentas.Inventario.UI
 		/// </summary>
 		private bool composicionesCorrectas()
 		{
-			foreach (inv_articulo inv_articulo in this.articulos)
+			foreach (inv_articulo art in this.articulos)
 			{
-				if (inv_articulo.art_compuesto_boo == 1 && inv_articulo.art_compuesto_reserva_stock_boo == 1 && (inv_articulo.art_id_idt == Guid.Empty || this.ArticuloDB(inv_articulo.art_id_idt).art_compuesto_reserva_stock_boo == 0))
+				if (art.art_compuesto_boo == 1 && art.art_compuesto_reserva_stock_boo == 1 && (art.art_id_idt == Guid.Empty || this.ArticuloDB(art.art_id_idt).art_compuesto_reserva_stock_boo == 0))
 				{
-					foreach (inv_compuesto_detalle inv_compuesto_detalle in inv_articulo.inv_compuesto_detalle.ToList<inv_compuesto_detalle>())
+					foreach (inv_compuesto_detalle detalle in art.inv_compuesto_detalle.ToList<inv_compuesto_detalle>())
 					{
-						foreach (inv_stock_articulo_bodega inv_stock_articulo_bodega in inv_articulo.inv_stock_articulo_bodega.ToList<inv_stock_articulo_bodega>())
+						foreach (inv_stock_articulo_bodega stock in art.inv_stock_articulo_bodega.ToList<inv_stock_articulo_bodega>())
 						{
-							if (!this.verificaStockComposiciones(inv_compuesto_detalle.sku_id_parte_compuesto_idt, inv_stock_articulo_bodega.bod_id_idt, inv_stock_articulo_bodega.sab_cantidad_stock_ctd * inv_compuesto_detalle.cdt_cantidad_ctd))
+							if (!this.verificaStockComposiciones(detalle.sku_id_parte_compuesto_idt, stock.bod_id_idt, stock.sab_cantidad_stock_ctd * detalle.cdt_cantidad_ctd))
 							{
 								this.reservarStock = new List<inv_articulo>();
-								this.lstArticulos.SelectedValue = inv_articulo.art_id_idt;
+								this.lstArticulos.SelectedValue = art.art_id_idt;
 								return false;
 							}
 						}
 					}
 					// Items that pass are collected for the later reservation step.
-					this.reservarStock.Add(inv_articulo);
+					this.reservarStock.Add(art);
 				}
 			}
 			return true;
@@ -222,8 +222,8 @@ namespace PuntoVentas.Inventario.UI
 			// locked, since stock was reserved using them.
 			if (this.articulo != null && this.articulo.art_id_idt != Guid.Empty && this.articulo.art_compuesto_reserva_stock_boo == 1)
 			{
-				inv_compuesto_detalle inv_compuesto_detalle = this.invcompuestodetalleBindingSource.Current as inv_compuesto_detalle;
-				if (inv_compuesto_detalle != null && inv_compuesto_detalle.cdt_id_idt != Guid.Empty)
+				inv_compuesto_detalle detalle = this.invcompuestodetalleBindingSource.Current as inv_compuesto_detalle;
+				if (detalle != null && detalle.cdt_id_idt != Guid.Empty)
 				{
 					this.colCantArtComp.OptionsColumn.AllowEdit = false;
 					return;
@@ -242,21 +242,21 @@ namespace PuntoVentas.Inventario.UI
 			if (Configuracion.Core.Configuracion.Instancia(false).Inventario.GeneraCodigoAutomatico)
 			{
 				int num = 0;
-				foreach (inv_articulo inv_articulo in this.articulos)
+				foreach (inv_articulo art in this.articulos)
 				{
-					if (inv_articulo.art_id_idt == Guid.Empty && inv_articulo.art_sku_cod == string.Concat(new string[]
+					if (art.art_id_idt == Guid.Empty && art.art_sku_cod == string.Concat(new string[]
 					{
 						codigoBarrasViejo,
 						"-",
 						(num + 1).ToString()
 					}))
 					{
-						inv_articulo.art_sku_cod = codigoBarrasNuevo + "-" + (num + 1).ToString();
+						art.art_sku_cod = codigoBarrasNuevo + "-" + (num + 1).ToString();
 						// Updates the SKU editor too, because the selected variant's value is
 						// shown there and would otherwise overwrite the change.
 						if (num == this.lstArticulos.SelectedIndex)
 						{
-							this.edtSKU.Text = inv_articulo.art_sku_cod;
+							this.edtSKU.Text = art.art_sku_cod;
 						}
 					}
 					num++;
@@ -281,20 +281,20 @@ namespace PuntoVentas.Inventario.UI
 
 		private void cmbImpuestos_EditValueChanging(object sender, ChangingEventArgs e)
 		{
-			inv_impuesto_articulo inv_impuesto_articulo = this.invimpuestoarticuloBindingSource.Current as inv_impuesto_articulo;
-			if (inv_impuesto_articulo != null)
+			inv_impuesto_articulo impuestoArticulo = this.invimpuestoarticuloBindingSource.Current as inv_impuesto_articulo;
+			if (impuestoArticulo != null)
 			{
 				Guid? idImp = new Guid?((Guid)e.NewValue);
 				if (idImp != null)
 				{
-					par_impuesto par_impuesto = (from i in this.parimpuestoBindingSource.DataSource as List<par_impuesto>
+					par_impuesto impuesto = (from i in this.parimpuestoBindingSource.DataSource as List<par_impuesto>
 					where i.imp_id_idt == idImp
 					select i).FirstOrDefault<par_impuesto>();
-					if (par_impuesto != null)
+					if (impuesto != null)
 					{
 						// Copies the tax's current percentage into the item tax row; later changes
 						// to the tax definition do not update it here.
-						inv_impuesto_articulo.ima_porcentaje_por = par_impuesto.imp_porcentaje_por;
+						impuestoArticulo.ima_porcentaje_por = impuesto.imp_porcentaje_por;
 						this.viewImpuestos.RefreshRow(this.viewImpuestos.FocusedRowHandle);
 					}
 				}
@@ -367,9 +367,9 @@ namespace PuntoVentas.Inventario.UI
 			{
 				num++;
 			}
-			foreach (inv_articulo inv_articulo in this.producto.inv_articulo)
+			foreach (inv_articulo art in this.producto.inv_articulo)
 			{
-				if (inv_articulo.art_nombre_nbr.Length < 3)
+				if (art.art_nombre_nbr.Length < 3)
 				{
 					num++;
 				}
@@ -420,15 +420,15 @@ namespace PuntoVentas.Inventario.UI
 			if (new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjPregEliminaArtInvArt, FrmDialogo.ImagenDialogo.pregunta, FrmDialogo.BotonDialogo.siNo) == DialogResult.Yes)
 			{
 				this.GuardaValores();
-				inv_articulo inv_articulo = this.lstArticulos.SelectedItem as inv_articulo;
+				inv_articulo art = this.lstArticulos.SelectedItem as inv_articulo;
 				// With centralization enabled, saved items cannot be deleted here; only unsaved
 				// variants can.
-				if (inv_articulo.art_id_idt != Guid.Empty && Configuracion.Core.Configuracion.Instancia(false).Centralizacion.Centraliza)
+				if (art.art_id_idt != Guid.Empty && Configuracion.Core.Configuracion.Instancia(false).Centralizacion.Centraliza)
 				{
 					new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjErrorEliminarConCentralizacion, FrmDialogo.ImagenDialogo.advertencia, FrmDialogo.BotonDialogo.aceptar);
 					return;
 				}
-				if (this.eliminarArticulo(inv_articulo))
+				if (this.eliminarArticulo(art))
 				{
 					this.invarticuloBindingSource.RemoveCurrent();
 					new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjInfoArtEliminadoCorrectInvArt, FrmDialogo.ImagenDialogo.informacion, FrmDialogo.BotonDialogo.aceptar);
@@ -507,16 +507,16 @@ namespace PuntoVentas.Inventario.UI
 					{
 						while (enumerator.MoveNext())
 						{
-							inv_precio_venta inv_precio_venta = enumerator.Current;
-							if (inv_precio_venta.tcp_id_idt == new Guid("79572F00-9A6C-455C-8250-4405E0E0D956"))
+							inv_precio_venta precioVenta = enumerator.Current;
+							if (precioVenta.tcp_id_idt == new Guid("79572F00-9A6C-455C-8250-4405E0E0D956"))
 							{
-								inv_precio_venta.prv_precio_base_imp = (this.articulo.art_precio_compra_promedio_imp.HasValue ? Convert.ToDecimal(this.articulo.art_precio_compra_promedio_imp) : decimal.Zero);
+								precioVenta.prv_precio_base_imp = (this.articulo.art_precio_compra_promedio_imp.HasValue ? Convert.ToDecimal(this.articulo.art_precio_compra_promedio_imp) : decimal.Zero);
 							}
-							else if (inv_precio_venta.tcp_id_idt == new Guid("A5942A7E-3BB7-4432-B7A3-83A2B6A7C38A"))
+							else if (precioVenta.tcp_id_idt == new Guid("A5942A7E-3BB7-4432-B7A3-83A2B6A7C38A"))
 							{
-								inv_precio_venta.prv_precio_base_imp = (this.articulo.art_precio_compra_imp.HasValue ? Convert.ToDecimal(this.articulo.art_precio_compra_imp) : decimal.Zero);
+								precioVenta.prv_precio_base_imp = (this.articulo.art_precio_compra_imp.HasValue ? Convert.ToDecimal(this.articulo.art_precio_compra_imp) : decimal.Zero);
 							}
-							this.CalcularPrecios(inv_precio_venta.prv_precio_base_imp, inv_precio_venta, this.colBaseCalcPrecios);
+							this.CalcularPrecios(precioVenta.prv_precio_base_imp, precioVenta, this.colBaseCalcPrecios);
 						}
 						return;
 					}
@@ -589,12 +589,12 @@ namespace PuntoVentas.Inventario.UI
 
 		private void viewNumSeries_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
 		{
-			inv_serie_articulo inv_serie_articulo = this.viewNumSeries.GetFocusedRow() as inv_serie_articulo;
-			if (inv_serie_articulo != null)
+			inv_serie_articulo serie = this.viewNumSeries.GetFocusedRow() as inv_serie_articulo;
+			if (serie != null)
 			{
 				// The voucher link is editable only for movements whose type code is 3 or 15;
 				// other rows have no sale to open.
-				this.clmComprobanteMovimiento.OptionsColumn.AllowEdit = (inv_serie_articulo.inv_movimiento_articulo != null && (inv_serie_articulo.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.Venta || inv_serie_articulo.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.VentaPrefactura));
+				this.clmComprobanteMovimiento.OptionsColumn.AllowEdit = (serie.inv_movimiento_articulo != null && (serie.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.Venta || serie.inv_movimiento_articulo.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.VentaPrefactura));
 				return;
 			}
 		}

@@ -130,24 +130,24 @@ namespace PuntoVentas.Inventario.UI
 			inv_precio_venta precio = this.invprecioventaBindingSource.Current as inv_precio_venta;
 			if (precio != null)
 			{
-				Guid guid = (Guid)e.NewValue;
+				Guid idTipoCalculo = (Guid)e.NewValue;
 				// The base recalculation only runs with modify permission, or with add permission
 				// on a row not yet saved; the base price and totals below are set regardless.
 				if (this._premisoModificarPrecio || (this._permisoAgregarPrecio && precio.prv_id_idt == Guid.Empty))
 				{
-					this.CambioEnBaseCalculo(guid);
+					this.CambioEnBaseCalculo(idTipoCalculo);
 				}
-				if (guid == this.tipoCalPrecioPorm)
+				if (idTipoCalculo == this.tipoCalPrecioPorm)
 				{
 					// An empty field gives a base of zero; non-numeric text makes
 					// Convert.ToDecimal throw.
 					precio.prv_precio_base_imp = ((this.edtCostoPromedio.Text != string.Empty) ? Convert.ToDecimal(this.edtCostoPromedio.Text) : 0.0000m);
 				}
-				else if (guid == this.tipoCalUltPrecioCompra)
+				else if (idTipoCalculo == this.tipoCalUltPrecioCompra)
 				{
 					precio.prv_precio_base_imp = ((this.edtPrecioCompraArticulo.Text != string.Empty) ? Convert.ToDecimal(this.edtPrecioCompraArticulo.Text) : 0.0000m);
 				}
-				else if (guid == this.tipoCalManual)
+				else if (idTipoCalculo == this.tipoCalManual)
 				{
 					// Manual pricing clears both margins and the fixed sum and sets rounding to 2,
 					// so the entered price is not altered by leftover settings.
@@ -156,7 +156,7 @@ namespace PuntoVentas.Inventario.UI
 					precio.prv_suma_fija_imp = new decimal?(0.0000m);
 					precio.prv_redondeo_cte = 2;
 				}
-				precio.tcp_id_idt = guid;
+				precio.tcp_id_idt = idTipoCalculo;
 				this.CalcularPrecios(precio.prv_precio_base_imp, precio, this.colBaseCalcPrecios);
 				this.viewListaPrecios.RefreshRow(this.viewListaPrecios.FocusedRowHandle);
 			}

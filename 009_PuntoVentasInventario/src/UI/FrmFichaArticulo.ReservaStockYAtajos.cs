@@ -241,25 +241,25 @@ namespace PuntoVentas.Inventario.UI
 		{
 			if (Configuracion.Core.Configuracion.Instancia(false).Inventario.GeneraCodigoAutomatico)
 			{
-				int num = 0;
+				int posicion = 0;
 				foreach (inv_articulo art in this.articulos)
 				{
 					if (art.art_id_idt == Guid.Empty && art.art_sku_cod == string.Concat(new string[]
 					{
 						codigoBarrasViejo,
 						"-",
-						(num + 1).ToString()
+						(posicion + 1).ToString()
 					}))
 					{
-						art.art_sku_cod = codigoBarrasNuevo + "-" + (num + 1).ToString();
+						art.art_sku_cod = codigoBarrasNuevo + "-" + (posicion + 1).ToString();
 						// Updates the SKU editor too, because the selected variant's value is
 						// shown there and would otherwise overwrite the change.
-						if (num == this.lstArticulos.SelectedIndex)
+						if (posicion == this.lstArticulos.SelectedIndex)
 						{
 							this.edtSKU.Text = art.art_sku_cod;
 						}
 					}
-					num++;
+					posicion++;
 				}
 				this.lstArticulos.Refresh();
 			}

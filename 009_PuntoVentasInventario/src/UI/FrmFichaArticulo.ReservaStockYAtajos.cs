@@ -307,11 +307,11 @@ namespace PuntoVentas.Inventario.UI
 			// saved items these come from stock movements. Unparseable text sets them to zero.
 			if (this.articulo != null && this.articulo.art_id_idt == Guid.Empty)
 			{
-				decimal num = 0m;
-				decimal.TryParse(this.edtPrecioCompraArticulo.Text, out num);
-				this.articulo.art_precio_compra_promedio_imp = new decimal?(num);
-				this.edtCostoPromedio.Text = num.ToString();
-				this.articulo.art_precio_compra_imp = new decimal?(num);
+				decimal precioCompra = 0m;
+				decimal.TryParse(this.edtPrecioCompraArticulo.Text, out precioCompra);
+				this.articulo.art_precio_compra_promedio_imp = new decimal?(precioCompra);
+				this.edtCostoPromedio.Text = precioCompra.ToString();
+				this.articulo.art_precio_compra_imp = new decimal?(precioCompra);
 			}
 		}
 

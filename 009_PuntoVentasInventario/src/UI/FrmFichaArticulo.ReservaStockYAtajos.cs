@@ -358,27 +358,27 @@ namespace PuntoVentas.Inventario.UI
 		/// </summary>
 		private bool ValidarCantidadCaracteresCodNombre()
 		{
-			int num = 0;
+			int nombresCortos = 0;
 			if (this.producto.prd_codigo_barras_cod == null || this.producto.prd_nombre_dsc == null)
 			{
 				return false;
 			}
 			if (this.producto.prd_nombre_dsc.Length < 3)
 			{
-				num++;
+				nombresCortos++;
 			}
 			foreach (inv_articulo art in this.producto.inv_articulo)
 			{
 				if (art.art_nombre_nbr.Length < 3)
 				{
-					num++;
+					nombresCortos++;
 				}
 			}
-			if (num >= 1)
+			if (nombresCortos >= 1)
 			{
 				new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjCantidadCaracteresMenorTres, FrmDialogo.ImagenDialogo.advertencia, FrmDialogo.BotonDialogo.aceptar);
 			}
-			return num == 0;
+			return nombresCortos == 0;
 		}
 
 		private void AtajoCancelar()

@@ -293,12 +293,12 @@ namespace PuntoVentas.Inventario.UI
         {
             if (IdForm == TiposMovimiento.MOVIMIENTOBOD)
             {
-                var item = (((BaseListBoxControl)lstBodOrigen).SelectedItem as Bodega);
-                var b = (((BaseListBoxControl)lstBodDestino).SelectedItem as Bodega);
+                var bodOrigen = (((BaseListBoxControl)lstBodOrigen).SelectedItem as Bodega);
+                var bodDestino = (((BaseListBoxControl)lstBodDestino).SelectedItem as Bodega);
 
                 // Origin and destination are compared by reference, so the same selected warehouse
                 // is rejected.
-                if ((object)item == (object)b)
+                if ((object)bodOrigen == (object)bodDestino)
                 {
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjInfoDestinoOrigen,
                     FrmDialogo.ImagenDialogo.info, FrmDialogo.BotonDialogo.Aceptar);

@@ -32,9 +32,9 @@ namespace PuntoVentas.Inventario.UI
         {
             // The origin warehouse list must have a selection before any line can be added,
             // because every header records that warehouse as its origin.
-            Bodega ArtBodTienda = lstBodOrigen.SelectedItem as Bodega;
+            Bodega bodOrigen = lstBodOrigen.SelectedItem as Bodega;
 
-            if (ArtBodTienda == null)
+            if (bodOrigen == null)
             {
                 new FrmDialogo().Show(
                             StringFormsUtil._genTitMsjCYLERIX,
@@ -51,9 +51,9 @@ namespace PuntoVentas.Inventario.UI
             {  
                 // This is the stock row for the selected article in the origin warehouse. Its
                 // article id and current stock seed the detail line.
-                inv_stock_articulo_bodega ArticuloSeleccionado = this._ctrlMovArt.Existencia(this._ArticuloSeleccionado.Id, ArtBodTienda.Id); 
+                inv_stock_articulo_bodega ArticuloSeleccionado = this._ctrlMovArt.Existencia(this._ArticuloSeleccionado.Id, bodOrigen.Id); 
 
-                inv_stock_articulo_bodega ArtStock = this._ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, ArtBodTienda.Id); 
+                inv_stock_articulo_bodega ArtStock = this._ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, bodOrigen.Id); 
             
                 // Sums what the grid already holds for this article, so one movement cannot take
                 // the same stock twice.
@@ -102,7 +102,7 @@ namespace PuntoVentas.Inventario.UI
                         _nuevoEncabezado.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(TiposMovimiento.Salida);
                         _nuevoEncabezado.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
                         _nuevoEncabezado.mar_fecha_hora_tmp = DateTime.Now;
-                        _nuevoEncabezado.mar_bodega_origen_idt = ArtBodTienda.Id;
+                        _nuevoEncabezado.mar_bodega_origen_idt = bodOrigen.Id;
                         _nuevoEncabezado.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
                         _nuevoEncabezado.ctm_id_idt = null;
                         
@@ -199,7 +199,7 @@ namespace PuntoVentas.Inventario.UI
                         _nuevoEncabezado.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(TiposMovimiento.Salida); 
                         _nuevoEncabezado.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
                         _nuevoEncabezado.mar_fecha_hora_tmp = DateTime.Now;
-                        _nuevoEncabezado.mar_bodega_origen_idt = ArtBodTienda.Id;
+                        _nuevoEncabezado.mar_bodega_origen_idt = bodOrigen.Id;
                         _nuevoEncabezado.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
                         _nuevoEncabezado.ctm_id_idt = null;
                         
@@ -282,9 +282,9 @@ namespace PuntoVentas.Inventario.UI
                 return;
             }
 
-            Bodega bod = lstBodOrigen.SelectedItem as Bodega;
+            Bodega bodOrigen = lstBodOrigen.SelectedItem as Bodega;
 
-            if (bod == null)
+            if (bodOrigen == null)
             {
                 new FrmDialogo().Show(
                             StringFormsUtil._genTitMsjCYLERIX,
@@ -298,9 +298,9 @@ namespace PuntoVentas.Inventario.UI
             else
             {
                 // Here the stock row is looked up with the id from the search result.
-                inv_stock_articulo_bodega ArticuloSeleccionado = this._ctrlMovArt.Existencia(idArt.Id, bod.Id); 
+                inv_stock_articulo_bodega ArticuloSeleccionado = this._ctrlMovArt.Existencia(idArt.Id, bodOrigen.Id); 
 
-                inv_stock_articulo_bodega ArtStock = this._ctrlMovArt.Existencia(idArt.Id, bod.Id); 
+                inv_stock_articulo_bodega ArtStock = this._ctrlMovArt.Existencia(idArt.Id, bodOrigen.Id); 
             
                 List<decimal> mov = listaArtMov.Where(p => p.art_id_idt == ArticuloSeleccionado.art_id_idt).Select(p => p.mad_cantidad_ctd).ToList();
             
@@ -345,7 +345,7 @@ namespace PuntoVentas.Inventario.UI
                         _nuevoEncabezado.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(TiposMovimiento.Salida);
                         _nuevoEncabezado.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
                         _nuevoEncabezado.mar_fecha_hora_tmp = DateTime.Now;
-                        _nuevoEncabezado.mar_bodega_origen_idt = bod.Id;
+                        _nuevoEncabezado.mar_bodega_origen_idt = bodOrigen.Id;
                         _nuevoEncabezado.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
                         _nuevoEncabezado.ctm_id_idt = null;
 
@@ -403,7 +403,7 @@ namespace PuntoVentas.Inventario.UI
                         _nuevoEncabezado.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(TiposMovimiento.Salida); 
                         _nuevoEncabezado.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
                         _nuevoEncabezado.mar_fecha_hora_tmp = DateTime.Now;
-                        _nuevoEncabezado.mar_bodega_origen_idt = bod.Id;
+                        _nuevoEncabezado.mar_bodega_origen_idt = bodOrigen.Id;
                         _nuevoEncabezado.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
                         _nuevoEncabezado.ctm_id_idt = null;
 
@@ -459,11 +459,11 @@ namespace PuntoVentas.Inventario.UI
         {
             if (IdForm == TiposMovimiento.MovimientoBodegas)
             {
-                Bodega ArtBodTiendaOrig = lstBodOrigen.SelectedItem as Bodega;
-                Bodega ArtBodTiendaDest = lstBodDestino.SelectedItem as Bodega; 
+                Bodega bodOrigen = lstBodOrigen.SelectedItem as Bodega;
+                Bodega bodDestino = lstBodDestino.SelectedItem as Bodega; 
                 
                 // Comparar par ala insersión de bodegas diferentes 
-                if ((object)ArtBodTiendaOrig == (object)ArtBodTiendaDest)
+                if ((object)bodOrigen == (object)bodDestino)
                 { 
                     new FrmDialogo().Show(
                             StringFormsUtil._genTitMsjCYLERIX,

@@ -376,15 +376,15 @@ namespace PuntoVentas.Inventario.UI
         void BuscarIdentico()
         {
             // Every filter lookup must hold a Guid, and an origin warehouse must be selected, or
-            // these casts and Bodsel.Id throw.
+            // these casts and bodOrigen.Id throw.
             System.Guid talla = (System.Guid)lkeTalla.EditValue;
             System.Guid color = (System.Guid)lkeColor.EditValue;
             System.Guid familia = (System.Guid)lkeFamilia.EditValue;
             System.Guid ubicacion = (System.Guid)lkeUbicacion.EditValue;
-            Bodega Bodsel = lstBodOrigen.SelectedItem as Bodega;
+            Bodega bodOrigen = lstBodOrigen.SelectedItem as Bodega;
             // The search text is uppercased before filtering.
             string filtro = srhInvOrigen.Text.ToUpper();
-            List<BusquedaArticulosSerieCantidad> filtrado = _ctrlMovArt.FiltraArtBusqueda(Bodsel.Id, filtro, talla, ubicacion, familia, color, IdForm);
+            List<BusquedaArticulosSerieCantidad> filtrado = _ctrlMovArt.FiltraArtBusqueda(bodOrigen.Id, filtro, talla, ubicacion, familia, color, IdForm);
             if (filtrado.Count == 1)
             {
                 _ArticuloSeleccionado = filtrado.FirstOrDefault();

@@ -49,9 +49,9 @@ namespace PuntoVentas.Inventario.UI
         /// </summary>
         private void AgregarArtBod(System.Guid id)
         {
-            Bodega idbodD = lstBodDestino.SelectedItem as Bodega;
-            Bodega idbodO = lstBodOrigen.SelectedItem as Bodega;
-            if (idbodD == null || idbodO == null)
+            Bodega bodDestino = lstBodDestino.SelectedItem as Bodega;
+            Bodega bodOrigen = lstBodOrigen.SelectedItem as Bodega;
+            if (bodDestino == null || bodOrigen == null)
             {
                 new PuntoVentas.Common.UI.FrmDialogo().Show(PuntoVentas.Common.Util.StringFormsUtil._genTitMsjCYLERIX
                     , PuntoVentas.Common.Util.StringFormsUtil._invMsjAlertRequiereBodgsMovBod
@@ -65,10 +65,10 @@ namespace PuntoVentas.Inventario.UI
             }
             // Both stock lookups use the origin warehouse, so the article row and its origin stock
             // come from the same record.
-            var ArticuloSeleccionado = _ctrlMovArt.Existencia(this._ArticuloSeleccionado.articulo.art_id_idt, idbodO.Id);
-            var ArticuloSeleccionadoBodOrigen = _ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, idbodO.Id);
+            var ArticuloSeleccionado = _ctrlMovArt.Existencia(this._ArticuloSeleccionado.articulo.art_id_idt, bodOrigen.Id);
+            var ArticuloSeleccionadoBodOrigen = _ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, bodOrigen.Id);
             List<decimal> cantidadMovArt = listaArtMov.Where(p => p.art_id_idt == ArticuloSeleccionado.art_id_idt).Select(p => p.mad_cantidad_ctd).ToList();
-            var cantidadBodDestino = _ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, idbodD.Id);
+            var cantidadBodDestino = _ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, bodDestino.Id);
             decimal cantidad = 0;
             for (int i = 0; i < cantidadMovArt.Count; i++)
             {
@@ -79,7 +79,7 @@ namespace PuntoVentas.Inventario.UI
             // available.
             decimal disponible = ArticuloSeleccionadoBodOrigen.sab_cantidad_stock_ctd - cantidad;
 
-            var invMovimientoEncabezadoActual = FiltraEncabezado(idbodD.Id);
+            var invMovimientoEncabezadoActual = FiltraEncabezado(bodDestino.Id);
             // Zero or negative availability blocks the add, so the running total of lines never
             // goes past origin stock.
             if (disponible <= 0)
@@ -91,11 +91,11 @@ namespace PuntoVentas.Inventario.UI
             }
             else
             {
-                if (IDBodExistente(idbodD.Id, id))
+                if (IDBodExistente(bodDestino.Id, id))
                 {
                     // IDBodExistente returned true, so a line for this article and destination is
                     // expected. FirstOrDefault returning null would make the next access fail.
-                    inv_movimiento_articulo_detalle art = listaArtMov.Where(p => { if (p.art_id_idt == id) return p.inv_movimiento_articulo.mar_bodega_destino_idt == idbodD.Id; return false; }).FirstOrDefault();
+                    inv_movimiento_articulo_detalle art = listaArtMov.Where(p => { if (p.art_id_idt == id) return p.inv_movimiento_articulo.mar_bodega_destino_idt == bodDestino.Id; return false; }).FirstOrDefault();
                     // A fractional remainder below one unit is added whole instead of a full unit,
                     // so the line stops exactly at the origin stock. Example: 2.5 in stock with 2
                     // already listed adds 0.5.
@@ -144,7 +144,7 @@ namespace PuntoVentas.Inventario.UI
 
                         //Setea Encabezado
                         artEn.mar_bodega_origen_idt = ArticuloSeleccionado.bod_id_idt;
-                        artEn.mar_bodega_destino_idt = idbodD.Id;
+                        artEn.mar_bodega_destino_idt = bodDestino.Id;
                         artEn.mar_descripcion_dsc = "Movimiento de Inventario";
                         // The header is created as a transfer. The entry paths below use the entry
                         // type and leave the origin unset.
@@ -194,9 +194,9 @@ namespace PuntoVentas.Inventario.UI
                 return false;
             }
 
-            Bodega idbodD = lstBodDestino.SelectedItem as Bodega;
-            Bodega idbodO = lstBodOrigen.SelectedItem as Bodega;
-            if (idbodD == null || idbodO == null)
+            Bodega bodDestino = lstBodDestino.SelectedItem as Bodega;
+            Bodega bodOrigen = lstBodOrigen.SelectedItem as Bodega;
+            if (bodDestino == null || bodOrigen == null)
             {
                 new PuntoVentas.Common.UI.FrmDialogo().Show(PuntoVentas.Common.Util.StringFormsUtil._genTitMsjCYLERIX
                     , PuntoVentas.Common.Util.StringFormsUtil._invMsjAlertRequiereBodgsMovBod
@@ -209,11 +209,11 @@ namespace PuntoVentas.Inventario.UI
 
             // Both lookups here use the origin warehouse, so the article row and its origin stock
             // come from the same record.
-            var ArticuloSeleccionado = _ctrlMovArt.Existencia(idArt.Id, idbodO.Id);
+            var ArticuloSeleccionado = _ctrlMovArt.Existencia(idArt.Id, bodOrigen.Id);
 
-            var ArticuloSeleccionadoBodOrigen = _ctrlMovArt.Existencia(idArt.Id, idbodO.Id);
+            var ArticuloSeleccionadoBodOrigen = _ctrlMovArt.Existencia(idArt.Id, bodOrigen.Id);
             List<decimal> cantidadMovArt = listaArtMov.Where(p => p.art_id_idt == ArticuloSeleccionado.art_id_idt).Select(p => p.mad_cantidad_ctd).ToList();
-            var cantidadBodDestino = _ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, idbodD.Id);
+            var cantidadBodDestino = _ctrlMovArt.Existencia(ArticuloSeleccionado.art_id_idt, bodDestino.Id);
             decimal cantidad = 0;
             for (int i = 0; i < cantidadMovArt.Count; i++)
             {
@@ -221,7 +221,7 @@ namespace PuntoVentas.Inventario.UI
             }
             decimal disponible = ArticuloSeleccionadoBodOrigen.sab_cantidad_stock_ctd - cantidad;
             decimal cantCapturada = spnCantidad.Value;
-            var invMovimientoEncabezadoActual = FiltraEncabezado(idbodD.Id);
+            var invMovimientoEncabezadoActual = FiltraEncabezado(bodDestino.Id);
             // The whole captured quantity must fit in what is left. Unlike the single-unit path,
             // nothing is partly added. Example: 4 left and 5 captured is rejected.
             if (disponible < cantCapturada)
@@ -234,9 +234,9 @@ namespace PuntoVentas.Inventario.UI
             }
             else
             {
-                if (IDBodExistente(idbodD.Id, id))
+                if (IDBodExistente(bodDestino.Id, id))
                 {
-                    inv_movimiento_articulo_detalle art = listaArtMov.Where(p => { if (p.art_id_idt == id) return p.inv_movimiento_articulo.mar_bodega_destino_idt == idbodD.Id; return false; }).FirstOrDefault();
+                    inv_movimiento_articulo_detalle art = listaArtMov.Where(p => { if (p.art_id_idt == id) return p.inv_movimiento_articulo.mar_bodega_destino_idt == bodDestino.Id; return false; }).FirstOrDefault();
                     // The spinner value is added as is, and stock was checked above against the
                     // total including lines already listed.
                     art.mad_cantidad_ctd = art.mad_cantidad_ctd + cantCapturada;
@@ -263,7 +263,7 @@ namespace PuntoVentas.Inventario.UI
                         inv_movimiento_articulo_detalle artMov = _ctrlMovArt.CrearMov();
                         //Setea Encabezado  
                         artEn.mar_bodega_origen_idt = ArticuloSeleccionado.bod_id_idt;
-                        artEn.mar_bodega_destino_idt = idbodD.Id;
+                        artEn.mar_bodega_destino_idt = bodDestino.Id;
                         artEn.mar_descripcion_dsc = "Movimiento de Inventario";
                         artEn.tma_id_idt = TipoMovimiento.obtieneIdTipoMovimiento(TiposMovimiento.Transferencia);
                         artEn.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;

@@ -323,15 +323,15 @@ namespace PuntoVentas.Inventario.UI
 
             // In a transfer the origin list drops the chosen destination, so the same warehouse
             // cannot be both ends of the move.
-            Seguridad.Modelos.Bodega idBodDestino = lstBodDestino.SelectedItem as Seguridad.Modelos.Bodega;
+            Seguridad.Modelos.Bodega bodDestino = lstBodDestino.SelectedItem as Seguridad.Modelos.Bodega;
             
 
-            if (idBodDestino == null || listaBodegaOrigen == null)
+            if (bodDestino == null || listaBodegaOrigen == null)
                 return;
             var lista = listaBodegaOrigen;
             // The filter produces a new list. listaBodegaOrigen keeps every warehouse so later
             // selections can restore it.
-            lista = lista.Where(x => x.Id != idBodDestino.Id).ToList();
+            lista = lista.Where(x => x.Id != bodDestino.Id).ToList();
             lstBodOrigen.DataSource = lista;
 
         }
@@ -356,12 +356,12 @@ namespace PuntoVentas.Inventario.UI
 
             // This is the mirror of HabilitaBodegaOrigen. The destination list drops the selected
             // origin.
-            Seguridad.Modelos.Bodega idBodOrigen = lstBodOrigen.SelectedItem as Seguridad.Modelos.Bodega;
+            Seguridad.Modelos.Bodega bodOrigen = lstBodOrigen.SelectedItem as Seguridad.Modelos.Bodega;
             
-            if (idBodOrigen == null || listaBodegaDestino == null)
+            if (bodOrigen == null || listaBodegaDestino == null)
                 return;
             var lista = listaBodegaDestino;
-            lista = lista.Where(x => x.Id != idBodOrigen.Id).ToList();
+            lista = lista.Where(x => x.Id != bodOrigen.Id).ToList();
             lstBodDestino.DataSource = lista;
 
         }

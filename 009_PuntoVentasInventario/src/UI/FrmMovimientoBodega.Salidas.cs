@@ -463,7 +463,7 @@ namespace PuntoVentas.Inventario.UI
                 Bodega bodDestino = lstBodDestino.SelectedItem as Bodega; 
                 
                 // Comparar par ala insersión de bodegas diferentes 
-                if ((object)bodOrigen == (object)bodDestino)
+                if (bodOrigen == bodDestino)
                 { 
                     new FrmDialogo().Show(
                             StringFormsUtil._genTitMsjCYLERIX,
@@ -617,7 +617,7 @@ namespace PuntoVentas.Inventario.UI
             {
                 // Series are matched to the line by reference to the same article entity instance,
                 // not by id.
-                CargaSerie serport = SeriesAsignadas.Where(s => (object)s.Articulo == (object)mov.inv_articulo).FirstOrDefault();
+                CargaSerie serport = SeriesAsignadas.Where(s => s.Articulo == mov.inv_articulo).FirstOrDefault();
                 if (serport != null)
                 {
                     foreach (StringValue values in serport.Series)

@@ -229,7 +229,7 @@ namespace PuntoVentas.Inventario.UI
                 var idcol = (Guid)lkeColor.EditValue;
                 var idfam = (Guid)lkeFamilia.EditValue;
                 var idubi = (Guid)lkeUbicacion.EditValue;
-                var idbod = (((BaseListBoxControl)lstBodOrigen).SelectedItem as Bodega).Id;
+                var idbod = (lstBodOrigen.SelectedItem as Bodega).Id;
                 _BusquedaArticulos = new FormularioBusquedaGenerico<BusquedaArticulosSerieCantidad>(_ctrlMovArt.FiltraArtBusqueda(idbod,
                   texto, idtal, idubi, idfam, idcol, IdForm));
                 _BusquedaArticulos.Text = StringFormsUtil.METlblSeleccioneArticulo;
@@ -293,12 +293,12 @@ namespace PuntoVentas.Inventario.UI
         {
             if (IdForm == TiposMovimiento.MOVIMIENTOBOD)
             {
-                var bodOrigen = (((BaseListBoxControl)lstBodOrigen).SelectedItem as Bodega);
-                var bodDestino = (((BaseListBoxControl)lstBodDestino).SelectedItem as Bodega);
+                var bodOrigen = (lstBodOrigen.SelectedItem as Bodega);
+                var bodDestino = (lstBodDestino.SelectedItem as Bodega);
 
                 // Origin and destination are compared by reference, so the same selected warehouse
                 // is rejected.
-                if ((object)bodOrigen == (object)bodDestino)
+                if (bodOrigen == bodDestino)
                 {
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjInfoDestinoOrigen,
                     FrmDialogo.ImagenDialogo.info, FrmDialogo.BotonDialogo.Aceptar);

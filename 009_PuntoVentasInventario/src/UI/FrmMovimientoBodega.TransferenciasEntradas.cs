@@ -327,16 +327,16 @@ namespace PuntoVentas.Inventario.UI
             }
             else
             {
-                inv_movimiento_articulo_detalle idEnc;
+                inv_movimiento_articulo_detalle nuevoDetalle;
                 if (invMovimientoEncabezadoActual != null)
                 {
-                    idEnc = _ctrlMovArt.CrearMov();
-                    idEnc.inv_movimiento_articulo = invMovimientoEncabezadoActual.inv_movimiento_articulo;
-                    idEnc.mad_cantidad_ctd = 1;
-                    idEnc.mad_cantidad_inicial_ctd = cantidadBod != null ? cantidadBod.sab_cantidad_stock_ctd : 0;
-                    idEnc.art_id_idt = art.art_id_idt;
-                    idEnc.inv_articulo = art;
-                    listaArtMov.Add(idEnc);
+                    nuevoDetalle = _ctrlMovArt.CrearMov();
+                    nuevoDetalle.inv_movimiento_articulo = invMovimientoEncabezadoActual.inv_movimiento_articulo;
+                    nuevoDetalle.mad_cantidad_ctd = 1;
+                    nuevoDetalle.mad_cantidad_inicial_ctd = cantidadBod != null ? cantidadBod.sab_cantidad_stock_ctd : 0;
+                    nuevoDetalle.art_id_idt = art.art_id_idt;
+                    nuevoDetalle.inv_articulo = art;
+                    listaArtMov.Add(nuevoDetalle);
                     invmovimientoarticulodetalleBindingSource.DataSource = null;
                     invmovimientoarticulodetalleBindingSource.DataSource = listaArtMov;
                 }
@@ -417,16 +417,16 @@ namespace PuntoVentas.Inventario.UI
             }
             else
             {
-                inv_movimiento_articulo_detalle idEnc;
+                inv_movimiento_articulo_detalle nuevoDetalle;
                 if (invMovimientoEncabezadoActual != null)
                 {
-                    idEnc = _ctrlMovArt.CrearMov();
-                    idEnc.inv_movimiento_articulo = invMovimientoEncabezadoActual.inv_movimiento_articulo;
-                    idEnc.mad_cantidad_ctd = spnCantidad.Value;
-                    idEnc.mad_cantidad_inicial_ctd = (stock!= null) ? stock.sab_cantidad_stock_ctd : 0;
-                    idEnc.art_id_idt = art.art_id_idt;
-                    idEnc.inv_articulo = art;
-                    listaArtMov.Add(idEnc);
+                    nuevoDetalle = _ctrlMovArt.CrearMov();
+                    nuevoDetalle.inv_movimiento_articulo = invMovimientoEncabezadoActual.inv_movimiento_articulo;
+                    nuevoDetalle.mad_cantidad_ctd = spnCantidad.Value;
+                    nuevoDetalle.mad_cantidad_inicial_ctd = (stock!= null) ? stock.sab_cantidad_stock_ctd : 0;
+                    nuevoDetalle.art_id_idt = art.art_id_idt;
+                    nuevoDetalle.inv_articulo = art;
+                    listaArtMov.Add(nuevoDetalle);
                     invmovimientoarticulodetalleBindingSource.DataSource = null;
                     invmovimientoarticulodetalleBindingSource.DataSource = listaArtMov;
                 }

@@ -314,13 +314,13 @@ namespace PuntoVentas.Inventario.UI
                 decimal CantDisp = ArtStock.sab_cantidad_stock_ctd - cantMov;
 
                 // This overload adds the quantity typed in the spinner, not a single unit.
-                decimal spn = spnCantidad.Value;
+                decimal cantCapturada = spnCantidad.Value;
 
                 if (Configuracion.Core.Configuracion.Instancia(false).Facturacion.VerificaExistencias)
                 {
                     // The whole requested quantity must fit in what is available. For example, 5
                     // available and 6 requested shows the error, while 5 requested passes.
-                    if (CantDisp < spn)
+                    if (CantDisp < cantCapturada)
                     {
                         new FrmDialogo().Show(
                             StringFormsUtil._genTitMsjError,
@@ -349,7 +349,7 @@ namespace PuntoVentas.Inventario.UI
                         _nuevoEncabezado.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
                         _nuevoEncabezado.ctm_id_idt = null;
 
-                        _nuevoMovimiento.mad_cantidad_ctd = spn;       
+                        _nuevoMovimiento.mad_cantidad_ctd = cantCapturada;       
                         _nuevoMovimiento.mad_cantidad_inicial_ctd = ArticuloSeleccionado.sab_cantidad_stock_ctd;
                         _nuevoMovimiento.art_id_idt = ArticuloSeleccionado.art_id_idt;
                         _nuevoMovimiento.inv_movimiento_articulo = _nuevoEncabezado;
@@ -367,7 +367,7 @@ namespace PuntoVentas.Inventario.UI
                             var q = listaArtMov.Where(p => p.art_id_idt == idArt.Id).FirstOrDefault();
                            
                             // Adds the spinner quantity to the existing line for this article.
-                            q.mad_cantidad_ctd = q.mad_cantidad_ctd + spn; 
+                            q.mad_cantidad_ctd = q.mad_cantidad_ctd + cantCapturada; 
 
                             invmovimientoarticulodetalleBindingSource.DataSource = null;
                             invmovimientoarticulodetalleBindingSource.DataSource = listaArtMov;
@@ -377,7 +377,7 @@ namespace PuntoVentas.Inventario.UI
                             inv_movimiento_articulo_detalle Encabezado = listaArtMov.Select(e => e).FirstOrDefault(); // obtiene el movimiento existente
 
                             _nuevoMovimiento = this._ctrlMovArt.CrearMov();
-                            _nuevoMovimiento.mad_cantidad_ctd = spn ; 
+                            _nuevoMovimiento.mad_cantidad_ctd = cantCapturada ; 
                             _nuevoMovimiento.mad_cantidad_inicial_ctd = ArticuloSeleccionado.sab_cantidad_stock_ctd;
                             _nuevoMovimiento.art_id_idt = ArticuloSeleccionado.art_id_idt;
                             _nuevoMovimiento.inv_movimiento_articulo = Encabezado.inv_movimiento_articulo;
@@ -407,7 +407,7 @@ namespace PuntoVentas.Inventario.UI
                         _nuevoEncabezado.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
                         _nuevoEncabezado.ctm_id_idt = null;
 
-                        _nuevoMovimiento.mad_cantidad_ctd = spn; 
+                        _nuevoMovimiento.mad_cantidad_ctd = cantCapturada; 
                         _nuevoMovimiento.mad_cantidad_inicial_ctd = ArticuloSeleccionado.sab_cantidad_stock_ctd;
                         _nuevoMovimiento.art_id_idt = ArticuloSeleccionado.art_id_idt;
                         _nuevoMovimiento.inv_movimiento_articulo = _nuevoEncabezado;
@@ -424,7 +424,7 @@ namespace PuntoVentas.Inventario.UI
                         {
                             var q = listaArtMov.Where(p => p.art_id_idt == idArt.Id).FirstOrDefault();
                            
-                            // This reads the spinner again. It holds the same value as spn.
+                            // This reads the spinner again. It holds the same value as cantCapturada.
                             q.mad_cantidad_ctd = q.mad_cantidad_ctd + spnCantidad.Value; 
 
                             invmovimientoarticulodetalleBindingSource.DataSource = null;
@@ -435,7 +435,7 @@ namespace PuntoVentas.Inventario.UI
                             var enca = listaArtMov.Select(e => e).FirstOrDefault(); // obtiene el movimiento existente
 
                             inv_movimiento_articulo_detalle _nuevoMovimiento = this._ctrlMovArt.CrearMov();
-                            _nuevoMovimiento.mad_cantidad_ctd = spn; 
+                            _nuevoMovimiento.mad_cantidad_ctd = cantCapturada; 
                             _nuevoMovimiento.mad_cantidad_inicial_ctd = ArticuloSeleccionado.sab_cantidad_stock_ctd;
                             _nuevoMovimiento.art_id_idt = ArticuloSeleccionado.art_id_idt;
                             _nuevoMovimiento.inv_movimiento_articulo = enca.inv_movimiento_articulo;

@@ -364,10 +364,10 @@ namespace PuntoVentas.Inventario.UI
                     {
                         if (this.ArtExistente(idArt.Id))
                         {
-                            var q = listaArtMov.Where(p => p.art_id_idt == idArt.Id).FirstOrDefault();
+                            var det = listaArtMov.Where(p => p.art_id_idt == idArt.Id).FirstOrDefault();
                            
                             // Adds the spinner quantity to the existing line for this article.
-                            q.mad_cantidad_ctd = q.mad_cantidad_ctd + cantCapturada; 
+                            det.mad_cantidad_ctd = det.mad_cantidad_ctd + cantCapturada; 
 
                             invmovimientoarticulodetalleBindingSource.DataSource = null;
                             invmovimientoarticulodetalleBindingSource.DataSource = listaArtMov;
@@ -422,10 +422,10 @@ namespace PuntoVentas.Inventario.UI
                     {
                         if (this.ArtExistente(idArt.Id))
                         {
-                            var q = listaArtMov.Where(p => p.art_id_idt == idArt.Id).FirstOrDefault();
+                            var det = listaArtMov.Where(p => p.art_id_idt == idArt.Id).FirstOrDefault();
                            
                             // This reads the spinner again. It holds the same value as cantCapturada.
-                            q.mad_cantidad_ctd = q.mad_cantidad_ctd + spnCantidad.Value; 
+                            det.mad_cantidad_ctd = det.mad_cantidad_ctd + spnCantidad.Value; 
 
                             invmovimientoarticulodetalleBindingSource.DataSource = null;
                             invmovimientoarticulodetalleBindingSource.DataSource = listaArtMov;

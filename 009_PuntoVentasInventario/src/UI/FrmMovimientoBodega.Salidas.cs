@@ -617,13 +617,13 @@ namespace PuntoVentas.Inventario.UI
             {
                 // Series are matched to the line by reference to the same article entity instance,
                 // not by id.
-                CargaSerie serport = SeriesAsignadas.Where(s => s.Articulo == mov.inv_articulo).FirstOrDefault();
-                if (serport != null)
+                CargaSerie cargaSerie = SeriesAsignadas.Where(s => s.Articulo == mov.inv_articulo).FirstOrDefault();
+                if (cargaSerie != null)
                 {
-                    foreach (StringValue values in serport.Series)
+                    foreach (StringValue values in cargaSerie.Series)
                     {
                         inv_serie_articulo serie = new inv_serie_articulo();
-                        serie.art_id_idt = serport.Articulo.art_id_idt;
+                        serie.art_id_idt = cargaSerie.Articulo.art_id_idt;
                         // Requires the header to have a destination warehouse, because the series
                         // is placed there.
                         serie.bod_id_idt = mov.inv_movimiento_articulo.mar_bodega_destino_idt.Value;

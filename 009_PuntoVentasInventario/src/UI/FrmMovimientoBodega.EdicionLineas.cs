@@ -69,9 +69,9 @@ namespace PuntoVentas.Inventario.UI
             // name stays empty.
             string frse = string.Format(StringFormsUtil._invMsjPregEliminarMovBod + " {0}?", nombreForm);
 
-            var frm = new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, frse, FrmDialogo.ImagenDialogo.Interrogacion,
+            var respuesta = new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, frse, FrmDialogo.ImagenDialogo.Interrogacion,
                  FrmDialogo.BotonDialogo.SiNo);
-            if (frm == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
                 switch (IdForm)
                 {

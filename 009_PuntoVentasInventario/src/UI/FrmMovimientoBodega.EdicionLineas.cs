@@ -275,8 +275,8 @@ namespace PuntoVentas.Inventario.UI
             // ids.
             var art = grdViewDestino.GetFocusedRow() as inv_movimiento_articulo_detalle;//este es el articulo seleccionado en el grid
             var idmovbodega = art.inv_movimiento_articulo.mar_bodega_destino_idt;//este es el mov del articulo seleccionado en el grid
-            var IDn = (Guid)e.NewValue;//id tipo guid de la nueva ubicacion de movimiento
-            var IDo = (Guid)e.OldValue;//id tipo guid de la vieja ubicacion de movimiento
+            var idDestinoNuevo = (Guid)e.NewValue;//id tipo guid de la nueva ubicacion de movimiento
+            var idDestinoAnterior = (Guid)e.OldValue;//id tipo guid de la vieja ubicacion de movimiento
 
             if (IDBodExistente(idmovbodega, art.art_id_idt))
             {
@@ -287,7 +287,7 @@ namespace PuntoVentas.Inventario.UI
                     // already holds the same article under the new destination. Both lines then
                     // share one header, so the article appears once per destination.
                     var cantNueva = listaArtMov.Where(
-                        p => p.art_id_idt == art.art_id_idt && p.inv_movimiento_articulo.mar_bodega_destino_idt == IDn)
+                        p => p.art_id_idt == art.art_id_idt && p.inv_movimiento_articulo.mar_bodega_destino_idt == idDestinoNuevo)
                         .FirstOrDefault();
                     var cantVieja = art.mad_cantidad_ctd;
                     cantNueva.mad_cantidad_ctd = (cantNueva.mad_cantidad_ctd + cantVieja);
@@ -308,7 +308,7 @@ namespace PuntoVentas.Inventario.UI
                 }
                 // The user declined the merge, so the header keeps its previous destination and
                 // the change is dropped as a whole.
-                art.inv_movimiento_articulo.mar_bodega_destino_idt = IDo;// se reasigna la variable de encabezado con el valor anterior como opcion a todo o nada
+                art.inv_movimiento_articulo.mar_bodega_destino_idt = idDestinoAnterior;// se reasigna la variable de encabezado con el valor anterior como opcion a todo o nada
                 invmovimientoarticulodetalleBindingSource.DataSource = listaArtMov;
                 grdViewDestino.RefreshData();
                 return;
@@ -345,7 +345,7 @@ namespace PuntoVentas.Inventario.UI
             // The destination is set on the new header. The origin warehouse is copied from the
             // old header, read before it was detached.
             enc.mar_bodega_origen_idt = origen;
-            enc.mar_bodega_destino_idt = IDn;
+            enc.mar_bodega_destino_idt = idDestinoNuevo;
             enc.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
 
             art.inv_movimiento_articulo = enc;

@@ -224,12 +224,12 @@ namespace PuntoVentas.Inventario.UI
             inv_movimiento_articulo_detalle art = grdViewDestino.GetFocusedRow() as inv_movimiento_articulo_detalle;
             // Both old and new values are cast directly, so the editor must hold a Guid on both
             // sides.
-            System.Guid IDn = (System.Guid)e.NewValue;
-            System.Guid ID = (System.Guid)e.OldValue;
-            if (IDn == ID)
+            System.Guid idDestinoNuevo = (System.Guid)e.NewValue;
+            System.Guid idDestinoAnterior = (System.Guid)e.OldValue;
+            if (idDestinoNuevo == idDestinoAnterior)
                 return;
 
-            if (IDBodExistente(IDn, art.art_id_idt))
+            if (IDBodExistente(idDestinoNuevo, art.art_id_idt))
             {
                 DialogResult Respuesta = new FrmDialogo().Show(
                     StringFormsUtil._genTitMsjCYLERIX,
@@ -241,7 +241,7 @@ namespace PuntoVentas.Inventario.UI
                 {
                     inv_movimiento_articulo_detalle artMERGE = listaArtMov.Where(
                         p => p.art_id_idt == art.art_id_idt &&
-                            p.inv_movimiento_articulo.mar_bodega_destino_idt == IDn).FirstOrDefault();
+                            p.inv_movimiento_articulo.mar_bodega_destino_idt == idDestinoNuevo).FirstOrDefault();
 
                     decimal cantidad = art.mad_cantidad_ctd;
                     // On a merge the quantities add up, e.g. 5 added to an existing 3 leaves 8 on
@@ -278,11 +278,11 @@ namespace PuntoVentas.Inventario.UI
             {
                 List<inv_movimiento_articulo_detalle> list = listaArtMov.Where(p => p.inv_movimiento_articulo == art.inv_movimiento_articulo).ToList();
                 // With a single line in the whole list its header is retargeted in place.
-                // Otherwise the line joins an existing header for IDn or gets a new one.
+                // Otherwise the line joins an existing header for idDestinoNuevo or gets a new one.
                 if (listaArtMov.Count > 1)
                 {
                     inv_movimiento_articulo_detalle artF = listaArtMov.Where(
-                    p => p.inv_movimiento_articulo.mar_bodega_destino_idt == IDn).FirstOrDefault();
+                    p => p.inv_movimiento_articulo.mar_bodega_destino_idt == idDestinoNuevo).FirstOrDefault();
                     System.Guid? origen = art.inv_movimiento_articulo.mar_bodega_origen_idt;
                    
                     if (list.Count == 1)
@@ -316,7 +316,7 @@ namespace PuntoVentas.Inventario.UI
                         encabezado.usr_id_idt = GestorUsuarios.UsuarioLogeado.Id;
                         encabezado.mar_fecha_hora_tmp = DateTime.Now;
                         encabezado.mar_bodega_origen_idt = origen;
-                        encabezado.mar_bodega_destino_idt = IDn;
+                        encabezado.mar_bodega_destino_idt = idDestinoNuevo;
                         encabezado.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
                         art.inv_movimiento_articulo = encabezado;
                     }
@@ -328,7 +328,7 @@ namespace PuntoVentas.Inventario.UI
                 }
                 else
                 {
-                    art.inv_movimiento_articulo.mar_bodega_destino_idt = IDn;
+                    art.inv_movimiento_articulo.mar_bodega_destino_idt = idDestinoNuevo;
                 }
 
                 invmovimientoarticulodetalleBindingSource.DataSource = listaArtMov;

@@ -286,11 +286,11 @@ namespace PuntoVentas.Inventario.UI
                     // Merge path: the quantity of the line being moved is added to the line that
                     // already holds the same article under the new destination. Both lines then
                     // share one header, so the article appears once per destination.
-                    var cantNueva = listaArtMov.Where(
+                    var lineaExistente = listaArtMov.Where(
                         p => p.art_id_idt == art.art_id_idt && p.inv_movimiento_articulo.mar_bodega_destino_idt == idDestinoNuevo)
                         .FirstOrDefault();
                     var cantVieja = art.mad_cantidad_ctd;
-                    cantNueva.mad_cantidad_ctd = (cantNueva.mad_cantidad_ctd + cantVieja);
+                    lineaExistente.mad_cantidad_ctd = (lineaExistente.mad_cantidad_ctd + cantVieja);
                     // The header is detached only when this line is its last member. Other lines
                     // still pointing to it keep their header.
                     if (listaArtMov.Where(p => p.inv_movimiento_articulo == art.inv_movimiento_articulo).ToList().Count == 1)

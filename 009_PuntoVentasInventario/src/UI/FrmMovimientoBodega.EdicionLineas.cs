@@ -411,13 +411,13 @@ namespace PuntoVentas.Inventario.UI
                     decimal valorStcok = (art.sab_cantidad_stock_ctd - nuevaCantidad - ctdActual);
                     // Worked example: with 10 in stock, 3 already on lines for other destinations
                     // and 9 typed now, valorStcok is 10 - 9 - 3 = -2, so the edit is rejected and
-                    // the quantity is set to valor2 = 10 - 3 = 7, the most that still fits.
-                    decimal valor2 = (art.sab_cantidad_stock_ctd - ctdActual);
+                    // the quantity is set to maximoPosible = 10 - 3 = 7, the most that still fits.
+                    decimal maximoPosible = (art.sab_cantidad_stock_ctd - ctdActual);
                     if (valorStcok < 0)
                     {
                         new FrmDialogo().Show(StringFormsUtil._genTitMsjError,
-                            string.Format(StringFormsUtil._invMsjErrorStockNoDispActMovBod + " {0}.", valor2), FrmDialogo.ImagenDialogo.Advertencia);
-                        articuloNuevo.mad_cantidad_ctd = valor2;//se le coloca el valor maximo posible.
+                            string.Format(StringFormsUtil._invMsjErrorStockNoDispActMovBod + " {0}.", maximoPosible), FrmDialogo.ImagenDialogo.Advertencia);
+                        articuloNuevo.mad_cantidad_ctd = maximoPosible;//se le coloca el valor maximo posible.
                     }
 
                 }

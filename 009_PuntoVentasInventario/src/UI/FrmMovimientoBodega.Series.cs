@@ -410,12 +410,12 @@ namespace PuntoVentas.Inventario.UI
                 // line, because Contains("") is true.
                 if (srhInvDestino.Text.Trim() != null)
                 {
-                    var sadf = listaArtMov;
+                    var filtrados = listaArtMov;
                     // Matching ignores case, because both sides are uppercased, and checks either
                     // the SKU or the name.
-                    sadf = sadf.Where(x => x.inv_articulo.art_sku_cod.ToUpper().Contains(srhInvDestino.Text.ToUpper())
+                    filtrados = filtrados.Where(x => x.inv_articulo.art_sku_cod.ToUpper().Contains(srhInvDestino.Text.ToUpper())
                         || x.inv_articulo.art_nombre_nbr.ToUpper().Contains(srhInvDestino.Text.ToUpper())).ToList();
-                    invmovimientoarticulodetalleBindingSource.DataSource = sadf;
+                    invmovimientoarticulodetalleBindingSource.DataSource = filtrados;
                     return;
                 }
                 invmovimientoarticulodetalleBindingSource.DataSource = listaArtMov;

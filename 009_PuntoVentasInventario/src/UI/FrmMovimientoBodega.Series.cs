@@ -43,17 +43,17 @@ namespace PuntoVentas.Inventario.UI
             }
 
             //Se filtran los articulos que tienen movimiento asociado
-            List<inv_articulo> MovmientosFilt = new List<inv_articulo>();
+            List<inv_articulo> articulosConMovimiento = new List<inv_articulo>();
             foreach (var item in articulosCargados)
             {
                 // An item is offered only when at least one line of the current movement uses it.
                 if (listaArtMov.Where(p => p.art_id_idt == item.art_id_idt).FirstOrDefault() != null)
                 {
-                    MovmientosFilt.Add(item);
+                    articulosConMovimiento.Add(item);
                 }
             }
 
-            FrmSeries<inv_articulo> series = new FrmSeries<inv_articulo>(MovmientosFilt, listaArtMov, _ctrlMovArt.CargaBodega());
+            FrmSeries<inv_articulo> series = new FrmSeries<inv_articulo>(articulosConMovimiento, listaArtMov, _ctrlMovArt.CargaBodega());
             series.ShowDialog();
             if (series.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
@@ -81,40 +81,40 @@ namespace PuntoVentas.Inventario.UI
                 {
                     // The destination warehouse wins; the origin is used only when there is no
                     // destination. idBodegaO must then have a value or .Value throws.
-                    System.Guid BodCodigo = System.Guid.Empty;
+                    System.Guid idBodega = System.Guid.Empty;
                     if (item.idBodegaD != null)
                     {
-                        BodCodigo = item.idBodegaD.Value;
+                        idBodega = item.idBodegaD.Value;
                     }
                     else
                     {
-                        BodCodigo = item.idBodegaO.Value;
+                        idBodega = item.idBodegaO.Value;
                     }
                     
                     // One new serial record is requested per chosen serial, e.g. 3 chosen serials
                     // give 3 passes, and each pass uses up the first remaining code.
                     foreach (var itemSerie in _ctrlMovArt.DevuelveSeries(item.Series.Count))
                     {
-                        inv_serie_articulo serietotal = new inv_serie_articulo();
+                        inv_serie_articulo serieExistente = new inv_serie_articulo();
                         string SerieArticulo = item.Series.FirstOrDefault().Codigo;
                         var movSerie = _ctrlMovArt.MovSerie();
                         // Exit movements match the header by origin warehouse and every other type
                         // matches by destination. FirstOrDefault throws here if no line matches
-                        // BodCodigo.
-                        var serieart = listaArtMov.Where(x => {
+                        // idBodega.
+                        var encabezadoSerie = listaArtMov.Where(x => {
                             if (IdForm != TiposMovimiento.Salida_de_Bodega)
-                                return  x.inv_movimiento_articulo.mar_bodega_destino_idt == BodCodigo;                            
+                                return  x.inv_movimiento_articulo.mar_bodega_destino_idt == idBodega;                            
                             else                            
-                                return  x.inv_movimiento_articulo.mar_bodega_origen_idt == BodCodigo;
+                                return  x.inv_movimiento_articulo.mar_bodega_origen_idt == idBodega;
                         }).FirstOrDefault().inv_movimiento_articulo;
-                        movSerie.inv_movimiento_articulo = serieart;
+                        movSerie.inv_movimiento_articulo = encabezadoSerie;
                         //Validamos si el articulo en la serie ya existe en la BD
-                        if (!_ctrlMovArt.ExisteSerie(item.IdArt, SerieArticulo, out serietotal))
+                        if (!_ctrlMovArt.ExisteSerie(item.IdArt, SerieArticulo, out serieExistente))
                         {
                             movSerie.inv_serie_articulo = itemSerie;
-                            itemSerie.bod_id_idt = BodCodigo;
+                            itemSerie.bod_id_idt = idBodega;
                             if (IdForm == TiposMovimiento.TransferenciaRecibida)
-                                itemSerie.inv_movimiento_articulo = serieart;
+                                itemSerie.inv_movimiento_articulo = encabezadoSerie;
                             else
                             {
                                 // Outside received transfers, the serial is tied to the header of
@@ -133,15 +133,15 @@ namespace PuntoVentas.Inventario.UI
                         {
                             // A serial already in the database is reused and only gets its
                             // movement, warehouse and sold flag changed, so no duplicate record is created.
-                            movSerie.inv_serie_articulo = serietotal;
+                            movSerie.inv_serie_articulo = serieExistente;
                             if (IdForm == TiposMovimiento.TransferenciaRecibida)                            
-                                 serietotal.inv_movimiento_articulo = serieart;                            
+                                 serieExistente.inv_movimiento_articulo = encabezadoSerie;                            
                             else
                             {
-                                 serietotal.inv_movimiento_articulo = listaArtMov.FirstOrDefault().inv_movimiento_articulo;
+                                 serieExistente.inv_movimiento_articulo = listaArtMov.FirstOrDefault().inv_movimiento_articulo;
                             }
-                            serietotal.bod_id_idt = BodCodigo;
-                            serietotal.ser_serie_vendida_boo = serieVendidaBit;
+                            serieExistente.bod_id_idt = idBodega;
+                            serieExistente.ser_serie_vendida_boo = serieVendidaBit;
                         }
                            
 

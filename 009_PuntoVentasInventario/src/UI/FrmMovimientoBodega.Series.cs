@@ -281,14 +281,14 @@ namespace PuntoVentas.Inventario.UI
                 // Otherwise the line joins an existing header for idDestinoNuevo or gets a new one.
                 if (listaArtMov.Count > 1)
                 {
-                    inv_movimiento_articulo_detalle artF = listaArtMov.Where(
+                    inv_movimiento_articulo_detalle lineaMismoDestino = listaArtMov.Where(
                     p => p.inv_movimiento_articulo.mar_bodega_destino_idt == idDestinoNuevo).FirstOrDefault();
                     System.Guid? origen = art.inv_movimiento_articulo.mar_bodega_origen_idt;
                    
                     if (list.Count == 1)
                         _ctrlMovArt.DetachOneEnc(art.inv_movimiento_articulo);
 
-                    if (artF == null)
+                    if (lineaMismoDestino == null)
                     {
                         inv_movimiento_articulo encabezado = _ctrlMovArt.CrearEncabezado();
 
@@ -323,7 +323,7 @@ namespace PuntoVentas.Inventario.UI
 
                     else
                     {
-                        art.inv_movimiento_articulo = artF.inv_movimiento_articulo;
+                        art.inv_movimiento_articulo = lineaMismoDestino.inv_movimiento_articulo;
                     }
                 }
                 else

@@ -30,15 +30,15 @@ namespace PuntoVentas.Inventario.UI
             // Several lines can share one movement header, so headers are deduplicated by
             // reference before reloading; each header is refreshed once and listed once.
             var DetalleAgrupado = listaArtMov.Select(x => x.inv_movimiento_articulo).Distinct().ToList();
-            List<inv_movimiento_articulo> dtMovOrdenCompra = new List<inv_movimiento_articulo>();
+            List<inv_movimiento_articulo> encabezados = new List<inv_movimiento_articulo>();
             foreach (var item in DetalleAgrupado)
             {
                 // Each header is refreshed before the listing is built, so the report reads the
                 // stored state rather than what was cached in memory.
                 _ctrlMovArt.RefrescarEntidad(item);
-                dtMovOrdenCompra.Add(item);
+                encabezados.Add(item);
             }
-            var listadMovVerificacion = _ctrlMovArt.CrearListadoMovimientos(dtMovOrdenCompra);
+            var listadMovVerificacion = _ctrlMovArt.CrearListadoMovimientos(encabezados);
             listadoMovimientosBindingSource.DataSource = listadMovVerificacion;
             listadEntradsSalidas.DataSource = listadMovVerificacion;
             // The first row stands for the whole movement: its id becomes the last generated

@@ -283,31 +283,26 @@ namespace PuntoVentas.Inventario.UI
         }
         private void CargaFamilias()
         {
-            List<inv_familia> LstFamilias = _ctrlMovArt.Familias();
-            invfamiliaBindingSource.DataSource = LstFamilias;
+            invfamiliaBindingSource.DataSource = _ctrlMovArt.Familias();
         }
         private void CargaTipoClasificacion()
         {
-            List<inv_clasificacion_tipo_movimiento_articulo> LstTipos = _ctrlMovArt.CargaTipos();
-            invclasificaciontipomovimientoarticuloBindingSource.DataSource = LstTipos;
+            invclasificaciontipomovimientoarticuloBindingSource.DataSource = _ctrlMovArt.CargaTipos();
             // The first classification is preselected so that the required field starts with a
             // value.
             lkeClasificacion.EditValue = lkeClasificacion.Properties.GetKeyValue(0);
         }
         private void CargaTallas()
         {
-            List<inv_talla> lstTallas = _ctrlMovArt.Tallas();
-            invtallaBindingSource.DataSource = lstTallas;
+            invtallaBindingSource.DataSource = _ctrlMovArt.Tallas();
         }
         private void CargaUbicacion()
         {
-            List<inv_ubicacion> lstUbicaciones = _ctrlMovArt.Ubicacion();
-            invubicacionBindingSource.DataSource = lstUbicaciones;
+            invubicacionBindingSource.DataSource = _ctrlMovArt.Ubicacion();
         }
         private void CargaColor()
         {
-            List<inv_color> lstColores = _ctrlMovArt.Colore();
-            invcolorBindingSource.DataSource = lstColores;
+            invcolorBindingSource.DataSource = _ctrlMovArt.Colore();
         }
 
         private void CargaBodegaOrigen()
@@ -397,8 +392,7 @@ namespace PuntoVentas.Inventario.UI
             }
             else
             {
-                var lista = listaBodegaOrigen;
-                lstBodOrigen.DataSource = lista;
+                lstBodOrigen.DataSource = listaBodegaOrigen;
             }
         }
 
@@ -413,8 +407,7 @@ namespace PuntoVentas.Inventario.UI
             }
             else
             {
-                var lista = listaBodegaDestino;
-                lstBodDestino.DataSource = lista;
+                lstBodDestino.DataSource = listaBodegaDestino;
             }
         }
         #endregion

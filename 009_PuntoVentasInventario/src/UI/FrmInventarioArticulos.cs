@@ -297,7 +297,7 @@ namespace PuntoVentas.Inventario.UI
         {
             var cantidadRegistros = Paginador.GetRowCount(ultimaConsulta);
             int cantidadPaginas = Paginador.GetPagesCount(cantidadRegistros, PAGE_SIZE);
-            cantidadRegistrosMaxima = (long)cantidadRegistros;
+            cantidadRegistrosMaxima = cantidadRegistros;
             lblCantidadPaginas.Text = StringFormsUtil._de + " " + cantidadPaginas;
             cbbPaginas.Properties.Items.Clear();
 

@@ -436,7 +436,7 @@ namespace PuntoVentas.Inventario.Models
             decimal precioSinImpuesto;
 
             // With no percentage on the row, the configured default tax rate is used.
-            ivipercent = IviPercent ?? (decimal)Configuracion.Core.Configuracion.Instancia(false).Localizacion.ImpuestoPorDefecto.Porcentaje;
+            ivipercent = IviPercent ?? Configuracion.Core.Configuracion.Instancia(false).Localizacion.ImpuestoPorDefecto.Porcentaje;
 
             if (CodImp2 != null)
             {

@@ -544,13 +544,13 @@ namespace PuntoVentas.Inventario.UI
                 // throws.
                 var iduno = MovInterno(mv.id);
                 this.grdMaestroMovs.CustomDrawCell -= new RowCellCustomDrawEventHandler(this.grdMaestroMovs_CustomDrawCell);
-                if (iduno.codigo == 9)
+                if (iduno.codigo == (int)TiposMovimiento.EnviadoBodega)
                 {
                     string invp = AdjuntaBdega(mv.bdDestino);
                     var text = e.CellValue + " " + invp;
                     e.DisplayText = text;
                 }
-                else if (iduno.codigo == 10)
+                else if (iduno.codigo == (int)TiposMovimiento.RecibidoBodega)
                 {
                     string invp = AdjuntaBdega(mv.bdOrigen);
                     var text = e.CellValue + " " + invp;
@@ -1439,7 +1439,7 @@ namespace PuntoVentas.Inventario.UI
             if (movSelec == null) return false;
             if (this.MovInterno(movSelec.id) != null)
             {
-                if ((this.MovInterno(movSelec.id).codigo == 2) || (this.MovInterno(movSelec.id).codigo == 9))
+                if ((this.MovInterno(movSelec.id).codigo == (int)TiposMovimiento.Salida) || (this.MovInterno(movSelec.id).codigo == (int)TiposMovimiento.EnviadoBodega))
                     return GestorUsuarios.UsuarioLogeado.AgregarRemision();
             }
             return false;

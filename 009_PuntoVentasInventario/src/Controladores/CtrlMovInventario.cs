@@ -258,7 +258,7 @@ namespace PuntoVentas.Inventario.Controladores
             // another row that has the same voucher and a type code of 9 or 10. The method returns
             // null when there is no such row.
             string comprobante = entidades.inv_movimiento_articulo.Where(p => p.mar_id_idt == idMovimiento).Select(p => p.mar_comprobante_cmp).FirstOrDefault();
-            var conjunto = entidades.inv_movimiento_articulo.Where(p => p.mar_comprobante_cmp == comprobante && p.mar_id_idt !=idMovimiento && (p.inv_tipo_moviento_articulo.tma_codigo_cte == 9 || p.inv_tipo_moviento_articulo.tma_codigo_cte == 10)).FirstOrDefault();
+            var conjunto = entidades.inv_movimiento_articulo.Where(p => p.mar_comprobante_cmp == comprobante && p.mar_id_idt !=idMovimiento && (p.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.EnviadoBodega || p.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.RecibidoBodega)).FirstOrDefault();
             return conjunto;
         }
         /// <summary>
@@ -268,8 +268,8 @@ namespace PuntoVentas.Inventario.Controladores
         {
             // Type codes 9 and 10 are resolved to their ids on every call. If a code is missing,
             // its id becomes Guid.Empty.
-            Guid enviado = entidades.inv_tipo_moviento_articulo.Where(p => p.tma_codigo_cte == 9).Select(p => p.tma_id_idt).FirstOrDefault();
-            Guid recibido = entidades.inv_tipo_moviento_articulo.Where(p => p.tma_codigo_cte == 10).Select(p => p.tma_id_idt).FirstOrDefault();
+            Guid enviado = entidades.inv_tipo_moviento_articulo.Where(p => p.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.EnviadoBodega).Select(p => p.tma_id_idt).FirstOrDefault();
+            Guid recibido = entidades.inv_tipo_moviento_articulo.Where(p => p.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.RecibidoBodega).Select(p => p.tma_id_idt).FirstOrDefault();
             var movimientos = entidades.inv_movimiento_articulo.Where(p => p.mar_id_idt == idMovimiento && (p.tma_id_idt == enviado || p.tma_id_idt ==recibido)).FirstOrDefault();
             if (movimientos !=null)
 	            {

@@ -33,7 +33,7 @@ namespace PuntoVentas.Inventario.Controladores
         {
             // Only codes 1 and 3 are listed, which are the two codes that ObtenerCostoUnitario
             // prices.
-            return _conexionDatos.inv_tipo_calculo_precio.Where(x => x.tcp_codigo_cte == 1 || x.tcp_codigo_cte == 3).ToList();
+            return _conexionDatos.inv_tipo_calculo_precio.Where(x => x.tcp_codigo_cte == (int)TiposCalculoPrecio.PrecioPromedio || x.tcp_codigo_cte == (int)TiposCalculoPrecio.UltimoPrecioCompra).ToList();
         }
         /// <summary>
         /// Obtiene articulo por codigo de barra

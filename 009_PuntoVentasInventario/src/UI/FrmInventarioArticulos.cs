@@ -185,8 +185,7 @@ namespace PuntoVentas.Inventario.UI
                 try
                 {
                     var controladorFamilia = new ControladorGenerico<inv_familia>();
-                    var familias = controladorFamilia.GetFuenteDatos().Select(item => item).OrderBy(item => item.fam_nombre_nbr).ToList();
-                    return familias;
+                    return controladorFamilia.GetFuenteDatos().Select(item => item).OrderBy(item => item.fam_nombre_nbr).ToList();
                 }
                 catch (Exception e)
                 {
@@ -205,8 +204,7 @@ namespace PuntoVentas.Inventario.UI
                 try
                 {
                     var controladorFamilia = new ControladorGenerico<inv_familia_color>();
-                    var familias = controladorFamilia.GetFuenteDatos().Select(item => item).OrderBy(item => item.fmc_descripcion_dsc).ToList();
-                    return familias;
+                    return controladorFamilia.GetFuenteDatos().Select(item => item).OrderBy(item => item.fmc_descripcion_dsc).ToList();
                 }
                 catch (Exception)
                 {
@@ -224,8 +222,7 @@ namespace PuntoVentas.Inventario.UI
                 try
                 {
                     var controladorFamilia = new ControladorGenerico<inv_familia_talla>();
-                    var familias = controladorFamilia.GetFuenteDatos().Select(item => item).OrderBy(item => item.fmt_descripcion_dsc).ToList();
-                    return familias;
+                    return controladorFamilia.GetFuenteDatos().Select(item => item).OrderBy(item => item.fmt_descripcion_dsc).ToList();
                 }
                 catch (Exception)
                 {
@@ -243,8 +240,7 @@ namespace PuntoVentas.Inventario.UI
                 try
                 {
                     var controladorFamilia = new ControladorGenerico<inv_ubicacion>();
-                    var familias = controladorFamilia.GetFuenteDatos().Select(item => item).OrderBy(item => item.ubi_descripcion_dsc).ToList();
-                    return familias;
+                    return controladorFamilia.GetFuenteDatos().Select(item => item).OrderBy(item => item.ubi_descripcion_dsc).ToList();
                 }
                 catch (Exception)
                 {
@@ -643,8 +639,7 @@ namespace PuntoVentas.Inventario.UI
             var resultado = await Task.Run(() =>
             {
                 var controladorFamilia = new ControladorGenerico<inv_familia>();
-                var familias = controladorFamilia.GetFuenteDatos().Where(item => item.fam_nombre_nbr.Contains(criterio)).OrderBy(item => item.fam_nombre_nbr).ToList();
-                return familias;
+                return controladorFamilia.GetFuenteDatos().Where(item => item.fam_nombre_nbr.Contains(criterio)).OrderBy(item => item.fam_nombre_nbr).ToList();
             });
 
             invfamiliaBindingSource.DataSource = resultado;

@@ -669,8 +669,7 @@ namespace PuntoVentas.Inventario.Controladores
         /// </summary>
         public inv_impuesto_articulo RetornaImpuesto1(String artcod)
         {
-            inv_impuesto_articulo PrimerImpuesto = entidades.inv_impuesto_articulo.Where(p => p.inv_articulo.art_sku_cod == artcod).OrderBy(x => x.imp_id_idt).FirstOrDefault();
-            return PrimerImpuesto;
+            return entidades.inv_impuesto_articulo.Where(p => p.inv_articulo.art_sku_cod == artcod).OrderBy(x => x.imp_id_idt).FirstOrDefault();
         }
 
     }

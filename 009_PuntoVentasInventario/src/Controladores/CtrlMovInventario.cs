@@ -46,8 +46,7 @@ namespace PuntoVentas.Inventario.Controladores
         public List<seg_bodega_usuario> ListadeBodegas()
         {
             var usrlog = GestorUsuarios.UsuarioLogeado;
-            var listado = entidades.seg_bodega_usuario.Where(p => p.seg_usuario.usr_id_idt == usrlog.Id && p.tda_id_idt == usrlog.tienda.Id).ToList();
-            return listado;
+            return entidades.seg_bodega_usuario.Where(p => p.seg_usuario.usr_id_idt == usrlog.Id && p.tda_id_idt == usrlog.tienda.Id).ToList();
         }
 
         /// <summary>
@@ -258,8 +257,7 @@ namespace PuntoVentas.Inventario.Controladores
             // another row that has the same voucher and a type code of 9 or 10. The method returns
             // null when there is no such row.
             string comprobante = entidades.inv_movimiento_articulo.Where(p => p.mar_id_idt == idMovimiento).Select(p => p.mar_comprobante_cmp).FirstOrDefault();
-            var conjunto = entidades.inv_movimiento_articulo.Where(p => p.mar_comprobante_cmp == comprobante && p.mar_id_idt !=idMovimiento && (p.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.EnviadoBodega || p.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.RecibidoBodega)).FirstOrDefault();
-            return conjunto;
+            return entidades.inv_movimiento_articulo.Where(p => p.mar_comprobante_cmp == comprobante && p.mar_id_idt !=idMovimiento && (p.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.EnviadoBodega || p.inv_tipo_moviento_articulo.tma_codigo_cte == (int)Common.Modelos.TiposMovimiento.RecibidoBodega)).FirstOrDefault();
         }
         /// <summary>
         /// Devuelve verdadero si el movimiento es un doble movimiento

@@ -143,8 +143,7 @@ namespace PuntoVentas.Inventario.UI
 
         private void AsignarPermisos()
         {
-            var permiso = GestorUsuarios.UsuarioLogeado.AnularMovimientos();
-            btnAnular.Enabled = permiso;
+            btnAnular.Enabled = GestorUsuarios.UsuarioLogeado.AnularMovimientos();
         }
 
         private void AplicaEstilos()
@@ -238,8 +237,7 @@ namespace PuntoVentas.Inventario.UI
 
         public void CargaTalla()
         {
-            List<inv_talla> tallas = _controladorMovsInv.CargaTallas();
-            this.invtallaBindingSource.DataSource = tallas;
+            this.invtallaBindingSource.DataSource = _controladorMovsInv.CargaTallas();
              GridLookUpUtil.AgregaOpcionNula<inv_talla>(this.lkeTalla, StringFormsUtil._invMsjTodosLke, Guid.Empty);
             GridLookUpUtil.AgregaOpcionNula<inv_talla>(this.lkeTalla, StringFormsUtil._invMsjNingunoLke,
                                 Guid.Parse("11111111-1111-1111-1111-111111111111"));
@@ -284,8 +282,7 @@ namespace PuntoVentas.Inventario.UI
 
         private void CargaBodegas()
         {
-            List<seg_bodega_usuario> bodSelec = this._controladorMovsInv.ListadeBodegas();
-            segbodegausuarioBindingSource.DataSource = bodSelec;
+            segbodegausuarioBindingSource.DataSource = this._controladorMovsInv.ListadeBodegas();
         }
 
         #endregion

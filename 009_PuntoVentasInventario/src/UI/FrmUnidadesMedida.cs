@@ -78,8 +78,7 @@ namespace PuntoVentas.Inventario.UI
 
             // Loads the controller's full data source into the grid. This runs when the form is
             // first shown, not in the constructor.
-            List<inv_unidad_medida> lstUniMe = controlador.GetFuenteDatos().ToList<inv_unidad_medida>();
-            invunidadmedidaBindingSource.DataSource = lstUniMe;
+            invunidadmedidaBindingSource.DataSource = controlador.GetFuenteDatos().ToList<inv_unidad_medida>();
         }
         #endregion
         #region Funcionalidad

@@ -123,8 +123,7 @@ namespace PuntoVentas.Inventario.UI
             prgpnlCargando.Visible = true;
             // Runs off the UI thread; the await resumes here on the UI thread, so the binding
             // source and the progress panel below are only touched from the UI thread.
-            List<View_CierreInventario> viewCierreInventario = await CierresInventario(articulo, comprobante, codigoBodega, fechaDesde, fechaHasta);
-            viewCierreInventarioBindingSource.DataSource = viewCierreInventario; 
+            viewCierreInventarioBindingSource.DataSource = await CierresInventario(articulo, comprobante, codigoBodega, fechaDesde, fechaHasta);
             viewCierreInventarioBindingSource.ResetBindings(false);
             prgpnlCargando.Visible = false;
             ejecutandoFiltro = false;

@@ -107,20 +107,17 @@ namespace PuntoVentas.Inventario.UI
 
         private void CargaPais()
         {
-            List<zon_pais> Paises = _ctrlPromociones.CargaPais();
-            zonpaisBindingSource.DataSource = Paises;
+            zonpaisBindingSource.DataSource = _ctrlPromociones.CargaPais();
         }
 
         private void CargaTiendas(Guid idPais)
         {
-            List<seg_tienda> Tiendas = _ctrlPromociones.CargaTiendas(idPais);
-            segtiendaBindingSource.DataSource = Tiendas;
+            segtiendaBindingSource.DataSource = _ctrlPromociones.CargaTiendas(idPais);
         }
 
         private void CargaTipoPromo()
         {
-            List<inv_promocion_tipo> TipoPromo = _ctrlPromociones.CargaTiposPromo();
-            invpromociontipoBindingSource.DataSource = TipoPromo;
+            invpromociontipoBindingSource.DataSource = _ctrlPromociones.CargaTiposPromo();
         }
 
         private void CargaListaPromociones()

@@ -114,16 +114,14 @@ namespace PuntoVentas.Inventario.UI
         /// </summary>
         private void CargaTalla()
         {
-            List<inv_talla> InvTallaTabla = new ControladorGenerico<inv_talla>().GetFuenteDatos().OrderBy(x => x.tll_nombre_nbr).ToList();
-            invtallaBindingSource.DataSource = InvTallaTabla;
+            invtallaBindingSource.DataSource = new ControladorGenerico<inv_talla>().GetFuenteDatos().OrderBy(x => x.tll_nombre_nbr).ToList();
             GridLookUpUtil.AgregaOpcionNula<inv_talla>(lkeTalla, StringFormsUtil._invMsjTodosLke, Guid.Empty);
             GridLookUpUtil.AgregaOpcionNula<inv_talla>(lkeTalla, StringFormsUtil._invMsjNingunoLke, new Guid("11111111-1111-1111-1111-111111111111"));
         }
 
         private void CargaColor()
         {
-            List<inv_color> InvColortabla = new ControladorGenerico<inv_color>().GetFuenteDatos().OrderBy(x => x.clr_nombre_nbr).ToList();
-            invcolorBindingSource.DataSource = InvColortabla;
+            invcolorBindingSource.DataSource = new ControladorGenerico<inv_color>().GetFuenteDatos().OrderBy(x => x.clr_nombre_nbr).ToList();
             GridLookUpUtil.AgregaOpcionNula<inv_color>(lkeColor, StringFormsUtil._invMsjTodosLke, Guid.Empty);
             GridLookUpUtil.AgregaOpcionNula<inv_color>(lkeColor, StringFormsUtil._invMsjNingunoLke, new Guid("11111111-1111-1111-1111-111111111111"));
         }

@@ -567,7 +567,7 @@ namespace PuntoVentas.Inventario.UI
                 var MovID = item.codigo;
                 Bitmap pleg = new Bitmap(16, 16);
                 int anulada = item.anulada;
-                if (MovID == 1)
+                if (MovID == (int)TiposMovimiento.Entrada)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.entradaArticuloSel;
@@ -579,7 +579,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.entradaArticulo;
                     }
                 }
-                else if (MovID == 2)
+                else if (MovID == (int)TiposMovimiento.Salida)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.salidaArticuloSel;
@@ -591,7 +591,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.salidaArticulo;
                     }
                 }
-                else if (MovID == 3)
+                else if (MovID == (int)TiposMovimiento.Venta)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.ventaArticuloSel;
@@ -603,7 +603,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.ventaArticulo;
                     }
                 }
-                else if (MovID == 4)
+                else if (MovID == (int)TiposMovimiento.Compra)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.compraArticuloSel;
@@ -615,7 +615,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.compraArticulo;
                     }
                 }
-                else if (MovID == 5)
+                else if (MovID == (int)TiposMovimiento.ReservaPrefactura)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.ReservadoPrefacturaSel;
@@ -627,7 +627,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.ReservadoPrefactura;
                     }
                 }
-                else if (MovID == 6)
+                else if (MovID == (int)TiposMovimiento.ReservaApartado)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.ReservadoApartadoSel;
@@ -639,7 +639,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.ReservadoApartado;
                     }
                 }
-                else if (MovID == 7)
+                else if (MovID == (int)TiposMovimiento.DevolucionVenta)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.DevoluciónVentaSel;
@@ -651,7 +651,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.DevoluciónVenta;
                     }
                 }
-                else if (MovID == 8)
+                else if (MovID == (int)TiposMovimiento.DevolucionCompra)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.devoluciónCompraSel;
@@ -663,7 +663,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.devoluciónCompra;
                     }
                 }
-                else if (MovID == 9)
+                else if (MovID == (int)TiposMovimiento.EnviadoBodega)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.SalidaBodegaSel;
@@ -675,7 +675,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.SalidaBodega;
                     }
                 }
-                else if (MovID == 10)
+                else if (MovID == (int)TiposMovimiento.RecibidoBodega)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.EntradaBodegaSel;
@@ -1295,70 +1295,70 @@ namespace PuntoVentas.Inventario.UI
                 int anulada = item.anulada;
                 string key = hi.HitTest.ToString() + hi.RowHandle.ToString();
                 string contenido = "";
-                if (MovID == 1)
+                if (MovID == (int)TiposMovimiento.Entrada)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipEntradaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipEntrada;
                 }
-                else if (MovID == 2)
+                else if (MovID == (int)TiposMovimiento.Salida)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipSalidaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipSalida;
                 }
-                else if (MovID == 3)
+                else if (MovID == (int)TiposMovimiento.Venta)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipVentaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipVenta;
                 }
-                else if (MovID == 4)
+                else if (MovID == (int)TiposMovimiento.Compra)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipComprAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipCompra;
                 }
-                else if (MovID == 5)
+                else if (MovID == (int)TiposMovimiento.ReservaPrefactura)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipReservadoPrefacturaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipReservadoPrefactura;
                 }
-                else if (MovID == 6)
+                else if (MovID == (int)TiposMovimiento.ReservaApartado)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipReservaApartadoAnulado;
                     else
                         contenido = StringFormsUtil._invTooltipReservaApartado;
                 }
-                else if (MovID == 7)
+                else if (MovID == (int)TiposMovimiento.DevolucionVenta)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipDevolucionVentaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipDevolucionVenta;
                 }
-                else if (MovID == 8)
+                else if (MovID == (int)TiposMovimiento.DevolucionCompra)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipDevolucionCompraAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipDevolucionCompra;
                 }
-                else if (MovID == 9)
+                else if (MovID == (int)TiposMovimiento.EnviadoBodega)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipEnviadoBodegaAnulado;
                     else
                         contenido = StringFormsUtil._invTooltipEnviadoBodega;
                 }
-                else if (MovID == 10)
+                else if (MovID == (int)TiposMovimiento.RecibidoBodega)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipRecibidoBodegaAnulado;

@@ -564,10 +564,10 @@ namespace PuntoVentas.Inventario.UI
                 var Identificador = new Guid(e.CellValue.ToString().Trim());
                 Bitmap putito = new Bitmap(16, 16);
                 var item = MovInterno(Identificador);
-                var MovID = item.codigo;
+                var codigoMov = item.codigo;
                 Bitmap pleg = new Bitmap(16, 16);
                 int anulada = item.anulada;
-                if (MovID == (int)TiposMovimiento.Entrada)
+                if (codigoMov == (int)TiposMovimiento.Entrada)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.entradaArticuloSel;
@@ -579,7 +579,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.entradaArticulo;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.Salida)
+                else if (codigoMov == (int)TiposMovimiento.Salida)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.salidaArticuloSel;
@@ -591,7 +591,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.salidaArticulo;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.Venta)
+                else if (codigoMov == (int)TiposMovimiento.Venta)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.ventaArticuloSel;
@@ -603,7 +603,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.ventaArticulo;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.Compra)
+                else if (codigoMov == (int)TiposMovimiento.Compra)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.compraArticuloSel;
@@ -615,7 +615,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.compraArticulo;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.ReservaPrefactura)
+                else if (codigoMov == (int)TiposMovimiento.ReservaPrefactura)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.ReservadoPrefacturaSel;
@@ -627,7 +627,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.ReservadoPrefactura;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.ReservaApartado)
+                else if (codigoMov == (int)TiposMovimiento.ReservaApartado)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.ReservadoApartadoSel;
@@ -639,7 +639,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.ReservadoApartado;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.DevolucionVenta)
+                else if (codigoMov == (int)TiposMovimiento.DevolucionVenta)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.DevoluciónVentaSel;
@@ -651,7 +651,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.DevoluciónVenta;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.DevolucionCompra)
+                else if (codigoMov == (int)TiposMovimiento.DevolucionCompra)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.devoluciónCompraSel;
@@ -663,7 +663,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.devoluciónCompra;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.EnviadoBodega)
+                else if (codigoMov == (int)TiposMovimiento.EnviadoBodega)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.SalidaBodegaSel;
@@ -675,7 +675,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.SalidaBodega;
                     }
                 }
-                else if (MovID == (int)TiposMovimiento.RecibidoBodega)
+                else if (codigoMov == (int)TiposMovimiento.RecibidoBodega)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.EntradaBodegaSel;
@@ -687,7 +687,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.EntradaBodega;
                     }
                 }
-                else if (MovID == 16)
+                else if (codigoMov == 16)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.salidaArticuloSel;
@@ -699,7 +699,7 @@ namespace PuntoVentas.Inventario.UI
                             putito = Properties.Resources.salidaArticulo;
                     }
                 }
-                else if (MovID == 17)
+                else if (codigoMov == 17)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
                         putito = Properties.Resources.entradaArticuloSel;
@@ -1291,74 +1291,74 @@ namespace PuntoVentas.Inventario.UI
             {
                 var Identificador = (Guid)view.GetRowCellValue(hi.RowHandle, id);
                 var item = MovInterno(Identificador);
-                var MovID = item.codigo;
+                var codigoMov = item.codigo;
                 int anulada = item.anulada;
                 string key = hi.HitTest.ToString() + hi.RowHandle.ToString();
                 string contenido = "";
-                if (MovID == (int)TiposMovimiento.Entrada)
+                if (codigoMov == (int)TiposMovimiento.Entrada)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipEntradaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipEntrada;
                 }
-                else if (MovID == (int)TiposMovimiento.Salida)
+                else if (codigoMov == (int)TiposMovimiento.Salida)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipSalidaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipSalida;
                 }
-                else if (MovID == (int)TiposMovimiento.Venta)
+                else if (codigoMov == (int)TiposMovimiento.Venta)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipVentaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipVenta;
                 }
-                else if (MovID == (int)TiposMovimiento.Compra)
+                else if (codigoMov == (int)TiposMovimiento.Compra)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipComprAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipCompra;
                 }
-                else if (MovID == (int)TiposMovimiento.ReservaPrefactura)
+                else if (codigoMov == (int)TiposMovimiento.ReservaPrefactura)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipReservadoPrefacturaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipReservadoPrefactura;
                 }
-                else if (MovID == (int)TiposMovimiento.ReservaApartado)
+                else if (codigoMov == (int)TiposMovimiento.ReservaApartado)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipReservaApartadoAnulado;
                     else
                         contenido = StringFormsUtil._invTooltipReservaApartado;
                 }
-                else if (MovID == (int)TiposMovimiento.DevolucionVenta)
+                else if (codigoMov == (int)TiposMovimiento.DevolucionVenta)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipDevolucionVentaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipDevolucionVenta;
                 }
-                else if (MovID == (int)TiposMovimiento.DevolucionCompra)
+                else if (codigoMov == (int)TiposMovimiento.DevolucionCompra)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipDevolucionCompraAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipDevolucionCompra;
                 }
-                else if (MovID == (int)TiposMovimiento.EnviadoBodega)
+                else if (codigoMov == (int)TiposMovimiento.EnviadoBodega)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipEnviadoBodegaAnulado;
                     else
                         contenido = StringFormsUtil._invTooltipEnviadoBodega;
                 }
-                else if (MovID == (int)TiposMovimiento.RecibidoBodega)
+                else if (codigoMov == (int)TiposMovimiento.RecibidoBodega)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipRecibidoBodegaAnulado;
@@ -1367,14 +1367,14 @@ namespace PuntoVentas.Inventario.UI
                 }
                 // This starts a new if rather than an else if. It does not change the result,
                 // because codes 16 and 17 match none of the branches above.
-                if (MovID == 16)
+                if (codigoMov == 16)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipSalidaAnulada;
                     else
                         contenido = StringFormsUtil._invTooltipSalida;
                 }
-                else if (MovID == 17)
+                else if (codigoMov == 17)
                 {
                     if (anulada == 1)
                         contenido = StringFormsUtil._invTooltipEntradaAnulada;

@@ -562,7 +562,7 @@ namespace PuntoVentas.Inventario.UI
                 // The Estado column is bound to the movement id, so the cell value is a Guid and
                 // not a status.
                 var Identificador = new Guid(e.CellValue.ToString().Trim());
-                Bitmap putito = new Bitmap(16, 16);
+                Bitmap icono = new Bitmap(16, 16);
                 var item = MovInterno(Identificador);
                 var codigoMov = item.codigo;
                 Bitmap pleg = new Bitmap(16, 16);
@@ -570,145 +570,145 @@ namespace PuntoVentas.Inventario.UI
                 if (codigoMov == (int)TiposMovimiento.Entrada)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.entradaArticuloSel;
+                        icono = Properties.Resources.entradaArticuloSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.entradaArticuloAnul;
+                            icono = Properties.Resources.entradaArticuloAnul;
                         else
-                            putito = Properties.Resources.entradaArticulo;
+                            icono = Properties.Resources.entradaArticulo;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.Salida)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.salidaArticuloSel;
+                        icono = Properties.Resources.salidaArticuloSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.salidaArticuloAnul;
+                            icono = Properties.Resources.salidaArticuloAnul;
                         else
-                            putito = Properties.Resources.salidaArticulo;
+                            icono = Properties.Resources.salidaArticulo;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.Venta)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.ventaArticuloSel;
+                        icono = Properties.Resources.ventaArticuloSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.ventaArticuloAnul;
+                            icono = Properties.Resources.ventaArticuloAnul;
                         else
-                            putito = Properties.Resources.ventaArticulo;
+                            icono = Properties.Resources.ventaArticulo;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.Compra)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.compraArticuloSel;
+                        icono = Properties.Resources.compraArticuloSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.compraArticuloAnul;
+                            icono = Properties.Resources.compraArticuloAnul;
                         else
-                            putito = Properties.Resources.compraArticulo;
+                            icono = Properties.Resources.compraArticulo;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.ReservaPrefactura)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.ReservadoPrefacturaSel;
+                        icono = Properties.Resources.ReservadoPrefacturaSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.ReservadoPrefacturaAnul;
+                            icono = Properties.Resources.ReservadoPrefacturaAnul;
                         else
-                            putito = Properties.Resources.ReservadoPrefactura;
+                            icono = Properties.Resources.ReservadoPrefactura;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.ReservaApartado)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.ReservadoApartadoSel;
+                        icono = Properties.Resources.ReservadoApartadoSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.ReservadoApartadoAnul;
+                            icono = Properties.Resources.ReservadoApartadoAnul;
                         else
-                            putito = Properties.Resources.ReservadoApartado;
+                            icono = Properties.Resources.ReservadoApartado;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.DevolucionVenta)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.DevoluciónVentaSel;
+                        icono = Properties.Resources.DevoluciónVentaSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.DevoluciónVentaAnul;
+                            icono = Properties.Resources.DevoluciónVentaAnul;
                         else
-                            putito = Properties.Resources.DevoluciónVenta;
+                            icono = Properties.Resources.DevoluciónVenta;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.DevolucionCompra)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.devoluciónCompraSel;
+                        icono = Properties.Resources.devoluciónCompraSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.devoluciónCompraAnul;
+                            icono = Properties.Resources.devoluciónCompraAnul;
                         else
-                            putito = Properties.Resources.devoluciónCompra;
+                            icono = Properties.Resources.devoluciónCompra;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.EnviadoBodega)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.SalidaBodegaSel;
+                        icono = Properties.Resources.SalidaBodegaSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.SalidaBodegaAnul;
+                            icono = Properties.Resources.SalidaBodegaAnul;
                         else
-                            putito = Properties.Resources.SalidaBodega;
+                            icono = Properties.Resources.SalidaBodega;
                     }
                 }
                 else if (codigoMov == (int)TiposMovimiento.RecibidoBodega)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.EntradaBodegaSel;
+                        icono = Properties.Resources.EntradaBodegaSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.EntradaBodegaAnul;
+                            icono = Properties.Resources.EntradaBodegaAnul;
                         else
-                            putito = Properties.Resources.EntradaBodega;
+                            icono = Properties.Resources.EntradaBodega;
                     }
                 }
                 else if (codigoMov == 16)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.salidaArticuloSel;
+                        icono = Properties.Resources.salidaArticuloSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.salidaArticuloAnul;
+                            icono = Properties.Resources.salidaArticuloAnul;
                         else
-                            putito = Properties.Resources.salidaArticulo;
+                            icono = Properties.Resources.salidaArticulo;
                     }
                 }
                 else if (codigoMov == 17)
                 {
                     if (e.RowHandle == view.FocusedRowHandle || view.GetRowExpanded(e.RowHandle))
-                        putito = Properties.Resources.entradaArticuloSel;
+                        icono = Properties.Resources.entradaArticuloSel;
                     else
                     {
                         if (anulada == 1)
-                            putito = Properties.Resources.entradaArticuloAnul;
+                            icono = Properties.Resources.entradaArticuloAnul;
                         else
-                            putito = Properties.Resources.entradaArticulo;
+                            icono = Properties.Resources.entradaArticulo;
                     }
                 }
                 Size size = new System.Drawing.Size(16, 16);
@@ -716,12 +716,12 @@ namespace PuntoVentas.Inventario.UI
                 Point fill2 = new Point(e.Bounds.X - 15, e.Bounds.Y);
                 if (e.RowHandle == view.FocusedRowHandle)
                 {
-                    e.Graphics.DrawImage(putito, new Rectangle(fill, size));
+                    e.Graphics.DrawImage(icono, new Rectangle(fill, size));
                     pleg = Properties.Resources.plegado;
                 }
                 else
                 {
-                    e.Graphics.DrawImage(putito, new Rectangle(fill, size));
+                    e.Graphics.DrawImage(icono, new Rectangle(fill, size));
                     pleg = Properties.Resources.plegado;
                 }
                 e.Graphics.DrawImage(pleg, new Rectangle(fill2, size));

@@ -1277,7 +1277,7 @@ namespace PuntoVentas.Inventario.UI
             {
                 return;
             }
-            ToolTipControlInfo txoto = null;
+            ToolTipControlInfo infoTooltip = null;
             GridView view = this.gridControl1.GetViewAt(e.ControlMousePosition) as GridView;
             if (view == null)
             {
@@ -1381,11 +1381,11 @@ namespace PuntoVentas.Inventario.UI
                     else
                         contenido = StringFormsUtil._invTooltipEntrada;
                 }
-                txoto = new ToolTipControlInfo(key, contenido);
+                infoTooltip = new ToolTipControlInfo(key, contenido);
             }
-            if (txoto != null)
+            if (infoTooltip != null)
             {
-                e.Info = txoto;
+                e.Info = infoTooltip;
             }
         }
 

@@ -322,10 +322,10 @@ namespace PuntoVentas.Inventario.UI
             Nullable<int> id_mov;
             if (tipomov != null)
             {
-                int temp = Convert.ToInt32(tipomov);
+                int codigoTipo = Convert.ToInt32(tipomov);
                 // Movement type code 99 is turned into null, the same as having no type selected.
-                if (temp != 99)
-                    id_mov = temp;
+                if (codigoTipo != 99)
+                    id_mov = codigoTipo;
                 else
                     id_mov = null;
             }
@@ -443,9 +443,9 @@ namespace PuntoVentas.Inventario.UI
             Nullable<int> id_mov;
             if (tipomov != null)
             {
-                int temp = Convert.ToInt32(tipomov);
-                if (temp != 99)
-                    id_mov = temp;
+                int codigoTipo = Convert.ToInt32(tipomov);
+                if (codigoTipo != 99)
+                    id_mov = codigoTipo;
                 else
                     id_mov = null;
             }

@@ -537,20 +537,20 @@ namespace PuntoVentas.Inventario.UI
             if (e.Column == this.coltipo_movimiento)
             {
                 var mv = view.GetRow(e.RowHandle) as Movimientos;
-                // MovInterno returns null when the id is not in listaGlobal, and iduno.codigo then
+                // MovInterno returns null when the id is not in listaGlobal, and movimiento.codigo then
                 // throws.
-                var iduno = MovInterno(mv.id);
+                var movimiento = MovInterno(mv.id);
                 this.grdMaestroMovs.CustomDrawCell -= new RowCellCustomDrawEventHandler(this.grdMaestroMovs_CustomDrawCell);
-                if (iduno.codigo == (int)TiposMovimiento.EnviadoBodega)
+                if (movimiento.codigo == (int)TiposMovimiento.EnviadoBodega)
                 {
-                    string invp = AdjuntaBdega(mv.bdDestino);
-                    var text = e.CellValue + " " + invp;
+                    string nombreBodega = AdjuntaBdega(mv.bdDestino);
+                    var text = e.CellValue + " " + nombreBodega;
                     e.DisplayText = text;
                 }
-                else if (iduno.codigo == (int)TiposMovimiento.RecibidoBodega)
+                else if (movimiento.codigo == (int)TiposMovimiento.RecibidoBodega)
                 {
-                    string invp = AdjuntaBdega(mv.bdOrigen);
-                    var text = e.CellValue + " " + invp;
+                    string nombreBodega = AdjuntaBdega(mv.bdOrigen);
+                    var text = e.CellValue + " " + nombreBodega;
                     e.DisplayText = text;
                 }
                 this.grdMaestroMovs.CustomDrawCell += new RowCellCustomDrawEventHandler(this.grdMaestroMovs_CustomDrawCell);

@@ -79,7 +79,7 @@ namespace PuntoVentas.Inventario.UI
 
             // Warehouses come from a shared helper rather than a controller, so any filtering or
             // ordering is decided there.
-            var listaBodega = await Task.Run(() => Datos.Mestros.Bodega());
+            var listaBodega = await Task.Run(() => Datos.Maestros.Bodega());
 
             var listaImpuesto =
                 await

@@ -8,7 +8,7 @@ namespace PuntoVentas.Inventario.Datos
     /// <summary>
     /// Catalogue lists the inventory screens share.
     /// </summary>
-    public static class Mestros
+    public static class Maestros
     {
         /// <summary>Active warehouses by description, detached from any context.</summary>
         public static List<inv_bodega> Bodega()

@@ -117,13 +117,13 @@ namespace PuntoVentas.Inventario.Controladores
         /// </summary>
         public List<inv_serie_articulo> DevuelveSeries(int cantidad)
         {
-            List<inv_serie_articulo> serieMock = new List<inv_serie_articulo>();
+            List<inv_serie_articulo> series = new List<inv_serie_articulo>();
             for (int x = 0; x < cantidad; x++)
             {
                 inv_serie_articulo ser = entidades.inv_serie_articulo.Create();
-                serieMock.Add(ser);
+                series.Add(ser);
             }
-            return serieMock;
+            return series;
         }
 
         public List<inv_articulo> CargarArtEntrada()

@@ -86,18 +86,18 @@ namespace PuntoVentas.Inventario.Controladores
                 ).Select(x => x.inv_articulo).OrderBy(x => x.art_nombre_nbr).ToList().Where(x => !ids.Contains(x.art_id_idt)).ToList();
         }
 
-        public void Descompone(Guid? idDescompone, Guid? idCompuesto, decimal? canitdad, Guid idBodega)
+        public void Descompone(Guid? idDescompone, Guid? idCompuesto, decimal? cantidad, Guid idBodega)
         {
             // 1.- Verifica Articulo si es compuesto de artículos.
             if (entidades.inv_articulo.Where(p => p.art_id_idt == idCompuesto).FirstOrDefault().art_compuesto_boo == 1)
             {
                 // Desternylla artículo Compuesto
-                entidades.sp_descomp_art_Compuesto(idDescompone, idCompuesto, canitdad, idBodega, GestorUsuarios.UsuarioLogeado.Id, GestorUsuarios.UsuarioLogeado.tienda.Id);
+                entidades.sp_descomp_art_Compuesto(idDescompone, idCompuesto, cantidad, idBodega, GestorUsuarios.UsuarioLogeado.Id, GestorUsuarios.UsuarioLogeado.tienda.Id);
             }
             else
             {
                 // Desternylla Artículo.
-                entidades.sp_descomp_art(idDescompone, idCompuesto, canitdad, idBodega, GestorUsuarios.UsuarioLogeado.Id, GestorUsuarios.UsuarioLogeado.tienda.Id);
+                entidades.sp_descomp_art(idDescompone, idCompuesto, cantidad, idBodega, GestorUsuarios.UsuarioLogeado.Id, GestorUsuarios.UsuarioLogeado.tienda.Id);
             }
         }
     }

@@ -408,12 +408,12 @@ namespace PuntoVentas.Inventario.UI
                     //Calculo para saber si en caso de modificar esta cantidad en el articulo
                     //nos quedamos sin existencias en cuyo caso hay que rechazar la modificacion
                     //y mostrar mensaje de error.
-                    decimal valorStcok = (art.sab_cantidad_stock_ctd - nuevaCantidad - ctdActual);
+                    decimal valorStock = (art.sab_cantidad_stock_ctd - nuevaCantidad - ctdActual);
                     // Worked example: with 10 in stock, 3 already on lines for other destinations
-                    // and 9 typed now, valorStcok is 10 - 9 - 3 = -2, so the edit is rejected and
+                    // and 9 typed now, valorStock is 10 - 9 - 3 = -2, so the edit is rejected and
                     // the quantity is set to maximoPosible = 10 - 3 = 7, the most that still fits.
                     decimal maximoPosible = (art.sab_cantidad_stock_ctd - ctdActual);
-                    if (valorStcok < 0)
+                    if (valorStock < 0)
                     {
                         new FrmDialogo().Show(StringFormsUtil._genTitMsjError,
                             string.Format(StringFormsUtil._invMsjErrorStockNoDispActMovBod + " {0}.", maximoPosible), FrmDialogo.ImagenDialogo.Advertencia);

@@ -316,7 +316,7 @@ namespace PuntoVentas.Inventario.UI
         /// When both composite and presentation checks fail, the presentation message overwrites
         /// the composite one in msj.
         /// </summary>
-        private bool ValidarCompuestoPresntacion(inv_articulo art, out string msj)
+        private bool ValidarCompuestoPresentacion(inv_articulo art, out string msj)
         {
             msj = string.Empty;
             bool esValido = true;
@@ -356,7 +356,7 @@ namespace PuntoVentas.Inventario.UI
                     return false;
                 }
 
-                if (!ValidarCompuestoPresntacion(art, out Msj))
+                if (!ValidarCompuestoPresentacion(art, out Msj))
                 {
                     return false;
                 }

@@ -482,7 +482,7 @@ namespace PuntoVentas.Inventario.UI
 
         private void CargarArticulosComposicion()
         {
-            filtrarListaArticulosConposicion(string.Empty);
+            filtrarListaArticulosComposicion(string.Empty);
 
             invcompuestodetalleBindingSource.DataSource = articulo.inv_compuesto_detalle.OrderBy(a=>a.descripcion).ToList();
 
@@ -497,10 +497,10 @@ namespace PuntoVentas.Inventario.UI
         /// <param name="e"></param>
         private void srhBuscaArticuloComposicion_EditValueChanged(object sender, EventArgs e)
         {
-            filtrarListaArticulosConposicion(srhBuscaArticuloComposicion.Text.ToUpper().Trim());
+            filtrarListaArticulosComposicion(srhBuscaArticuloComposicion.Text.ToUpper().Trim());
         }
 
-        private void filtrarListaArticulosConposicion(string criterio)
+        private void filtrarListaArticulosComposicion(string criterio)
         {
             // Search text arrives upper-cased and trimmed; an empty text shows every candidate.
             // The product itself is always left out so it cannot become its own part.

@@ -392,7 +392,7 @@ namespace PuntoVentas.Inventario.UI
             {
 
                 //reserva y devolucion de stock
-                GeneraMoviemientosStock();
+                GeneraMovimientosStock();
                 EjecutaCambiosPorReservaStock();
                 invstockarticulobodegaBindingSource.ResetBindings(false);
                 new AlertaSistema(StringFormsUtil._genTitMsjCYLERIX,
@@ -407,7 +407,7 @@ namespace PuntoVentas.Inventario.UI
             return false;
         }
 
-        private void GeneraMoviemientosStock()
+        private void GeneraMovimientosStock()
         {
             // Posts one entry movement per captured row, for the logged-in user's store and user.
             // It runs only after a successful save and relies on listaStockNuevo having been

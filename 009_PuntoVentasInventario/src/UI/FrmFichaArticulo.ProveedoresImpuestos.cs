@@ -59,7 +59,7 @@ namespace PuntoVentas.Inventario.UI
                 new FormularioBusquedaGenerico<BusquedaProveedorMultiSeleccion>(_listaProveedor, true) { FiltraAntesMultiseleccion = true, Text = StringFormsUtil._invFormNameBuscProvInvArt };
 
             formBusqueda.OnBusquedaRequerida += EventoBusqueda;
-            formBusqueda.OnElementosSeleccionados += ElementoSelccionados;
+            formBusqueda.OnElementosSeleccionados += ElementoSeleccionados;
             formBusqueda.ShowDialog();
         }
 
@@ -88,7 +88,7 @@ namespace PuntoVentas.Inventario.UI
             return listaProveedor;
         }
 
-        private bool ElementoSelccionados(BusquedaProveedorMultiSeleccion[] elementos)
+        private bool ElementoSeleccionados(BusquedaProveedorMultiSeleccion[] elementos)
         {
             // Removal runs before addition, and each call takes its own snapshot of the item's
             // suppliers, so deleting from the collection does not disturb the loop that walks it.

@@ -147,7 +147,7 @@ namespace PuntoVentas.Inventario.UI
             controladorArticulo.EliminaEntidadesAgregadas();
         }
 
-        private void RrefrescarArticulos()
+        private void RefrescarArticulos()
         {
             // Reloads each variant loaded in the product's collection from the store, dropping its
             // pending edits.

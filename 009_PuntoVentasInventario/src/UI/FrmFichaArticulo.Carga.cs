@@ -35,7 +35,7 @@ namespace PuntoVentas.Inventario.UI
             // modification.
             _permisoModificarProducto = GestorUsuarios.UsuarioLogeado.ModificarArticulos();
             _permisoAgregarPrecio = GestorUsuarios.UsuarioLogeado.AgregarPrecios();
-            _premisoModificarPrecio = GestorUsuarios.UsuarioLogeado.ModificarPrecios();
+            _permisoModificarPrecio = GestorUsuarios.UsuarioLogeado.ModificarPrecios();
             _permisoEliminarPrecio = GestorUsuarios.UsuarioLogeado.EliminarPrecios();
             _permisoAgregarSerie = GestorUsuarios.UsuarioLogeado.AgregarSeries();
             _permisoModificarSerie = GestorUsuarios.UsuarioLogeado.ModificarSerie();

@@ -299,7 +299,7 @@ namespace PuntoVentas.Inventario.UI
             {
                 foreach (GridColumn column in viewListaPrecios.Columns)
                 {
-                    column.OptionsColumn.AllowEdit = _premisoModificarPrecio || (_permisoAgregarPrecio && precio.prv_id_idt == Guid.Empty);
+                    column.OptionsColumn.AllowEdit = _permisoModificarPrecio || (_permisoAgregarPrecio && precio.prv_id_idt == Guid.Empty);
                 }
                 colPrecioFinal.OptionsColumn.AllowEdit = false;
 
@@ -307,7 +307,7 @@ namespace PuntoVentas.Inventario.UI
 
                 // The calculation base is reapplied only when the row is editable, so editing
                 // controls match the row's calculation type.
-                if (_premisoModificarPrecio || (_permisoAgregarPrecio && precio.prv_id_idt == Guid.Empty) && precio != null)
+                if (_permisoModificarPrecio || (_permisoAgregarPrecio && precio.prv_id_idt == Guid.Empty) && precio != null)
                 {
                     CambioEnBaseCalculo(precio.tcp_id_idt);
                 }

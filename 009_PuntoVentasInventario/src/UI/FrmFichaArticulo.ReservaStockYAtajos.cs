@@ -133,7 +133,7 @@ namespace PuntoVentas.Inventario.UI
 				Guid idTipoCalculo = (Guid)e.NewValue;
 				// The base recalculation only runs with modify permission, or with add permission
 				// on a row not yet saved; the base price and totals below are set regardless.
-				if (this._premisoModificarPrecio || (this._permisoAgregarPrecio && precio.prv_id_idt == Guid.Empty))
+				if (this._permisoModificarPrecio || (this._permisoAgregarPrecio && precio.prv_id_idt == Guid.Empty))
 				{
 					this.CambioEnBaseCalculo(idTipoCalculo);
 				}

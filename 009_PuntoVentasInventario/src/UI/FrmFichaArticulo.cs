@@ -79,7 +79,7 @@ namespace PuntoVentas.Inventario.UI
 		bool _permisoEliminarArticulo;
 		bool _permisoModificarProducto;				
 		bool _permisoAgregarPrecio;
-		bool _premisoModificarPrecio;
+		bool _permisoModificarPrecio;
 		bool _permisoEliminarPrecio;
 		bool _cerrarFormulario;
 		List<inv_stock_articulo_bodega> listaStockNuevo = new List<inv_stock_articulo_bodega>();

@@ -519,7 +519,7 @@ namespace PuntoVentas.Inventario.UI
 
         #region Eventos
 
-        private string AdjuntaBdega(Guid idbodega)
+        private string AdjuntaBodega(Guid idbodega)
         {
             return _controladorMovsInv.BodegaMov(idbodega);
         }
@@ -543,13 +543,13 @@ namespace PuntoVentas.Inventario.UI
                 this.grdMaestroMovs.CustomDrawCell -= new RowCellCustomDrawEventHandler(this.grdMaestroMovs_CustomDrawCell);
                 if (movimiento.codigo == (int)TiposMovimiento.EnviadoBodega)
                 {
-                    string nombreBodega = AdjuntaBdega(mv.bdDestino);
+                    string nombreBodega = AdjuntaBodega(mv.bdDestino);
                     var text = e.CellValue + " " + nombreBodega;
                     e.DisplayText = text;
                 }
                 else if (movimiento.codigo == (int)TiposMovimiento.RecibidoBodega)
                 {
-                    string nombreBodega = AdjuntaBdega(mv.bdOrigen);
+                    string nombreBodega = AdjuntaBodega(mv.bdOrigen);
                     var text = e.CellValue + " " + nombreBodega;
                     e.DisplayText = text;
                 }

@@ -86,7 +86,7 @@ namespace PuntoVentas.Inventario.Controladores
             return ubicaciones.OrderBy(x => { return x.ubi_descripcion_dsc; }).ToList();
         }
 
-        public List<inv_color> Colore()
+        public List<inv_color> Colores()
         {
             List<inv_color> colores = (from c in entidades.inv_color
                                        select c).ToList();

@@ -302,7 +302,7 @@ namespace PuntoVentas.Inventario.UI
         }
         private void CargaColor()
         {
-            invcolorBindingSource.DataSource = _ctrlMovArt.Colore();
+            invcolorBindingSource.DataSource = _ctrlMovArt.Colores();
         }
 
         private void CargaBodegaOrigen()

@@ -89,7 +89,7 @@ namespace PuntoVentas.Inventario.Controladores
         /// <summary>
         /// Funcion LINQ para lista de Familias
         /// </summary>        
-        public List<inv_familia> ListaFmilias(List<Elemento> agregados)
+        public List<inv_familia> ListaFamilias(List<Elemento> agregados)
         {
             List<Guid> eliminar = new List<Guid>();            
             List<inv_familia> lista = new List<inv_familia>();
@@ -256,7 +256,7 @@ namespace PuntoVentas.Inventario.Controladores
             if (id.Contains("1"))
             {
 
-                List<inv_familia> familias = this.ListaFmilias(agregados);
+                List<inv_familia> familias = this.ListaFamilias(agregados);
 
                 foreach (inv_familia fam in familias)
                 {

@@ -153,7 +153,7 @@ namespace PuntoVentas.Inventario.UI
             if (Licencia.VersionPV7.VersionLic != Versiones.Inicial_Abarrotes)
             {
                 //Manejo de eventos del grid
-                new AgregadoLineaGrid(grdPrincipal, AgregarBodega, EsNuevaBodega, ElimiarBodega, controlador.ConexionDB);
+                new AgregadoLineaGrid(grdPrincipal, AgregarBodega, EsNuevaBodega, EliminarBodega, controlador.ConexionDB);
             }
         }
 
@@ -228,7 +228,7 @@ namespace PuntoVentas.Inventario.UI
                 if (nuevobodega != null)
                 {
                     // Keeping the id empty marks the row as unsaved; AsignarPermisos and
-                    // ElimiarBodega both branch on this.
+                    // EliminarBodega both branch on this.
                     nuevobodega.bod_id_idt = Guid.Empty;
                     // Suffix is the row count before adding plus one, matching the check in
                     // EsNuevaBodega once the row has been added.
@@ -306,13 +306,13 @@ namespace PuntoVentas.Inventario.UI
         {
             FrmDialogo messagebox = new FrmDialogo();
             if (messagebox.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjPregEliminaBodInvArt, FrmDialogo.ImagenDialogo.Pregunta, FrmDialogo.BotonDialogo.SiNo) == DialogResult.Yes)
-                ElimiarBodega();
+                EliminarBodega();
         }
 
         /// <summary>
         /// Elimina la bodega de la base de datos
         /// </summary>
-        private void ElimiarBodega()
+        private void EliminarBodega()
         {
             var row = invbodegaBindingSource.Current as inv_bodega;
             // A saved row is deleted straight in the database and dropped from the list only when

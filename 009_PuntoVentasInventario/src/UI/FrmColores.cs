@@ -571,7 +571,7 @@ namespace PuntoVentas.Inventario.UI
                 return false;
         }
 
-        private bool validaFAmiliaNombre()
+        private bool validaFamiliaNombre()
         {
             List<inv_familia_color> _lista = _controladorColor.ValidarFamilia(edtFamilia.Text.Trim());
             if (_invFamilia != null)
@@ -596,7 +596,7 @@ namespace PuntoVentas.Inventario.UI
             int _huboalgunblanco = 0;
             if (_invFamilia == null)
                 return false;
-            if (!validaFAmiliaNombre()) return false;
+            if (!validaFamiliaNombre()) return false;
             if (_invFamilia.inv_color == null)
                 return true;
             if (RecorrerColoresAntesDeGuardar())

@@ -134,7 +134,7 @@ namespace PuntoVentas.Inventario.UI
 
             // AgregadoLineaGrid needs the same context as the controller. Entity states checked
             // elsewhere are read from that shared context.
-            new AgregadoLineaGrid(grdFamilias, AgregaFamilia, esNuevoRegisto, EliminarFamilia, _controlFamilias.ConexionDB);
+            new AgregadoLineaGrid(grdFamilias, AgregaFamilia, esNuevoRegistro, EliminarFamilia, _controlFamilias.ConexionDB);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace PuntoVentas.Inventario.UI
         /// null or the default new-department text, and its entity is Added or Detached.
         /// AgregadoLineaGrid uses this to tell a fresh blank line from real data.
         /// </summary>
-        private bool esNuevoRegisto()
+        private bool esNuevoRegistro()
         {
             inv_familia nuevaFamilia = this.invfamiliaBindingSourceGrid.Current as inv_familia;
             if (nuevaFamilia != null)
@@ -703,7 +703,7 @@ namespace PuntoVentas.Inventario.UI
         {
             if (familia != null)
             {
-                // Only Added counts as new here. Detached rows, which esNuevoRegisto accepts, are
+                // Only Added counts as new here. Detached rows, which esNuevoRegistro accepts, are
                 // treated as existing and stay locked for users without modify permission.
                 return _controlFamilias.ConexionDB.Entry(familia).State == EntityState.Added;
             }
@@ -853,11 +853,11 @@ namespace PuntoVentas.Inventario.UI
                     }
                     else
                     {
-                        DesActivarhijos(familiasHijo);
+                        DesactivarHijos(familiasHijo);
                     }
                    
                     
-                    // PermiteDescativar is a one-shot flag that RevisarSinHijos or DesActivarhijos
+                    // PermiteDescativar is a one-shot flag that RevisarSinHijos or DesactivarHijos
                     // set to false. It must be reset to true after use, or every later
                     // deactivation would be cancelled as well.
                     e.Cancel  = !PermiteDescativar;
@@ -921,7 +921,7 @@ namespace PuntoVentas.Inventario.UI
         /// own id has products, it sets the cancel flag, re-activates the parent chain and stops.
         /// Siblings processed before that point stay deactivated.
         /// </summary>
-        private void DesActivarhijos(List<inv_familia> familiasHijo)
+        private void DesactivarHijos(List<inv_familia> familiasHijo)
         {
             foreach (var familiaHijo in familiasHijo)
             {
@@ -942,7 +942,7 @@ namespace PuntoVentas.Inventario.UI
                 else
                 {
                     familiaHijo.fam_estado_boo = (byte)Estado.Inactivo;
-                    DesActivarhijos((invfamiliaBindingSource.DataSource as List<inv_familia>).Where(f => f.fam_id_padre_idt == familiaHijo.fam_id_idt).ToList());
+                    DesactivarHijos((invfamiliaBindingSource.DataSource as List<inv_familia>).Where(f => f.fam_id_padre_idt == familiaHijo.fam_id_idt).ToList());
                 }
             }
         }
@@ -968,7 +968,7 @@ namespace PuntoVentas.Inventario.UI
             inv_familia familiaActual = this.invfamiliaBindingSourceGrid.Current as inv_familia;
             // Runs before the new parent value is stored. Cancelling here leaves the previous
             // parent in place, so a circular parent is never assigned.
-            if (this.ReferenciaCirucular(familiaActual.fam_id_idt, (Guid?)e.NewValue))
+            if (this.ReferenciaCircular(familiaActual.fam_id_idt, (Guid?)e.NewValue))
             {
                 e.Cancel = true;
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._invMsjFamReferenciaCircular,
@@ -983,7 +983,7 @@ namespace PuntoVentas.Inventario.UI
         /// and B is the parent of C; choosing C as the parent of A returns true because C's parent
         /// B is a descendant of A.
         /// </summary>
-        private bool ReferenciaCirucular(Guid idFamilia, Guid? idPadre)
+        private bool ReferenciaCircular(Guid idFamilia, Guid? idPadre)
         {
             if (!idPadre.HasValue)
             {
@@ -1009,7 +1009,7 @@ namespace PuntoVentas.Inventario.UI
                 {
                     return true;
                 }
-                if (ReferenciaCirucular(familia.fam_id_idt,idPadre))
+                if (ReferenciaCircular(familia.fam_id_idt,idPadre))
                 {
                     return true;
                 }

@@ -303,7 +303,7 @@ namespace PuntoVentas.Inventario.UI
             }
         }
 
-        private void EliminarArticulooServicio()
+        private void EliminarArticuloOServicio()
         {
             var productoEliminar = invproductoBindingSource.Current as inv_producto;
 
@@ -453,7 +453,7 @@ namespace PuntoVentas.Inventario.UI
 
         private void btnEliminar_Click(object sender, EventArgs e)
         {
-            EliminarArticulooServicio();
+            EliminarArticuloOServicio();
         }
 
         private void btnAgregarProducto_Click(object sender, EventArgs e)

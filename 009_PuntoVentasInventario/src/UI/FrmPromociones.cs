@@ -126,7 +126,7 @@ namespace PuntoVentas.Inventario.UI
             invpromocionBindingSource.DataSource = Promociones;
         }
 
-        private void RefrescaFromulario()
+        private void RefrescaFormulario()
         {
             CargaListaPromociones();
             // With no stored promotions, a new one is created so the form always has an entity to
@@ -153,7 +153,7 @@ namespace PuntoVentas.Inventario.UI
 
         private void FrmPromociones_Shown(object sender, EventArgs e)
         {
-            RefrescaFromulario();
+            RefrescaFormulario();
             // Called with null arguments to load whatever the list selected after binding.
             lstPromociones_SelectedValueChanged(null, null);
         }
@@ -315,7 +315,7 @@ namespace PuntoVentas.Inventario.UI
         private void lstPromociones_SelectedValueChanged(object sender, EventArgs e)
         {
             // A null selection (empty list) leaves the fields as they are, and only the
-            // permissions are reapplied. It keeps an unsaved promotion (the one RefrescaFromulario
+            // permissions are reapplied. It keeps an unsaved promotion (the one RefrescaFormulario
             // makes for an empty list), which otherwise stayed in the context with no type or store.
             var elegida = lstPromociones.SelectedItem as inv_promocion;
             _Promocion = elegida ?? (_Promocion?.prm_id_idt == Guid.Empty ? _Promocion : null);
@@ -1174,8 +1174,8 @@ namespace PuntoVentas.Inventario.UI
                         // failed save keeps them so the removals are retried on the next attempt.
                         ArticulosRegaliaBorrar.Clear();
                         ElementosBorrar.Clear();
-                        RefrescaFromulario();
-                        // The list is reloaded by RefrescaFromulario, so the saved promotion is
+                        RefrescaFormulario();
+                        // The list is reloaded by RefrescaFormulario, so the saved promotion is
                         // reselected by its name.
                         lstPromociones.SelectedIndex = lstPromociones.FindStringExact(nombreSelec);
                     }
@@ -1361,7 +1361,7 @@ namespace PuntoVentas.Inventario.UI
             }            
             else
             {
-                RefrescaFromulario();
+                RefrescaFormulario();
             }
         }
    
@@ -1450,7 +1450,7 @@ namespace PuntoVentas.Inventario.UI
                             StringFormsUtil._genMsjInfoGuardadaCorrectamente,
                             FrmDialogo.ImagenDialogo.information_Icon,
                             FrmDialogo.BotonDialogo.Aceptar);
-                        RefrescaFromulario();
+                        RefrescaFormulario();
                         // The search text is cleared so the list shows every promotion again.
                         srhTiendas.Text = "";
                     }
@@ -1465,7 +1465,7 @@ namespace PuntoVentas.Inventario.UI
                 }
                 else
                 {
-                    RefrescaFromulario();
+                    RefrescaFormulario();
                 }
 
             }

@@ -109,7 +109,7 @@ namespace PuntoVentas.Inventario.Controladores
         {
             // Code 1 uses the average purchase price and code 3 uses the last purchase price. Any
             // other code, or a missing price, gives a cost of 0 rather than an error.
-            if (CodigoTipoCalculoPrecio == 1)
+            if (CodigoTipoCalculoPrecio == (int)TiposCalculoPrecio.PrecioPromedio)
             {
                 if (articulo.art_precio_compra_promedio_imp.HasValue)
                 {
@@ -120,7 +120,7 @@ namespace PuntoVentas.Inventario.Controladores
                     return 0;
                 }
             }
-            else if (CodigoTipoCalculoPrecio == 3)
+            else if (CodigoTipoCalculoPrecio == (int)TiposCalculoPrecio.UltimoPrecioCompra)
             {
                 if (articulo.art_precio_compra_imp.HasValue)
                 {
@@ -151,7 +151,7 @@ namespace PuntoVentas.Inventario.Controladores
             {
                 return 0;
             }
-            if (CodigoTipoCalculoPrecio == 1)
+            if (CodigoTipoCalculoPrecio == (int)TiposCalculoPrecio.PrecioPromedio)
             {
                 if (articulo.art_precio_compra_promedio_imp.HasValue)
                 {
@@ -162,7 +162,7 @@ namespace PuntoVentas.Inventario.Controladores
                     return 0;
                 }
             }
-            else if (CodigoTipoCalculoPrecio == 3)
+            else if (CodigoTipoCalculoPrecio == (int)TiposCalculoPrecio.UltimoPrecioCompra)
             {
                 if (articulo.art_precio_compra_imp.HasValue)
                 {

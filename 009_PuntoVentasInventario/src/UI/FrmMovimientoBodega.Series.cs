@@ -363,7 +363,7 @@ namespace PuntoVentas.Inventario.UI
 
         private void srhInvOrigen_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 BuscarIdentico();
             }
@@ -404,7 +404,7 @@ namespace PuntoVentas.Inventario.UI
             if (listaArtMov == null)
                 return;
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Trim never returns null, so this branch always runs. An empty text matches every
                 // line, because Contains("") is true.

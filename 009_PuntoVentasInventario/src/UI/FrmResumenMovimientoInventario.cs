@@ -233,7 +233,7 @@ namespace PuntoVentas.Inventario.UI
         {
             // Character 13 is Enter. This one handler is shared by all three search boxes, so
             // Enter in any of them reloads with all filters.
-            if(e.KeyChar == 13)
+            if(e.KeyChar == (char)Keys.Enter)
             {
                 RefrescarFiltro();
             }

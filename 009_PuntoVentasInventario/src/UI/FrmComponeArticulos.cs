@@ -185,7 +185,7 @@ namespace PuntoVentas.Inventario.UI
 
         private void srhArticulo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 CargaArticulos();
             }

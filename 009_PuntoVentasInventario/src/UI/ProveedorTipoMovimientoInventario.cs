@@ -45,11 +45,10 @@ namespace PuntoVentas.Inventario.UI
         {
             try
             {
-                var datos = (from dato in db.inv_tipo_moviento_articulo
+                return (from dato in db.inv_tipo_moviento_articulo
                              where dato.tma_nombre_nbr.Contains(criterio)
                              orderby dato.tma_nombre_nbr
                              select dato).ToList();
-                return datos;
             }
             catch { return null; }
         }

@@ -45,11 +45,10 @@ namespace PuntoVentas.Inventario.UI
         {
             try
             {
-                var datos = (from dato in db.inv_tipo_calculo_precio
+                return (from dato in db.inv_tipo_calculo_precio
                              where dato.tcp_nombre_nbr.Contains(criterio)
                              orderby dato.tcp_nombre_nbr
                              select dato).ToList();
-                return datos;
             }
             catch { return null; }
         }

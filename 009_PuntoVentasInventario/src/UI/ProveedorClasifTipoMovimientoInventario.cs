@@ -45,11 +45,10 @@ namespace PuntoVentas.Inventario.UI
         {
             try
             {
-                var datos = (from dato in db.inv_clasificacion_tipo_movimiento_articulo
+                return (from dato in db.inv_clasificacion_tipo_movimiento_articulo
                              where dato.ctm_descripcion_nbr.Contains(criterio)
                              orderby dato.ctm_descripcion_nbr
                              select dato).ToList();
-                return datos;
             }
             catch { return null; }
         }

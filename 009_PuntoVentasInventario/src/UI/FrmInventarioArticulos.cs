@@ -180,7 +180,7 @@ namespace PuntoVentas.Inventario.UI
 
         private async Task<List<inv_familia>> CargarDepartamentos()
         {
-            List<inv_familia> departamentos = await Task.Run(() =>
+            return await Task.Run(() =>
             {
                 try
                 {
@@ -193,13 +193,11 @@ namespace PuntoVentas.Inventario.UI
                     return null;
                 }
             });
-
-            return departamentos;
         }
 
         private async Task<List<inv_familia_color>> CargarFamiliaColoresAsync()
         {
-            List<inv_familia_color> familiasColores = await Task.Run(() =>
+            return await Task.Run(() =>
             {
                 try
                 {
@@ -211,13 +209,11 @@ namespace PuntoVentas.Inventario.UI
                     return null;
                 }
             });
-            
-            return familiasColores;
         }
 
         private async Task<List<inv_familia_talla>> CargarFamiliaTallasAsync()
         {
-            List<inv_familia_talla> famiiliaTallas = await Task.Run(() =>
+            return await Task.Run(() =>
             {
                 try
                 {
@@ -229,13 +225,11 @@ namespace PuntoVentas.Inventario.UI
                     return null;
                 }
             });
-            
-            return famiiliaTallas;
         }
         
         private async Task<List<inv_ubicacion>> CargarUbicacionesAsync()
         {
-            List<inv_ubicacion> ubicaciones = await Task.Run(() =>
+            return await Task.Run(() =>
             {
                 try
                 {
@@ -247,8 +241,6 @@ namespace PuntoVentas.Inventario.UI
                     return null;
                 }
             });
-            
-            return ubicaciones;
         }
 
         private void InicializarBusquedaProveedor()

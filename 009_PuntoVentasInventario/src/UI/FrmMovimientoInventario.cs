@@ -1449,13 +1449,12 @@ namespace PuntoVentas.Inventario.UI
         private List<inv_movimiento_articulo_detalle> ObtenerDetalleMovimiento(Guid IdMov)
         {
             var gnc = new ControladorGenerico<inv_movimiento_articulo_detalle>(true, true);
-            var Mov = gnc.GetFuenteDatos().Include(m => m.inv_movimiento_articulo)
+            return gnc.GetFuenteDatos().Include(m => m.inv_movimiento_articulo)
                     .Include(a => a.inv_articulo)
                     .Include(ms => ms.inv_movimiento_articulo.inv_movimiento_serie)
                     .Include(s => s.inv_movimiento_articulo.inv_serie_articulo)
                     .Include(ctm => ctm.inv_movimiento_articulo.inv_clasificacion_tipo_movimiento_articulo)
                     .Where(x => x.mar_id_idt == IdMov).ToList();
-            return Mov;
         }
 
         private string ObtenerTipoMovimiento(List<inv_movimiento_articulo_detalle> MovDetalle)

@@ -16,9 +16,9 @@ namespace PuntoVentas.Inventario.UI
 {
     public partial class FrmStockArticulos : XtraForm
     {
-        private Guid sku;
+        private Guid idArticulo;
 
-        public FrmStockArticulos(Guid sku, string nombreArticulo)
+        public FrmStockArticulos(Guid idArticulo, string nombreArticulo)
         {
             InitializeComponent();
             AsignarTextosAControles();
@@ -26,7 +26,7 @@ namespace PuntoVentas.Inventario.UI
             Text = string.Format(StringFormsUtil._invTextFrmExistencia, nombreArticulo);
             // Must be set before CargarStockArticulo reads it; the background query filters on
             // this field.
-            this.sku = sku;
+            this.idArticulo = idArticulo;
             CargarIcono();
             // Fire-and-forget async void: the constructor returns with the grid empty and rows
             // appear once the query finishes.
@@ -52,7 +52,7 @@ namespace PuntoVentas.Inventario.UI
                     return entidades.GetFuenteDatos()
                                             .Include(item => item.inv_bodega)
                                             .Include(item => item.inv_ubicacion)
-                                            .Where(item => item.art_id_idt == sku)
+                                            .Where(item => item.art_id_idt == idArticulo)
                                             .ToList();
                 }
                 catch (Exception)

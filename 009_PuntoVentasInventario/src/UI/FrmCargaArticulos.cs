@@ -132,13 +132,13 @@ namespace PuntoVentas.Inventario.UI
         {
         }
 
-        private async Task RealizaMovimientos(string str)
+        private async Task RealizaMovimientos(string xml)
         {
             await Task.Run(() =>
             {
                 // The controller returns the rows it could not process. They replace the grid
                 // list, so an empty result means every row was saved.
-                listaImportar = _ctrlImportarArticulos.realizaProceso(str, Reemplaza, codigoPrecio);
+                listaImportar = _ctrlImportarArticulos.realizaProceso(xml, Reemplaza, codigoPrecio);
             });
         }
         private void AsignarTextosAControles()

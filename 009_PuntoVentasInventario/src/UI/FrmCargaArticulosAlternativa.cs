@@ -163,13 +163,13 @@ namespace PuntoVentas.Inventario.UI
                 }
             }
 
-        private async Task RealizaMovimientos(string str)
+        private async Task RealizaMovimientos(string xml)
             {
            
             // Runs the save off the UI thread. The returned list replaces listaImportar, and rows
             // still in it afterwards are treated as not saved; both the missing-data message and
             // the average-cost step depend on that.
-            await Task.Run((() => listaImportar = _ctrlImportarArticulos.realizaProcesoAN(str, Reemplaza,codigoPrecio)));
+            await Task.Run((() => listaImportar = _ctrlImportarArticulos.realizaProcesoAN(xml, Reemplaza,codigoPrecio)));
             }
 
         

@@ -43,10 +43,10 @@ namespace PuntoVentas.Clientes.IU
 
 		private void cargarZonasAdministrativas(cli_cliente_direccion direccion, TreeListLookUpEdit edit)
 		{
-			((RepositoryItemLookUpEditBase)edit.Properties).DataSource = listaZonageografica.Where((zon_zona_geografica z) => z.pas_id_idt == direccion.IdPais).ToList();
+			edit.Properties.DataSource = listaZonageografica.Where((zon_zona_geografica z) => z.pas_id_idt == direccion.IdPais).ToList();
 			// When the stored zone is not in the selected country's list it is reset to
 			// Guid.Empty, so the lookup never shows a zone from another country.
-			if (((IEnumerable<zon_zona_geografica>)(((RepositoryItemLookUpEditBase)edit.Properties).DataSource as List<zon_zona_geografica>)).Where((zon_zona_geografica d) => d.zge_id_idt == direccion.zge_id_zona_geografica_idt).FirstOrDefault() == null)
+			if ((edit.Properties.DataSource as List<zon_zona_geografica>).Where((zon_zona_geografica d) => d.zge_id_idt == direccion.zge_id_zona_geografica_idt).FirstOrDefault() == null)
 			{
 				direccion.zge_id_zona_geografica_idt = Guid.Empty;
 			}
@@ -79,9 +79,9 @@ namespace PuntoVentas.Clientes.IU
 			{
 				cli_cliente clienteSeleccionado = cliclienteBindingSource.Current as cli_cliente;
 				FrmCancelarCuentasCobrar frmCancelarCuentasCobrar = new FrmCancelarCuentasCobrar(clienteSeleccionado, cuenta, controladorClientes);
-				((DateEdit)frmCancelarCuentasCobrar.dtpFechaDesde).DateTime = ((DateEdit)dtpBuscaFechaDesde).DateTime;
-				((Control)frmCancelarCuentasCobrar.srhBuscaCuenta).Text = ((Control)srhBuscaCuentaCobrar).Text;
-				((DateEdit)frmCancelarCuentasCobrar.dtpFechaHasta).DateTime = ((DateEdit)dtpBuscaFechaHasta).DateTime;
+				frmCancelarCuentasCobrar.dtpFechaDesde.DateTime = dtpBuscaFechaDesde.DateTime;
+				frmCancelarCuentasCobrar.srhBuscaCuenta.Text = srhBuscaCuentaCobrar.Text;
+				frmCancelarCuentasCobrar.dtpFechaHasta.DateTime = dtpBuscaFechaHasta.DateTime;
 				frmCancelarCuentasCobrar.DispararFiltro = true;
 				if (frmCancelarCuentasCobrar.ShowDialog() == DialogResult.OK)
 				{
@@ -98,13 +98,13 @@ namespace PuntoVentas.Clientes.IU
 			Alineado.CentrarPanel(pnlPrincipal);
 			if (llamadoExterno)
 			{
-				((Control)tbcTabControl).Location = new System.Drawing.Point(((Control)pnlPrincipal).Size.Width / 2 - ((Control)tbcTabControl).Width / 2, ((Control)tbcTabControl).Location.Y);
+				tbcTabControl.Location = new System.Drawing.Point(pnlPrincipal.Size.Width / 2 - tbcTabControl.Width / 2, tbcTabControl.Location.Y);
 			}
 		}
 
 		private void srhBuscaCliente_EditValueChanged(object sender, EventArgs e)
 		{
-			CargarListaClientes(((Control)srhBuscaCliente).Text);
+			CargarListaClientes(srhBuscaCliente.Text);
 		}
 
 		private void cliclienteBindingSource_CurrentChanged(object sender, EventArgs e)
@@ -202,7 +202,7 @@ namespace PuntoVentas.Clientes.IU
 			{
 				// Nothing is bound yet, so details for the selected client are loaded to fill the
 				// identification source before it is read again below.
-				CargarDetalles(((BaseListBoxControl)lstClientes).SelectedItem as cli_cliente, tabInfoCliente);
+				CargarDetalles(lstClientes.SelectedItem as cli_cliente, tabInfoCliente);
 			}
 			cli_cliente_identificacion cli_cliente_identificacion2 = cliidentificacionclienteBindingSource.Current as cli_cliente_identificacion;
 			if (cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().Count() == 0 || cli_cliente_identificacion2 == null || cli_cliente_identificacion2.tdt_id_tipo_identificacion_idt == Guid.Empty)
@@ -260,7 +260,7 @@ namespace PuntoVentas.Clientes.IU
 					btnAgregarIdenficacion_Click(null, null);
 				}
 				// The cast throws when the category has no value or is not a Guid.
-				if (guid == (Guid)((BaseEdit)cmbCategoriaCliente).EditValue)
+				if (guid == (Guid)cmbCategoriaCliente.EditValue)
 				{
 					cli_cliente_identificacion cli_cliente_identificacion = cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().FirstOrDefault();
 					if (cli_cliente_identificacion == null)
@@ -345,7 +345,7 @@ namespace PuntoVentas.Clientes.IU
 				// Detaching the handler while restoring the previous index keeps this assignment
 				// from re-entering the handler and validating again.
 				lstClientes.SelectedIndexChanged -= lstClientes_SelectedIndexChanged;
-				((BaseListBoxControl)lstClientes).SelectedIndex = index;
+				lstClientes.SelectedIndex = index;
 				lstClientes.SelectedIndexChanged += lstClientes_SelectedIndexChanged;
 				// Message priority: the identification type's current message first, then
 				// MsjInfoValida, and the generic "complete required fields" text only when both
@@ -357,7 +357,7 @@ namespace PuntoVentas.Clientes.IU
 				// Identification data is not validated while the newly selected client loads, and
 				// validation is switched back on afterwards.
 				tipoIdentificacion.validarDatos = false;
-				index = ((BaseListBoxControl)lstClientes).SelectedIndex;
+				index = lstClientes.SelectedIndex;
 				cliclienteBindingSource_CurrentChanged(null, null);
 				tipoIdentificacion.validarDatos = true;
 			}
@@ -370,7 +370,7 @@ namespace PuntoVentas.Clientes.IU
 			float rowCount = Paginador.GetRowCount(ultimaConsulta);
 			int pagesCount = Paginador.GetPagesCount(rowCount, 100f);
 			cantidadRegistrosMaxima = (long)rowCount;
-			((Control)lblCantidadPaginas).Text = StringFormsUtil._de + " " + pagesCount;
+			lblCantidadPaginas.Text = StringFormsUtil._de + " " + pagesCount;
 			cbbPaginas.Properties.Items.Clear();
 			for (int i = 0; i < pagesCount; i++)
 			{
@@ -403,7 +403,7 @@ namespace PuntoVentas.Clientes.IU
 		{
 			string text = StringFormsUtil._genLblCantidadRigistrosMostrando;
 			text = string.Format(text, cantidadRegistrosPagina, cantidadRegistrosMaxima);
-			((Control)lblCantidadRegistrosMostrados).Text = text;
+			lblCantidadRegistrosMostrados.Text = text;
 		}
 
 		private async Task<List<cli_cliente>> FiltrarDatosAsync(string criterioBusqueda)
@@ -436,7 +436,7 @@ namespace PuntoVentas.Clientes.IU
 			// methods, so exceptions thrown after the await reach the UI thread and are not
 			// returned to the caller.
 			ejecutandoFiltro = true;
-			List<cli_cliente> source = await FiltrarDatosAsync(((Control)srhBuscaCliente).Text);
+			List<cli_cliente> source = await FiltrarDatosAsync(srhBuscaCliente.Text);
 			CargarPaginacion();
 			CargarLabelCantidadRegistros();
 			cliclienteBindingSource.DataSource = source;
@@ -455,12 +455,12 @@ namespace PuntoVentas.Clientes.IU
 		private async void AplicarPaginarDatos(int pagina)
 		{
 			ejecutandoFiltro = true;
-			((Control)cbbPaginas).Enabled = false;
+			cbbPaginas.Enabled = false;
 			List<cli_cliente> source = await PaginarDatosAsync(pagina);
 			cliclienteBindingSource.DataSource = source;
 			CargarLabelCantidadRegistros();
 			ejecutandoFiltro = false;
-			((Control)cbbPaginas).Enabled = true;
+			cbbPaginas.Enabled = true;
 		}
 
 		private void btnEliminarCliente_Click(object sender, EventArgs e)
@@ -518,7 +518,7 @@ namespace PuntoVentas.Clientes.IU
 		private void srhBuscaContactoCliente_EditValueChanged(object sender, EventArgs e)
 		{
 			cli_cliente cli_cliente = cliclienteBindingSource.Current as cli_cliente;
-			FiltrarComunicacion(cli_cliente, ((Control)srhBuscaContactoCliente).Text);
+			FiltrarComunicacion(cli_cliente, srhBuscaContactoCliente.Text);
 		}
 	}
 }

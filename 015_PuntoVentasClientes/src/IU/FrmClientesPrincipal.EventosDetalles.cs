@@ -89,7 +89,7 @@ namespace PuntoVentas.Clientes.IU
 
         private void viewDirecciones_ValidateRow(object sender, ValidateRowEventArgs e)
         {
-            cli_cliente_direccion direccion = ((RowObjectEventArgs)e).Row as cli_cliente_direccion;
+            cli_cliente_direccion direccion = e.Row as cli_cliente_direccion;
             if (direccion != null)
             {
                 // A row that EsNuevaDireccion reports as new is always rejected here, whatever its

@@ -54,17 +54,17 @@ namespace PuntoVentas.Clientes.IU
 
 		private void AplicaMascaraValorComunicacion()
 		{
-			cli_cliente_comunicacion cli_cliente_comunicacion = cliclientecomunicacionBindingSource.Current as cli_cliente_comunicacion;
-			if (cli_cliente_comunicacion != null)
+			cli_cliente_comunicacion comunicacion = cliclientecomunicacionBindingSource.Current as cli_cliente_comunicacion;
+			if (comunicacion != null)
 			{
-				par_tipo_comunicacion par_tipo_comunicacion = listaTipoComunicacion.Where((par_tipo_comunicacion t) => t.tcm_id_idt == cli_cliente_comunicacion.tmc_id_idt).FirstOrDefault();
+				par_tipo_comunicacion tipo = listaTipoComunicacion.Where((par_tipo_comunicacion t) => t.tcm_id_idt == comunicacion.tmc_id_idt).FirstOrDefault();
 				// tmc_correo_boo == 1 marks an e-mail type, which gets the e-mail mask. Any other
 				// known type clears the mask, and an unknown type leaves the mask unchanged.
-				if (par_tipo_comunicacion != null && par_tipo_comunicacion.tmc_correo_boo == 1)
+				if (tipo != null && tipo.tmc_correo_boo == 1)
 				{
 					MascarasUtil.AplicaMascaraCorreo(edtComunicacionContacto);
 				}
-				else if (par_tipo_comunicacion != null)
+				else if (tipo != null)
 				{
 					edtComunicacionContacto.Mask.MaskType = MaskType.None;
 				}
@@ -109,7 +109,7 @@ namespace PuntoVentas.Clientes.IU
 
 		private void cliclienteBindingSource_CurrentChanged(object sender, EventArgs e)
 		{
-			cli_cliente cli_cliente = cliclienteBindingSource.Current as cli_cliente;
+			cli_cliente cliente = cliclienteBindingSource.Current as cli_cliente;
 			// index is the last accepted list position; a negative value means nothing has been
 			// accepted yet, so no details are loaded and the read-only state of the tabs is left
 			// as it is.
@@ -124,21 +124,21 @@ namespace PuntoVentas.Clientes.IU
 				index = cliclienteBindingSource.Count - 1;
 			}
 			cli_cliente cli_cliente2 = index >= 0 ? cliclienteBindingSource[index] as cli_cliente : null;
-			if (cli_cliente != null)
+			if (cliente != null)
 			{
-				CargarDetalles(cli_cliente, tbcTabControl.SelectedTabPage);
-				cli_cliente_identificacion cli_cliente_identificacion = cli_cliente.cli_cliente_identificacion.FirstOrDefault();
+				CargarDetalles(cliente, tbcTabControl.SelectedTabPage);
+				cli_cliente_identificacion identificacion = cliente.cli_cliente_identificacion.FirstOrDefault();
 				// The identification type is applied only when the current item is also the one at
 				// the accepted index, so a Current that has moved on does not overwrite the type
 				// selector.
-				if (cli_cliente_identificacion != null && cli_cliente == cli_cliente2)
+				if (identificacion != null && cliente == cli_cliente2)
 				{
-					SeleccionarTipoIdentificacion(cli_cliente_identificacion.tdt_id_tipo_identificacion_idt);
+					SeleccionarTipoIdentificacion(identificacion.tdt_id_tipo_identificacion_idt);
 				}
 			}
-			if (cli_cliente != null)
+			if (cliente != null)
 			{
-				bool flag = controladorClientes.EntidadAgregada(cli_cliente);
+				bool flag = controladorClientes.EntidadAgregada(cliente);
 				// Tabs become editable when the user has modify permission or the client was added
 				// in this session and not yet saved.
 				ValidacionUtil.ValidarTabs(tbcTabControl, "ReadOnly", !(_permisoModificar | flag));
@@ -151,19 +151,19 @@ namespace PuntoVentas.Clientes.IU
 
 		private void tbcTabControl_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)
 		{
-			cli_cliente cli_cliente = cliclienteBindingSource.Current as cli_cliente;
-			if (cli_cliente != null)
+			cli_cliente cliente = cliclienteBindingSource.Current as cli_cliente;
+			if (cliente != null)
 			{
-				CargarDetalles(cli_cliente, e.Page);
+				CargarDetalles(cliente, e.Page);
 			}
 		}
 
 		private void btnAgregarIdenficacion_Click(object sender, EventArgs e)
 		{
-			cli_cliente cli_cliente = cliclienteBindingSource.Current as cli_cliente;
-			if (cli_cliente != null)
+			cli_cliente cliente = cliclienteBindingSource.Current as cli_cliente;
+			if (cliente != null)
 			{
-				AgregarIdentificacion(cli_cliente);
+				AgregarIdentificacion(cliente);
 			}
 		}
 
@@ -185,10 +185,10 @@ namespace PuntoVentas.Clientes.IU
 		private bool ValidaFacturaElectronica()
 		{
 			tipoIdentificacion.validarDatos = true;
-			cli_cliente_identificacion cli_cliente_identificacion = cliidentificacionclienteBindingSource.Current as cli_cliente_identificacion;
-			if (cli_cliente_identificacion != null && cli_cliente_identificacion.cid_identificacion_cod != null)
+			cli_cliente_identificacion identificacion = cliidentificacionclienteBindingSource.Current as cli_cliente_identificacion;
+			if (identificacion != null && identificacion.cid_identificacion_cod != null)
 			{
-				tipoIdentificacion.ValidarDatos(cli_cliente_identificacion.cid_identificacion_cod);
+				tipoIdentificacion.ValidarDatos(identificacion.cid_identificacion_cod);
 				if (!tipoIdentificacion.InfoValida)
 				{
 					return false;
@@ -198,7 +198,7 @@ namespace PuntoVentas.Clientes.IU
 			{
 				return true;
 			}
-			if (cli_cliente_identificacion == null)
+			if (identificacion == null)
 			{
 				// Nothing is bound yet, so details for the selected client are loaded to fill the
 				// identification source before it is read again below.
@@ -212,8 +212,8 @@ namespace PuntoVentas.Clientes.IU
 			}
 			// Only the first communication whose type has code 4 is checked; other communications
 			// of the same type are ignored.
-			cli_cliente_comunicacion cli_cliente_comunicacion = cliclientecomunicacionBindingSource.Cast<cli_cliente_comunicacion>().Where((cli_cliente_comunicacion x) => x.par_tipo_comunicacion != null && x.par_tipo_comunicacion.tmc_codigo_cte == 4).FirstOrDefault();
-			if (cli_cliente_comunicacion == null || cli_cliente_comunicacion.cmc_comunicacion_dsl == string.Empty || cli_cliente_comunicacion.tmc_id_idt == Guid.Empty)
+			cli_cliente_comunicacion comunicacion = cliclientecomunicacionBindingSource.Cast<cli_cliente_comunicacion>().Where((cli_cliente_comunicacion x) => x.par_tipo_comunicacion != null && x.par_tipo_comunicacion.tmc_codigo_cte == 4).FirstOrDefault();
+			if (comunicacion == null || comunicacion.cmc_comunicacion_dsl == string.Empty || comunicacion.tmc_id_idt == Guid.Empty)
 			{
 				new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjInfoValida = "El usuario debe tener un correo electrónico asociado", FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
 				tbcTabControl.SelectedTabPage = tabComunicacionCliente;
@@ -230,10 +230,10 @@ namespace PuntoVentas.Clientes.IU
 		/// </summary>
 		public void ValidaDistrito(Guid idZona, ref int contador)
 		{
-			zon_zona_geografica zon_zona_geografica = controladorClientes.ConexionDB.zon_zona_geografica.Where((zon_zona_geografica x) => x.zge_id_idt == idZona).FirstOrDefault();
-			if (zon_zona_geografica != null)
+			zon_zona_geografica zona = controladorClientes.ConexionDB.zon_zona_geografica.Where((zon_zona_geografica x) => x.zge_id_idt == idZona).FirstOrDefault();
+			if (zona != null)
 			{
-				Guid idPadre = zon_zona_geografica.zge_id_idt;
+				Guid idPadre = zona.zge_id_idt;
 				foreach (zon_zona_geografica item in controladorClientes.ConexionDB.zon_zona_geografica.Where((zon_zona_geografica x) => x.zge_id_idt == idPadre))
 				{
 					contador++;
@@ -262,12 +262,12 @@ namespace PuntoVentas.Clientes.IU
 				// The cast throws when the category has no value or is not a Guid.
 				if (guid == (Guid)cmbCategoriaCliente.EditValue)
 				{
-					cli_cliente_identificacion cli_cliente_identificacion = cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().FirstOrDefault();
-					if (cli_cliente_identificacion == null)
+					cli_cliente_identificacion identificacion = cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().FirstOrDefault();
+					if (identificacion == null)
 					{
 						return;
 					}
-					cli_cliente_identificacion.tdt_id_tipo_identificacion_idt = Guid.Parse("BBFF07B8-841C-4001-A503-1730141B8764");
+					identificacion.tdt_id_tipo_identificacion_idt = Guid.Parse("BBFF07B8-841C-4001-A503-1730141B8764");
 					tipoIdentificacion.TipoIdentificacion = 1;
 				}
 				else
@@ -465,10 +465,10 @@ namespace PuntoVentas.Clientes.IU
 
 		private void btnEliminarCliente_Click(object sender, EventArgs e)
 		{
-			cli_cliente cli_cliente = cliclienteBindingSource.Current as cli_cliente;
-			if (cli_cliente != null)
+			cli_cliente cliente = cliclienteBindingSource.Current as cli_cliente;
+			if (cliente != null)
 			{
-				EliminarCliente(cli_cliente);
+				EliminarCliente(cliente);
 			}
 		}
 
@@ -486,8 +486,8 @@ namespace PuntoVentas.Clientes.IU
 
 		private void viewComunicacion_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
 		{
-			cli_cliente_comunicacion cli_cliente_comunicacion = e.Row as cli_cliente_comunicacion;
-			if (cli_cliente_comunicacion != null)
+			cli_cliente_comunicacion comunicacion = e.Row as cli_cliente_comunicacion;
+			if (comunicacion != null)
 			{
 				// A row still flagged as a new communication is always rejected, whatever its
 				// contents.
@@ -497,7 +497,7 @@ namespace PuntoVentas.Clientes.IU
 				}
 				else
 				{
-					e.Valid = ComunicacionValida(cli_cliente_comunicacion);
+					e.Valid = ComunicacionValida(comunicacion);
 				}
 			}
 		}
@@ -517,8 +517,8 @@ namespace PuntoVentas.Clientes.IU
 
 		private void srhBuscaContactoCliente_EditValueChanged(object sender, EventArgs e)
 		{
-			cli_cliente cli_cliente = cliclienteBindingSource.Current as cli_cliente;
-			FiltrarComunicacion(cli_cliente, srhBuscaContactoCliente.Text);
+			cli_cliente cliente = cliclienteBindingSource.Current as cli_cliente;
+			FiltrarComunicacion(cliente, srhBuscaContactoCliente.Text);
 		}
 	}
 }

@@ -123,7 +123,7 @@ namespace PuntoVentas.Clientes.IU
 			{
 				index = cliclienteBindingSource.Count - 1;
 			}
-			cli_cliente cli_cliente2 = index >= 0 ? cliclienteBindingSource[index] as cli_cliente : null;
+			cli_cliente clienteIndice = index >= 0 ? cliclienteBindingSource[index] as cli_cliente : null;
 			if (cliente != null)
 			{
 				CargarDetalles(cliente, tbcTabControl.SelectedTabPage);
@@ -131,7 +131,7 @@ namespace PuntoVentas.Clientes.IU
 				// The identification type is applied only when the current item is also the one at
 				// the accepted index, so a Current that has moved on does not overwrite the type
 				// selector.
-				if (identificacion != null && cliente == cli_cliente2)
+				if (identificacion != null && cliente == clienteIndice)
 				{
 					SeleccionarTipoIdentificacion(identificacion.tdt_id_tipo_identificacion_idt);
 				}
@@ -204,8 +204,8 @@ namespace PuntoVentas.Clientes.IU
 				// identification source before it is read again below.
 				CargarDetalles(lstClientes.SelectedItem as cli_cliente, tabInfoCliente);
 			}
-			cli_cliente_identificacion cli_cliente_identificacion2 = cliidentificacionclienteBindingSource.Current as cli_cliente_identificacion;
-			if (cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().Count() == 0 || cli_cliente_identificacion2 == null || cli_cliente_identificacion2.tdt_id_tipo_identificacion_idt == Guid.Empty)
+			cli_cliente_identificacion identificacionCargada = cliidentificacionclienteBindingSource.Current as cli_cliente_identificacion;
+			if (cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().Count() == 0 || identificacionCargada == null || identificacionCargada.tdt_id_tipo_identificacion_idt == Guid.Empty)
 			{
 				new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, MsjInfoValida = "El usuario debe tener una identificación asociada", FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
 				return false;
@@ -272,12 +272,12 @@ namespace PuntoVentas.Clientes.IU
 				}
 				else
 				{
-					cli_cliente_identificacion cli_cliente_identificacion2 = cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().FirstOrDefault();
-					if (cli_cliente_identificacion2 == null)
+					cli_cliente_identificacion identificacion = cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().FirstOrDefault();
+					if (identificacion == null)
 					{
 						return;
 					}
-					cli_cliente_identificacion2.tdt_id_tipo_identificacion_idt = Guid.Parse("A8D55783-546A-4BE1-9B96-E42639D5D7BC");
+					identificacion.tdt_id_tipo_identificacion_idt = Guid.Parse("A8D55783-546A-4BE1-9B96-E42639D5D7BC");
 					tipoIdentificacion.TipoIdentificacion = 2;
 				}
 			}

@@ -138,10 +138,10 @@ namespace PuntoVentas.Clientes.IU
 			}
 			if (cliente != null)
 			{
-				bool flag = controladorClientes.EntidadAgregada(cliente);
+				bool clienteAgregado = controladorClientes.EntidadAgregada(cliente);
 				// Tabs become editable when the user has modify permission or the client was added
 				// in this session and not yet saved.
-				ValidacionUtil.ValidarTabs(tbcTabControl, "ReadOnly", !(_permisoModificar | flag));
+				ValidacionUtil.ValidarTabs(tbcTabControl, "ReadOnly", !(_permisoModificar | clienteAgregado));
 			}
 			else
 			{

@@ -253,14 +253,14 @@ namespace PuntoVentas.Clientes.IU
 		{
 			if (chkFacturaElectronica.Checked)
 			{
-				Guid guid = Guid.Parse("65B9B3C3-1C6E-434A-9FCC-C03A75899C05");
+				Guid idPersonaFisica = Guid.Parse("65B9B3C3-1C6E-434A-9FCC-C03A75899C05");
 				if (cliidentificacionclienteBindingSource.Count == 0)
 				{
 					// Adds a blank identification so the FirstOrDefault lookups below have a row.
 					btnAgregarIdenficacion_Click(null, null);
 				}
 				// The cast throws when the category has no value or is not a Guid.
-				if (guid == (Guid)cmbCategoriaCliente.EditValue)
+				if (idPersonaFisica == (Guid)cmbCategoriaCliente.EditValue)
 				{
 					cli_cliente_identificacion identificacion = cliidentificacionclienteBindingSource.Cast<cli_cliente_identificacion>().FirstOrDefault();
 					if (identificacion == null)

@@ -368,7 +368,7 @@ namespace PuntoVentas.Clientes.IU
 			// Page count is based on a page size of 100. CargarPaginacion must run after
 			// FiltrarDatosAsync, because it reads ultimaConsulta, which the filter sets.
 			float rowCount = Paginador.GetRowCount(ultimaConsulta);
-			int pagesCount = Paginador.GetPagesCount(rowCount, 100f);
+			int pagesCount = Paginador.GetPagesCount(rowCount, PAGE_SIZE);
 			cantidadRegistrosMaxima = (long)rowCount;
 			lblCantidadPaginas.Text = StringFormsUtil._de + " " + pagesCount;
 			cbbPaginas.Properties.Items.Clear();

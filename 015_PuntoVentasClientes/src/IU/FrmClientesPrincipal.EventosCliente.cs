@@ -268,7 +268,7 @@ namespace PuntoVentas.Clientes.IU
 						return;
 					}
 					identificacion.tdt_id_tipo_identificacion_idt = Guid.Parse("BBFF07B8-841C-4001-A503-1730141B8764");
-					tipoIdentificacion.TipoIdentificacion = 1;
+					tipoIdentificacion.TipoIdentificacion = (int)TiposIdentificacion.CedulaFisica;
 				}
 				else
 				{
@@ -278,7 +278,7 @@ namespace PuntoVentas.Clientes.IU
 						return;
 					}
 					identificacion.tdt_id_tipo_identificacion_idt = Guid.Parse("A8D55783-546A-4BE1-9B96-E42639D5D7BC");
-					tipoIdentificacion.TipoIdentificacion = 2;
+					tipoIdentificacion.TipoIdentificacion = (int)TiposIdentificacion.CedulaJuridica;
 				}
 			}
 		}

@@ -260,7 +260,7 @@ namespace PuntoVentas.Clientes.IU
             // Any module whose Codigo is not 13 opens the form in external "add customer" mode;
             // this flag later skips permission loading and hides the search, paging and delete
             // options.
-            llamadoExterno = modulo.Codigo != 13;
+            llamadoExterno = modulo.Codigo != Modulo.CLIENTES;
             InitializeComponent();
             // The EditValueChanging handler on chkVentasCredito is detached before the controls
             // are loaded and bound, so that filling the form does not run it; HabilitaEvento(true)

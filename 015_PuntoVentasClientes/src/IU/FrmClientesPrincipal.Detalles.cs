@@ -358,12 +358,12 @@ namespace PuntoVentas.Clientes.IU
             // Does nothing when no client is selected.
             if (cliente != null)
             {
-                var equipo = controladorClientes.ConexionDB.cli_cliente_comunicacion.Create();
+                var comunicacion = controladorClientes.ConexionDB.cli_cliente_comunicacion.Create();
 
-                equipo.cli_id_cliente_idt = cliente.cli_id_idt;
-                cliente.cli_cliente_comunicacion.Add(equipo);
+                comunicacion.cli_id_cliente_idt = cliente.cli_id_idt;
+                cliente.cli_cliente_comunicacion.Add(comunicacion);
 
-                cliclientecomunicacionBindingSource.Add(equipo);
+                cliclientecomunicacionBindingSource.Add(comunicacion);
 
                 viewComunicacion.FocusedColumn = clmComunicacionContacto;
                 viewComunicacion.ShowEditor();
@@ -384,14 +384,14 @@ namespace PuntoVentas.Clientes.IU
             var cliente = cliclienteBindingSource.Current as cli_cliente;
             if (cliente != null)
             {
-                var equipo = controladorClientes.ConexionDB.cli_cliente_direccion.Create();
+                var direccion = controladorClientes.ConexionDB.cli_cliente_direccion.Create();
 
-                equipo.cli_id_cliente_idt = cliente.cli_id_idt;
+                direccion.cli_id_cliente_idt = cliente.cli_id_idt;
                 // A new address defaults to the configured country.
-                equipo.IdPais = Configuracion.Core.Configuracion.Instancia(true).Localizacion.Pais.Id;
-                cliente.cli_cliente_direccion.Add(equipo);
+                direccion.IdPais = Configuracion.Core.Configuracion.Instancia(true).Localizacion.Pais.Id;
+                cliente.cli_cliente_direccion.Add(direccion);
 
-                cliclientedireccionBindingSource.Add(equipo);
+                cliclientedireccionBindingSource.Add(direccion);
 
                 viewDirecciones.FocusedColumn = clmDireccionesOtraSena;
                 viewDirecciones.ShowEditor();

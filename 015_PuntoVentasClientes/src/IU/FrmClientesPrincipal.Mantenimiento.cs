@@ -363,8 +363,8 @@ namespace PuntoVentas.Clientes.IU
                     cliente.cli_cliente_dato_financiero.ToList().ForEach(c => controladorClientes.EliminarEntradaListaDetalle(c));
                     cliente.cli_cliente_direccion.ToList().ForEach(c => controladorClientes.EliminarEntradaListaDetalle(c));
                     cliente.cli_cliente_identificacion.ToList().ForEach(c => controladorClientes.EliminarEntradaListaDetalle(c));
-                    string NI;
-                    controladorClientes.EliminarEntrada(cliente, out NI, true);
+                    string mensajeOperacion;
+                    controladorClientes.EliminarEntrada(cliente, out mensajeOperacion, true);
                     cancelar = false;
                     cliclienteBindingSource.Remove(cliente);
                     // Validation runs again so the field highlighting matches the client that is

@@ -311,10 +311,10 @@ namespace PuntoVentas.Clientes.IU
 
         private void edtImpuestoVentas_Leave(object sender, EventArgs e)
         {
-            TextEdit Control = sender as TextEdit;
+            TextEdit editor = sender as TextEdit;
 
             decimal valor = 0;
-            if (decimal.TryParse(Control.Text, out valor))
+            if (decimal.TryParse(editor.Text, out valor))
             {
                 // PAGE_SIZE is the upper bound here; the alert message calls it a percentage over
                 // one hundred. For the default discount, a value above the discount restriction is
@@ -322,8 +322,8 @@ namespace PuntoVentas.Clientes.IU
                 if (valor > PAGE_SIZE)
                 {
                     tbcTabControl.SelectedTabPage = tabInfoCredito;
-                    Control.Focus();
-                    Control.SelectAll();
+                    editor.Focus();
+                    editor.SelectAll();
 
                     new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX
                         , StringFormsUtil._cliPrinMsjPorcMayorCien, FrmDialogo.ImagenDialogo.Alerta, FrmDialogo.BotonDialogo.Aceptar);
@@ -331,7 +331,7 @@ namespace PuntoVentas.Clientes.IU
                     return;
                 }
 
-                if (Control == edtDescuentoDefecto)
+                if (editor == edtDescuentoDefecto)
                 {
                     decimal restriccionDescuento = 0;
                     if (decimal.TryParse(edtRestriccionDescuento.Text, out restriccionDescuento))
@@ -340,8 +340,8 @@ namespace PuntoVentas.Clientes.IU
                         {
                             tbcTabControl.SelectedTabPage = tabInfoCredito;
 
-                            Control.Focus();
-                            Control.SelectAll();
+                            editor.Focus();
+                            editor.SelectAll();
 
                             new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX
                                 , StringFormsUtil._cliPrinMsjDescDefecMayorrestriccion, FrmDialogo.ImagenDialogo.Alerta, FrmDialogo.BotonDialogo.Aceptar);

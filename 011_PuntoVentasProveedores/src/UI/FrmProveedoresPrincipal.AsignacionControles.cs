@@ -247,14 +247,14 @@ namespace PuntoVentas.Proveedores.UI
                 // An empty criterio skips the voucher match, and a null or DateTime.MinValue bound
                 // skips that date limit. The voucher match is case-insensitive because both sides
                 // are upper-cased. The result is sorted oldest purchase first.
-                List<com_cuenta_pagar_proveedor> comprobante = proveedor.com_cuenta_pagar_proveedor.Where(p => (criterio != string.Empty
+                List<com_cuenta_pagar_proveedor> cuentasPagar = proveedor.com_cuenta_pagar_proveedor.Where(p => (criterio != string.Empty
                     ? p.com_compra.com_comprobante_visual_nbr.ToUpper().Contains(criterio.ToUpper()) : true)
                     && ((desde != null && desde!=DateTime.MinValue)? p.com_compra.com_fecha_hora_tmp >= desde : true)
                     && ((hasta != null && hasta != DateTime.MinValue) ? p.com_compra.com_fecha_hora_tmp <=hasta : true)
                     && (SoloPendientes ? p.cpp_saldo_imp > 0 : true)
                     && (p.com_compra.com_anulada_boo == 0)
                     ).OrderBy(x=>x.com_compra.com_fecha_hora_tmp).ToList();
-                comcuentapagarproveedorBindingSource.DataSource = comprobante;
+                comcuentapagarproveedorBindingSource.DataSource = cuentasPagar;
             }
         }
         /// <summary>

@@ -395,8 +395,7 @@ namespace PuntoVentas.Proveedores.UI
         {
             // The clicked row's list index is used to move the bank list, so the current bank is
             // the one that was clicked.
-            var x = (sender as DevExpress.XtraGrid.Views.Grid.GridView).GetDataSourceRowIndex(e.RowHandle);
-            parbancoBindingSource.Position = x;
+            parbancoBindingSource.Position = (sender as DevExpress.XtraGrid.Views.Grid.GridView).GetDataSourceRowIndex(e.RowHandle);
             sp_bancos_en_uso_proveedores_Result banco = (sp_bancos_en_uso_proveedores_Result)parbancoBindingSource.Current;
             // A disabled bank cannot be assigned, so the account keeps its bank, or gets the first
             // bank when it had none.

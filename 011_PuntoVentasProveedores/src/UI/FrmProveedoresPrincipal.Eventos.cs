@@ -414,10 +414,10 @@ namespace PuntoVentas.Proveedores.UI
 
         private void viewCuentaPorPagar_MasterRowEmpty(object sender, MasterRowEmptyEventArgs e)
         {
-            com_cuenta_pagar_proveedor view = viewCuentaPorPagar.GetRow(e.RowHandle) as com_cuenta_pagar_proveedor;
+            com_cuenta_pagar_proveedor cuenta = viewCuentaPorPagar.GetRow(e.RowHandle) as com_cuenta_pagar_proveedor;
             // SinPagos is set in MasterRowGetChildList, so a row hides its expand button only
             // after its payments have been loaded once.
-            e.IsEmpty = view.SinPagos;
+            e.IsEmpty = cuenta.SinPagos;
 
         }
 

@@ -540,11 +540,11 @@ namespace PuntoVentas.Proveedores.UI
 
         private void trlZonaGeografica_Popup(object sender, EventArgs e)
         {
-            TreeListLookUpEdit g = sender as TreeListLookUpEdit;
+            TreeListLookUpEdit lookUpEdit = sender as TreeListLookUpEdit;
             // The tree is collapsed and then only the branch holding the current zone is expanded
             // and selected, so the popup opens on the saved value.
-            g.Properties.TreeList.CollapseAll();
-            var nodo = g.Properties.TreeList.FindNodeByFieldValue("zge_id_idt", (comproveedordireccionBindingSource.Current as com_proveedor_direccion).zge_id_idt);
+            lookUpEdit.Properties.TreeList.CollapseAll();
+            var nodo = lookUpEdit.Properties.TreeList.FindNodeByFieldValue("zge_id_idt", (comproveedordireccionBindingSource.Current as com_proveedor_direccion).zge_id_idt);
 
             if (nodo != null)
             {

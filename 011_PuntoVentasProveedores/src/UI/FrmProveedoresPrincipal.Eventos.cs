@@ -58,7 +58,7 @@ namespace PuntoVentas.Proveedores.UI
                     proveedorSistema.pro_codigo_cod = MascarasUtil.TextFormateado(100, proveedor.pro_codigo_cod, false);
                     proveedorSistema.pro_cedula_dsc = MascarasUtil.TextFormateado(150,proveedor.pro_cedula_dsc,false);
                     proveedorSistema.pro_fecha_alta_fch = proveedor.pro_fecha_alta_fch;
-                    proveedorSistema.pro_estado_boo = (byte)1;
+                    proveedorSistema.pro_estado_boo = 1;
                     posicionInicial = comproveedorBindingSource.Add(proveedorSistema);
                 }
                 else

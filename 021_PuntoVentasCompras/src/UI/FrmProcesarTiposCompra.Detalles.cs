@@ -276,10 +276,10 @@ namespace PuntoVentas.Compras.UI
                 compraActual.tce_precio_con_impuesto_boo = Convert.ToByte((chkPrecioIVIS.Checked ? 1 : 0));
             }
             com_temporal_compra_detalle detalle;
-            bool existenDuplicados = Configuracion.Core.Configuracion.Instancia().Compras.AcumulaReglones;
+            bool acumulaRenglones = Configuracion.Core.Configuracion.Instancia().Compras.AcumulaReglones;
             // Repeated articles merge into the existing line only when the purchase configuration
             // turns on row accumulation. Otherwise every entry creates its own line.
-            if (articuloEstaEnLista(articulo, out detalle) && (existenDuplicados))
+            if (articuloEstaEnLista(articulo, out detalle) && (acumulaRenglones))
             {
                 // On a merge the unit price becomes the latest price entered, while the quantity
                 // adds up.
@@ -361,8 +361,8 @@ namespace PuntoVentas.Compras.UI
                 compraActual.tce_precio_con_impuesto_boo = Convert.ToByte((chkPrecioIVIS.Checked ? 1 : 0));
             }
             com_temporal_compra_detalle detalle;
-            bool existenDuplicados = Configuracion.Core.Configuracion.Instancia().Compras.AcumulaReglones;
-            if (articuloEstaEnLista(articulo, out detalle) && (existenDuplicados))
+            bool acumulaRenglones = Configuracion.Core.Configuracion.Instancia().Compras.AcumulaReglones;
+            if (articuloEstaEnLista(articulo, out detalle) && (acumulaRenglones))
             {
                 detalle.tdc_precio_imp = precioUnitario;
                 detalle.tdc_cantidad_ctd += cantidad;

@@ -286,10 +286,9 @@ namespace PuntoVentas.Compras.UI
                 detalle.tdc_precio_imp = precioUnitario;
                 detalle.tdc_cantidad_ctd += cantidad;                
                 controladorCompra.DesAdjuntarEntidad(articulo);
-                var temp = compraActual.com_temporal_compra_detalle.ToList();
                 // Totals are recalculated from the full line list because the merged line's
                 // quantity has changed.
-                CalculaTotalProcesado(temp);
+                CalculaTotalProcesado(compraActual.com_temporal_compra_detalle.ToList());
                 if (procesarNuevaCompra())
                 {
                     limpiarDatosDetalle();                    
@@ -329,8 +328,7 @@ namespace PuntoVentas.Compras.UI
                                                                            ? Convert.ToDecimal(detalle.tdc_monto_descuento_imp)
                                                                            : 0))*porcentajeImpuesto);
             compraActual.com_temporal_compra_detalle.Add(detalle);
-            var tempDetalle = compraActual.com_temporal_compra_detalle.ToList();
-            CalculaTotalProcesado(tempDetalle);
+            CalculaTotalProcesado(compraActual.com_temporal_compra_detalle.ToList());
             if (procesarNuevaCompra())
             {
                 comtemporalcompradetalleBindingSource.Add(detalle);
@@ -368,8 +366,7 @@ namespace PuntoVentas.Compras.UI
                 detalle.tdc_cantidad_ctd += cantidad;
                 controladorCompra.DesAdjuntarEntidad(articulo);
                 // Totals are recalculated from the full line list before processing.
-                var tempMerge = compraActual.com_temporal_compra_detalle.ToList();
-                CalculaTotalProcesado(tempMerge);
+                CalculaTotalProcesado(compraActual.com_temporal_compra_detalle.ToList());
                 if (procesarNuevaCompra())
                 {
                     limpiarDatosDetalle();                    
@@ -410,8 +407,7 @@ namespace PuntoVentas.Compras.UI
             // collection.
             if (SkuUltimo==articulo.art_sku_cod)
             {
-                var temp = compraActual.com_temporal_compra_detalle.ToList();
-                CalculaTotalProcesado(temp);
+                CalculaTotalProcesado(compraActual.com_temporal_compra_detalle.ToList());
                 if (procesarNuevaCompra())
                 {
                     comtemporalcompradetalleBindingSource.Add(detalle);
@@ -477,8 +473,7 @@ namespace PuntoVentas.Compras.UI
         {
             // Discount is a percentage of price times quantity. For example, 10 at 3 units with 5
             // percent gives 1.5.
-            var importeDescuento = precio * cantidad * (descuento / 100);
-            return importeDescuento;
+            return precio * cantidad * (descuento / 100);
         }
         private bool articuloEstaEnLista(inv_articulo articulo, out com_compra_detalle detalle)
         {

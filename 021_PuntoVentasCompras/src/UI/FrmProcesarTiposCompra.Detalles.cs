@@ -457,14 +457,14 @@ namespace PuntoVentas.Compras.UI
         /// <param name="Listadetalle">Lista con los datos con los que se actualizan los impuestos</param>
         private void listaImpuestosActualiza(List<com_temporal_compra_detalle> Listadetalle)
         {
-            foreach (var item in Listadetalle)
+            foreach (var detalle in Listadetalle)
             {
-                foreach (var item2 in item.com_temporal_detalle_impuesto)
+                foreach (var impuesto in detalle.com_temporal_detalle_impuesto)
                 {
                     // Recomputes each tax amount from the line's current quantity, price and
                     // discount, for use after lines are edited.
-                    decimal MtoGrabado = (item.tdc_cantidad_ctd * item.tdc_precio_imp) - ((item.tdc_cantidad_ctd * item.tdc_precio_imp) * (item.tdc_porcentaje_descuento_prc / 100));
-                    item2.tdi_importe_total_imp = MtoGrabado * (item2.tdi_porcentaje_prc / 100);
+                    decimal MtoGrabado = (detalle.tdc_cantidad_ctd * detalle.tdc_precio_imp) - ((detalle.tdc_cantidad_ctd * detalle.tdc_precio_imp) * (detalle.tdc_porcentaje_descuento_prc / 100));
+                    impuesto.tdi_importe_total_imp = MtoGrabado * (impuesto.tdi_porcentaje_prc / 100);
                 }
             }
         }

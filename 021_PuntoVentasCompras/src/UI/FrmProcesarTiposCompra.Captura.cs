@@ -29,15 +29,15 @@ namespace PuntoVentas.Compras.UI
         private bool articuloEstaEnLista(inv_articulo articulo, out com_temporal_compra_detalle detalle)
         {
 
-            List<com_temporal_compra_detalle> cotsasConectadas =
+            List<com_temporal_compra_detalle> detallesGrid =
                 comtemporalcompradetalleBindingSource.List.Cast<com_temporal_compra_detalle>().ToList();
-            if (cotsasConectadas != null)
+            if (detallesGrid != null)
             {
-                foreach (com_temporal_compra_detalle coti in cotsasConectadas)
+                foreach (com_temporal_compra_detalle detalleGrid in detallesGrid)
                 {
-                    if (coti.art_id_idt == articulo.art_id_idt)
+                    if (detalleGrid.art_id_idt == articulo.art_id_idt)
                     {
-                        detalle = compraActual.com_temporal_compra_detalle.Where(x => x.art_id_idt == coti.art_id_idt).FirstOrDefault();
+                        detalle = compraActual.com_temporal_compra_detalle.Where(x => x.art_id_idt == detalleGrid.art_id_idt).FirstOrDefault();
                         return true;
                     }
                 }
@@ -80,10 +80,10 @@ namespace PuntoVentas.Compras.UI
         /// </summary>
         private decimal calcularSuma()
         {
-            var difeencia = comtemporalcompradetalleBindingSource.List.Cast<com_temporal_compra_detalle>().ToList();
-            if (difeencia.Count > 0)
+            var detallesGrid = comtemporalcompradetalleBindingSource.List.Cast<com_temporal_compra_detalle>().ToList();
+            if (detallesGrid.Count > 0)
             {
-                return difeencia.Sum(d => d.tdc_importe_total_imp);
+                return detallesGrid.Sum(d => d.tdc_importe_total_imp);
             }
             else
             {
@@ -224,8 +224,8 @@ namespace PuntoVentas.Compras.UI
         }
         private bool hayArticulos()
         {
-            var cotsasConectadas = comtemporalcompradetalleBindingSource.List.Cast<com_temporal_compra_detalle>();
-            return cotsasConectadas != null && cotsasConectadas.Count() > 0;
+            var detallesGrid = comtemporalcompradetalleBindingSource.List.Cast<com_temporal_compra_detalle>();
+            return detallesGrid != null && detallesGrid.Count() > 0;
         }
         /// <summary>
         /// The date check only rejects an unset picker, whose value is DateTime.MinValue.

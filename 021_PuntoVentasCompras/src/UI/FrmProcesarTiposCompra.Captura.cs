@@ -344,8 +344,7 @@ namespace PuntoVentas.Compras.UI
             // Key code 13 is Enter; it confirms the code and moves focus to the price.
             if (e.KeyChar == 13)
             {
-                var perimReturn = elegirArticuloBusqueda(edtCodigoArticulo.Text, false);
-                if (perimReturn)
+                if (elegirArticuloBusqueda(edtCodigoArticulo.Text, false))
                 {
                     // An inactive article or product is refused, and the code and price boxes are
                     // cleared for a new entry.

@@ -342,7 +342,7 @@ namespace PuntoVentas.Compras.UI
         private void edtCodigoArticulo_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Key code 13 is Enter; it confirms the code and moves focus to the price.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (elegirArticuloBusqueda(edtCodigoArticulo.Text, false))
                 {
@@ -385,7 +385,7 @@ namespace PuntoVentas.Compras.UI
         }
         private void edtPrecioUnitario_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 verificarPrecioUnitario();
             }
@@ -419,7 +419,7 @@ namespace PuntoVentas.Compras.UI
 
         private void edtCantidad_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Each check shows its own dialog and the chain stops at the first failure, so the
                 // user sees one message per Enter press.

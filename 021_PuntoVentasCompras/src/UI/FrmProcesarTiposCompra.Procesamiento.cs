@@ -131,33 +131,33 @@ namespace PuntoVentas.Compras.UI
         /// F9 posts, F2 chooses an article, F10 voids, F11 records serials and Escape closes. The
         /// key is still passed to the base handler afterwards.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys e)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (e == (Keys.F9))
+            if (keyData == (Keys.F9))
             {
                 btnProcesar_Click(null, null);
             }
             else
             {
-                if (e == (Keys.F2))
+                if (keyData == (Keys.F2))
                 {
                     btnElegirArticulo_Click(null, null);
                 }
                 else
                 {
-                    if (e == (Keys.F10))
+                    if (keyData == (Keys.F10))
                     {
                         btnAnular_Click(null, null);
                     }
                     else
                     {
-                        if (e == (Keys.F11))
+                        if (keyData == (Keys.F11))
                         {
                             btnSeries_Click(null, null);
                         }
                         else
                         {
-                            if (e == (Keys.Escape))
+                            if (keyData == (Keys.Escape))
                             {
                                 btnCerrarForm_Click(null, null);
                             }
@@ -165,7 +165,7 @@ namespace PuntoVentas.Compras.UI
                     }
                 }
             }
-            return base.ProcessCmdKey(ref msg, e);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void btnProcesar_Click(object sender, EventArgs e)

@@ -308,10 +308,8 @@ namespace PuntoVentas.Compras.UI
                 else if (item.tdc_precio_imp > 0)
                 {
                     // Example: a price of 50 with a 10% discount stores 45.
-                    decimal _prepromedioconCostoImp = 
+                    _articuloContexto.art_precio_compra_imp = 
                         item.tdc_precio_imp - (item.tdc_precio_imp * (item.tdc_porcentaje_descuento_prc / 100));
-
-                    _articuloContexto.art_precio_compra_imp = _prepromedioconCostoImp;
                 }
 
                 CostoPromedio _cpPromedio = new CostoPromedio(_articuloContexto, item.tdc_precio_imp, item.tdc_cantidad_ctd, _controlador.ConexionDB, false);

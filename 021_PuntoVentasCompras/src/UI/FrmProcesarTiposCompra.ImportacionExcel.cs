@@ -201,9 +201,9 @@ namespace PuntoVentas.Compras.UI
         /// </summary>
         private Boolean ExisteArticuloBusqueda(string skuArticulo)
         {
-            ControladorGenerico<inv_articulo> art3 = new ControladorGenerico<inv_articulo>(this.controladorCompra.ConexionDB);
+            ControladorGenerico<inv_articulo> controladorArticulo = new ControladorGenerico<inv_articulo>(this.controladorCompra.ConexionDB);
 
-            if (art3.GetFuenteDatos().Where(art => art.art_sku_cod.ToUpper() == skuArticulo.ToUpper()).Include(art => art.inv_impuesto_articulo).FirstOrDefault() != null)
+            if (controladorArticulo.GetFuenteDatos().Where(art => art.art_sku_cod.ToUpper() == skuArticulo.ToUpper()).Include(art => art.inv_impuesto_articulo).FirstOrDefault() != null)
             {
                 return true;
             }

@@ -244,7 +244,7 @@ namespace PuntoVentas.Compras.UI
         {
             listaImportar = listaImportar.OrderBy(x => x.CodigoArt).ToList();
             ImportarDetalleCompra ultimoImportado = listaImportar.LastOrDefault();
-            string codigoArtDinal = ultimoImportado != null ? ultimoImportado.CodigoArt : null;
+            string codigoArtFinal = ultimoImportado != null ? ultimoImportado.CodigoArt : null;
             // CargandoExcel is set for the whole loop and cleared afterwards; an exception inside
             // the loop leaves it set.
             CargandoExcel = true;
@@ -262,7 +262,7 @@ namespace PuntoVentas.Compras.UI
                         item.Cantidad,
                         item.Descuento,
                         item.PrecioVenta,
-                        codigoArtDinal);
+                        codigoArtFinal);
                 }
             }
             CargandoExcel = false;

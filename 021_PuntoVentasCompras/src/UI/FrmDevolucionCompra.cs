@@ -331,10 +331,10 @@ namespace PuntoVentas.Compras.UI
                 {
                     monto = frmFormaP.MontoNCAplicada;
                     EntidadesAccesoDatos.com_compra CompraActual = controlador.ConexionDB.com_compra.Where(x => x.com_id_idt == Compra.com_id_idt).FirstOrDefault();
-                    decimal? nn = CompraActual.com_importe_nota_credito_imp;
+                    decimal? importeNotaCredito = CompraActual.com_importe_nota_credito_imp;
                     // If the stored credit-note amount is null, adding to a nullable decimal
                     // yields null, not the applied amount.
-                    CompraActual.com_importe_nota_credito_imp = nn + monto;
+                    CompraActual.com_importe_nota_credito_imp = importeNotaCredito + monto;
                     string mensaje = "";
                     // Saving happens in two steps: first the note and the purchase's credit
                     // amount, then the stock movement. If the second save fails, the first stays

@@ -392,26 +392,26 @@ namespace PuntoVentas.Clientes.Modelos
 
                     if ((TipoIdentificacionCod == "1" || TipoIdentificacionCod == "2") && Identificacion != string.Empty)
                     {
-                        var clicom = new cli_cliente_identificacion();
-                        clicom.cid_identificacion_cod = Identificacion.Trim();
+                        var cliIdentificacion = new cli_cliente_identificacion();
+                        cliIdentificacion.cid_identificacion_cod = Identificacion.Trim();
                         var tipoide = ObtenerIdIdentificacion();
                         if (tipoide != null)
                         {
-                            clicom.tdt_id_tipo_identificacion_idt = tipoide.tdt_id_idt;
+                            cliIdentificacion.tdt_id_tipo_identificacion_idt = tipoide.tdt_id_idt;
                         }
-                        cliente.cli_cliente_identificacion.Add(clicom);
+                        cliente.cli_cliente_identificacion.Add(cliIdentificacion);
                     }
                 }
                 else
                 {
-                    var clicom = new cli_cliente_identificacion();
-                    clicom.cid_identificacion_cod = Identificacion.Trim();
+                    var cliIdentificacion = new cli_cliente_identificacion();
+                    cliIdentificacion.cid_identificacion_cod = Identificacion.Trim();
                     var tipoide = ObtenerIdIdentificacion();
                     if (tipoide != null)
                     {
-                        clicom.tdt_id_tipo_identificacion_idt = tipoide.tdt_id_idt;
+                        cliIdentificacion.tdt_id_tipo_identificacion_idt = tipoide.tdt_id_idt;
                     }
-                    cliente.cli_cliente_identificacion.Add(clicom);
+                    cliente.cli_cliente_identificacion.Add(cliIdentificacion);
                 }
             }
             // Sets the client flag and returns the same value, so callers can read either one.

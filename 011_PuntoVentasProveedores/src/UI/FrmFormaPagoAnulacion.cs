@@ -216,9 +216,9 @@ namespace PuntoVentas.Proveedores.UI
             pagosAnulacionBindingSource.Add(NCP);
 
             //Inicializa Billetes dolares
-            PagosAnulacion NCR = new PagosAnulacion();
-            NCR.TipoPago = TipoPago.ObtieneTipoPago(TiposPago.BilletesDolares).ID;
-            pagosAnulacionBindingSource.Add(NCR);
+            PagosAnulacion billetesDolares = new PagosAnulacion();
+            billetesDolares.TipoPago = TipoPago.ObtieneTipoPago(TiposPago.BilletesDolares).ID;
+            pagosAnulacionBindingSource.Add(billetesDolares);
 
             AgregaNCAplicada();
 

@@ -43,7 +43,7 @@ namespace PuntoVentas.Proveedores.Modelos
             {
                 // Only communication types with code 1 or 2 count as phones; the earlier ordering
                 // puts code 1 numbers first in the joined string.
-                List<string> ListaTelf = ListaComunicacion.Where(x => x.par_tipo_comunicacion.tmc_codigo_cte == 1 || x.par_tipo_comunicacion.tmc_codigo_cte == 2).Select(x => x.pcm_comunicacion_dsl).ToList();
+                List<string> ListaTelf = ListaComunicacion.Where(x => x.par_tipo_comunicacion.tmc_codigo_cte == (int)PuntoVentas.Impresion.TiposComunicacion.Telefono || x.par_tipo_comunicacion.tmc_codigo_cte == (int)PuntoVentas.Impresion.TiposComunicacion.Celular).Select(x => x.pcm_comunicacion_dsl).ToList();
                 StringTelef = string.Join(",", ListaTelf);
             }
 

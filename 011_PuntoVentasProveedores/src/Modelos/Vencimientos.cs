@@ -31,10 +31,10 @@ namespace PuntoVentas.Proveedores.Modelos
         public void AsignaDatosProveedor()
         {
             ControladorGenerico<com_cuenta_pagar_proveedor> CTRLGeneral = new ControladorGenerico<com_cuenta_pagar_proveedor>(true, true);
-            com_cuenta_pagar_proveedor Listas = CTRLGeneral.ConexionDB.com_cuenta_pagar_proveedor.Include("com_proveedor").Where(x => x.com_id_idt == IdCompra).FirstOrDefault();
+            com_cuenta_pagar_proveedor cuentaPagar = CTRLGeneral.ConexionDB.com_cuenta_pagar_proveedor.Include("com_proveedor").Where(x => x.com_id_idt == IdCompra).FirstOrDefault();
             string StringTelef = "";
 
-            List<com_proveedor_comunicacion> ListaComunicacion = CTRLGeneral.ConexionDB.com_proveedor_comunicacion.Include("par_tipo_comunicacion").Where(x => x.pro_id_idt == Listas.pro_id_idt).ToList();
+            List<com_proveedor_comunicacion> ListaComunicacion = CTRLGeneral.ConexionDB.com_proveedor_comunicacion.Include("par_tipo_comunicacion").Where(x => x.pro_id_idt == cuentaPagar.pro_id_idt).ToList();
             // An empty list becomes null so the phone step is skipped and Telefonos stays empty.
             ListaComunicacion = ListaComunicacion.Count > 0 ? ListaComunicacion.OrderBy(x => x.par_tipo_comunicacion.tmc_codigo_cte).ToList() : null;
 
@@ -53,18 +53,18 @@ namespace PuntoVentas.Proveedores.Modelos
 
             DatosProveedor Datos = new DatosProveedor
             {
-                ContactoCobro = Listas.com_proveedor.pro_nombre_contacto_dsc,
+                ContactoCobro = cuentaPagar.com_proveedor.pro_nombre_contacto_dsc,
                 DiasCredito = FPC.fpc_dias_credito_cte,
-                Observaciones = Listas.com_proveedor.pro_observaciones_dsl,
+                Observaciones = cuentaPagar.com_proveedor.pro_observaciones_dsl,
                 Telefonos = StringTelef,
-                IdProveedor = Listas.com_proveedor.pro_id_idt,
+                IdProveedor = cuentaPagar.com_proveedor.pro_id_idt,
             };
 
-            this.CodProv = Listas.com_proveedor.pro_codigo_cod;
-            this.Proveedor = Listas.com_proveedor.pro_nombre_nbr;
+            this.CodProv = cuentaPagar.com_proveedor.pro_codigo_cod;
+            this.Proveedor = cuentaPagar.com_proveedor.pro_nombre_nbr;
             // Monto and Saldo are replaced by the payable's stored amount and balance.
-            this.Monto = Listas.cpp_monto_imp;
-            this.Saldo = Listas.cpp_saldo_imp;
+            this.Monto = cuentaPagar.cpp_monto_imp;
+            this.Saldo = cuentaPagar.cpp_saldo_imp;
             this.DatosProv.Add(Datos);
         }
     }

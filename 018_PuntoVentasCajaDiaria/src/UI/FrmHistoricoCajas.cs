@@ -26,7 +26,7 @@ namespace PuntoVentas.CajaDiaria.UI
 
         #region variables de reportes
         private const string REPORTE = @".\reportes\caj_HistoricoDetallado.frx";
-        private const string REPORTEREs = @".\reportes\caj_HistoricoResumenCaja.frx";
+        private const string REPORTERESUMEN = @".\reportes\caj_HistoricoResumenCaja.frx";
         #endregion
         #region CONSTRUCTORES
         /// <summary>
@@ -486,7 +486,7 @@ namespace PuntoVentas.CajaDiaria.UI
             viewHistoricoBindingSource.DataSource = datos;
             // Both report layouts load into the same Report component, which is bound to
             // viewHistoricoBindingSource under that name.
-            reporteDetallado.Load(REPORTEREs);
+            reporteDetallado.Load(REPORTERESUMEN);
             reporteDetallado.CargarEncabezado("");
             DateTime fechaFinal;
             fechaFinal = this.dtpHasta.DateTime;

@@ -124,14 +124,14 @@ namespace PuntoVentas.UI
         private void cargarMonedas()
         {
             var monedasCambiarias = cargarMonedasLista();
-            var cargarMonedasLista1 = cargarMonedasLista();
-            var cargarMonedasLista2 = cargarMonedasLista();
+            var monedasGrilla = cargarMonedasLista();
+            var monedasSeleccionables = cargarMonedasLista();
 
             System.Collections.Generic.List<par_moneda> listaMonedaCambiaria = new System.Collections.Generic.List<par_moneda>();
 
             listaMonedaCambiaria.AddRange(monedasCambiarias);
-            parmonedaBindingSource.DataSource = cargarMonedasLista1;
-            bindingSourceMonSeleccionable.DataSource = cargarMonedasLista2;
+            parmonedaBindingSource.DataSource = monedasGrilla;
+            bindingSourceMonSeleccionable.DataSource = monedasSeleccionables;
             bindingSourceMonedaCambiaria.DataSource=listaMonedaCambiaria;
 
             // Adds an "all currencies" entry keyed by Guid.Empty to the filter combo;

@@ -384,15 +384,15 @@ namespace PuntoVentas.Ventas.UI
                 {
                     // The object key combines hit area and row handle, so each row gets its own
                     // tooltip instance.
-                    string str1 = hi.HitTest.ToString() + hi.RowHandle.ToString();
-                    string str2 = StringFormsUtil._trttEstadoRealizada;
-                    info = new DevExpress.Utils.ToolTipControlInfo(str1, str2);
+                    string claveTooltip = hi.HitTest.ToString() + hi.RowHandle.ToString();
+                    string textoTooltip = StringFormsUtil._trttEstadoRealizada;
+                    info = new DevExpress.Utils.ToolTipControlInfo(claveTooltip, textoTooltip);
                 }
                 else if (straux == "1")
                 {
-                    string str1 = hi.HitTest.ToString() + hi.RowHandle.ToString();
-                    string str2 = StringFormsUtil._trttEstadoAnulada;
-                    info = new DevExpress.Utils.ToolTipControlInfo(str1, str2);
+                    string claveTooltip = hi.HitTest.ToString() + hi.RowHandle.ToString();
+                    string textoTooltip = StringFormsUtil._trttEstadoAnulada;
+                    info = new DevExpress.Utils.ToolTipControlInfo(claveTooltip, textoTooltip);
                 }
             }
 

@@ -16,11 +16,12 @@ namespace PuntoVentas.Common.Core
     public class ControladorGenerico<TEntity> : IDisposable where TEntity : class
     {
         /// <summary>
-        /// Owned context; Dispose disposes it even when it came from the shared DataBaseProvider
-        /// instance or from the caller, so disposing one controller can close a context other code
-        /// still uses.
+        /// The controller's context; Dispose disposes it only when the controller created it
+        /// (newInstance), not the shared DataBaseProvider instance nor a caller's context.
         /// </summary>
         private CYLERIXEntities db;
+
+        private bool contextoPropio;
 
         public CYLERIXEntities ConexionDB
         {
@@ -54,6 +55,7 @@ namespace PuntoVentas.Common.Core
             };
 
             // creamos la nueva conexión a la base de datos 
+            contextoPropio = newInstance;
             if (newInstance)
                 db = DataBaseProvider.GetNewDBInstance(data, eagerLoaded);
 
@@ -598,6 +600,8 @@ namespace PuntoVentas.Common.Core
 
         public void Dispose()
         {
+            if (!contextoPropio)
+                return;
 
             db.Dispose();
             // The same context is disposed twice; EF tolerates repeated Dispose on DbContext.

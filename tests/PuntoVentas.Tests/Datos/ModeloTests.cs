@@ -118,6 +118,16 @@ namespace PuntoVentas.Tests.Datos
         }
 
         [Fact]
+        public void DisposingAControllerLeavesTheCallersContextOpen()
+        {
+            using (var db = Contexto())
+            {
+                new ControladorGenerico<fac_comentario>(db).Dispose();
+                Assert.True(db.seg_usuario.Any(u => u.usr_usuario_cre == "admin"));
+            }
+        }
+
+        [Fact]
         public void AuditConsecutiveFunctionImportCountsUp()
         {
             using (var db = Contexto())

@@ -44,10 +44,7 @@ namespace PuntoVentas.Common.Core
                         con_configuracion_cai actualFechaRec = admConsecutivo.ConexionDB.con_configuracion_cai.Include(x => x.fac_tipo_comprobante)
                                     .Where(x => x.cca_activo_boo == 1 && x.fac_tipo_comprobante.tco_codigo_cod == tipoRec).FirstOrDefault();
 
-                        // The Recibos branch passes TiposComprobante.NotaCredito, so a renewal
-                        // triggered here goes through ActualizarConsecutivo with the credit-note
-                        // type.
-                        return EjecutarValidaciones(consecutivo, TiposComprobante.NotaCredito, PaisSistema.CAIRecibo.FechaMaxima, PaisSistema.CAIRecibo.RangoMaximo, actualRango, actualFechaRec, actualizar);
+                        return EjecutarValidaciones(consecutivo, TiposComprobante.ReciboCliente, PaisSistema.CAIRecibo.FechaMaxima, PaisSistema.CAIRecibo.RangoMaximo, actualRango, actualFechaRec, actualizar);
                     case Consecutivos.NotaDebitoCliente:
                         string tipoND = ((int)NotasDebitoCliente.TipoND.ND).ToString();
                         con_configuracion_cai actualFechaND = admConsecutivo.ConexionDB.con_configuracion_cai.Include(x => x.fac_tipo_comprobante)

@@ -110,10 +110,10 @@ namespace PuntoVentas.Common.UI
         }
         private void btnEliminarFamilia_Click_1(object sender, EventArgs e)
         {
-            // Takes the first selected row handle as the index into lista; with sorting allowed, a
-            // handle matches a list index only while the view order follows the list order.
+            // The first selected row handle is a display position; after sorting it differs from
+            // the row's index in lista, so the handle is mapped back to its list index.
             int rowHandle = (grdDatos.MainView as GridView).GetSelectedRows()[0];
-            lista.RemoveAt(rowHandle);
+            lista.RemoveAt((grdDatos.MainView as GridView).GetDataSourceRowIndex(rowHandle));
             // Rebinding and refreshing makes the grid show the list after the in-place removal.
             grdDatos.DataSource = lista;
             grdDatos.RefreshDataSource();

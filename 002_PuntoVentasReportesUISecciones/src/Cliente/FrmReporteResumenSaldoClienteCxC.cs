@@ -197,7 +197,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Cliente
             var dolar = DataBaseProvider.GetNewDBInstance().sp_info_MonedaTipoCambio().FirstOrDefault(m => !m.esPrincipal);
             decimal tipoCambio = dolar != null ? dolar.tca_monto_cambiario_imp : 1;
             string simbolo = dolar != null ? dolar.mon_simbolo_chr : Configuracion.Core.Configuracion.Instancia(false).Localizacion.MonedaPrincipal.SimboloMoneda;
-            decimal monto = Convert.ToDecimal(txtMonto.Text);
+            decimal monto = txtMonto.Value;
 
             try
             {

@@ -96,6 +96,19 @@ namespace PuntoVentas.Tests.Reportes
         }
 
         [Fact]
+        public void BalanceSummaryWithTheAmountClearedListsTheBalances()
+        {
+            Ventanas.EnHiloUI(() => ConSaldoYDolar(4000, cliente =>
+            {
+                var formulario = new FrmReporteResumenSaldoClienteCxC();
+                var tablas = ReportesEjecucionTests.Ejecutar(formulario, "cli_CxCResumenSaldos",
+                    () => ((DevExpress.XtraEditors.SpinEdit)Ventanas.Buscar(formulario, c => c.Name == "txtMonto")).EditValue = null);
+
+                Assert.Single(Filas(tablas, "bindingSourceCxcSaldosResumen", "cli_id_idt", cliente));
+            }));
+        }
+
+        [Fact]
         public void DollarStatementDividesTheMovementsByTheRate()
         {
             Ventanas.EnHiloUI(() => ConSaldoYDolar(4500, cliente =>

@@ -47,6 +47,26 @@ namespace PuntoVentas.Tests.Reportes
             });
         }
 
+        [Fact]
+        public void GeneralInventoryLeavesOutTheArticlesAboveTheStockChosen()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                InventarioCajaTests.Entrar();
+                Guid articulo;
+                using (var db = InventarioCajaTests.Contexto()) articulo = InventarioCajaTests.ArticuloEnBodega(db, 3).Item2;
+
+                var formulario = new ReporteGeneralInventario();
+                var tablas = ReportesEjecucionTests.Ejecutar(formulario, "inv_General_Inventario_Por_Articulo", () =>
+                {
+                    ((DevExpress.XtraEditors.ComboBoxEdit)Ventanas.Buscar(formulario, c => c.Name == "cbbCantidadStock")).SelectedIndex = 1;
+                    ((DevExpress.XtraEditors.SpinEdit)Ventanas.Buscar(formulario, c => c.Name == "sedtCantidadStock")).EditValue = 2m;
+                });
+
+                Assert.Empty(Filas(tablas, "reporteBindingSource", "id_articulo", articulo));
+            });
+        }
+
         /// <summary>A client owing <paramref name="saldo"/> on a credit invoice of today, and a dollar rate of 500 dated now, dropped after <paramref name="prueba"/>.</summary>
         static void ConSaldoYDolar(decimal saldo, Action<Guid> prueba)
         {

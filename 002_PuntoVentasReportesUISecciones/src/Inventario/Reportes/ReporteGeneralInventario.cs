@@ -404,6 +404,19 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
                     return resultado.ToList();
                 });
 
+                // The procedure takes no stock quantity, so the chosen comparison is applied to the
+                // rows it returns: index 0 ("Más de ") keeps stock above the value, index 1
+                // ("Menos de ") below it, and no selection keeps every row.
+                switch (cbbCantidadStock.SelectedIndex)
+                {
+                    case 0:
+                        informacionReporte = informacionReporte.Where(d => d.stock_articulo > sedtCantidadStock.Value).ToList();
+                        break;
+                    case 1:
+                        informacionReporte = informacionReporte.Where(d => d.stock_articulo < sedtCantidadStock.Value).ToList();
+                        break;
+                }
+
                 // The data must be bound before Load and Prepare. The report registers
                 // reporteBindingSource under that name, and Prepare reads whatever the source
                 // holds at that moment.

@@ -67,6 +67,23 @@ namespace PuntoVentas.Tests.Reportes
             });
         }
 
+        [Fact]
+        public void ValuedInventoryWithThePriceClearedListsTheStock()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                InventarioCajaTests.Entrar();
+                Guid articulo;
+                using (var db = InventarioCajaTests.Contexto()) articulo = InventarioCajaTests.ArticuloEnBodega(db, 3).Item2;
+
+                var formulario = new ReporteInventarioValorizado();
+                var tablas = ReportesEjecucionTests.Ejecutar(formulario, "inv_ReporteValorizado",
+                    () => ((DevExpress.XtraEditors.TextEdit)Ventanas.Buscar(formulario, c => c.Name == "txtPrecio")).EditValue = null);
+
+                Assert.Single(Filas(tablas, "bsRptInventarioValoriz", "idArticulo", articulo.ToString()));
+            });
+        }
+
         /// <summary>A client owing <paramref name="saldo"/> on a credit invoice of today, and a dollar rate of 500 dated now, dropped after <paramref name="prueba"/>.</summary>
         static void ConSaldoYDolar(decimal saldo, Action<Guid> prueba)
         {

@@ -125,7 +125,7 @@ namespace PuntoVentas.Reportes.UI.Secciones.Inventario.Reportes
             string filtroDepartamento = departamentos.Length > 0 ? StringUtil.FormatearIdsParaSP(departamentos) : "";
             string filtroProductos = productos.Length > 0 ? StringUtil.FormatearIdsParaSP(productos) : "";
             string filtroArticulos = articulos.Length > 0 ? StringUtil.FormatearIdsParaSP(articulos) : "";
-            decimal valordecimal = Convert.ToDecimal(txtPrecio.Text);
+            decimal valordecimal = Convert.ToDecimal(txtPrecio.EditValue);
             var paisEjecutando = PaisSistema.Pais.ToString();
 
             try

@@ -1,5 +1,7 @@
+using System;
 using System.Data.Entity;
 using System.Linq;
+using System.Windows.Forms;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Tests.Datos;
 using PuntoVentas.Tests.UI;
@@ -74,6 +76,27 @@ namespace PuntoVentas.Tests.Configuracion
                     db.SaveChanges();
                 }
             }
+        }
+
+        /// <summary>
+        /// Configuración > Avanzadas > Correo electrónico: a port above 32767 (the column's limit), then the server box
+        /// left: the server is taken and the port box shows the stored port again.
+        /// </summary>
+        [Fact]
+        public void PortAboveTheLimitKeepsTheStoredPort()
+        {
+            EtiquetasTests.EnConfiguracion(7, pantalla =>
+            {
+                var seccion = Ventanas.Buscar(pantalla, c => c.GetType().Name == "Avanzadas");
+                var puerto = (Control)Compras.ComprasTests.Campo(seccion, "edtPuerto");
+                string guardado = puerto.Text;
+                puerto.Text = "40000";
+                ((Control)Compras.ComprasTests.Campo(seccion, "edtServidor")).Text = "smtp.ejemplo.test";
+                Compras.ComprasTests.Llamar(seccion, "edtServidor_Leave", seccion, EventArgs.Empty);
+                var correo = ((CYLERIXEntities)Compras.ComprasTests.Campo(seccion, "ConexionDB")).con_correo_electronico.Local.First();
+                Assert.Equal("smtp.ejemplo.test", correo.cce_servidor_dsc);
+                Assert.Equal(guardado, puerto.Text);
+            });
         }
     }
 }

@@ -232,11 +232,14 @@ namespace PuntoVentas.Configuracion.UI.Secciones
             emailconf.cce_utiliza_ssl_boo = utilizassl;
             emailconf.cce_usuario_dsc = edtUsuario.Text;
             emailconf.cce_servidor_dsc = edtServidor.Text;
-            // Convert.ToInt16 throws FormatException on non-numeric text and OverflowException
-            // outside -32768..32767, for example "70000". An empty port is only replaced with "0"
-            // in the port's own Leave handler, so leaving the server box while the port is empty
-            // reaches this line with an empty string and throws.
-            emailconf.cce_puerto_cte = Convert.ToInt16(edtPuerto.Text);
+            // An empty, non-numeric or out-of-range port (the column holds -32768..32767, so not
+            // "70000") keeps the stored port, which the box shows again; the other fields are
+            // still taken.
+            short puerto;
+            if (short.TryParse(edtPuerto.Text, out puerto))
+                emailconf.cce_puerto_cte = puerto;
+            else
+                edtPuerto.Text = emailconf.cce_puerto_cte.ToString();
             emailconf.cce_correo_remitente_dsc = edtCorreo.Text;
             // A blank or whitespace-only password box leaves the stored encrypted password
             // unchanged, so clearing the field never erases the saved password; only non-blank

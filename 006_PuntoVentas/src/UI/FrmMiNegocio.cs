@@ -328,9 +328,9 @@ namespace PuntoVentas.UI
 
         private bool informacionValida()
         {
-            // Only Nicaragua and Costa Rica have rules here. For any other country this returns
-            // false, and Guardar stops without showing a dialog.
-            if (PaisSistema.Pais == PaisEjecutando.NicaraguaS1)
+            // Every country but Costa Rica shows the tax ID and regimen (PintarFormulario) and
+            // requires them with the name; Costa Rica requires the name and the address.
+            if (PaisSistema.Pais != PaisEjecutando.CostaRica)
             {
                 if (edtNombreNegocio.TieneValor() && edtCedulaJuridica.TieneValor()
                     &&

@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTreeList;
 using PuntoVentas.Controladores;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Seguridad.Modelos;
+using PuntoVentas.Tests.Compras;
+using PuntoVentas.Tests.UI;
+using PuntoVentas.UI;
 using PuntoVentas.UI.Util;
 using Xunit;
 
@@ -78,6 +83,48 @@ namespace PuntoVentas.Tests.Seguridad
             Assert.DoesNotContain(Modulo.MANTENIMIENTO_USUARIOS, codigos);
             Assert.True(cajero.tienePermiso(Modulo.FACTURACION, 1));
             Assert.False(cajero.tienePermiso(Modulo.MANTENIMIENTO_USUARIOS, 1));
+        }
+
+        /// <summary>
+        /// Mantenimiento usuarios > Mi negocio where the system's country is Honduras (the form shows the tax ID and
+        /// the regimen): the tax ID filled in beside the stored name and regimen, Guardar stores it.
+        /// </summary>
+        [Fact]
+        public void MiNegocioSavesInHonduras()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                ComprasTests.Entrar();
+                string cedula = "0801" + ComprasTests.Unico();
+                seg_negocio guardado;
+                using (var db = ComprasTests.Contexto()) guardado = db.seg_negocio.AsNoTracking().First();
+                var pais = PaisSistema.Pais;
+                PaisSistema.Pais = PaisEjecutando.Honduras;
+                try
+                {
+                    var pantalla = new FrmMiNegocio(null);
+                    ComprasTests.Mostrar(pantalla, () =>
+                    {
+                        pantalla.PermiteModificarInformacion = true;
+                        ((Control)ComprasTests.Campo(pantalla, "edtCedulaJuridica")).Text = cedula;
+                        Ventanas.AlAbrirse<PuntoVentas.Common.UI.FrmDialogo>(d => d.Close());
+                        Ventanas.Pulsar(pantalla, "btnGuardar");
+                    });
+                    using (var db = ComprasTests.Contexto())
+                        Assert.Equal(cedula, db.seg_negocio.AsNoTracking().First().neg_cedula_juridica);
+                }
+                finally
+                {
+                    PaisSistema.Pais = pais;
+                    using (var db = ComprasTests.Contexto())
+                    {
+                        db.seg_negocio.Attach(guardado);
+                        db.Entry(guardado).State = EntityState.Modified;
+                        db.SaveChanges();
+                    }
+                    PuntoVentas.Configuracion.Core.Configuracion.Instancia(true);
+                }
+            });
         }
     }
 }

@@ -180,10 +180,10 @@ namespace PuntoVentas.UI
                 }
                 else
                 {
-                    // Stored zones are editable only when the user has the ModificarPais
-                    // permission.
-                    this.colZonaNombre.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.ModificarPais();
-                    this.colZonaClr.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.ModificarPais();
+                    // Stored zones are editable only when the user may modify in Mantenimiento
+                    // zona.
+                    this.colZonaNombre.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.tienePermiso(Modulo.MANTENIMIENTO_ZONA, (int)TiposPermiso.MODIFICAR);
+                    this.colZonaClr.OptionsColumn.AllowEdit = GestorUsuarios.UsuarioLogeado.tienePermiso(Modulo.MANTENIMIENTO_ZONA, (int)TiposPermiso.MODIFICAR);
                 }
             }
         }

@@ -55,6 +55,35 @@ namespace PuntoVentas.Tests.UI
             });
         }
 
+        /// <summary>Mantenimiento zona, signed in with a profile that may modify zones but not countries: a stored zone's
+        /// name and colour cells may be edited.</summary>
+        [Fact]
+        public void StoredZoneIsEditableWithTheZoneRightAlone()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                // Mantenimiento pais's Modificar taken out of the profile.
+                Action<List<Modulo>> quitar = null;
+                quitar = modulos => { foreach (var m in modulos ?? new List<Modulo>()) { if (m.Codigo == Modulo.MANTENIMIENTO_PAIS) m.Permisos?.RemoveAll(p => p.Codigo == (int)TiposPermiso.MODIFICAR); quitar(m.SubModulos); } };
+                foreach (var perfil in GestorUsuarios.UsuarioLogeado.Perfiles) quitar(perfil.Modulos);
+                Assert.False(GestorUsuarios.UsuarioLogeado.ModificarPais());
+                var zona = new zon_zona { zon_id_idt = Guid.NewGuid(), zon_descripcion_dsc = "Zona " + Unico(), zon_color_clr = "008000" };
+                using (var db = Contexto()) { db.zon_zona.Add(zona); db.SaveChanges(); }
+                var pantalla = new FrmZonas(new Modulo { Codigo = Modulo.MANTENIMIENTO_ZONA });
+                Mostrar(pantalla, () =>
+                {
+                    var fuente = (BindingSource)Campo(pantalla, "segZonaBindingSource");
+                    for (var fin = DateTime.Now.AddSeconds(60); !fuente.Cast<object>().OfType<zon_zona>().Any(z => z.zon_id_idt == zona.zon_id_idt) && DateTime.Now < fin;) Application.DoEvents();
+                    var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(pantalla, "grdviewZonas");
+                    vista.FocusedRowHandle = fuente.Cast<zon_zona>().ToList().FindIndex(z => z.zon_id_idt == zona.zon_id_idt);
+                    Llamar(pantalla, "AsignarPermisos");
+                    Assert.True(((GridColumn)Campo(pantalla, "colZonaNombre")).OptionsColumn.AllowEdit);
+                    Assert.True(((GridColumn)Campo(pantalla, "colZonaClr")).OptionsColumn.AllowEdit);
+                });
+            });
+        }
+
         /// <summary>Conteo físico: a counted line's status (a colour given as #RRGGBB text) is its cell's background.</summary>
         [Fact]
         public void CountStatusShowsAsColour()

@@ -7,8 +7,8 @@ using PuntoVentas.FE.AdministradorFb.Properties;
 namespace PuntoVentas.FE.AdministradorFb.Functions
 {
     /// <summary>
-    /// Builds the Entity Framework container from Parameters.config, which must sit in the same
-    /// folder as the running assembly.
+    /// Builds the Entity Framework container from Parameters.config (the database and its
+    /// password), which must sit in the same folder as the running assembly.
     /// </summary>
     public class BaseDatos
     {
@@ -19,8 +19,8 @@ namespace PuntoVentas.FE.AdministradorFb.Functions
             // found whatever folder the program is started from.
             var configMap = new ExeConfigurationFileMap { ExeConfigFilename = dir + @"\Parameters.config" };
             var configParameters = ConfigurationManager.OpenMappedExeConfiguration(configMap, ConfigurationUserLevel.None);
-            const string dspw = "DB_PASSWORD_PLACEHOLDER";
-            // Throws NullReferenceException when the pv:database key is missing, because Settings
+            var dspw = configParameters.AppSettings.Settings["pv:databasePasswordFrb"].Value;
+            // Throws NullReferenceException when a key is missing, because Settings
             // returns null for an unknown key.
             var db = configParameters.AppSettings.Settings["pv:database"].Value;
             // The resource string must take the database as {0} and the password as {1}.

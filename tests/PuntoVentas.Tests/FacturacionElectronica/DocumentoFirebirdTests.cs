@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using PuntoVentas.FE.AdministradorDb.Functions;
@@ -79,6 +80,31 @@ namespace PuntoVentas.Tests.FacturacionElectronica
                     Parametros.JuntoALasLibrerias();
                     if (copiado != Guid.Empty) Parametros.Quitar(copiado);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 026's container takes the Firebird database's password from Parameters.config
+        /// (pv:databasePasswordFrb), as it takes the database (pv:database).
+        /// </summary>
+        [Fact]
+        public void ContrasenaFirebirdSeLeeDeParameters()
+        {
+            string origen = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Parameters.config");
+            string archivo = Path.Combine(Path.GetDirectoryName(typeof(PuntoVentas.FE.AdministradorFb.Functions.BaseDatos).Assembly.Location), "Parameters.config");
+            string antes = File.Exists(archivo) ? File.ReadAllText(archivo) : null;
+            try
+            {
+                if (archivo != origen) File.Copy(origen, archivo, true);
+                var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = archivo }, ConfigurationUserLevel.None);
+                config.AppSettings.Settings["pv:databasePasswordFrb"].Value = "OtraClave1";
+                config.Save();
+                using (var db = new PuntoVentas.FE.AdministradorFb.Functions.BaseDatos().ObtenerBaseDatosContainerFrb())
+                    Assert.Contains("password=OtraClave1", db.Database.Connection.ConnectionString);
+            }
+            finally
+            {
+                if (antes != null) File.WriteAllText(archivo, antes); else File.Delete(archivo);
             }
         }
     }

@@ -258,8 +258,7 @@ namespace PuntoVentas.Clientes.IU
             : base(modulo)
         {
             // Any module whose Codigo is not 13 opens the form in external "add customer" mode;
-            // this flag later skips permission loading and hides the search, paging and delete
-            // options.
+            // this flag later hides the search, paging and delete options.
             llamadoExterno = modulo.Codigo != Modulo.CLIENTES;
             InitializeComponent();
             // The EditValueChanging handler on chkVentasCredito is detached before the controls
@@ -276,8 +275,7 @@ namespace PuntoVentas.Clientes.IU
             // current record before permissions and tab states are applied.
             CargarListaClientes("");
             // Permissions are applied after the list is loaded so that the ReadOnly state set here
-            // is not replaced by the loading code. In external mode this call returns at once and
-            // leaves every button and tab as the designer set it.
+            // is not replaced by the loading code. They apply in external mode as well.
             CargarPermisos();
             ResaltaControlesRequeridos();
             // With no customer selected, every tab is made read-only so the user cannot type into
@@ -418,10 +416,8 @@ namespace PuntoVentas.Clientes.IU
         /// </summary>
         private void CargarPermisos()
         {
-            // In external "add customer" mode the user's permissions are not checked at all. The
-            // buttons and tabs keep their designer state, and ModoExterno hides the list-related
-            // controls.
-            if (llamadoExterno) return;
+            // In external "add customer" mode the same permissions apply; ModoExterno then hides
+            // the list-related controls.
             btnAgregarNuevoCliente.Enabled = (GestorUsuarios.UsuarioLogeado.AgregarClientes());
             btnEliminarCliente.Enabled = (GestorUsuarios.UsuarioLogeado.EliminarClientes());
             // The modify permission is kept in a field, so later code can enable or disable

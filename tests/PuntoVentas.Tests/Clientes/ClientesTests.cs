@@ -95,5 +95,19 @@ namespace PuntoVentas.Tests.Clientes
                 Assert.True(violado);
             });
         }
+
+        /// <summary>Agregar cliente from the sale's customer search (the form opened with another module, as
+        /// BuscadorCliente opens it) by a user without the customers' rights: the credit panel is not editable.</summary>
+        [Fact]
+        public void CustomerAddedFromAnotherModuleKeepsTheCreditPanelClosedToAUserWithoutFinancialRights()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                PuntoVentas.Seguridad.Core.GestorUsuarios.UsuarioLogeado.Perfiles = new System.Collections.Generic.List<Perfil>();
+                using (var pantalla = new FrmClientesPrincipal(new Modulo { Codigo = 51 }))
+                    Assert.False(((Control)Campo(pantalla, "pnlInfoCredito")).Enabled);
+            });
+        }
     }
 }

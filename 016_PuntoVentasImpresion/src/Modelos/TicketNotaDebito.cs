@@ -47,9 +47,7 @@ namespace PuntoVentas.Impresion.Modelos
 			ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._tckNDComprobante + _nota.cnd_comprobante_cpb));
 			ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._tckNDUsuario + _nota.seg_usuario.usr_nombre_nbr));
 			ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._tckNDCliente + _nota.cli_cliente.cli_nombre_dsc));
-			// This concatenates the communication entity itself, so the printed text is whatever
-			// that object converts to as a string.
-			ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._tckNDTelefono + cli_cliente_comunicacion));
+			ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._tckNDTelefono + cli_cliente_comunicacion?.cmc_comunicacion_dsl));
 			ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringFormsUtil._tckNDFecha + _nota.cnd_fecha_hora_tmp));
 			// Needs the related credit note; a note without one throws here.
 			ticket.AgregaLineaTicket(ticket.TextoIzquierda(StringUtil.RemoveDiacritics(_nota.cnd_descripcion_dsc) + StringFormsUtil._tckNDDel + _nota.fac_nota_credito.ncr_fecha_hora_tmp));

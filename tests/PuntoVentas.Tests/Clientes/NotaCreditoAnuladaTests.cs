@@ -1,9 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using PuntoVentas.Clientes.IU;
+using PuntoVentas.Common.Util;
 using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Tests.UI;
 using Xunit;
@@ -87,6 +91,55 @@ namespace PuntoVentas.Tests.Clientes
                     saldo = ((GridView)Campo(pantalla, "viewNotasCredito")).GetRowCellValue(0, (GridColumn)Campo(pantalla, "clmNotaSaldo"));
                 });
                 Assert.Equal(321.5m, Convert.ToDecimal(saldo));
+            });
+        }
+
+        /// <summary>
+        /// Clientes > Notas crédito facturas > Anular by debit note, for a customer with a phone: the debit note's
+        /// ticket, printed to the till's printer, gives that phone number.
+        /// </summary>
+        [Fact]
+        public void DebitNoteTicketGivesTheCustomersPhoneNumber()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                cli_cliente cliente;
+                using (var db = Contexto())
+                {
+                    string codigo = Unico();
+                    cliente = new cli_cliente { cli_id_idt = Guid.NewGuid(), tpe_id_idt = db.cli_tipo_persona.First().tpe_id_idt, cli_nombre_dsc = "Cliente " + codigo,
+                                                cli_codigo_cod = codigo, cli_estado_boo = 1, cli_fecha_alta_fch = DateTime.Today };
+                    db.cli_cliente.Add(cliente);
+                    db.cli_cliente_comunicacion.Add(new cli_cliente_comunicacion { cmc_id_idt = Guid.NewGuid(), cli_id_cliente_idt = cliente.cli_id_idt, cmc_comunicacion_dsl = "2222-3344",
+                                                                                   tmc_id_idt = db.par_tipo_comunicacion.Single(t => t.tmc_codigo_cte == 1).tcm_id_idt });
+                    db.fac_nota_credito.Add(new fac_nota_credito { cli_id_idt = cliente.cli_id_idt, usr_id_idt = db.Id_usuario, mon_id_idt = db.par_moneda.First().mon_id_idt, ncr_tipo_cambio_imp = 1,
+                                                                   vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, ncr_numero_caja_cte = 1, ncr_fecha_hora_tmp = DateTime.Now, ncr_importe_subtotal_imp = 50,
+                                                                   ncr_importe_total_imp = 50, ncr_importe_saldo_imp = 50, nrc_comprobante_cpb = codigo });
+                    db.SaveChanges();
+                }
+                string ticket = PuntoVentas.Configuracion.Core.Configuracion.Instancia().Impresion.UbicacionImpresora;
+                int antes = File.Exists(ticket) ? File.ReadAllText(ticket).Length : 0;
+                var pantalla = new FrmNotasCredito();
+                Mostrar(pantalla, () =>
+                {
+                    pantalla.clienteSeleccionado = cliente;
+                    Ventanas.AlAbrirse<FrmSeleccionMultiple>(d =>
+                    {
+                        d.Controls.OfType<RadioGroup>().Single().SelectedIndex = 1;
+                        d.AcceptButton.PerformClick();
+                    });
+                    Ventanas.Pulsar(pantalla, "btnAnular");
+                });
+                string impreso = "";
+                for (int i = 0; i < 50 && !impreso.Contains(StringFormsUtil._tckNDTelefono); i++)
+                {
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+                    string todo = File.Exists(ticket) ? File.ReadAllText(ticket) : "";
+                    impreso = todo.Length > antes ? todo.Substring(antes) : "";
+                }
+                Assert.Contains(StringFormsUtil._tckNDTelefono + "2222-3344", impreso);
             });
         }
     }

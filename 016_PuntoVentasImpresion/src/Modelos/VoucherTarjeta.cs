@@ -274,12 +274,11 @@ namespace PuntoVentas.Impresion.Modelos
                 }
                 else if (_conf.Garmevia.TipoImpresion == 1)
                 {//Consiste en dos Ticket, uno de tipo C y otro de tipo B
-                    // Runs before AgregaPrintTags has set TipoTarjeta for this transaction, so the
-                    // card type printed is empty for the first row and comes from the previous row
-                    // after that.
-                    AgregaDetallesTarjetaB(_ticket);
                     Ticket ticketTipoCBCom = new Ticket();
                     TipoCBComercio(ticketTipoCBCom); //Ticket Tipo C
+                    // Runs after TipoCBComercio, whose AgregaPrintTags sets TipoTarjeta for this
+                    // transaction.
+                    AgregaDetallesTarjetaB(_ticket);
                     Ticket ticketTipoBClie = new Ticket();
                     TipoBCliente(ticketTipoBClie);//Ticket Tipo B
                     Imprimir(ticketTipoCBCom);

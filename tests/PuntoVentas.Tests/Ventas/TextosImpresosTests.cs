@@ -118,6 +118,62 @@ namespace PuntoVentas.Tests.Ventas
             });
         }
 
+        /// <summary>
+        /// A card payment's vouchers in print mode 1 (the seed's: merchant and customer copies, each printed): the
+        /// card lines the sale's ticket gets name the card type of that transaction, as its print tags give it.
+        /// </summary>
+        [Fact]
+        public void CardVoucherDetailsNameTheTransactionsCardType()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                Guid idTransaccion;
+                con_garmevia garmevia;
+                using (var db = Contexto())
+                {
+                    garmevia = db.con_garmevia.AsNoTracking().First();
+                    Assert.Equal(1, garmevia.crd_tipo_impresion_cte);
+                    // The voucher texts as Configuración saves them left empty.
+                    var textos = db.con_garmevia.First();
+                    textos.crd_encabezado_voucher_1_nbr = textos.crd_encabezado_voucher_2_nbr = textos.crd_encabezado_voucher_3_nbr = "";
+                    textos.crd_pie_voucher_1_nbr = textos.crd_pie_voucher_2_nbr = textos.crd_pie_voucher_3_nbr = textos.crd_pie_voucher_4_nbr = "";
+                    var afiliado = new con_afiliado { caf_id_idt = Guid.NewGuid(), caf_nombre_nbr = "Afiliado " + Unico(), caf_estado_boo = 1 };
+                    var producto = new con_producto_terminal { cpt_id_idt = Guid.NewGuid(), cpt_descripcion_dsc = "Credomatic", cpt_codigo_cte = 1, cpt_estado_boo = 1 };
+                    Guid moneda = db.con_localizacion.First().lcl_moneda_principal_idt;
+                    db.con_afiliado.Add(afiliado);
+                    db.con_producto_terminal.Add(producto);
+                    var terminal = new con_terminal { ctr_id_idt = Guid.NewGuid(), ctr_terminal_cod = Unico(), caf_id_idt = afiliado.caf_id_idt, mon_id_idt = moneda, cpt_id_idt = producto.cpt_id_idt, ctr_estado_boo = 1 };
+                    db.con_terminal.Add(terminal);
+                    var transaccion = new fac_transacciones_tarjeta { ctr_id_idt = terminal.ctr_id_idt, trt_numero_tarjeta_cod = "1234", trt_autorizacion_cod = "A1",
+                        trt_rrn_cod = "R1", trt_fecha_hora_autoriza_tmp = DateTime.Now, trt_fecha_hora_creado_tmp = DateTime.Now, usr_id_idt = db.Id_usuario, mon_id_idt = moneda,
+                        trt_importe_imp = 25, trt_print_tags_dsl = "VISA,APROBADA:SI" };
+                    db.fac_transacciones_tarjeta.Add(transaccion);
+                    db.SaveChanges();
+                    idTransaccion = transaccion.trt_id_idt;
+                }
+                var ticket = new PuntoVentas.Impresion.Ticket();
+                try
+                {
+                    new PuntoVentas.Impresion.Modelos.VoucherTarjeta(new System.Collections.Generic.List<Guid?> { idTransaccion }, ticket);
+                }
+                finally
+                {
+                    using (var db = Contexto())
+                    {
+                        var textos = db.con_garmevia.First();
+                        textos.crd_encabezado_voucher_1_nbr = garmevia.crd_encabezado_voucher_1_nbr; textos.crd_encabezado_voucher_2_nbr = garmevia.crd_encabezado_voucher_2_nbr;
+                        textos.crd_encabezado_voucher_3_nbr = garmevia.crd_encabezado_voucher_3_nbr; textos.crd_pie_voucher_1_nbr = garmevia.crd_pie_voucher_1_nbr;
+                        textos.crd_pie_voucher_2_nbr = garmevia.crd_pie_voucher_2_nbr; textos.crd_pie_voucher_3_nbr = garmevia.crd_pie_voucher_3_nbr;
+                        textos.crd_pie_voucher_4_nbr = garmevia.crd_pie_voucher_4_nbr;
+                        db.SaveChanges();
+                    }
+                    PuntoVentas.Configuracion.Core.Configuracion.Instancia(true);
+                }
+                Assert.Contains(ticket.TextoExtremos(StringFormsUtil._vTipoTarjeta, "VISA").ToString(), ticket.LineasTicket.ToString());
+            });
+        }
+
         [Fact]
         public void ANegativeAmountIsSpelledInWords()
         {

@@ -37,12 +37,14 @@ namespace PuntoVentas.Facturacion.UI
         {
             InitializeComponent();
             // Opens its own connection traced to the logged-in user; the other constructor reuses
-            // the caller's connection.
+            // the caller's connection. With no customer given, the walk-in cash customer is used,
+            // so proformas from every customer are listed.
             TracingData traz = new TracingData();
             traz.idFuncionabilidad = 1;
             traz.idPermiso = 1;
             traz.idUsuario = GestorUsuarios.UsuarioLogeado.Id;
             _conexion = DataBaseProvider.GetNewDBInstance(traz, true);
+            _clienteSeleccionado = _conexion.cli_cliente.Find(ClienteContadoIdt);
             InicializarFormulario();
         }
 

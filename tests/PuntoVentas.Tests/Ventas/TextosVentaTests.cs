@@ -27,5 +27,18 @@ namespace PuntoVentas.Tests.Ventas
                 }
             });
         }
+
+        /// <summary>The proforma-to-process dialog made without a customer: it opens on the cash customer, whose
+        /// proformas are those of every customer.</summary>
+        [Fact]
+        public void ProformaDialogWithoutACustomerOpensOnTheCashCustomer()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                using (var form = new FrmSeleccionComprobanteProcesar())
+                    Assert.Equal("Cliente contado", ((TextEdit)Campo(form, "edtBusquedaCliente")).Text);
+            });
+        }
     }
 }

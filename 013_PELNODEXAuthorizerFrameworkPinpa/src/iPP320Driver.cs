@@ -689,9 +689,9 @@ namespace PELNODEX.Authorizer.Framework.Pinpad
                                     len = int.Parse(fromBCD(readedBytes[pos]));
                                     if (len > 0)
                                     {
-                                        // BCD filler nibbles decode as F and are replaced by 0 in
+                                        // BCD filler nibbles decode as F and are removed from
                                         // the card number.
-                                        _cardNumber = fromBCD(stringFunctions.getSubArray(readedBytes, pos + 1, len)).ToUpper().Replace('F', '0');
+                                        _cardNumber = fromBCD(stringFunctions.getSubArray(readedBytes, pos + 1, len)).ToUpper().Replace("F", "");
                                     }
                                     pos += len + 2;
                                     len = int.Parse(fromBCD(readedBytes[pos]));

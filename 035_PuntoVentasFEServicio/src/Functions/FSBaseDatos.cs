@@ -13,7 +13,10 @@ namespace PuntoVentas.FE.Servicio.Functions
         {
             var datosConf = new BaseDatos().ObtenerDatosConf();
 
-            var securePassword = "<db-password>";
+            // The password is read from Parameters.config (pv:databasePasswordFrbServicio), as 026 reads its own.
+            string executingAssemblyPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+            var map = new ExeConfigurationFileMap { ExeConfigFilename = executingAssemblyPath + "\\Parameters.config" };
+            var securePassword = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings["pv:databasePasswordFrbServicio"].Value;
 
             // The ConnectionDbFrb resource is filled with the database name as {0} and the
             // password as {1}.

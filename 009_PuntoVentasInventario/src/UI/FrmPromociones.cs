@@ -946,7 +946,7 @@ namespace PuntoVentas.Inventario.UI
                 _Promocion.prt_id_idt = _ctrlPromociones.promo(lkeTipoPromocion.EditValue.ToString()).prt_id_idt;
                 InfoValida(lkeTipoPromocion);
             }
-            if (lkeTipoPromocion.EditValue.ToString() == "2")
+            if (lkeTipoPromocion.EditValue?.ToString() == "2")
             {
                 if (txtMontoFactura.Text.Trim() == "")
                 {
@@ -964,7 +964,7 @@ namespace PuntoVentas.Inventario.UI
                     InfoValida(spDias);
                 }
             }
-            if (lkeTipoPromocion.EditValue.ToString() == "3")
+            if (lkeTipoPromocion.EditValue?.ToString() == "3")
             {
                 if (spDias.EditValue == null)
                 {
@@ -981,7 +981,7 @@ namespace PuntoVentas.Inventario.UI
                     _Promocion.prm_monto_factura_imp = 0;
                 }
             }
-            if (lkeTipoPromocion.EditValue.ToString() == "1")
+            if (lkeTipoPromocion.EditValue?.ToString() == "1")
             {
                 InfoValida(spDias);
                 InfoValida(txtMontoFactura);

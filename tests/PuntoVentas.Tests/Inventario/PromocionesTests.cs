@@ -70,6 +70,45 @@ namespace PuntoVentas.Tests.Inventario
             });
         }
 
+        /// <summary>Empties the promotions list, so the screen opens on a new promotion.</summary>
+        static void SinPromociones()
+        {
+            using (var db = Contexto())
+            {
+                db.inv_promocion_beneficio.RemoveRange(db.inv_promocion_beneficio);
+                db.inv_promocion_detalle.RemoveRange(db.inv_promocion_detalle);
+                db.inv_promocion_articulo_regalia.RemoveRange(db.inv_promocion_articulo_regalia);
+                db.inv_promocion.RemoveRange(db.inv_promocion);
+                db.SaveChanges();
+            }
+        }
+
+        /// <summary>Promociones with no promotion stored yet: Guardar before a promotion type is chosen shows the required-fields message; nothing is stored.</summary>
+        [Fact]
+        public void SavingWithoutAPromotionTypeAsksForTheRequiredFields()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                SinPromociones();
+                string nombre = "Promo " + Unico();
+                bool avisado = false;
+                var pantalla = new FrmPromociones(new Modulo { Codigo = Modulo.PROMOCIONES });
+                Mostrar(pantalla, () =>
+                {
+                    T Control<T>(string n) => (T)Campo(pantalla, n);
+                    // Closing asks no more about the screen's unsaved changes (nothing answers it here).
+                    pantalla.contextos.Clear();
+                    Control<TextEdit>("txtNombrePromocion").Text = nombre;
+                    Ventanas.AlAbrirse<PuntoVentas.Common.UI.FrmDialogo>(d => { avisado = true; Ventanas.Pulsar(d, "Aceptar"); });
+                    Ventanas.Pulsar(pantalla, "btnGuardar");
+                });
+                Assert.True(avisado);
+                using (var db = Contexto())
+                    Assert.False(db.inv_promocion.Any(p => p.prm_descripcion_dsc == nombre));
+            });
+        }
+
         /// <summary>Promociones: an article added to a new promotion and taken out again before Guardar is left out, and the promotion is stored.</summary>
         [Fact]
         public void AnArticleAddedAndTakenOutBeforeSavingIsLeftOut()

@@ -377,8 +377,8 @@ namespace PuntoVentas.Inventario.UI
             chkMontoCupon.EditValue = _Promocion.prm_cupon_boo;
 
             //Esta linea de codigo asigna el monto del cupon y validez de este a sus campos
-            txtMontoCupon.Text = _Promocion.inv_promocion_beneficio.FirstOrDefault().pbe_cupon_imp.ToString();
-            txtDiasValidez.Text = _Promocion.inv_promocion_beneficio.FirstOrDefault().pbe_validez_cupon_fch.ToString();
+            txtMontoCupon.Text = _Promocion.inv_promocion_beneficio.FirstOrDefault()?.pbe_cupon_imp.ToString();
+            txtDiasValidez.Text = _Promocion.inv_promocion_beneficio.FirstOrDefault()?.pbe_validez_cupon_fch.ToString();
             TieneArticulosRegalia();
         }
 

@@ -109,6 +109,41 @@ namespace PuntoVentas.Tests.Inventario
             });
         }
 
+        /// <summary>Promociones: a stored promotion with no benefit row (no discount, coupon or gift) is selected in the list and its fields load.</summary>
+        [Fact]
+        public void AStoredPromotionWithoutBenefitLoadsWhenSelected()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                SinPromociones();
+                string nombre = "Promo " + Unico();
+                var pantalla = new FrmPromociones(new Modulo { Codigo = Modulo.PROMOCIONES });
+                Mostrar(pantalla, () =>
+                {
+                    T Control<T>(string n) => (T)Campo(pantalla, n);
+                    pantalla.contextos.Clear();
+                    using (var ctrl = new CtrlPromociones())
+                    {
+                        var promo = ctrl.CreaPromocion();
+                        ctrl.entidades.inv_promocion.Add(promo);
+                        promo.tda_id_idt = GestorUsuarios.UsuarioLogeado.tienda.Id;
+                        promo.prt_id_idt = ctrl.promo("1").prt_id_idt;
+                        promo.prm_descripcion_dsc = nombre;
+                        promo.prm_dias_csv = "1,3";
+                        promo.prm_fecha_creacion_fch = promo.prm_fecha_inicio_fch = DateTime.Today;
+                        promo.prm_fecha_final_fch = DateTime.Today.AddDays(7);
+                        promo.prm_estado_boo = 1;
+                        Assert.True(ctrl.GuardarPromocion(promo));
+                    }
+                    Llamar(pantalla, "CargaListaPromociones");
+                    var lista = Control<ListBoxControl>("lstPromociones");
+                    lista.SelectedIndex = lista.FindStringExact(nombre);
+                    Assert.Equal(nombre, Control<TextEdit>("txtNombrePromocion").Text);
+                });
+            });
+        }
+
         /// <summary>Promociones: an article added to a new promotion and taken out again before Guardar is left out, and the promotion is stored.</summary>
         [Fact]
         public void AnArticleAddedAndTakenOutBeforeSavingIsLeftOut()

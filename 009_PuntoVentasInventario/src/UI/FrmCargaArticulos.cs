@@ -469,7 +469,7 @@ namespace PuntoVentas.Inventario.UI
                         }
                     }
                     //caso control de tallas y colores nulos vs productos sin tallas y colores
-                    if ((p.Where(x => x.FamiliaTalla != string.Empty || x.FamiliaTalla != null).FirstOrDefault() != null && productoExistente.inv_familia_talla == null) || (p.Where(x => x.FamiliaColor != string.Empty || x.FamiliaColor != null).FirstOrDefault() != null && productoExistente.inv_familia_color == null))
+                    if ((p.Where(x => x.FamiliaTalla != string.Empty && x.FamiliaTalla != null).FirstOrDefault() != null && productoExistente.inv_familia_talla == null) || (p.Where(x => x.FamiliaColor != string.Empty && x.FamiliaColor != null).FirstOrDefault() != null && productoExistente.inv_familia_color == null))
                     {
                         foreach (var item in listaImportar.Where(x => (x.FamiliaColor != string.Empty || x.FamiliaTalla != string.Empty) && x.CodProducto == primerDato.CodProducto).ToList())
                         {

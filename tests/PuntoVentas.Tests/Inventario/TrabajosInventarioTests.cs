@@ -8,6 +8,12 @@ using PuntoVentas.Inventario.Controladores;
 using PuntoVentas.Inventario.Models;
 using PuntoVentas.Seguridad.Core;
 using PuntoVentas.Tests.Datos;
+using System.Reflection;
+using DevExpress.XtraGrid;
+using PuntoVentas.Inventario.UI;
+using PuntoVentas.Seguridad.Modelos;
+using PuntoVentas.Tests.Compras;
+using PuntoVentas.Tests.UI;
 using Xunit;
 
 namespace PuntoVentas.Tests.Inventario
@@ -225,6 +231,35 @@ namespace PuntoVentas.Tests.Inventario
 
             Assert.Equal(2m, InventarioCajaTests.Stock(parte.Item1, kit));
             Assert.Equal(1m, InventarioCajaTests.Stock(parte.Item1, parte.Item2));
+        }
+
+        [Fact]
+        public void ANewProductWithOnlyAColourFamilyPassesTheSizeAndColourCheck()
+        {
+            InventarioCajaTests.Entrar();
+            string familia = InventarioCajaTests.Unico(), codigo = InventarioCajaTests.Unico();
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                var f = new inv_familia_color { fmc_id_idt = Guid.NewGuid(), fmc_descripcion_dsc = familia, fmc_estado_boo = 1 };
+                f.inv_color.Add(new inv_color { clr_id_idt = Guid.NewGuid(), clr_nombre_nbr = "Rojo", clr_color_clr = "Red", clr_estado_boo = 1 });
+                db.inv_familia_color.Add(f);
+                db.SaveChanges();
+            }
+            // Carga artículos: a sheet row naming a colour family and colour, with the size cells empty (read as "").
+            var fila = new ImportarArticulos { CodProducto = codigo, NombreProducto = "Producto " + codigo, CodArticulo = codigo, NombreArticulo = "Artículo " + codigo,
+                                               FamiliaTalla = "", Talla = "", FamiliaColor = familia, Color = "Rojo" };
+            Ventanas.EnHiloUI(() =>
+            {
+                var pantalla = new FrmCargaArticulos(new Modulo { Codigo = Modulo.CARGA_ARTICULOS });
+                ComprasTests.Mostrar(pantalla, () =>
+                {
+                    ((GridControl)ComprasTests.Campo(pantalla, "grdImportarArticulos")).DataSource = new List<ImportarArticulos> { fila };
+                    var argumentos = new object[] { null };
+                    bool valido = (bool)typeof(FrmCargaArticulos).GetMethod("RevisarTallasColores", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, argumentos);
+                    Assert.True(valido, (string)argumentos[0]);
+                    Assert.False(fila.ConflictoTallas);
+                });
+            });
         }
 
         [Fact]

@@ -1,9 +1,15 @@
 namespace PuntoVentas.EntidadesAccesoDatos
 {
     using System;
+    using System.Collections.Generic;
     
     public partial class par_multiproposito
     {
+        public par_multiproposito()
+        {
+            this.par_multiproposito_detalle = new HashSet<par_multiproposito_detalle>();
+        }
+    
         /// <summary>
         /// Header of a generic lookup list.
         /// </summary>
@@ -11,8 +17,8 @@ namespace PuntoVentas.EntidadesAccesoDatos
         public string mul_descripcion_dsc { get; set; }
     
         /// <summary>
-        /// Single detail navigation as mapped.
+        /// Every entry of the list.
         /// </summary>
-        public virtual par_multiproposito_detalle par_multiproposito_detalle { get; set; }
+        public virtual ICollection<par_multiproposito_detalle> par_multiproposito_detalle { get; set; }
     }
 }

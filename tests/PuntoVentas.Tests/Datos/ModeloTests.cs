@@ -128,6 +128,25 @@ namespace PuntoVentas.Tests.Datos
         }
 
         [Fact]
+        public void ALookupListReachesEveryOneOfItsEntries()
+        {
+            string descripcion = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = Contexto())
+            {
+                var lista = new par_multiproposito { mul_descripcion_dsc = descripcion };
+                db.par_multiproposito.Add(lista);
+                db.par_multiproposito_detalle.Add(new par_multiproposito_detalle { par_multiproposito = lista, mud_valor_dsc = "1", mud_texto_dsl = "Uno" });
+                db.par_multiproposito_detalle.Add(new par_multiproposito_detalle { par_multiproposito = lista, mud_valor_dsc = "2", mud_texto_dsl = "Dos" });
+                db.SaveChanges();
+            }
+            using (var db = Contexto())
+            {
+                var lista = db.par_multiproposito.Include(m => m.par_multiproposito_detalle).Single(m => m.mul_descripcion_dsc == descripcion);
+                Assert.Equal(new[] { "Dos", "Uno" }, lista.par_multiproposito_detalle.Select(d => d.mud_texto_dsl).OrderBy(t => t));
+            }
+        }
+
+        [Fact]
         public void AuditConsecutiveFunctionImportCountsUp()
         {
             using (var db = Contexto())

@@ -1,6 +1,11 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
+using PuntoVentas.Common.Core;
+using PuntoVentas.Common.UI;
+using PuntoVentas.Common.Util;
 using PuntoVentas.Configuracion.UI;
+using PuntoVentas.EntidadesAccesoDatos;
 using PuntoVentas.Tests.UI;
 using Xunit;
 using static PuntoVentas.Tests.Compras.ComprasTests;
@@ -26,6 +31,55 @@ namespace PuntoVentas.Tests.Configuracion
                     var cabecera = (TabControl)factura.Parent.Controls.Cast<Control>().First(c => c is TabControl);
                     Assert.True(cabecera.Height >= cabecera.GetTabRect(0).Bottom, "the headers are cut: strip " + cabecera.Height + " high");
                 });
+            });
+        }
+
+        /// <summary>Honduras: when the receipt CAI range has run out and a next receipt CAI is stored, checking the receipt
+        /// sequence moves receipts onto that next CAI (not the credit-note ranges) and lets the receipt go ahead.</summary>
+        [Fact]
+        public void AnExhaustedReceiptRangeRenewsTheReceiptCai()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                var pais = PaisSistema.Pais;
+                var cai = PaisSistema.CAIRecibo;
+                var notaCredito = PaisSistema.CAINotaCredito.ID;
+                con_configuracion_cai usado, siguiente;
+                long recibo;
+                using (var db = Contexto())
+                {
+                    var tipo = db.fac_tipo_comprobante.First(t => t.tco_codigo_cod == "17").tco_id_idt;
+                    usado = db.con_configuracion_cai.Add(new con_configuracion_cai { cca_id_idt = Guid.NewGuid(), tco_id_idt = tipo, cca_cai_dsc = Unico(), cca_rango_inicial_ctg = 1, cca_rango_final_ctg = 10, cca_fecha_inicial_fch = DateTime.Today.AddDays(-30), cca_fecha_final_fch = DateTime.Today.AddDays(30), cca_activo_boo = 1 });
+                    siguiente = db.con_configuracion_cai.Add(new con_configuracion_cai { cca_id_idt = Guid.NewGuid(), tco_id_idt = tipo, cca_cai_dsc = Unico(), cca_rango_inicial_ctg = 11, cca_rango_final_ctg = 20, cca_fecha_inicial_fch = DateTime.Today.AddDays(-1), cca_fecha_final_fch = DateTime.Today.AddDays(60) });
+                    var fila = db.con_consecutivo.First(c => c.csc_codigo_cte == (short)Consecutivos.Recibos);
+                    recibo = fila.csc_consecutivo_ctg;
+                    fila.csc_consecutivo_ctg = 10;
+                    db.SaveChanges();
+                }
+                PaisSistema.Pais = PaisEjecutando.Honduras;
+                PaisSistema.CAIRecibo = new CAI { RangoMaximo = 10, FechaMaxima = usado.cca_fecha_final_fch, ID = usado.cca_id_idt };
+                try
+                {
+                    Ventanas.AlAbrirse<FrmDialogo>(d => d.Close(), 3000);
+                    Assert.True(ValidaConsecutivoHonduras.ConsecutivoValido(Consecutivos.Recibos), "the exhausted receipt range was not renewed");
+                    Assert.Equal(siguiente.cca_id_idt, PaisSistema.CAIRecibo.ID);
+                    Assert.Equal(20, PaisSistema.CAIRecibo.RangoMaximo);
+                    Assert.Equal(notaCredito, PaisSistema.CAINotaCredito.ID);
+                    using (var db = Contexto())
+                        Assert.Equal(1, db.con_configuracion_cai.AsNoTracking().First(c => c.cca_id_idt == siguiente.cca_id_idt).cca_activo_boo);
+                }
+                finally
+                {
+                    PaisSistema.Pais = pais;
+                    PaisSistema.CAIRecibo = cai;
+                    using (var db = Contexto())
+                    {
+                        db.con_configuracion_cai.RemoveRange(db.con_configuracion_cai.Where(c => c.cca_id_idt == usado.cca_id_idt || c.cca_id_idt == siguiente.cca_id_idt));
+                        db.con_consecutivo.First(c => c.csc_codigo_cte == (short)Consecutivos.Recibos).csc_consecutivo_ctg = recibo;
+                        db.SaveChanges();
+                    }
+                }
             });
         }
     }

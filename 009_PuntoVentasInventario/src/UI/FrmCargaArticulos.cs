@@ -495,9 +495,10 @@ namespace PuntoVentas.Inventario.UI
                         {
                             foreach (var art in productoExistente.inv_articulo)
                             {
-                                // Counts existing articles whose size or colour matches an
-                                // imported row. Any match marks the product as conflicting.
-                                if (art.inv_talla != null ? z.Talla == art.inv_talla.tll_nombre_nbr : ((z.Talla == string.Empty && z.CodArticulo != art.art_sku_cod) && art.inv_color != null ? z.Color == art.inv_color.clr_nombre_nbr : (z.Color == string.Empty && z.CodArticulo != art.art_sku_cod)))
+                                // Counts existing articles, other than the row's own, whose size
+                                // and colour match an imported row. Any match marks the product as
+                                // conflicting.
+                                if (art.inv_talla != null ? (z.CodArticulo != art.art_sku_cod && z.Talla == art.inv_talla.tll_nombre_nbr && (art.inv_color != null ? z.Color == art.inv_color.clr_nombre_nbr : z.Color == string.Empty)) : ((z.Talla == string.Empty && z.CodArticulo != art.art_sku_cod) && art.inv_color != null ? z.Color == art.inv_color.clr_nombre_nbr : (z.Color == string.Empty && z.CodArticulo != art.art_sku_cod)))
                                 {
                                     cantidadArtConflicto++;
                                 }

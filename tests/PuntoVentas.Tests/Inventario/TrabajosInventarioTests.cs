@@ -263,6 +263,41 @@ namespace PuntoVentas.Tests.Inventario
         }
 
         [Fact]
+        public void ReloadingTheStockOfAnExistingSizedArticlePassesTheSizeAndColourCheck()
+        {
+            InventarioCajaTests.Entrar();
+            string familia = InventarioCajaTests.Unico(), producto = InventarioCajaTests.Unico(), articulo;
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                var f = new inv_familia_talla { fmt_id_idt = Guid.NewGuid(), fmt_descripcion_dsc = familia, fmt_estado_boo = 1 };
+                var m = new inv_talla { tll_id_idt = Guid.NewGuid(), tll_nombre_nbr = "M", tll_estado_boo = 1 };
+                f.inv_talla.Add(m);
+                db.inv_familia_talla.Add(f);
+                db.SaveChanges();
+                var a = db.inv_articulo.Find(InventarioCajaTests.ArticuloEnBodega(db, 0).Item2);
+                a.tll_id_idt = m.tll_id_idt;
+                a.inv_producto.prd_codigo_barras_cod = producto;
+                a.inv_producto.fmt_id_idt = f.fmt_id_idt;
+                db.SaveChanges();
+                articulo = a.art_sku_cod;
+            }
+            // Carga artículos: the sheet row of that very article in its size, with more stock.
+            var fila = new ImportarArticulos { CodProducto = producto, NombreProducto = "Producto " + producto, CodArticulo = articulo, NombreArticulo = "Artículo " + articulo,
+                                               Stock = 3, FamiliaTalla = familia, Talla = "M", FamiliaColor = "", Color = "" };
+            Ventanas.EnHiloUI(() =>
+            {
+                var pantalla = new FrmCargaArticulos(new Modulo { Codigo = Modulo.CARGA_ARTICULOS });
+                ComprasTests.Mostrar(pantalla, () =>
+                {
+                    ((GridControl)ComprasTests.Campo(pantalla, "grdImportarArticulos")).DataSource = new List<ImportarArticulos> { fila };
+                    var argumentos = new object[] { null };
+                    bool valido = (bool)typeof(FrmCargaArticulos).GetMethod("RevisarTallasColores", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, argumentos);
+                    Assert.True(valido, (string)argumentos[0]);
+                });
+            });
+        }
+
+        [Fact]
         public void AnArticleLoadTheProcedureCannotReadIsReportedAsAFailure()
         {
             InventarioCajaTests.Entrar();

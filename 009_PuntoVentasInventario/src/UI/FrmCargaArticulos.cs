@@ -314,7 +314,7 @@ namespace PuntoVentas.Inventario.UI
             criterio = criterio.ToUpper();
             // Matching is case-insensitive and checks product code, article code and both names.
             // The grid gets a new filtered list, while listaImportar keeps all rows.
-            List<ImportarArticulos> lsi = listaImportar.Where(p => p.CodProducto.ToUpper().Contains(criterio) || p.CodArticulo.ToUpper().Contains(criterio) || p.NombreArticulo.ToUpper().Contains(criterio) || p.NombreProducto.ToUpper().Contains(criterio)).ToList();
+            List<ImportarArticulos> lsi = listaImportar.Where(p => (p.CodProducto ?? string.Empty).ToUpper().Contains(criterio) || (p.CodArticulo ?? string.Empty).ToUpper().Contains(criterio) || (p.NombreArticulo ?? string.Empty).ToUpper().Contains(criterio) || (p.NombreProducto ?? string.Empty).ToUpper().Contains(criterio)).ToList();
             grdImportarArticulos.DataSource = null;
             grdImportarArticulos.DataSource = lsi;
             gridViewImportarArticulos.RefreshData();

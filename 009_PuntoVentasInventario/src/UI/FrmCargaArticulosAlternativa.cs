@@ -627,10 +627,10 @@ namespace PuntoVentas.Inventario.UI
             // upper-cased.
             criterio = criterio.ToUpper();
             List<ImportarArticulosAlternativa> listaFiltrada =
-                listaImportar.Where(p => p.CodProducto.ToUpper().Contains(criterio)
-                                         || p.CodArticulo.ToUpper().Contains(criterio)
-                                         || p.NombreArticulo.ToUpper().Contains(criterio)
-                                         || p.NombreProducto.ToUpper().Contains(criterio)
+                listaImportar.Where(p => (p.CodProducto ?? string.Empty).ToUpper().Contains(criterio)
+                                         || (p.CodArticulo ?? string.Empty).ToUpper().Contains(criterio)
+                                         || (p.NombreArticulo ?? string.Empty).ToUpper().Contains(criterio)
+                                         || (p.NombreProducto ?? string.Empty).ToUpper().Contains(criterio)
                     ).ToList();
             // The grid is bound to a filtered copy while listaImportar stays whole. An empty
             // criterion followed by Enter rebinds the full list.

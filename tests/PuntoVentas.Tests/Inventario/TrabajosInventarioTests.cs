@@ -298,6 +298,25 @@ namespace PuntoVentas.Tests.Inventario
         }
 
         [Fact]
+        public void SearchingTheLoadedRowsPassesOverARowWithoutName()
+        {
+            InventarioCajaTests.Entrar();
+            // Carga artículos: a row whose product name cell holds no value, and one that the search finds.
+            var vacia = new ImportarArticulos { CodProducto = "P1", CodArticulo = "A1", NombreArticulo = "Camisa" };
+            var buscada = new ImportarArticulos { CodProducto = "P2", NombreProducto = "Pantalón", CodArticulo = "A2", NombreArticulo = "Pantalón negro" };
+            Ventanas.EnHiloUI(() =>
+            {
+                var pantalla = new FrmCargaArticulos(new Modulo { Codigo = Modulo.CARGA_ARTICULOS });
+                ComprasTests.Mostrar(pantalla, () =>
+                {
+                    typeof(FrmCargaArticulos).GetField("listaImportar", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pantalla, new List<ImportarArticulos> { vacia, buscada });
+                    ComprasTests.Llamar(pantalla, "Filtra", "negro");
+                    Assert.Equal(new[] { buscada }, ((GridControl)ComprasTests.Campo(pantalla, "grdImportarArticulos")).DataSource as List<ImportarArticulos>);
+                });
+            });
+        }
+
+        [Fact]
         public void AnArticleLoadTheProcedureCannotReadIsReportedAsAFailure()
         {
             InventarioCajaTests.Entrar();

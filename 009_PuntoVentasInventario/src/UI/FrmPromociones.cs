@@ -1335,7 +1335,7 @@ namespace PuntoVentas.Inventario.UI
             if (Centraliza == 1)
             {
                 // The first store of the selected country is the default for a new promotion.
-                seg_tienda TiendaCentral = (segtiendaBindingSource.DataSource as List<seg_tienda>).FirstOrDefault();
+                seg_tienda TiendaCentral = (segtiendaBindingSource.DataSource as List<seg_tienda>)?.FirstOrDefault();
 
                 if (TiendaCentral != null)
                 {

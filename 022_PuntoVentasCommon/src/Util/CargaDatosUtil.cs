@@ -124,14 +124,18 @@ namespace PuntoVentas.Common.Util
                         for (int i = 0; i < propiedades.Count(); i++)
                         {
                             // Each row needs at least as many cells as there are properties. Any
-                            // failure in this branch returns the rows read so far.
+                            // failure in this branch surfaces as the same generic exception as a
+                            // sheet read through OLE DB.
                             pares.Add(propiedades[i].Name.ToString(), item.ItemArray[i].ToString());
                         }
                         objeto = pares.ToObject<TModelo>();
                         lista.Add(objeto);
                     }
                 }
-                catch { }
+                catch
+                {
+                    throw new Exception("Error de carga de datos");
+                }
             }
             return lista;
         }

@@ -292,5 +292,20 @@ namespace PuntoVentas.Tests.Compras
                         "delete from com_temporal_compra_detalle where tce_id_idt = {0}; delete from com_temporal_compra_encabezado where tce_id_idt = {0}", id);
             });
         }
+
+        [Fact]
+        public void SpreadsheetWithAQuantityThatIsNotANumberFailsToLoadInsteadOfDroppingRows()
+        {
+            string hoja = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unico() + ".ods");
+            var datos = new System.Data.DataSet();
+            var tabla = datos.Tables.Add("Hoja1");
+            foreach (var titulo in new[] { "Código Art.", "Cantidad", "Precio Venta", "Precio Compra", "Descuento" }) tabla.Columns.Add(titulo);
+            tabla.Rows.Add("A1", "1", "10", "8", "0");
+            tabla.Rows.Add("A2", "dos", "10", "8", "0");
+            tabla.Rows.Add("A3", "3", "10", "8", "0");
+            new PuntoVentas.Common.Util.OdfUtil().WriteOdsFile(datos, hoja);
+            var error = Assert.Throws<Exception>(() => new PuntoVentas.Common.Util.CargaDatosUtil<PuntoVentas.Compras.Models.ImportarDetalleCompra>().LeerHoja(hoja));
+            Assert.Equal("Error de carga de datos", error.Message);
+        }
     }
 }

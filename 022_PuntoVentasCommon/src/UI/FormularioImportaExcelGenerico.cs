@@ -148,8 +148,8 @@ namespace PuntoVentas.Common.UI
         }
 
         /// <summary>
-        /// async void so a button handler can start it; exceptions from LeerHoja are not caught
-        /// here.
+        /// async void so a button handler can start it; an exception from LeerHoja closes the
+        /// processing form and goes to the program's error report.
         /// </summary>
         private async void cargarPlanilla()
         {
@@ -188,6 +188,7 @@ namespace PuntoVentas.Common.UI
                 }
                 catch (Exception ex)
                 {
+                    form.Close();
                     // Mono drops what an async void method throws after an await (.NET raises it as
                     // Application.ThreadException), so a sheet that cannot be read is reported here.
                     Application.OnThreadException(ex);

@@ -307,5 +307,31 @@ namespace PuntoVentas.Tests.Compras
             var error = Assert.Throws<Exception>(() => new PuntoVentas.Common.Util.CargaDatosUtil<PuntoVentas.Compras.Models.ImportarDetalleCompra>().LeerHoja(hoja));
             Assert.Equal("Error de carga de datos", error.Message);
         }
+
+        [Fact]
+        public void SpreadsheetThatCannotBeReadClosesTheProcessingWindow()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                string hoja = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unico() + ".ods");
+                System.IO.File.WriteAllText(hoja, "no es una hoja");
+                Exception reportado = null;
+                System.Threading.ThreadExceptionEventHandler reporte = (s, e) => reportado = e.Exception;
+                Application.ThreadException += reporte;
+                try
+                {
+                    var carga = new FormularioImportaExcelGenerico<PuntoVentas.Compras.Models.ImportarDetalleCompra>("Compra", DevExpress.XtraGrid.Views.Base.ScrollVisibility.Always);
+                    Mostrar(carga, () =>
+                    {
+                        ((Control)Campo(carga, "edtRuta")).Text = hoja;
+                        Llamar(carga, "cargarPlanilla");
+                        for (var fin = DateTime.Now.AddSeconds(20); reportado == null && DateTime.Now < fin;) Application.DoEvents();
+                        Assert.Equal("Error de carga de datos", reportado?.Message);
+                        Assert.DoesNotContain(Application.OpenForms.OfType<FrmProcesando>(), f => f.Visible);
+                    });
+                }
+                finally { Application.ThreadException -= reporte; }
+            });
+        }
     }
 }

@@ -336,7 +336,8 @@ namespace PuntoVentas.Common.Core
                 }
                 else
                 {
-                    // Without a filter itemsCount stays 0 even when rows are returned.
+                    itemsCount = db.Set<TEntity>().Count();
+
                     return ((currenPage > 0) && (pageSize > 0))
                         ? db.Set<TEntity>().OrderBy(orderBy).Skip((currenPage - 1) * pageSize).Take(pageSize).ToList()
                         : db.Set<TEntity>().ToList();

@@ -128,6 +128,18 @@ namespace PuntoVentas.Tests.Datos
         }
 
         [Fact]
+        public void APagedListWithoutAFilterCountsEveryRow()
+        {
+            using (var db = Contexto())
+            {
+                int cantidad;
+                var pagina = new ControladorGenerico<seg_usuario>(db).ListarEntradasComplejas(out cantidad, null, u => u.usr_usuario_cre, null, 10, 1);
+                Assert.NotEmpty(pagina);
+                Assert.Equal(db.seg_usuario.Count(), cantidad);
+            }
+        }
+
+        [Fact]
         public void ALookupListReachesEveryOneOfItsEntries()
         {
             string descripcion = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);

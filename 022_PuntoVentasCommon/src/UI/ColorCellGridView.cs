@@ -255,19 +255,19 @@ namespace PuntoVentas.Common.UI
                 return;
             }
 
-            // A required cell whose text is blank after trimming, or equals Guid.Empty's string,
-            // opens the active editor, marks it, and skips default drawing. A null value falls
-            // through to default drawing.
+            // A focused required cell whose text is blank after trimming, or equals Guid.Empty's
+            // string, opens its editor, marks it, and skips default drawing while the editor covers
+            // it. Other cells, and a null value, fall through to default drawing.
             if (IsRequiredColumnField(e.Column.FieldName))
             {
                 if (e.CellValue != null)
                 {
                     string val = e.CellValue.ToString();
-                    if (val.Trim() == "".Trim() || val == System.Guid.Empty.ToString())
+                    if ((val.Trim() == "".Trim() || val == System.Guid.Empty.ToString()) && e.RowHandle == View.FocusedRowHandle && e.Column == View.FocusedColumn)
                     {
                         View.ShowEditor();
                         if (View.ActiveEditor != null) ValidacionUtil.ValorRequerido(View.ActiveEditor);
-                        e.Handled = true;
+                        e.Handled = View.ActiveEditor != null;
                         return;
                     }
                 }

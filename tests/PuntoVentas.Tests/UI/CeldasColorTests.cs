@@ -55,6 +55,40 @@ namespace PuntoVentas.Tests.UI
             });
         }
 
+        /// <summary>Mantenimiento zona: a zone whose name is blank is drawn while another zone's name has the focus, and
+        /// no editor opens for the focused cell.</summary>
+        [Fact]
+        public void BlankRequiredNameIsDrawnWithoutOpeningTheFocusedCellsEditor()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                var zona = new zon_zona { zon_id_idt = Guid.NewGuid(), zon_descripcion_dsc = "Zona " + Unico(), zon_color_clr = "008000" };
+                using (var db = Contexto()) { db.zon_zona.Add(zona); db.SaveChanges(); }
+                var pantalla = new FrmZonas(new Modulo { Codigo = Modulo.MANTENIMIENTO_ZONA });
+                Mostrar(pantalla, () =>
+                {
+                    var fuente = (BindingSource)Campo(pantalla, "segZonaBindingSource");
+                    for (var fin = DateTime.Now.AddSeconds(60); !fuente.Cast<object>().OfType<zon_zona>().Any(z => z.zon_id_idt == zona.zon_id_idt) && DateTime.Now < fin;) Application.DoEvents();
+                    var zonas = fuente.Cast<zon_zona>().ToList();
+                    int fila = zonas.FindIndex(z => z.zon_id_idt == zona.zon_id_idt), otra = fila == 0 ? 1 : fila - 1;
+                    zonas[fila].zon_descripcion_dsc = "";
+                    var vista = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(pantalla, "grdviewZonas");
+                    var nombre = (GridColumn)Campo(pantalla, "colZonaNombre");
+                    vista.FocusedColumn = nombre;
+                    vista.FocusedRowHandle = otra;
+                    var grid = (GridControl)Ventanas.Buscar(pantalla, c => c is GridControl);
+                    grid.FirstDisplayedScrollingRowIndex = Math.Min(fila, otra);
+                    int columna = grid.Columns.Cast<DataGridViewColumn>().First(x => x.Tag == nombre).Index;
+                    bool? dibujada = null;
+                    grid.CellPainting += (s, e) => { if (e.RowIndex == fila && e.ColumnIndex == columna) dibujada = !e.Handled; };
+                    grid.Refresh();
+                    Assert.True(dibujada);
+                    Assert.Null(vista.ActiveEditor);
+                });
+            });
+        }
+
         /// <summary>Mantenimiento zona, signed in with a profile that may modify zones but not countries: a stored zone's
         /// name and colour cells may be edited.</summary>
         [Fact]

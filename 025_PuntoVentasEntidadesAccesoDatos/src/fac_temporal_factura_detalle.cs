@@ -457,9 +457,11 @@ namespace PuntoVentas.EntidadesAccesoDatos
 
         private void CalcularImportaeUnitario(decimal total)
         {
-            // Takes a total after discount back to the amount before discount. A 100% discount
-            // divides by zero, and so does a quantity of 0 below.
-            total = (100 * total) / (100 - tfd_porcentaje_descuento_prc);
+            // Takes a total after discount back to the amount before discount; under a 100%
+            // discount every price gives 0, so the total is taken as the amount before discount.
+            // A quantity of 0 below divides by zero.
+            if (tfd_porcentaje_descuento_prc != 100)
+                total = (100 * total) / (100 - tfd_porcentaje_descuento_prc);
 
             decimal res = total / tfd_cantidad_ctd;
             // Goes through the PrecioUnitario setter, so currency and tax conversion apply.

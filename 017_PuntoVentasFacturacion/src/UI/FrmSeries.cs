@@ -138,7 +138,7 @@ namespace PuntoVentas.Facturacion.UI
         {
             decimal cantidadRequeridaComposicion = 0;
             if (Composicion)
-                cantidadRequeridaComposicion = _conexion.inv_compuesto_detalle.Include(c => c.inv_articulo1).Where(x => x.sku_id_parte_compuesto_idt == Articulo.art_id_idt).FirstOrDefault().cdt_cantidad_ctd * _detalle.tfd_cantidad_ctd;
+                cantidadRequeridaComposicion = _conexion.inv_compuesto_detalle.Include(c => c.inv_articulo1).Where(x => x.sku_id_parte_compuesto_idt == Articulo.art_id_idt && x.sku_id_compuesto_idt == _detalle.art_id_idt).FirstOrDefault().cdt_cantidad_ctd * _detalle.tfd_cantidad_ctd;
             else
                 cantidadRequeridaComposicion = _detalle.tfd_cantidad_ctd;
 

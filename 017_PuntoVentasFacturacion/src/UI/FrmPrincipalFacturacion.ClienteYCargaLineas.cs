@@ -296,7 +296,7 @@ namespace PuntoVentas.Facturacion.UI
                 {
                     foreach (var composicionLigada in composicionLigadas)
                     {
-                        var cantidadXcomponer = _conexionDatos.inv_compuesto_detalle.Where(x => x.sku_id_compuesto_idt == composicionLigada.fac_temporal_factura_detalle2.art_id_idt).FirstOrDefault().cdt_cantidad_ctd;
+                        var cantidadXcomponer = _conexionDatos.inv_compuesto_detalle.Where(x => x.sku_id_compuesto_idt == composicionLigada.fac_temporal_factura_detalle2.art_id_idt && x.sku_id_parte_compuesto_idt == composicionLigada.art_id_idt).FirstOrDefault().cdt_cantidad_ctd;
                         composicionLigada.tfd_cantidad_ctd = cantidadXcomponer * nuevoDetalle.tfd_cantidad_ctd;
                         composicionLigada.FactorCompuesto = cantidadXcomponer;
                     }

@@ -116,13 +116,12 @@ namespace PuntoVentas.EntidadesAccesoDatos
         /// </summary>
         public static long ObtenerConsecutivoCompartido(string tabla1, string tabla2, string campo1, string campo2, CYLERIXEntities conexion, string sqlAdicional = "")
         {
-            // Values starting with 'A-' are ignored in both tables. The maximum is taken over the
-            // raw column values before the cast to bigint, so the columns must hold values that
-            // cast to a number.
+            // Values starting with 'A-' are ignored in both tables. Each value is cast to bigint
+            // before the maximum is taken, as in ObtenerConsecutivo, so "10" ranks above "9".
             var consulta = $"SELECT CAST(COALESCE(MAX(v), 0) as bigint) FROM ( " +
-                $"SELECT MAX({campo1}) AS v FROM {tabla1} a " +
+                $"SELECT MAX(IIF(ISNUMERIC({campo1}) = 1, CAST({campo1} as bigint), 0)) AS v FROM {tabla1} a " +
                 $" WHERE {campo1} NOT LIKE 'A-%' " +
-                $"UNION SELECT MAX ({campo2}) FROM {tabla2} WHERE {campo2} NOT LIKE 'A-%' ) T " + sqlAdicional;
+                $"UNION SELECT MAX (IIF(ISNUMERIC({campo2}) = 1, CAST({campo2} as bigint), 0)) FROM {tabla2} WHERE {campo2} NOT LIKE 'A-%' ) T " + sqlAdicional;
             var registro = conexion.Database.SqlQuery<long>(consulta).ToList();
             return registro.FirstOrDefault();
         }

@@ -82,5 +82,33 @@ namespace PuntoVentas.Tests.Configuracion
                 }
             });
         }
+
+        /// <summary>Consecutivos: a receipt number is refused once a receipt holds it, also when the receipts' numbers have
+        /// grown from nine digits to ten (the text "999999999" sorts above "1000000000").</summary>
+        [Fact]
+        public void AReceiptNumberAlreadyUsedIsRefusedAfterTheNumbersGainADigit()
+        {
+            Entrar();
+            var recibos = new[] { "999999999", "1000000000" }.Select(n => new cli_recibo { crc_id_idt = Guid.NewGuid(), crc_comprobante_cpb = n, crc_fecha_hora_tmp = DateTime.Now, crc_tipo_cambio_imp = 1 }).ToList();
+            using (var db = Contexto())
+            {
+                recibos.ForEach(r => { r.cli_id_idt = db.cli_cliente.First().cli_id_idt; r.mon_id_idt = db.par_moneda.First().mon_id_idt; });
+                db.cli_recibo.AddRange(recibos);
+                db.SaveChanges();
+            }
+            try
+            {
+                Assert.False(new Consecutivo { CodigoConsecutivo = (short)Consecutivos.AbonosFacturas }.ValorConsecutivoCorrecto(1000000000), "a receipt number already used was accepted");
+            }
+            finally
+            {
+                using (var db = Contexto())
+                {
+                    var ids = recibos.Select(r => r.crc_id_idt).ToList();
+                    db.cli_recibo.RemoveRange(db.cli_recibo.Where(r => ids.Contains(r.crc_id_idt)));
+                    db.SaveChanges();
+                }
+            }
+        }
     }
 }

@@ -223,10 +223,10 @@ namespace PuntoVentas.Impresion.Documentos
             // The total is rounded with the billing rounding settings, while TotalNoRedondeado
             // keeps the converted total before rounding.
             ticketProforma.Total = ticketProforma.Total = RedondeoFactura.Redondear(nuevaEntrada.prf_importe_total_imp / valorCambiario, configFacturacion.DecimalesRedondeo, configFacturacion.UnidadMinimoRedondeo);
-            // Both gravado and no-gravado totals subtract the whole discount; taxes are added only
-            // to the gravado total.
-            ticketProforma.TotalGravado = (nuevaEntrada.prf_importe_gravado_imp - nuevaEntrada.prf_importe_descuento_mp + nuevaEntrada.prf_importe_impuesto_imp) / valorCambiario;
-            ticketProforma.TotalNoGravado = (nuevaEntrada.prf_importe_exento_imp - nuevaEntrada.prf_importe_descuento_mp) / valorCambiario;
+            // Each total subtracts the discount of its own lines, split as the subtotals are by the
+            // article's taxed flag; taxes are added only to the gravado total.
+            ticketProforma.TotalGravado = (nuevaEntrada.prf_importe_gravado_imp - nuevaEntrada.fac_proforma_detalle.Where(d => d.inv_articulo.art_gravado_boo == 1).Sum(d => d.prd_monto_descuento_imp) + nuevaEntrada.prf_importe_impuesto_imp) / valorCambiario;
+            ticketProforma.TotalNoGravado = (nuevaEntrada.prf_importe_exento_imp - nuevaEntrada.fac_proforma_detalle.Where(d => d.inv_articulo.art_gravado_boo == 0).Sum(d => d.prd_monto_descuento_imp)) / valorCambiario;
             ticketProforma.TotalNoRedondeado = nuevaEntrada.prf_importe_total_imp / valorCambiario;
 
             foreach (var detalle in nuevaEntrada.fac_proforma_detalle)

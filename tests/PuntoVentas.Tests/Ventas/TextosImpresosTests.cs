@@ -175,6 +175,24 @@ namespace PuntoVentas.Tests.Ventas
         }
 
         [Fact]
+        public void ProformaTicketTakesEachDiscountOffItsOwnTotal()
+        {
+            // A taxed line of 100 with 10 off and 11.70 tax, an untaxed one of 50: taxed total 101.70, untaxed 50.
+            Entrar();
+            using (var db = Contexto())
+            {
+                var proforma = new fac_proforma { prf_id_idt = Guid.NewGuid(), prf_importe_gravado_imp = 100, prf_importe_exento_imp = 50, prf_importe_descuento_mp = 10,
+                    prf_importe_impuesto_imp = 11.7m, prf_importe_total_imp = 151.7m, vnd_id_idt = db.fac_vendedor.First().vnd_id_idt, cli_cliente = new cli_cliente { cli_nombre_dsc = "Cliente" } };
+                proforma.cli_cliente.cli_cliente_direccion.Add(new cli_cliente_direccion { dcl_direccion_dsl = "San José" });
+                proforma.cli_cliente.cli_cliente_identificacion.Add(new cli_cliente_identificacion { cid_identificacion_cod = "1" });
+                proforma.fac_proforma_detalle.Add(new fac_proforma_detalle { prd_cantidad_ctd = 1, prd_monto_descuento_imp = 10, prd_gravado_boo = 1, inv_articulo = new inv_articulo { art_sku_cod = "A", art_gravado_boo = 1 } });
+                proforma.fac_proforma_detalle.Add(new fac_proforma_detalle { prd_cantidad_ctd = 1, inv_articulo = new inv_articulo { art_sku_cod = "B" } });
+                var ticket = new PuntoVentas.Impresion.Documentos.DocumentoProforma(db).ObtenerTicketProforma(proforma, 1);
+                Assert.Equal(new[] { 101.7m, 50m }, new[] { ticket.TotalGravado, ticket.TotalNoGravado });
+            }
+        }
+
+        [Fact]
         public void ANegativeAmountIsSpelledInWords()
         {
             Assert.Equal("MENOS MIL QUINIENTOS CON 25/100", DecimalString.MontoALetras(-1500.25m));

@@ -31,7 +31,7 @@ namespace PuntoVentas.Proveedores.Modelos
         public void AsignaDatosProveedor()
         {
             ControladorGenerico<com_cuenta_pagar_proveedor> CTRLGeneral = new ControladorGenerico<com_cuenta_pagar_proveedor>(true, true);
-            com_cuenta_pagar_proveedor cuentaPagar = CTRLGeneral.ConexionDB.com_cuenta_pagar_proveedor.Include("com_proveedor").Where(x => x.com_id_idt == IdCompra).FirstOrDefault();
+            com_cuenta_pagar_proveedor cuentaPagar = CTRLGeneral.ConexionDB.com_cuenta_pagar_proveedor.Include("com_proveedor").Include("com_compra").Where(x => x.com_id_idt == IdCompra).FirstOrDefault();
             string StringTelef = "";
 
             List<com_proveedor_comunicacion> ListaComunicacion = CTRLGeneral.ConexionDB.com_proveedor_comunicacion.Include("par_tipo_comunicacion").Where(x => x.pro_id_idt == cuentaPagar.pro_id_idt).ToList();
@@ -47,14 +47,14 @@ namespace PuntoVentas.Proveedores.Modelos
                 StringTelef = string.Join(",", ListaTelf);
             }
 
-            // Credit days come from the first payment form matching Comprobante, so Comprobante
-            // must be set before this call.
-            com_forma_pago_compra FPC = CTRLGeneral.ConexionDB.com_forma_pago_compra.Where(x => x.fpc_comprobante_cpb == this.Comprobante).FirstOrDefault();
+            // Credit days come from the first payment form of the purchase, whose rows carry the
+            // purchase's internal voucher (not the visual one in Comprobante); with none they stay empty.
+            com_forma_pago_compra FPC = CTRLGeneral.ConexionDB.com_forma_pago_compra.Where(x => x.fpc_comprobante_cpb == cuentaPagar.com_compra.com_comprobante_cpb).FirstOrDefault();
 
             DatosProveedor Datos = new DatosProveedor
             {
                 ContactoCobro = cuentaPagar.com_proveedor.pro_nombre_contacto_dsc,
-                DiasCredito = FPC.fpc_dias_credito_cte,
+                DiasCredito = FPC?.fpc_dias_credito_cte,
                 Observaciones = cuentaPagar.com_proveedor.pro_observaciones_dsl,
                 Telefonos = StringTelef,
                 IdProveedor = cuentaPagar.com_proveedor.pro_id_idt,

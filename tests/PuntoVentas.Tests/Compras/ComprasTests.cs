@@ -259,6 +259,22 @@ namespace PuntoVentas.Tests.Compras
         }
 
         [Fact]
+        public void DueCreditPurchaseShowsItsCreditDays()
+        {
+            Ventanas.EnHiloUI(() =>
+            {
+                Entrar();
+                Guid compra = Compra(Proveedor(), true, Tuple.Create(Articulo(), 100m, 1m));
+                var vencimiento = new PuntoVentas.Proveedores.Modelos.Vencimientos { IdCompra = compra, DatosProv = new System.Collections.Generic.List<PuntoVentas.Proveedores.Modelos.DatosProveedor>() };
+                using (var db = Contexto())
+                    vencimiento.Comprobante = db.com_compra.Single(c => c.com_id_idt == compra).com_comprobante_visual_nbr;
+                // As FrmVencimientos fills each row.
+                vencimiento.AsignaDatosProveedor();
+                Assert.Equal((short)30, vencimiento.DatosProv.Single().DiasCredito);
+            });
+        }
+
+        [Fact]
         public void SpreadsheetRowOfAServiceArticleIsReportedAndTheOtherRowsAreImported()
         {
             Ventanas.EnHiloUI(() =>

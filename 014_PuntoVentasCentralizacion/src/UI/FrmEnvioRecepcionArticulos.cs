@@ -1285,9 +1285,8 @@ namespace PuntoVentas.Centralizacion.UI
             if (await CrearMovimientosEnvio())
             {
                 Imprimir();
-                // This is async void and is not awaited, so the message and Close run while the
-                // invoice may still be in progress.
-                CrearFactura();
+                // The invoice is awaited, so the message and Close run once it is done.
+                await CrearFactura();
                 
                 new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil.MdtProcesado,
                             FrmDialogo.ImagenDialogo.Exitoso, FrmDialogo.BotonDialogo.Aceptar);
@@ -1300,7 +1299,7 @@ namespace PuntoVentas.Centralizacion.UI
         /// <summary>
         /// Generar una factura con la lista de precios asignada a partir de los movimientos procesados
         /// </summary>
-        private async void CrearFactura()
+        private async Task CrearFactura()
         {
             // The invoice is only created when the checkbox is ticked.
             if (chkCreaComprobante.Checked)

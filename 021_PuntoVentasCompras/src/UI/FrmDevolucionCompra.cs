@@ -338,7 +338,7 @@ namespace PuntoVentas.Compras.UI
                     string mensaje = "";
                     // Saving happens in two steps: first the note and the purchase's credit
                     // amount, then the stock movement. If the second save fails, the first stays
-                    // committed and the form remains open.
+                    // committed, so the error is shown and the form closes.
                     if (controlador.AceptarCambios(out mensaje))
                     {
                         // Reloads the saved note so values set by the database, such as the
@@ -370,6 +370,12 @@ namespace PuntoVentas.Compras.UI
                             {
                                 doc.ImprimirDocumento(frmFormaP.notaCredito);
                             }
+                            this.Close();
+                        }
+                        else
+                        {
+                            new Common.UI.FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjErrorInfoGuardadaIncorrectamente,
+                                Common.UI.FrmDialogo.ImagenDialogo.Error, Common.UI.FrmDialogo.BotonDialogo.Aceptar);
                             this.Close();
                         }
                     }

@@ -354,13 +354,18 @@ namespace PuntoVentas.Proveedores.UI
                             if (saldo <= abono)
                             {
                                 cuenta.cpp_cancelada_boo = 1;
-                                controladorCuentas.AceptarCambios(out mensaje);
+                                if (!controladorCuentas.AceptarCambios(out mensaje))
+                                    new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjErrorInfoGuardadaIncorrectamente, FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
                             }
                             // Printing starts after the data is saved and is not awaited, so the
                             // form closes while the ticket is still being built.
                             ImprimirRecibo();
                             DialogResult = DialogResult.OK;
                             Close();
+                        }
+                        else
+                        {
+                            new FrmDialogo().Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._genMsjErrorInfoGuardadaIncorrectamente, FrmDialogo.ImagenDialogo.Error, FrmDialogo.BotonDialogo.Aceptar);
                         }
                     }
                 }

@@ -139,10 +139,11 @@ namespace PuntoVentas.Common.Core
 
             try
             {
-                // SaveChanges returns the number of affected rows, which is zero or more, so the
-                // -1 comparison only rejects that specific value and any successful save returns
-                // true.
+                // SaveChanges returns the number of affected rows, which is zero or more, or -1
+                // when the context kept the failure instead of throwing it.
                 var guardados = db.SaveChanges();
+                if (guardados == -1)
+                    mensajeEstatus = "Se ha producido un error al guardar los cambios";
                 return guardados != -1;
             }
             catch (Exception ex)
@@ -168,12 +169,14 @@ namespace PuntoVentas.Common.Core
         public int AceptarCambiosConResultado(out string mensajeEstatus)
         {
             mensajeEstatus = "Cambios guardados correctamente.";
-            // Stays 0 on failure, which is indistinguishable from a successful save that affected
-            // no rows; callers must check mensajeEstatus.
+            // Stays 0 when the save throws, which is indistinguishable from a successful save that
+            // affected no rows; callers must check mensajeEstatus.
             int resultado = 0;
             try
             {
                 resultado = db.SaveChanges();
+                if (resultado == -1)
+                    mensajeEstatus = "Se ha producido un error al guardar los cambios";
 
             }
             catch (Exception ex)

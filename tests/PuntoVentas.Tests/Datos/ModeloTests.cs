@@ -140,6 +140,18 @@ namespace PuntoVentas.Tests.Datos
         }
 
         [Fact]
+        public void AFailedSaveIsNotReportedAsSaved()
+        {
+            using (var db = Contexto())
+            {
+                db.par_multiproposito_detalle.Add(new par_multiproposito_detalle { mul_id_idt = Guid.NewGuid(), mud_valor_dsc = "1", mud_texto_dsl = "Uno" });
+                string mensaje;
+                Assert.False(new ControladorGenerico<par_multiproposito_detalle>(db).AceptarCambios(out mensaje));
+                Assert.Equal("Se ha producido un error al guardar los cambios", mensaje);
+            }
+        }
+
+        [Fact]
         public void ALookupListReachesEveryOneOfItsEntries()
         {
             string descripcion = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -98,5 +98,19 @@ namespace PuntoVentas.Tests.Configuracion
                 Assert.Equal(guardado, puerto.Text);
             });
         }
+
+        /// <summary>Configuración > Avanzadas > Facturación: the rounding preview's value cleared leaves the last preview shown.</summary>
+        [Fact]
+        public void ClearedPreviewValueKeepsThePreview()
+        {
+            EtiquetasTests.EnConfiguracion(7, pantalla =>
+            {
+                var seccion = Ventanas.Buscar(pantalla, c => c.GetType().Name == "Avanzadas");
+                var monto = (Control)Compras.ComprasTests.Campo(seccion, "lblMonto");
+                string mostrado = monto.Text;
+                ((Control)Compras.ComprasTests.Campo(seccion, "edtIngresarValor")).Text = "";
+                Assert.Equal(mostrado, monto.Text);
+            });
+        }
     }
 }

@@ -250,8 +250,10 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         private void edtIngresarValor_EditValueChanged(object sender, EventArgs e)
         {
             // This is a preview only. It rounds the typed value with the current decimals and
-            // minimum unit. Text that is not a number throws here.
-            lblMonto.Text = MascarasUtil.ToMaskedString(RedondeoFactura.Redondear(Convert.ToDecimal(edtIngresarValor.Text), Convert.ToInt32(edtDecimales.Value), Convert.ToInt32(edtUnidadMinima.Value)).ToString(), "", "C5");
+            // minimum unit. Text that is not a number (blank, a lone sign) leaves the last preview.
+            decimal valor;
+            if (decimal.TryParse(edtIngresarValor.Text, out valor))
+                lblMonto.Text = MascarasUtil.ToMaskedString(RedondeoFactura.Redondear(valor, Convert.ToInt32(edtDecimales.Value), Convert.ToInt32(edtUnidadMinima.Value)).ToString(), "", "C5");
         }
         private void bsFacturacion_CurrentChanged(object sender, EventArgs e)
         {

@@ -248,18 +248,8 @@ namespace PuntoVentas.Tests.Inventario
             // Carga artículos: a sheet row naming a colour family and colour, with the size cells empty (read as "").
             var fila = new ImportarArticulos { CodProducto = codigo, NombreProducto = "Producto " + codigo, CodArticulo = codigo, NombreArticulo = "Artículo " + codigo,
                                                FamiliaTalla = "", Talla = "", FamiliaColor = familia, Color = "Rojo" };
-            Ventanas.EnHiloUI(() =>
-            {
-                var pantalla = new FrmCargaArticulos(new Modulo { Codigo = Modulo.CARGA_ARTICULOS });
-                ComprasTests.Mostrar(pantalla, () =>
-                {
-                    ((GridControl)ComprasTests.Campo(pantalla, "grdImportarArticulos")).DataSource = new List<ImportarArticulos> { fila };
-                    var argumentos = new object[] { null };
-                    bool valido = (bool)typeof(FrmCargaArticulos).GetMethod("RevisarTallasColores", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, argumentos);
-                    Assert.True(valido, (string)argumentos[0]);
-                    Assert.False(fila.ConflictoTallas);
-                });
-            });
+            PasaTallasColores(fila);
+            Assert.False(fila.ConflictoTallas);
         }
 
         [Fact]
@@ -284,6 +274,12 @@ namespace PuntoVentas.Tests.Inventario
             // Carga artículos: the sheet row of that very article in its size, with more stock.
             var fila = new ImportarArticulos { CodProducto = producto, NombreProducto = "Producto " + producto, CodArticulo = articulo, NombreArticulo = "Artículo " + articulo,
                                                Stock = 3, FamiliaTalla = familia, Talla = "M", FamiliaColor = "", Color = "" };
+            PasaTallasColores(fila);
+        }
+
+        /// <summary>Carga artículos with this one sheet row loaded: its size and colour check passes.</summary>
+        static void PasaTallasColores(ImportarArticulos fila)
+        {
             Ventanas.EnHiloUI(() =>
             {
                 var pantalla = new FrmCargaArticulos(new Modulo { Codigo = Modulo.CARGA_ARTICULOS });

@@ -566,11 +566,15 @@ namespace PuntoVentas.Inventario.Controladores
                 // Reached only when the existing article already has a price row; the lookup is by article
                 // id, not by price book.
                 inv_precio_venta nuevoPrecio = entidades.inv_precio_venta.Where(p => p.art_id_idt == articulo.art_id_idt).FirstOrDefault();
-                // A default calculation type is set only when BaseCalculo is absent; a given
-                // BaseCalculo is not applied anywhere here.
+                // A given BaseCalculo (1, 2 or 3) is the code of the calculation type; without
+                // one the first type is set.
                 if (ia.BaseCalculo == null)
                 {
                     nuevoPrecio.tcp_id_idt = entidades.inv_tipo_calculo_precio.FirstOrDefault().tcp_id_idt;
+                }
+                else
+                {
+                    nuevoPrecio.tcp_id_idt = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio((TiposCalculoPrecio)Convert.ToInt32(ia.BaseCalculo), entidades);
                 }
                 if (ia.Coeficiente1 != null)
                 {
@@ -601,6 +605,10 @@ namespace PuntoVentas.Inventario.Controladores
                 if (ia.BaseCalculo == null)
                 {
                     nuevoPrecio.tcp_id_idt = entidades.inv_tipo_calculo_precio.FirstOrDefault().tcp_id_idt;
+                }
+                else
+                {
+                    nuevoPrecio.tcp_id_idt = TipoCalculoPrecio.obtieneIdTipoCalculoPrecio((TiposCalculoPrecio)Convert.ToInt32(ia.BaseCalculo), entidades);
                 }
                 if (ia.Coeficiente1 != null)
                 {

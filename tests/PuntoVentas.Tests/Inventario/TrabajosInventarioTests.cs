@@ -180,6 +180,31 @@ namespace PuntoVentas.Tests.Inventario
         }
 
         [Fact]
+        public void AnArticleRowWithACalculationBaseGivesItsPriceThatCalculationType()
+        {
+            InventarioCajaTests.Entrar();
+            string departamento = InventarioCajaTests.Unico(), codigo = InventarioCajaTests.Unico();
+            using (var db = InventarioCajaTests.Contexto())
+            {
+                db.inv_familia.Add(new inv_familia { fam_id_idt = Guid.NewGuid(), fam_codigo_cod = departamento, fam_nombre_nbr = departamento, fam_estado_boo = 1 });
+                db.SaveChanges();
+            }
+
+            // Carga artículos row by row: a new article whose sheet row gives Base Cálculo 2 (Manual) and its sale price.
+            var fila = new ImportarArticulos { CodProducto = codigo, NombreProducto = "Producto " + codigo, CodDepartamento = departamento, CodArticulo = codigo,
+                                               NombreArticulo = "Artículo " + codigo, CodBodega = "0", BaseCalculo = "2", PrecioVenta = 50 };
+            new CtrlImportaArticulos().RevisaArticulo(fila, false);
+            using (var db = InventarioCajaTests.Contexto())
+                Assert.Equal(2, db.inv_precio_venta.Single(p => p.inv_articulo.art_sku_cod == codigo).inv_tipo_calculo_precio.tcp_codigo_cte);
+
+            // The same row loaded again with Base Cálculo 3 (Último precio de compra) updates that price.
+            fila.BaseCalculo = "3";
+            new CtrlImportaArticulos().RevisaArticulo(fila, false);
+            using (var db = InventarioCajaTests.Contexto())
+                Assert.Equal(3, db.inv_precio_venta.Single(p => p.inv_articulo.art_sku_cod == codigo).inv_tipo_calculo_precio.tcp_codigo_cte);
+        }
+
+        [Fact]
         public void BreakingDownACompositeGivesItsPartsTheirUnits()
         {
             InventarioCajaTests.Entrar();

@@ -153,7 +153,7 @@ namespace PuntoVentas.Inventario.Controladores
             {
                 // An existing SKU is only updated when its product barcode and family code match
                 // the row; any mismatch sends the row to the error list and nothing is changed.
-                if (articuloExiste.inv_producto.prd_codigo_barras_cod != ImporArticulo.CodProducto || articuloExiste.inv_producto.inv_familia.fam_codigo_cod != ImporArticulo.CodDepartamento)
+                if (articuloExiste.inv_producto.prd_codigo_barras_cod != ImporArticulo.CodProducto || articuloExiste.inv_producto.inv_familia?.fam_codigo_cod != ImporArticulo.CodDepartamento)
                 {
                     _errorAgregar.Add(ImporArticulo);
                 }

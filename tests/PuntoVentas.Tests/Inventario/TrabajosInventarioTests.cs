@@ -205,6 +205,21 @@ namespace PuntoVentas.Tests.Inventario
         }
 
         [Fact]
+        public void ARowForAnArticleWhoseProductHasNoDepartmentIsListedAsAnError()
+        {
+            InventarioCajaTests.Entrar();
+            string codigo;
+            using (var db = InventarioCajaTests.Contexto())
+                codigo = db.inv_articulo.Find(InventarioCajaTests.ArticuloEnBodega(db, 0).Item2).art_sku_cod;
+
+            // Carga artículos row by row: the article exists, its product was saved with no department, the row names one.
+            var ctrl = new CtrlImportaArticulos();
+            var fila = new ImportarArticulos { CodArticulo = codigo, NombreArticulo = "Artículo " + codigo, CodDepartamento = "0" };
+            ctrl.RevisaArticulo(fila, false);
+            Assert.Equal(new[] { fila }, ctrl._errorAgregar);
+        }
+
+        [Fact]
         public void BreakingDownACompositeGivesItsPartsTheirUnits()
         {
             InventarioCajaTests.Entrar();

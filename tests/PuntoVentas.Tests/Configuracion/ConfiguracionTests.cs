@@ -112,5 +112,21 @@ namespace PuntoVentas.Tests.Configuracion
                 Assert.Equal(mostrado, monto.Text);
             });
         }
+
+        /// <summary>Configuración > Avanzadas > Cuentas por Cobrar: manual receipts checked and the question answered Cancelar stay off.</summary>
+        [Fact]
+        public void CancelledManualReceiptsStayOff()
+        {
+            EtiquetasTests.EnConfiguracion(7, pantalla =>
+            {
+                var seccion = Ventanas.Buscar(pantalla, c => c.GetType().Name == "Avanzadas");
+                var pagina = (DevExpress.XtraTab.XtraTabPage)Compras.ComprasTests.Campo(seccion, "xpDocumentos");
+                Compras.ComprasTests.Llamar(seccion, "xtcPrincipal_SelectedPageChanged", seccion, new DevExpress.XtraTab.TabPageChangedEventArgs(null, pagina));
+                var recibos = (DevExpress.XtraEditors.CheckEdit)Compras.ComprasTests.Campo(seccion, "chkRecibosAbonosManuales");
+                Ventanas.AlAbrirse<PuntoVentas.Common.UI.FrmDialogo>(d => Ventanas.Pulsar(d, "Cancelar"));
+                recibos.Checked = true;
+                Assert.False(recibos.Checked);
+            });
+        }
     }
 }

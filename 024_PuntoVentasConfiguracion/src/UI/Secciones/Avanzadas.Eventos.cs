@@ -613,13 +613,13 @@ namespace PuntoVentas.Configuracion.UI.Secciones
         {
             if (_documentosCargados)
             {
-                // Turning manual receipts on needs confirmation. Answering No cancels the change.
+                // Turning manual receipts on needs confirmation. Any answer but Aceptar cancels the change.
                 if (!Convert.ToBoolean(e.OldValue))
                 {
                     FrmDialogo dialogo = new FrmDialogo();
                     dialogo.Show(StringFormsUtil._genTitMsjCYLERIX, StringFormsUtil._fpaMsjRecibosAbonosManuales, FrmDialogo.ImagenDialogo.Advertencia, FrmDialogo.BotonDialogo.Aceptar_Cancelar);
 
-                    if (dialogo.DialogResult == DialogResult.No)
+                    if (dialogo.DialogResult != DialogResult.OK)
                         e.Cancel = true;
                 }
                 else
